@@ -1,0 +1,10 @@
+namespace RenriNex.CrospromoView.Configuration;
+
+/// <summary>
+/// Language choice for promo content.
+/// </summary>
+public enum CrossPromoLocale
+{
+	Ru,
+	En
+}

@@ -1,0 +1,12 @@
+namespace RenriNex.CrospromoView;
+
+/// <summary>
+/// Which screen the cross-promo view is showing.
+/// </summary>
+public enum CrossPromoMode
+{
+	None,
+	StartScene,
+	CrossPromoScene,
+	Parental
+}

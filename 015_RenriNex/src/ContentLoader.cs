@@ -1,0 +1,3 @@
+#region Using Statements
+
+#endregion

@@ -1,0 +1,11 @@
+namespace RenriNex.Auth
+{
+    /// <summary>
+    /// UserInfo is set only when ResponseCode is Succes.
+    /// </summary>
+    public class AuthLoginResponse
+    {
+        public AuthLoginResponseCode ResponseCode;
+        public UserInfo UserInfo;
+    }
+}

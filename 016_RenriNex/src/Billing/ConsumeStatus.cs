@@ -1,0 +1,12 @@
+namespace RenriNex.Billing
+{
+    /// <summary>
+    /// Result of consuming a purchase.
+    /// </summary>
+    public enum ConsumeStatus
+    {
+        None,
+        Ok,
+        Failed
+    }
+}

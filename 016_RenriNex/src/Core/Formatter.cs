@@ -1,0 +1,10 @@
+namespace RenriNex.Core
+{
+	public static class Formatter
+	{
+		public static string FormatInt(int value)
+		{
+			return value.ToString();
+		}
+	}
+}

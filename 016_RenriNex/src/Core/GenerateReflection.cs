@@ -1,0 +1,8 @@
+using System;
+
+namespace RenriNex.Core
+{
+    public class GenerateReflection: Attribute
+    {
+    }
+}

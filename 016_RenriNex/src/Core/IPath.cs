@@ -1,0 +1,10 @@
+namespace RenriNex.Core
+{
+    /// <summary>
+    /// Read-only path string exposed by the implementing object.
+    /// </summary>
+    public interface IPath
+    {
+        string Path { get; }
+    }
+}

@@ -1,0 +1,27 @@
+namespace RenriNex.Core.Patterns
+{
+    /// <summary>
+    /// Read and Write both hand out the same single instance. The lock only guards fetching the
+    /// reference, not later use of the object.
+    /// </summary>
+    public class DoubleBuffer<T> where T:class,new()
+    {
+        T _actualReadBuffer=new T();
+        
+        public T Read()
+        {
+            lock (this)
+            {
+                return _actualReadBuffer;
+            }
+        }
+        public T Write()
+        {
+            lock (this)
+            {
+                return _actualReadBuffer;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,10 @@
+namespace RenriNex.DeviceCamera
+{
+    /// <summary>
+    /// Creates a camera controller.
+    /// </summary>
+    public interface ICameraFactory
+    {
+        ICameraControler CreateCameraControler();
+    }
+}

@@ -1,0 +1,10 @@
+namespace RenriNex.Engine.Content
+{
+    /// <summary>
+    /// Exposes a texture format that can be changed.
+    /// </summary>
+    public interface ITextureFormat
+    {
+        TextureFormat TextureFormat { get; set; }
+    }
+}

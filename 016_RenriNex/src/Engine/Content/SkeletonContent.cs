@@ -1,0 +1,8 @@
+using RenriNex.Serialization;
+
+namespace RenriNex.Engine.Content
+{
+	public class SkeletonContent
+	{
+	}
+}

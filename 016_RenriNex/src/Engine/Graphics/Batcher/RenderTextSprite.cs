@@ -1,0 +1,18 @@
+using RenriNex.Engine.Graphics.Batcher;
+using RenriNex.Mathematics;
+using RenriNex.Mathematics.Geometry;
+using RenriNex.Platform.Rendering;
+
+namespace RenriNex.Engine.Graphics.Batcher
+{
+	/// <summary>
+	/// Text quad with the same four-vertex layout as RenderSprite.
+	/// </summary>
+	public class RenderTextSprite : SpritePrimitive
+	{
+		public const int VerticesCount = 4;
+		public int Count = VerticesCount;
+		public RenderVertex[] Points = new RenderVertex[VerticesCount];
+		public Vector Center;
+	}
+}

@@ -1,0 +1,10 @@
+namespace RenriNex.Engine.Graphics.GeometryTree
+{
+    /// <summary>
+    /// Read-only frame number; IGeometryTreeItem redeclares it with a setter.
+    /// </summary>
+    public interface IFrameId
+    {
+        int FrameId { get; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RenriNex.Engine.Graphics.Particles
+{
+	public abstract class Modifier
+	{
+		public abstract void Update(float time, Particle particle);
+	}
+}

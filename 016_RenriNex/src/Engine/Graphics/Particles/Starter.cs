@@ -1,0 +1,7 @@
+namespace RenriNex.Engine.Graphics.Particles
+{
+	public abstract class Starter
+	{
+		public abstract void Start(Particle particle);
+	}
+}

@@ -1,0 +1,10 @@
+namespace RenriNex.GameServices
+{
+	/// <summary>
+	/// Achievement referred to only by its Id.
+	/// </summary>
+	public class AchievementModel
+	{
+		public string Id;
+	}
+}

@@ -1,0 +1,11 @@
+namespace RenriNex.GameServices
+{
+    /// <summary>
+    /// Returns the score and achievement models as arrays.
+    /// </summary>
+    public interface IGameServiceDataModel
+    {
+        ScoreModel[] GetScores();
+        AchievementModel[] GetAchievements();
+    }
+}

@@ -1,0 +1,10 @@
+namespace RenriNex.Mathematics
+{
+    /// <summary>
+    /// Position that can be both read and set.
+    /// </summary>
+    public interface IPositionHolder
+    {
+        Vector Position { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace RenriNex.Objects.Behaviors.States {
+    /// <summary>
+    /// One-time set-up hook for a state.
+    /// </summary>
+    public interface IStateInit {
+        void Init();
+    }
+}

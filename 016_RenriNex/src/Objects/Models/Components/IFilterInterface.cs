@@ -1,0 +1,12 @@
+using System;
+
+using RenriNex.Editor.Components.Properties;
+
+namespace RenriNex.Objects.Models.Components {
+    /// <summary>
+    /// True when the value passes the filter.
+    /// </summary>
+    public interface IFilterInterface {
+        Boolean Match(Object value);
+    }
+}

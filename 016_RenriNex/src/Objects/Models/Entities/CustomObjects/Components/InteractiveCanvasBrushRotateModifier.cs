@@ -1,0 +1,9 @@
+namespace RenriNex.Objects.Models.Entities.CustomObjects.Components
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class InteractiveCanvasBrushRotateModifier
+    {
+    }
+}

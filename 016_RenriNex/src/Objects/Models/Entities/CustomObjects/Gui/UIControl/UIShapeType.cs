@@ -1,0 +1,10 @@
+namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl {
+    /// <summary>
+    /// Shape of the control.
+    /// </summary>
+    public enum UIShapeType {
+        Rectangle,
+        Polygon,
+        Spline
+    }
+}

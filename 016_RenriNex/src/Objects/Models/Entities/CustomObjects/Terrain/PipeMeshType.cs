@@ -1,0 +1,20 @@
+namespace RenriNex.Objects.Models.Entities.CustomObjects.Terrain
+{
+    /// <summary>
+    /// The values follow declaration order, so inserting a member shifts every member after it.
+    /// </summary>
+    public enum PipeMeshType
+    {
+        None,
+        TopBottom,
+        LeftRight,
+        CapTopLeft,
+        CapTopRight,
+        CapBottomLeft,
+        CapBottomRight,
+        StartTopBottom,
+        StartLeftRight,
+        EndTopBottom,
+        EndLeftRight
+    }
+}

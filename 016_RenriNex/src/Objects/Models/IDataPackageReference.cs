@@ -1,0 +1,10 @@
+using RenriNex.Objects.Models.Projects;
+
+namespace RenriNex.Objects.Models {
+    /// <summary>
+    /// Link to the data package that owns the object.
+    /// </summary>
+    public interface IDataPackageReference {
+        DataPackage DataPackage { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using RenriNex.Core;
+
+namespace RenriNex.Objects.Models.Resources.Mesh
+{
+    [GenerateBooster]
+    public class ResourceMeshGeometry {
+        public ResourceMesh Mesh;
+        public ResourceMesh BlendMesh;
+        public ResourceMesh SolidMesh;
+    }
+}

@@ -1,0 +1,11 @@
+namespace RenriNex.Objects.Models.Scenes
+{
+    /// <summary>
+    /// Chooses which behaviours receive updates.
+    /// </summary>
+    public enum BehavioursUpdateMode
+    {
+        All,
+        Visible
+    }
+}

@@ -1,0 +1,42 @@
+using RenriNex.Utilities;
+
+namespace RenriNex.Platform.Ads
+{
+  /// <summary>
+  /// IAdMob implementation that shows no ads and only writes each request to the log.
+  /// </summary>
+  public class DymmyAdMob : IAdMob
+  {
+    /// <summary>
+    /// Does nothing and logs nothing.
+    /// </summary>
+    public void HideAll()
+    {
+    }
+
+    public void ShowInterstitialAd(string id)
+    {
+      Log.Instance.Message((object) string.Format("AdMob: display interstitial {0}", (object) id));
+    }
+
+    public void ShowTopBannerAd(string id)
+    {
+      Log.Instance.Message((object) string.Format("AdMob: show top banner {0}", (object) id));
+    }
+
+    public void HideTopBannerAd(string id)
+    {
+      Log.Instance.Message((object) string.Format("AdMob: hide top banner {0}", (object) id));
+    }
+
+    public void ShowBottomBannerAd(string id)
+    {
+      Log.Instance.Message((object) string.Format("AdMob: show bottom banner {0}", (object) id));
+    }
+
+    public void HideBottomBannerAd(string id)
+    {
+      Log.Instance.Message((object) string.Format("AdMob: hide bottom banner {0}", (object) id));
+    }
+  }
+}

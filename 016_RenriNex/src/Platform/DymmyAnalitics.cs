@@ -1,0 +1,22 @@
+using RenriNex.Utilities;
+
+namespace RenriNex.Platform
+{
+	/// <summary>
+	/// Sends analytics calls to the log only.
+	/// </summary>
+	public class DymmyAnalitics:Analitics.IAnalitics
+	{
+		#region implemented abstract members of IAnalitics
+		public void LoadScene (string name)
+		{
+			Log.Instance.Message(string.Format("Analitics: LoadScene '{0}'", name));
+		}
+
+		public void Event (string name)
+		{
+			Log.Instance.Message(string.Format("Analitics: Event '{0}'", name));
+		}
+		#endregion
+	}
+}

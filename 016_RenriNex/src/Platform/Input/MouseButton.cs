@@ -1,0 +1,12 @@
+namespace RenriNex.Platform.Input
+{
+    /// <summary>
+    /// Buttons that IMouse.IsKeyPressed accepts.
+    /// </summary>
+    public enum MouseButton
+    {
+        Left,
+        Right,
+        Middle
+    }
+}

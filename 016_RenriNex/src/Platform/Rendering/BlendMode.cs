@@ -1,0 +1,13 @@
+namespace RenriNex.Platform.Rendering
+{
+    /// <summary>
+    /// Blend modes accepted by IRenderDriver.SetBlendMode.
+    /// </summary>
+    public enum BlendMode
+    {
+        None,
+        Alpha,
+        Additive,
+        MultiplicativeBlend
+    }
+}

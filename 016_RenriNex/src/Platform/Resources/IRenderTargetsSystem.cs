@@ -1,0 +1,10 @@
+namespace RenriNex.Platform.Resources
+{
+    /// <summary>
+    /// Refreshes render targets once per update.
+    /// </summary>
+    public interface IRenderTargetsSystem
+    {
+        void Update();
+    }
+}

@@ -1,0 +1,12 @@
+namespace RenriNex.Platform.Terrain
+{
+    /// <summary>
+    /// Which sides of the terrain get physics.
+    /// </summary>
+    public enum TerrainPhysicsMode
+    {
+        Top,
+        TopBottom,
+        All
+    }
+}

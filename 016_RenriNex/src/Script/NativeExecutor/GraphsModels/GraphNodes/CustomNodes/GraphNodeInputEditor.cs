@@ -1,0 +1,12 @@
+namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes
+{
+    /// <summary>
+    /// Editors available for node inputs.
+    /// </summary>
+    public enum GraphNodeInputEditor
+    {
+        Default,
+        Text,
+        Bool,
+    }
+}

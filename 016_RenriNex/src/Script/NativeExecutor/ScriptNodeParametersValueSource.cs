@@ -1,0 +1,34 @@
+using RenriNex.Core;
+using RenriNex.Engine.StaticSerialization;
+
+namespace RenriNex.Script.NativeExecutor
+{
+	public class ScriptNodeParametersValueSource : ScriptNodeCalculation, IReset
+	{
+		[BranoniaLink]
+		public IValue Value;
+		object _result = null;
+		/// <summary>
+		/// Like the sender source, the last parameters object is kept on the node until Reset.
+		/// </summary>
+		protected override object Execute(ScriptContext context)
+		{
+			return _result = context.Parameters;
+		}
+
+		public override object GetLastResult(ScriptContext context)
+		{
+			return _result;
+		}
+
+		public void Reset()
+		{
+			_result = null;
+		}
+
+		public override void FillDebugInfo(ScriptContext context)
+		{
+
+		}
+	}
+}

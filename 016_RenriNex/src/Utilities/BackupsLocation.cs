@@ -1,0 +1,11 @@
+namespace RenriNex.Utilities
+{
+    /// <summary>
+    /// Where backups are stored.
+    /// </summary>
+    public enum BackupsLocation : byte
+    {
+        PackageFolder,
+        SystemFolder
+    }
+}

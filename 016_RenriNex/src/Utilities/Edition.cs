@@ -1,0 +1,13 @@
+namespace RenriNex.Utilities
+{
+    /// <summary>
+    /// Product editions.
+    /// </summary>
+    public enum Edition
+    {
+        Premium,
+        Freemium,
+        Free,
+		Console,
+    }
+}

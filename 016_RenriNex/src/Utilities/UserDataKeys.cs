@@ -1,0 +1,11 @@
+namespace RenriNex.Utilities
+{
+    /// <summary>
+    /// Keys for stored user data.
+    /// </summary>
+    public enum UserDataKeys
+    {
+        ExportTree,
+        SctiptingTabs,
+    }
+}

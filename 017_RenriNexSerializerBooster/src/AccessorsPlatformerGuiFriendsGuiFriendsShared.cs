@@ -1,0 +1,17 @@
+using RenriNex.Engine.StaticReflection;
+using Platformer.Gui.Friends;
+
+namespace RenriNex.SerializerBooster
+{
+   public partial class AccessorsPlatformerGuiFriendsGuiFriendsShared : ReflectionAccessors
+   {
+      /// <summary>
+      /// Only the constructor appears here; the InternalOptions handlers it passes come from
+      /// another part of this partial class.
+      /// </summary>
+      public AccessorsPlatformerGuiFriendsGuiFriendsShared()
+      {
+         AddAccessor("InternalOptions", GetInternalOptions, SetInternalOptions);
+      }
+   }
+}

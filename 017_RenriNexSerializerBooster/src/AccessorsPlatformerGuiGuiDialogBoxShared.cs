@@ -1,0 +1,18 @@
+using RenriNex.Objects.Models.Resources;
+
+namespace RenriNex.SerializerBooster
+{
+    public partial class AccessorsPlatformerGuiGuiDialogBoxShared : RenriNex.Engine.StaticReflection.ReflectionAccessors
+    {
+        /// <summary>
+        /// Registers InternalOptions through get and set methods declared in another part of this
+        /// partial class.
+        /// </summary>
+        public AccessorsPlatformerGuiGuiDialogBoxShared()
+        {
+            AddAccessor("InternalOptions", GetInternalOptions, SetInternalOptions);
+
+        }
+
+    }
+}

@@ -1,0 +1,24 @@
+namespace RenriNex.SerializerBooster
+{
+	using RenriNex;
+	using RenriNex.UIControls;
+	using RenriNex.Serializer;
+	using RenriNex.Engine.StaticReflection;
+
+	using RenriNex.AggressionSystem;
+	using RenriNex.GameModes;
+	using RenriNex.Objects;
+	using RenriNex.Objects.Models.Interfaces;
+	using RenriNex.Visual.PostProcessingEffects;
+
+	/// <summary>
+	/// Registers no names, so no setting of MeshDeformatorInternal can be read or written through
+	/// this table.
+	/// </summary>
+	public class AccessorsPlatformerObjectsStaticMeshDeformatorInternal : ReflectionAccessors
+	{
+		public AccessorsPlatformerObjectsStaticMeshDeformatorInternal()
+		{
+		}
+	}
+}

@@ -1,0 +1,86 @@
+namespace RenriNex.SerializerBooster
+{
+	using RenriNex;
+	using RenriNex.Engine;
+	using RenriNex.Engine.StaticSerialization;
+	using RenriNex.Assets;
+	using RenriNex.Objects;
+	using RenriNex.Input;
+	using RenriNex.Mathematics;
+	using RenriNex.Embedded;
+	using RenriNex.Utilities;
+	using RenriNex.Engine.Content;
+	using RenriNex.Engine.Fonts;
+	using RenriNex.Engine.Fonts.BitmapFonts;
+	using RenriNex.Engine.Fonts.SpriteFonts;
+	using RenriNex.Engine.GraphicsManager;
+	using RenriNex.Engine.Runtime;
+	using RenriNex.Objects.Models.Scenes;
+	using RenriNex.Objects.Provisor;
+	
+	using Models = RenriNex.Objects.Models;
+	using Scenes = RenriNex.Objects.Models.Scenes;
+	using Abstracts = RenriNex.Objects.Models.Abstracts;
+	using Interfaces = RenriNex.Objects.Models.Interfaces;
+	using SerializerSafeEncoding = RenriNex.Utilities.SerializerSafeEncoding;
+	using Serializer = RenriNex.Engine.StaticSerialization.Serializer;
+	
+	/// <summary>
+	/// Save helper for BasicBehaviorOptions. The type has no saved fields.
+	/// </summary>
+	public class ExtensionSerializerRenriNexObjectsBehaviorsBasicBehaviorOptions : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
+	{
+		public object Instanciate ()
+		{
+			return new RenriNex.Objects.Behaviors.BasicBehaviorOptions ();
+		}
+
+		/// <summary>
+		/// Declares no fields, matching the empty write and read.
+		/// </summary>
+		public void SerializeHeader (SerializeHeaderArgs e)
+		{
+		}
+
+		/// <summary>
+		/// A null source gives null. Otherwise a new instance is returned with nothing copied.
+		/// </summary>
+		public object Clone (object value, CloneArgs e)
+		{
+			if (value == null) {
+				return null;
+			}
+			var target = new RenriNex.Objects.Behaviors.BasicBehaviorOptions ();
+			CloneMembers (value, target, e);
+			return target;
+		}
+
+		/// <summary>
+		/// Registers the source against its copy and copies no members.
+		/// </summary>
+		public void CloneMembers (object source, object target, CloneArgs e)
+		{
+			var v_old = source as RenriNex.Objects.Behaviors.BasicBehaviorOptions;
+			var v_new = target as RenriNex.Objects.Behaviors.BasicBehaviorOptions;
+			if (v_old == null) {
+				return;
+			}
+			if (v_new == null) {
+				return;
+			}
+			e.RegisterClone (source, v_new);
+		}
+
+		/// <summary>
+		/// Writes nothing. Adding a field means changing the header, Serialize and Deserialize in
+		/// the same order.
+		/// </summary>
+		public void Serialize (object value, SerializeWriter e)
+		{
+		}
+
+		public void Deserialize (object value, SerializeReader e)
+		{
+		}
+	}
+}

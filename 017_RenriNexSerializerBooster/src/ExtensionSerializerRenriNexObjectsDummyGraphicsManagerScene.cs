@@ -1,0 +1,86 @@
+namespace RenriNex.SerializerBooster
+{
+	using RenriNex;
+	using RenriNex.Engine;
+	using RenriNex.Engine.StaticSerialization;
+	using RenriNex.Assets;
+	using RenriNex.Objects;
+	using RenriNex.Input;
+	using RenriNex.Mathematics;
+	using RenriNex.Embedded;
+	using RenriNex.Utilities;
+	using RenriNex.Engine.Content;
+	using RenriNex.Engine.Fonts;
+	using RenriNex.Engine.Fonts.BitmapFonts;
+	using RenriNex.Engine.Fonts.SpriteFonts;
+	using RenriNex.Engine.GraphicsManager;
+	using RenriNex.Engine.Runtime;
+	using RenriNex.Objects.Models.Scenes;
+	using RenriNex.Objects.Provisor;
+	
+	using Models = RenriNex.Objects.Models;
+	using Scenes = RenriNex.Objects.Models.Scenes;
+	using Abstracts = RenriNex.Objects.Models.Abstracts;
+	using Interfaces = RenriNex.Objects.Models.Interfaces;
+	using SerializerSafeEncoding = RenriNex.Utilities.SerializerSafeEncoding;
+	using Serializer = RenriNex.Engine.StaticSerialization.Serializer;
+	
+	/// <summary>
+	/// Save helper for DummyGraphicsManagerScene. The type has no saved fields.
+	/// </summary>
+	public class ExtensionSerializerRenriNexObjectsDummyGraphicsManagerScene : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
+	{
+		public object Instanciate ()
+		{
+			return new RenriNex.Objects.DummyGraphicsManagerScene ();
+		}
+
+		/// <summary>
+		/// Declares no fields, which matches the empty write and read.
+		/// </summary>
+		public void SerializeHeader (SerializeHeaderArgs e)
+		{
+		}
+
+		/// <summary>
+		/// A null source gives null. Otherwise a new instance is returned with no fields copied.
+		/// </summary>
+		public object Clone (object value, CloneArgs e)
+		{
+			if (value == null) {
+				return null;
+			}
+			var target = new RenriNex.Objects.DummyGraphicsManagerScene ();
+			CloneMembers (value, target, e);
+			return target;
+		}
+
+		/// <summary>
+		/// Only registers the pair, so other references to the source can map to this copy.
+		/// </summary>
+		public void CloneMembers (object source, object target, CloneArgs e)
+		{
+			var v_old = source as RenriNex.Objects.DummyGraphicsManagerScene;
+			var v_new = target as RenriNex.Objects.DummyGraphicsManagerScene;
+			if (v_old == null) {
+				return;
+			}
+			if (v_new == null) {
+				return;
+			}
+			e.RegisterClone (source, v_new);
+		}
+
+		/// <summary>
+		/// Writes nothing. Adding a field means updating the header, Serialize and Deserialize
+		/// together.
+		/// </summary>
+		public void Serialize (object value, SerializeWriter e)
+		{
+		}
+
+		public void Deserialize (object value, SerializeReader e)
+		{
+		}
+	}
+}

@@ -1,0 +1,70 @@
+using System;
+using RenriNex.Platform.Rendering;
+using RenriNex.Objects.Models.Entities.CustomObjects.Terrain;
+using RenriNex.Engine.StaticSerialization;
+
+namespace RenriNex.SerializerBooster
+{
+	/// <summary>
+	/// Serializes, clones and creates RailsMeshData; MeshType, Vertices and Indices share one order
+	/// in header, writer and reader.
+	/// </summary>
+	public class ExtensionSerializerRenriNexObjectsModelsEntitiesCustomObjectsTerrainRailsMeshData : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
+	{
+		public object Instanciate ()
+		{
+			return new RailsMeshData ();
+		}
+
+		public void SerializeHeader (SerializeHeaderArgs e)
+		{
+			e.AddProperty ("MeshType", "RenriNex.Objects.Models.Entities.CustomObjects.Terrain.RailsMeshType", typeof(RailsMeshType), null);
+			e.AddProperty ("Vertices", "RenriNex.Platform.Rendering.RenderVertexModel[]", typeof(RenderVertexModel[]), null);
+			e.AddProperty ("Indices", "System.UInt16[]", typeof(UInt16[]), null);
+		}
+
+		public object Clone (object value, CloneArgs e)
+		{
+			if (value == null)
+				return null;
+			RailsMeshData target = new RailsMeshData ();
+			this.CloneMembers (value, target, e);
+			return target;
+		}
+
+		public void CloneMembers (object source, object target, CloneArgs e)
+		{
+			RailsMeshData pSource = source as RailsMeshData;
+			RailsMeshData pTarget = target as RailsMeshData;
+			if (pSource == null)
+				return;
+			if (pTarget == null)
+				return;
+			// register clone
+			e.RegisterClone (source, pTarget);
+			// members
+			pTarget.MeshType = pSource.MeshType;
+			// Value arrays are copied through CloneArgs rather than shared with the source.
+			pTarget.Vertices = e.CloneValuesArray (pSource.Vertices);
+			pTarget.Indices = e.CloneValuesArray (pSource.Indices);
+		}
+
+		public void Serialize (object value, SerializeWriter e)
+		{
+			RailsMeshData v = (RailsMeshData)value;
+			// The enum is written as its Int32 value, ahead of both arrays.
+			e.Write ((Int32)v.MeshType);
+			e.WriteValuesArray (v.Vertices);
+			e.WriteValuesArray (v.Indices);
+		}
+
+		public void Deserialize (object value, SerializeReader e)
+		{
+			RailsMeshData v = (RailsMeshData)value;
+			// Must read the Int32 first to match Serialize; the cast accepts any stored number.
+			v.MeshType = (RailsMeshType)e.Read<Int32> ();
+			v.Vertices = e.ReadValuesArray1<RenderVertexModel> ();
+			v.Indices = e.ReadValuesArray1<UInt16> ();
+		}
+	}
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using RenriNex.Engine.StaticSerialization;
+using StandartBehaviors.Strongmen.Misc;
+
+namespace RenriNex.SerializerBooster
+{
+	/// <summary>
+	/// Класс расширения сериализации для класса StandartBehaviors.Strongmen.Misc.TrampolineStateIdleEnabled.
+	/// </summary>
+	public class ExtensionSerializerStandartBehaviorsStrongmenMiscTrampolineStateIdleEnabled : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
+	{
+		public object Instanciate()
+		{
+			 return new StandartBehaviors.Strongmen.Misc.TrampolineStateIdleEnabled();
+		}
+		
+		public void SerializeHeader(SerializeHeaderArgs e)
+		{
+			// Same seven-field layout as the base trampoline state; the order must match
+			// Serialize.
+			e.AddProperty("Controller", "StandartBehaviors.Strongmen.Misc.TrampolineController", typeof(StandartBehaviors.Strongmen.Misc.TrampolineController), null);
+			e.AddProperty("TimeOffset", "System.Single", typeof(System.Single), null);
+			e.AddProperty("Normalize", "System.Boolean", typeof(System.Boolean), null);
+			e.AddProperty("SoundType", "RenriNex.Objects.Behaviors.States.SoundType", typeof(RenriNex.Objects.Behaviors.States.SoundType), null);
+			e.AddProperty("AnimationName", "System.String", typeof(System.String), null);
+			e.AddProperty("AnimationCircled", "System.Boolean", typeof(System.Boolean), null);
+			e.AddProperty("SoundLooped", "System.Boolean", typeof(System.Boolean), null);
+		}
+
+		public object Clone(object value, CloneArgs e) 
+		{
+			if (value == null) 
+			{ 
+				return null; 
+			}
+			var source = new StandartBehaviors.Strongmen.Misc.TrampolineStateIdleEnabled();
+			// CloneMembers registers this instance before cloning the controller reference.
+			CloneMembers(value, source, e);
+			return source;
+		}
+		
+		public void CloneMembers(object source, object target, CloneArgs e)
+		{
+			var s = source as StandartBehaviors.Strongmen.Misc.TrampolineStateIdleEnabled;
+			var t = target as StandartBehaviors.Strongmen.Misc.TrampolineStateIdleEnabled;
+            
+			if (s == null) { return; }
+			if (t == null) { return; }
+			
+			// Registered before copying, so cycles through the controller end at this copy.
+			e.RegisterClone(source, target);
+			
+			// A null controller clones to whatever the context returns for null; other fields are
+			// copied by value.
+			t.Controller = e.CloneRef<StandartBehaviors.Strongmen.Misc.TrampolineController>(s.Controller);
+			t.TimeOffset = s.TimeOffset;
+			t.Normalize = s.Normalize;
+			t.SoundType = s.SoundType;
+			t.AnimationName = s.AnimationName;
+			t.AnimationCircled = s.AnimationCircled;
+			t.SoundLooped = s.SoundLooped;
+		}
+
+		public void Serialize(object value, SerializeWriter e)
+		{
+			var source = (StandartBehaviors.Strongmen.Misc.TrampolineStateIdleEnabled)value;
+			
+			// Stream layout: controller reference, float, bool, int enum, string, bool, bool.
+			e.WriteRef<StandartBehaviors.Strongmen.Misc.TrampolineController>(source.Controller);
+			e.Write(source.TimeOffset);
+			e.Write(source.Normalize);
+			e.Write((int)source.SoundType);
+			e.Write(source.AnimationName);
+			e.Write(source.AnimationCircled);
+			e.Write(source.SoundLooped);
+		}
+
+		public void Deserialize(object value, SerializeReader e)
+		{
+			var source = (StandartBehaviors.Strongmen.Misc.TrampolineStateIdleEnabled)value;
+			
+			// Values are read in the order they were written; any change breaks previously saved
+			// data.
+			source.Controller = e.ReadRef<StandartBehaviors.Strongmen.Misc.TrampolineController>();
+			source.TimeOffset = e.Read<System.Single>();
+			source.Normalize = e.Read<System.Boolean>();
+			// The enum comes back from its int form without validation.
+			source.SoundType = (RenriNex.Objects.Behaviors.States.SoundType)e.Read<int>();
+			source.AnimationName = e.ReadString();
+			source.AnimationCircled = e.Read<System.Boolean>();
+			source.SoundLooped = e.Read<System.Boolean>();
+		}
+	}
+}

@@ -1,0 +1,27 @@
+using RenriNex.Common.Idioms;
+using RenriNex.Graphics;
+using RenriNex.Engine.Animations;
+using Ivan.GameProject;
+using System.Windows.Markup;
+using RenriNex.Objects.Models.Abstracts;
+using RenriNex.Compilers;
+
+namespace Ivan.Gui
+{
+    /// <summary>
+    /// Представляет общие настройки поведения компонента сундука.
+    /// </summary>
+    public partial class CasketGuiSharedOptions
+    {
+        /// <summary>
+        /// Возвращает или задает внутренние настройки поведения компонента.
+        /// </summary>
+        public CasketGuiInternalOptions InternalOptions
+        {
+            // Cloned through the reference map, so one internal options object shared by several
+            // owners stays shared.
+            get;
+            set;
+        }
+    }
+}

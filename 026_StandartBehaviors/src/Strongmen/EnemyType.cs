@@ -1,0 +1,12 @@
+using RenriNex.Objects;
+
+namespace StandartBehaviors.Strongmen
+{
+    /// <summary>
+    /// Only None is defined.
+    /// </summary>
+    public	enum EnemyType
+	{
+        None,
+    }
+}
