@@ -409,7 +409,7 @@ namespace System.Security
         {
         }
 
-        public void AddPermission(Permissions.IPermission permission)
+        public void AddPermission(IPermission permission)
         {
         }
         /// <summary>
