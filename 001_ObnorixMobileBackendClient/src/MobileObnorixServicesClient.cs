@@ -160,7 +160,7 @@ namespace Obnorix.Mobile.Backend.Client
 					_apiKeys = response.Data;
 				}
 			} else {
-				if (response.Message == ErrorCodes.InvalidCredentials.ToString ()) {
+				if (response.Message == ErrorCodes.OAuthProviderTokenExpiredException.ToString ()) {
 					(credentials as TokenCredentials)
 						.Maybe (t => t.Expire ());
 				}

@@ -16,5 +16,10 @@ namespace Obnorix.Mobile.Backend.Domain
 		/// VK OAuth provider.
 		/// </summary>
 		Vkontakte=2,	
+
+		/// <summary>
+		/// No external provider: the service's own account.
+		/// </summary>
+		Unknown=0,
 	}
 }

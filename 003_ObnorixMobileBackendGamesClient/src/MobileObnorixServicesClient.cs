@@ -11,7 +11,7 @@ using Newtonsoft.Json.Linq;
 
 namespace Obnorix.Mobile.Backend.Games.Client
 {
-    public abstract class MobileObnorixServicesClient
+    public abstract partial class MobileObnorixServicesClient
     {
         #region +props
         protected MobileObnorixServicesAppContext AppContext { get; set; }
@@ -226,7 +226,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
             }
             else
             {
-                if (response.Message == ErrorCodes.RefreshAccessTokenInvalid.ToString())
+                if (response.Message == ErrorCodes.OAuthProviderTokenExpiredException.ToString())
                 {
                     (credentials as TokenCredentials).Maybe(t => t.Expire());
                 }
@@ -914,8 +914,14 @@ namespace Obnorix.Mobile.Backend.Games.Client
                     var bodyValues = new Dictionary<string, string>() { { "refresh_token", refreshToken }, { "DeviceId", DeviceId } };
                     var result = await client.Invoke<LogonResponse>(HttpMethod.POST, NavigationRoutes.BuildAuthPath,
                                         "RefreshAccessToken", null, bodyValues, "application/x-www-form-urlencoded");
-                    _apiKeys.ExpiresOn = result.Data.ExpiresOn;
-                    _apiKeys.AccessToken = result.Data.AccessToken;
+                    // A refused refresh keeps the expired token: the call then gets a 401 and
+                    // DoWithForceLogin logs in again.
+                    if (result.IsSucced)
+                    {
+                        _apiKeys.ExpiresOn = result.Data.ExpiresOn;
+                        _apiKeys.AccessToken = result.Data.AccessToken;
+                        _apiKeys.RefreshToken = result.Data.RefreshToken ?? refreshToken;
+                    }
                 }
             }
 

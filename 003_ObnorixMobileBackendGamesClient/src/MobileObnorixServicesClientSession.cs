@@ -11,8 +11,6 @@ namespace Obnorix.Mobile.Backend.Games.Client
     using System.Threading.Tasks;
 
     using Obnorix.Mobile.Backend.Games.Domain;
-    using Obnorix.Mobile.Backend.Games.Domain.Quests;
-    using Obnorix.Mobile.Backend.Games.Domain.Store;
 
     #endregion
 
@@ -147,7 +145,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
 
         private string Sign(string publicKey, string secretKey)
         {
-            return secretKey;
+            return AppContext.SignProvider.Sign(secretKey, publicKey);
         }
 
         private static string BuildQueryString(Dictionary<string, string> formParameters)

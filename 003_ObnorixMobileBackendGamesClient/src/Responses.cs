@@ -3,11 +3,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
     using System.Collections.Generic;
 
     using Obnorix.Mobile.Backend.Games.Domain;
-    using Obnorix.Mobile.Backend.Games.Domain.Content;
-    using Obnorix.Mobile.Backend.Games.Domain.PrivateData;
     using Obnorix.Mobile.Backend.Games.Domain.PublicData;
-    using Obnorix.Mobile.Backend.Games.Domain.Quests;
-    using Obnorix.Mobile.Backend.Games.Domain.Store;
 
     using Newtonsoft.Json;
     using Newtonsoft.Json.Linq;

@@ -17,7 +17,7 @@ namespace Obnorix.Mobile.Backend.Games.Domain
         AsConvertedFromExtOAuthUser
     }
     /// <summary>
-    /// Explicit values start at 1, so a default 0 is not a valid provider.
+    /// External providers start at 1; Core (0) is the service's own account.
     /// </summary>
-    public enum OAuthProviderType{ Facebook = 1, Vkontakte = 2}
+    public enum OAuthProviderType{ Facebook = 1, Vkontakte = 2, Core = 0}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using RenriNex.Mathematics;
+using RenriNex.Objects;
 
 namespace RenriNex
 {

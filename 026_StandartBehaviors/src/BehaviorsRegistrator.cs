@@ -1,9 +1,7 @@
 using RenriNex.Objects;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Objects.Models.Misc;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Objects.Models.SpriteSheets;
 using StandartBehaviors.SystemBehaviors;
 using RenriNex.Objects.Models;
 using StandartBehaviors.Strongmen;

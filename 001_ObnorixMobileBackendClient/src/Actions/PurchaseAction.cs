@@ -39,15 +39,15 @@ namespace Obnorix.Mobile.Backend.Client.Actions
                     return PurchaseActionState.NotStarted;
                 case PurchaseState.Started:
                     return PurchaseActionState.Started;
-                case PurchaseState.ApprovedByUser:
+                case PurchaseState.Validating:
                     return PurchaseActionState.ApprovedByUser;
                 case PurchaseState.Validated:
                     return PurchaseActionState.Validated;
-                case PurchaseState.MarkedFulfilled:
+                case PurchaseState.Fulfilled:
                     return PurchaseActionState.MarkedFulfilled;
-                case PurchaseState.ValidationError:
+                case PurchaseState.Rejected:
                     return PurchaseActionState.ValidationError;
-                case PurchaseState.MarkedCancelled:
+                case PurchaseState.Cancelled:
                     return PurchaseActionState.MarkedCancelled;
             }
             throw new ArgumentOutOfRangeException("status");
@@ -66,24 +66,24 @@ namespace Obnorix.Mobile.Backend.Client.Actions
                 case PurchaseActionState.Started:
                     return PurchaseState.Started;
                 case PurchaseActionState.ApprovedByUser:
-                    return PurchaseState.ApprovedByUser;
+                    return PurchaseState.Validating;
                 case PurchaseActionState.CancelledByUser:
-                    // Both cancellation states collapse to MarkedCancelled in the shared purchase
+                    // Both cancellation states collapse to Cancelled in the shared purchase
                     // state.
-                    return PurchaseState.MarkedCancelled;
+                    return PurchaseState.Cancelled;
                 case PurchaseActionState.MarkedCancelled:
-                    return PurchaseState.MarkedCancelled;
+                    return PurchaseState.Cancelled;
                 case PurchaseActionState.ValidationError:
-                    return PurchaseState.ValidationError;
+                    return PurchaseState.Rejected;
                 case PurchaseActionState.Validated:
                     return PurchaseState.Validated;
                 case PurchaseActionState.FulfilledByPlatform:
                     // A purchase the store has already completed is reported back as
-                    // ApprovedByUser, since the shared PurchaseState has no value of its own for
+                    // Validating, since the shared PurchaseState has no value of its own for
                     // that step.
-                    return PurchaseState.ApprovedByUser;
+                    return PurchaseState.Validating;
                 case PurchaseActionState.MarkedFulfilled:
-                    return PurchaseState.MarkedFulfilled;
+                    return PurchaseState.Fulfilled;
             }
             throw new ArgumentOutOfRangeException("status");
         }

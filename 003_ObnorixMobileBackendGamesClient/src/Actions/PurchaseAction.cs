@@ -54,15 +54,15 @@ namespace Obnorix.Mobile.Backend.Games.Client.Actions
                     return PurchaseActionState.NotStarted;
                 case PurchaseState.Started:
                     return PurchaseActionState.Started;
-                case PurchaseState.ApprovedByUser:
+                case PurchaseState.Validating:
                     return PurchaseActionState.ApprovedByUser;
                 case PurchaseState.Validated:
                     return PurchaseActionState.Validated;
-                case PurchaseState.MarkedFulfilled:
+                case PurchaseState.Fulfilled:
                     return PurchaseActionState.MarkedFulfilled;
-                case PurchaseState.ValidationError:
+                case PurchaseState.Rejected:
                     return PurchaseActionState.ValidationError;
-                case PurchaseState.MarkedCancelled:
+                case PurchaseState.Cancelled:
                     return PurchaseActionState.MarkedCancelled;
                 default:
                     throw new ArgumentOutOfRangeException("status");
@@ -70,8 +70,8 @@ namespace Obnorix.Mobile.Backend.Games.Client.Actions
         }
 
         /// <summary>
-        /// Client-only states collapse onto server states: CancelledByUser becomes MarkedCancelled
-        /// and FulfilledByPlatform stays ApprovedByUser, so a resumed purchase repeats validation.
+        /// Client-only states collapse onto server states: CancelledByUser becomes Cancelled
+        /// and FulfilledByPlatform becomes Validating, so a resumed purchase repeats validation.
         /// </summary>
         private PurchaseState MapBack(PurchaseActionState status)
         {
@@ -82,18 +82,18 @@ namespace Obnorix.Mobile.Backend.Games.Client.Actions
                 case PurchaseActionState.Started:
                     return PurchaseState.Started;
                 case PurchaseActionState.ApprovedByUser:
-                    return PurchaseState.ApprovedByUser;
+                    return PurchaseState.Validating;
                 case PurchaseActionState.CancelledByUser:
                 case PurchaseActionState.MarkedCancelled:
-                    return PurchaseState.MarkedCancelled;
+                    return PurchaseState.Cancelled;
                 case PurchaseActionState.ValidationError:
-                    return PurchaseState.ValidationError;
+                    return PurchaseState.Rejected;
                 case PurchaseActionState.Validated:
                     return PurchaseState.Validated;
                 case PurchaseActionState.FulfilledByPlatform:
-                    return PurchaseState.ApprovedByUser;
+                    return PurchaseState.Validating;
                 case PurchaseActionState.MarkedFulfilled:
-                    return PurchaseState.MarkedFulfilled;
+                    return PurchaseState.Fulfilled;
                 default:
                     throw new ArgumentOutOfRangeException("status");
             }

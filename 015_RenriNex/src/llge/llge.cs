@@ -8,7 +8,7 @@ namespace llge
 	/// Static entry points into the native library; each wraps a fresh native handle in its managed
 	/// type.
 	/// </summary>
-	public class llge
+	public partial class llge
     {
         [DllImport("llge", EntryPoint="createBatch2d")]
         static extern IntPtr createBatch2d();

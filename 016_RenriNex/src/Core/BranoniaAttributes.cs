@@ -7,7 +7,6 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
-using RenriNex.Script.NativeExecutor.Visitors;
 
 namespace RenriNex.Core
 {

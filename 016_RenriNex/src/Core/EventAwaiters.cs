@@ -1,4 +1,3 @@
-using RenriNex.Engine.Managers;
 using System.Collections.Generic;
 
 namespace RenriNex.Core

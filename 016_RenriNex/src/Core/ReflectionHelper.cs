@@ -158,12 +158,12 @@ namespace RenriNex.Core
         /// Only the type's own attribute is checked here. The property and field overloads also
         /// check the declared type.
         /// </summary>
-        public static bool IsLink(Type type)
+        public static bool IsLink(this Type type)
         {
           return GetAttribute<BranoniaLinkAttribute>(type) != null;
         }
 
-        public static bool IsLink(MemberInfo memberInfo)
+        public static bool IsLink(this MemberInfo memberInfo)
         {
             return GetAttribute<BranoniaLinkAttribute>(memberInfo) != null;
         }

@@ -22,7 +22,7 @@ namespace RenriNex.Engine
         /// <summary>
         /// Registers a batch of instantiators that creation by Type or by name then draws on.
         /// </summary>
-        void RegisterTypes(Instantiator[] instantiators);
+        void RegisterTypes(params Instantiator[] instantiators);
 
         IEnumerable<Instantiator> GetInstantiators();
     }

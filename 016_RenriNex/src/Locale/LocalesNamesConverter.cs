@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using RenriNex.Objects.Helpers;
 using RenriNex.Objects.Models;
 
 namespace RenriNex.Locale

@@ -3,7 +3,7 @@ namespace RenriNex.Mathematics
     /// <summary>
     /// Position that can be both read and set.
     /// </summary>
-    public interface IPositionHolder
+    public interface IPositionHolder : IPositionGetter
     {
         Vector Position { get; set; }
     }

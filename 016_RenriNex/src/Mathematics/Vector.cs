@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Runtime.InteropServices;
 using RenriNex;
 using RenriNex.Core;
-using RenriNex.Core.Reflection;
 
 using Microsoft.Xna.Framework;
 
@@ -207,6 +206,11 @@ namespace RenriNex.Mathematics
             return dir * dot;
         }
 
+
+        public static Vector operator -(Vector a)
+        {
+            return new Vector(-a.x, -a.y, -a.z);
+        }
 
         public static Vector operator +(Vector a, Vector b)
         {

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using FarseerPhysics.Common;
 using RenriNex;
 using RenriNex.Core;
-using RenriNex.Core.Reflection;
 
 
 namespace RenriNex.Mathematics
@@ -64,6 +63,15 @@ namespace RenriNex.Mathematics
         public bool IsValid()
         {
             return MathF.IsValid(X) && MathF.IsValid(Y);
+        }
+
+        /// <summary>
+        /// Both components set to value.
+        /// </summary>
+        public Vector2(float value)
+        {
+            x = value;
+            y = value;
         }
 
         public Vector2(float x, float y)

@@ -12,7 +12,6 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
-using RenriNex.Platform.Extensions.Android;
 using RenriNex.Platform.Rendering;
 using RenriNex.Utilities;
 using Base = RenriNex.Objects.Models.Base;

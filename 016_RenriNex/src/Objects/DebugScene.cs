@@ -2,22 +2,17 @@ using RenriNex.Core;
 using RenriNex.Engine;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
-using RenriNex.Engine.Graphics.RenderTo;
-using RenriNex.Objects.Models.Physics.Joints;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Objects.Nodes;
 using RenriNex.Platform;
 using RenriNex.Utilities;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using System.Collections.Generic;
 using RenriNex.Engine.Graphics.Batcher;
-using RenriNex.Objects.Nodes.Commands;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Platform.Rendering;
 using RenriNex.Platform.Rendering.Effects;
-using RenriNex.Objects.Models.Physics;
 
 namespace RenriNex.Objects
 {

@@ -1,16 +1,8 @@
-using RenriNex.Editor;
 using RenriNex.Engine.Graphics;
-using RenriNex.Engine.Helpers;
-using RenriNex.FarseerPhysics;
-using RenriNex.FarseerPhysics.Dynamics;
-using RenriNex.FarseerPhysics.Dynamics.Contacts;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Assets;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Physics;
-using RenriNex.Objects.Models.Filters;
-using MotionType = RenriNex.Script.Commands.MotionType;
 
 namespace RenriNex.Objects
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using RenriNex.Core.UI;
-using RenriNex.Devices;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.GeometryTree;
@@ -12,18 +10,11 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
-using RenriNex.Platform.Rendering.Cameras;
-using RenriNex.Platform.Rendering.Cameras.Controllers;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor;
-using RenriNex.Script.CommandExecutors;
-using RenriNex.Script.Utils;
-using RenriNex.Objects.EditorUtility;
-using RenriNex.Objects.Models.CustomObjects.Objects;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Core;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.CharacterController;
 
 namespace RenriNex.Objects
 {

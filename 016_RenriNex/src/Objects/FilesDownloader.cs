@@ -55,7 +55,7 @@ namespace RenriNex.Objects
 
 		private async Task DownloadTask(string key, IDownloadRequest request)
 		{
-			DownloadResult result = await _downloadClient.Download(new[] { request }, false);
+			IDownloadResponse result = await _downloadClient.Download(new[] { request }, false);
 			if (result.IsSuccess)
 			{
 				// After cancellation the task stays in _tasks, so later requests for the key keep

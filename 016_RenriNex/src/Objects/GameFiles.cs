@@ -1,5 +1,4 @@
 using System;
-using RenriNex.Objects.Models.Controls.Internal;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Utilities;
 

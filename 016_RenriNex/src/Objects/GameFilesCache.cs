@@ -20,7 +20,7 @@ namespace RenriNex.Objects
 		/// Created by LoadCache and filled by LoadTypes, so both must run before any file is
 		/// deserialized through it.
 		/// </summary>
-		DeserializePartialArgs DeserializeArgsEtalon;
+		public DeserializePartialArgs DeserializeArgsEtalon;
 
 		/// <summary>
 		/// The new args share the loaded Tables instance, so type tables are read once and reused

@@ -1,6 +1,5 @@
 using System;
 
-using RenriNex.Engine.Tasks;
 
 namespace RenriNex.Objects {
     /// <summary>

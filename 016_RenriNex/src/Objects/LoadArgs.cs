@@ -2,7 +2,7 @@ using RenriNex.Engine.Content;
 
 namespace RenriNex.Objects
 {
-	public class LoadArgs
+	public partial class LoadArgs
 	{
 		/// <summary>
 		/// One shared instance with null Content and SceneManager. Assigning its fields changes it

@@ -1,11 +1,36 @@
 using System.IO;
 using RenriNex.Engine.Content;
+using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Scenes;
 
 namespace RenriNex.Objects
 {
   public static class LoadingGameFilesHelper
   {
+    /// <summary>
+    /// Reads the shared types header (types.header) into args; the stream stays open.
+    /// </summary>
+    public static void LoadTypes(DeserializePartialArgs args, Stream stream)
+    {
+      using (BinaryReader reader = new BinaryReader(stream, System.Text.Encoding.UTF8, true))
+      {
+        args.DeserializeTypes(reader);
+      }
+    }
+
+    /// <summary>
+    /// Reads one data file (package, resources, styles, scripts, scene) with the types args
+    /// holds; a missing file gives null. The stream stays open.
+    /// </summary>
+    public static object LoadFile(DeserializePartialArgs args, Stream stream)
+    {
+      if (stream == null) return null;
+      using (BinaryReader reader = new BinaryReader(stream, System.Text.Encoding.UTF8, true))
+      {
+        return args.Deserialize(reader, false);
+      }
+    }
+
     /// <summary>
     /// Загружает из указанного контенбандла файл со статической информацией о уровне.
     /// </summary>

@@ -1,6 +1,4 @@
 using System;
-using RenriNex.Engine.Helpers;
-using RenriNex.Editor;
 using RenriNex.Engine.Graphics;
 using RenriNex.Mathematics;
 

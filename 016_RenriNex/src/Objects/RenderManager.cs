@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
-using RenriNex.FarseerPhysics;
-using RenriNex.FarseerPhysics.Dynamics;
-using RenriNex.FarseerPhysics.Dynamics.Contacts;
-using RenriNex.FarseerPhysics.Dynamics.Joints;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Component;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Physics;
-using RenriNex.Objects.Models.Filters;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
 

@@ -34,7 +34,7 @@ using RenriNex.Script.NativeExecutor;
 using RenriNex.Utilities;
 using BillingFader = RenriNex.Engine.LoadingFader.BillingFader;
 using Color = RenriNex.Mathematics.Color;
-using LoadArgs = RenriNex.Objects.Models.Scenes.LoadArgs;
+using LoadArgs = RenriNex.Objects.LoadArgs;
 using Settings = RenriNex.Utilities.Settings;
 
 namespace RenriNex.Objects
@@ -3217,7 +3217,7 @@ namespace RenriNex.Objects
         {
             obj.LoadAssets(Content);
             
-            var args = new Objects.Models.Scenes.LoadArgs {Content = Content};
+            var args = new LoadArgs {Content = Content};
             foreach (var component in obj.Components)
             {
                 component.Load(args);
@@ -3231,7 +3231,7 @@ namespace RenriNex.Objects
                 var preload = component as IPreload;
                 if (preload != null)
                 {
-                    var args = new Objects.Models.Scenes.LoadArgs
+                    var args = new LoadArgs
                     {
                         Content = Content,
                         SceneManager = this
@@ -3248,7 +3248,7 @@ namespace RenriNex.Objects
                 var preload = component as IPreload;
                 if (preload != null)
                 {
-                    var args = new Objects.Models.Scenes.LoadArgs();
+                    var args = new LoadArgs();
                     args.Content = Content;
                     args.SceneManager = this;
                     preloadList.Add(preload);
@@ -3263,7 +3263,7 @@ namespace RenriNex.Objects
                 var preload = component as IPreload;
                 if (preload != null)
                 {
-                    var args = new Objects.Models.Scenes.LoadArgs
+                    var args = new LoadArgs
                     {
                         Content = Content,
                         SceneManager = this

@@ -2,7 +2,6 @@ using System;
 
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models;
-using RenriNex.Objects.Models.Projects;
 using RenriNex.Engine;
 
 namespace RenriNex.Objects {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using RenriNex.Attributes;
 using RenriNex.Bundles;
 using RenriNex.CrospromoView;
 using RenriNex.Engine;
@@ -15,7 +14,6 @@ using RenriNex.Objects.Models.Options;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 using RenriNex.Script;
-using RenriNex.Script.Javascript;
 using RenriNex.Script.NativeExecutor;
 using RenriNex.Utilities;
 
@@ -50,7 +48,7 @@ namespace RenriNex.Objects
             manager.CrossPromoController.Mode = CrossPromoMode.NoPromo;
             BranoniaStringConverter.Default.InvalidateMaps(manager.Package);
             NativeScript.Instance.ResourceScriptsMap.MapScriptResources(manager.Package.Resources);
-            PlatformFacade.Analytics.LoadScene(sceneName);
+            PlatformFacade.Analitics.LoadScene(sceneName);
 
             // The download emulator is used only inside the editor. Real CDN bundles are checked
             // only outside it, in the next block, so at most one of the two runs.

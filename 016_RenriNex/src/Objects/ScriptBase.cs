@@ -1,15 +1,10 @@
 using System.Collections;
 using RenriNex.Engine.Graphics;
-using RenriNex.FarseerPhysics.Dynamics.Joints;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Assets;
-using RenriNex.Objects.Models.Comands;
 using RenriNex.Objects.Models.Components;
-using RenriNex.Objects.Models.Filters;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Objects.Models.Sounds;
 using RenriNex.Script;
 
 namespace RenriNex.Objects

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Assets;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;

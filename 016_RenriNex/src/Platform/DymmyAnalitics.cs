@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using RenriNex.Utilities;
 
 namespace RenriNex.Platform
@@ -13,9 +14,14 @@ namespace RenriNex.Platform
 			Log.Instance.Message(string.Format("Analitics: LoadScene '{0}'", name));
 		}
 
-		public void Event (string name)
+		public void Event (string name, Dictionary<string, string> attributes = null, Dictionary<string, float> metrics = null)
 		{
 			Log.Instance.Message(string.Format("Analitics: Event '{0}'", name));
+		}
+
+		public void Purchase (string productId)
+		{
+			Log.Instance.Message(string.Format("Analitics: Purchase '{0}'", productId));
 		}
 		#endregion
 	}

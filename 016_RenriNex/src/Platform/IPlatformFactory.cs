@@ -62,6 +62,10 @@ namespace RenriNex.Platform
 
         IRenderFactory CreateRenderFactory();
 
+        IVertexBuffer<T> CreateVertexBuffer<T>(int verticesCount) where T : struct;
+
+        IIndexBuffer CreateIndexBuffer(int indicesCount);
+
         /// <summary>
         /// The two scale factors convert between engine units and physics units, one for sizes and
         /// one for velocities.

@@ -13,6 +13,8 @@ using RenriNex.Utilities;
 
 namespace RenriNex.Script
 {
+    using Engine = Jint.Engine;
+
     /// <summary>
     /// Предоставляет инструменты для написания сценариев на языке JavaScript.
     /// </summary>

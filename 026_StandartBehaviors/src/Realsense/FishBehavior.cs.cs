@@ -6,7 +6,6 @@ namespace StandartBehaviors.Realsense
     using RenriNex.Mathematics;
     using RenriNex.Mathematics.Geometry;
     using RenriNex.Objects.Behaviors;
-    using RenriNex.Objects.Extensions;
     using RenriNex.Objects.Models.Abstracts;
     using RenriNex.Objects.Models.Components;
     using RenriNex.Objects.Models.Components.Physics;

@@ -1,7 +1,6 @@
 using System;
 
 using RenriNex.Core;
-using RenriNex.Collections;
 using RenriNex.Objects;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Objects.Models.Abstracts;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using RenriNex.Core;
-using RenriNex.Collections;
 using RenriNex.Objects;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Objects.Models.Scripting;

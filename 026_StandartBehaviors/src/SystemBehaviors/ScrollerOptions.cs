@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Collections;
 using RenriNex.Objects;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Abstracts;

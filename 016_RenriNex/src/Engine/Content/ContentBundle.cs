@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Sound;
-using RenriNex.Objects.Coding;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Resources;

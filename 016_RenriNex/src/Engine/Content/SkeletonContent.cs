@@ -1,4 +1,3 @@
-using RenriNex.Serialization;
 
 namespace RenriNex.Engine.Content
 {

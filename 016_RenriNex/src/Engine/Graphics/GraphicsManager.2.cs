@@ -1,6 +1,4 @@
 using System;
-using RenriNex.Content;
-using RenriNex.Engine.Core;
 using RenriNex.Engine.Graphics.Batch;
 using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Engine.Graphics.GeometryTree;
@@ -8,9 +6,7 @@ using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects;
-using RenriNex.Objects.Behaviors.Ease;
 using RenriNex.Platform;
-using RenriNex.Platform.Audio;
 using RenriNex.Platform.Rendering;
 using RenriNex.Script;
 using RenriNex.Utilities;

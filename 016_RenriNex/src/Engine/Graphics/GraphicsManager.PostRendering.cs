@@ -4,7 +4,6 @@ using RenriNex.Engine.Graphics.Batch;
 using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Mathematics;
-using RenriNex.Objects.Behaviors.Ease;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 

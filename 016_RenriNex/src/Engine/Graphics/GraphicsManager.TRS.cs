@@ -11,7 +11,6 @@ using RenriNex.Platform.Rendering;
 using RenriNex.Platform.Spine;
 using RenriNex.Script.Asyncs;
 using Color = RenriNex.Mathematics.Color;
-using Rect = RenriNex.Mathematics.Geometry.Rect;
 namespace RenriNex.Engine.Graphics
 {
     /// <summary>

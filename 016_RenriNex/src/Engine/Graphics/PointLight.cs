@@ -1,8 +1,4 @@
-using RenriNex.Engine.Objects.Nodes;
 using RenriNex.Mathematics;
-using RenriNex.Mathematics.Support;
-using RenriNex.Objects.Models.Geometry;
-using RenriNex.Utilities.Collections;
 
 namespace RenriNex.Engine.Graphics
 {

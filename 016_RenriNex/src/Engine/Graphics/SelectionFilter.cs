@@ -3,7 +3,6 @@ using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Utilities.Collections;
 
 namespace RenriNex.Engine.Graphics
 {

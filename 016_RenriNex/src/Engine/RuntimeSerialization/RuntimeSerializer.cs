@@ -43,10 +43,13 @@ namespace RenriNex.Engine.RuntimeSerialization
                 var rootRefId = (ulong)0;
                 var convertArgs = new ConvertToSerializerArgs(debugger);
 
+                // A reused config starts a fresh map; excepted objects keep their ids and are not
+                // written below.
+                config.ExceptedObjectsMap.Clear();
                 foreach (var ex in config.ExceptedObjects)
                 {
                     var refId = convertArgs.AddRef(ex);
-                    config.ExceptedObjectsMap.Add(ex, refId);
+                    config.ExceptedObjectsMap[ex] = refId;
                 }
 
                 if (value != null)
@@ -59,6 +62,8 @@ namespace RenriNex.Engine.RuntimeSerialization
                         var refId = convertArgs.AddRef(instance);
 
                         var type = instance.GetType();
+                        if (config.ExceptedObjectsMap.ContainsKey(instance))
+                            continue;
                         if (config.IsTypeExcepted(type))
                         {
                             config.ExceptedObjectsMap.Add(instance, refId);

@@ -1,7 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
-namespace RenriNex.Engine.Serilization
+namespace RenriNex.Engine
 {
 	/// <summary>
 	/// Предназначена для создания объектов по имени типа и наоборот.
@@ -85,12 +86,17 @@ namespace RenriNex.Engine.Serilization
 		}
 
 	
-		public void RegisterTypes(Instantiator[] instantiators)
+		public void RegisterTypes(params Instantiator[] instantiators)
 		{
 			foreach (var instantiator in instantiators)
 			{
 				Register(instantiator.Type, instantiator.TypeName, instantiator.Constructor);
 			}
+		}
+
+		public IEnumerable<Instantiator> GetInstantiators()
+		{
+			return _nameToType.Select(p => new Instantiator(p.Key, p.Value, _nameToConstructor[p.Key]));
 		}
 
 		/// <summary>

@@ -3,7 +3,7 @@ using System.IO;
 using System.Reflection;
 using RenriNex.Engine.Serialization;
 using RenriNex.Mathematics;
-using RenriNex.Platform.PlatformFacade;
+using static RenriNex.Platform.PlatformFacade;
 using RenriNex.Utilities;
 
 namespace RenriNex.Engine.StaticSerialization
@@ -101,6 +101,11 @@ namespace RenriNex.Engine.StaticSerialization
 			else if (typeof(T) == typeof(bool))
 			{
 				return (T)((object)Reader.ReadBoolean());
+			}
+			else if (typeof(T).GetTypeInfo().IsEnum)
+			{
+				// The writer stores enums as a raw Int32.
+				return (T)System.Enum.ToObject(typeof(T), Reader.ReadInt32());
 			}
 			else if (typeof(T) == typeof(Vector))
 			{

@@ -44,9 +44,8 @@ namespace RenriNex.Engine.StaticSerialization
                 }
                 catch (Exception e)
                 {
-                    // The call is repeated after a failure and its result discarded, so Values[i]
-                    // keeps whatever it held before; the exception is only logged.
-                    SerializeMethods[i].Invoke(RuntimeReader, EmptyParams);
+                    // A failed read is not repeated, which would read the stream twice; Values[i]
+                    // keeps whatever it held before and the exception is logged.
                     Log.Instance.Exception(e);
                 }
             }

@@ -30,11 +30,10 @@ namespace RenriNex.Engine.StaticSerialization
 
         public void WriteValue(object value)
         {
-            // Enums are always written as a fixed int 0, so the enum value itself is not kept
-            // here.
+            // Enums are written as their value in an Int32.
             if (value.GetType().GetTypeInfo().IsEnum)
             {
-                Writer.Write((int)0);
+                Writer.Write(unchecked((int)Convert.ToInt64(value)));
                 return;
             }
 
@@ -48,7 +47,7 @@ namespace RenriNex.Engine.StaticSerialization
         {
             if (value.GetType().GetTypeInfo().IsEnum)
             {
-                Writer.Write((int)0);
+                Writer.Write(unchecked((int)Convert.ToInt64(value)));
                 return;
             }
             // Common primitives are written raw with no length prefix, so the reader must know the
@@ -490,10 +489,10 @@ namespace RenriNex.Engine.StaticSerialization
                 {
                     if (newType.GetTypeInfo().IsEnum)
                     {
-                        // The underlying types handled are byte, int and uint; for any other, 0 is
-                        // written. A uint beyond the int range is cast to int.
+                        // Any underlying type is written as an Int32; a uint beyond the int range
+                        // wraps to a negative int.
                         var tyoe =  Enum.GetUnderlyingType(newType);
-                        int val = 0;
+                        int val = unchecked((int)Convert.ToInt64(value));
                         if (tyoe == typeof (byte))
                         {
                             val = (byte)(object)value;
@@ -504,7 +503,7 @@ namespace RenriNex.Engine.StaticSerialization
                         }
                         if (tyoe == typeof (uint))
                         {
-                            val = (int)(object)value;
+                            val = unchecked((int)(uint)(object)value);
                         }
                         Write(val);
                         return;

@@ -51,14 +51,14 @@ namespace RenriNex.Engine.StaticSerialization
 
 
                 var fullStream = new MemoryStream();
-                using (var writer = new BinaryWriter(fullStream))
+                using (var writer = new BinaryWriter(fullStream, System.Text.Encoding.UTF8, true))
                 {
                     serializer.SerializeTypes(writer);
 
                     var tmp = mainStream.ToArray();
                     fullStream.Write(tmp, 0, tmp.Length);
-                    // Returned without rewinding, so the stream position is at its end; the caller
-                    // must seek to 0 before reading it.
+                    // The writer leaves the stream open. It is returned without rewinding, so the
+                    // stream position is at its end; the caller must seek to 0 before reading it.
                     return fullStream;
                 }
             }

@@ -6,7 +6,6 @@ namespace RenriNex.Engine.Terrain
     using System.Linq;
     using RenriNex.Mathematics;
     using RenriNex.Mathematics.Geometry;
-    using RenriNex.Mathematics.Graph;
     using RenriNex.Objects.Models;
     using RenriNex.Objects.Models.Entities;
     using RenriNex.Objects.Models.Resources;

@@ -13,7 +13,6 @@ namespace RenriNex.Engine.Terrain
     using RenriNex.Objects.Models.Entities;
     using RenriNex.Objects.Models.Resources;
     using RenriNex.Objects.Models.Scenes;
-    using RenriNex.Objects.Renderers.RenderersInformation;
     using RenriNex.Platform;
     using RenriNex.Platform.Rendering;
 

@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Core.Reflection;
 
 namespace RenriNex.Mathematics.Geometry
 {

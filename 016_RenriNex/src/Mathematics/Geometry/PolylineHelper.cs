@@ -80,7 +80,7 @@ namespace RenriNex.Mathematics.Geometry
 			return result;
 		}
 
-		public static Vector[] Revert(Vector[] contour)
+		public static Vector[] Revert(this Vector[] contour)
 		{
 			List<Vector> list = new List<Vector>();
 			for (int i = contour.Length - 1; i >= 0; i--)
@@ -115,7 +115,7 @@ namespace RenriNex.Mathematics.Geometry
 		/// Each contour must be non-empty. If its last point repeats the first within 0.01, the
 		/// repeat is skipped in the loop and afterwards given a copy of the first entry.
 		/// </summary>
-		public static NormalData2D[][] CreateNormals2D(Vector[][] contours, bool closed)
+		public static NormalData2D[][] CreateNormals2D(Vector[][] contours, bool closed = true)
 		{
 			NormalData2D[][] array = new NormalData2D[contours.Length][];
 			for (int i = 0; i < contours.Length; i++)

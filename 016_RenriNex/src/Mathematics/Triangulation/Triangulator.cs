@@ -158,10 +158,10 @@ namespace RenriNex.Mathematics.Triangulation
                 int count = vertices.Length;
                 if (count < 3)
                 return new Geometry.Triangle[0];
-                Microsoft.Xna.Framework.Vector2[] v = new Vector2[vertices.Length];
+                Microsoft.Xna.Framework.Vector2[] v = new Microsoft.Xna.Framework.Vector2[vertices.Length];
                 for (int i = 0; i < v.Length; i++)
                 {
-                    v[i] = new Vector2(vertices[i].x, vertices[i].y);
+                    v[i] = new Microsoft.Xna.Framework.Vector2(vertices[i].x, vertices[i].y);
                 }
                 Vertices vs = new Vertices(v);
 

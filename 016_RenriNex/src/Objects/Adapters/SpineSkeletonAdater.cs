@@ -13,7 +13,6 @@ using RenriNex.Objects.Models.Resources;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 using RenriNex.Platform.Rendering.Effects;
-using RenriNex.Resources.System;
 using Spine;
 using Color = RenriNex.Mathematics.Color;
 using EventItem = Spine.Event;

@@ -1,7 +1,6 @@
 namespace RenriNex.Objects.Behaviors
 {
     using Models.Abstracts;
-    using Models.Collections;
     using Models.Components.Physics;
     using Models.Entities;
     using Physics.Portable;

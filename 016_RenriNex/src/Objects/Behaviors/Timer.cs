@@ -3,7 +3,6 @@ namespace RenriNex.Objects.Behaviors
     using System;
     using Models;
     using Models.Abstracts;
-    using Models.Action;
     using Models.Scenes;
 
     /// <summary>

@@ -10,7 +10,7 @@ namespace RenriNex.Objects.CrossPromo
     {
         private IPlatform _platform;
 
-        public CrossPromoPlatformProvider(Platform.IPlatform platform)
+        public CrossPromoPlatformProvider(IPlatform platform)
         {
             _platform = platform;
         }

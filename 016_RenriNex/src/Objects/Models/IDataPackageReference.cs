@@ -1,4 +1,3 @@
-using RenriNex.Objects.Models.Projects;
 
 namespace RenriNex.Objects.Models {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Objects.Models.Projects;
 
 namespace RenriNex.Objects.Models {
     /// <summary>

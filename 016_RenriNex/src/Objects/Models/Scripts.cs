@@ -1,6 +1,10 @@
 using System.Runtime.CompilerServices;
 using RenriNex.Objects.Models.ScriptFunctions;
 using RenriNex.Objects.Models.ScriptGraphFunctions;
+using Animation = RenriNex.Objects.Models.ScriptGraphFunctions.Animation;
+using Entity = RenriNex.Objects.Models.ScriptGraphFunctions.Entity;
+using Music = RenriNex.Objects.Models.ScriptGraphFunctions.Music;
+using Sound = RenriNex.Objects.Models.ScriptGraphFunctions.Sound;
 
 namespace RenriNex.Objects.Models
 {

@@ -63,7 +63,7 @@ namespace RenriNex.Physics.Portable
             set
             {
                 _collisionGroup = value;
-                Fixture.CollisionCategories = value;
+                Fixture.CollisionCategories = (Category)value;
             }
             get { return _collisionGroup; }
         }
@@ -73,7 +73,7 @@ namespace RenriNex.Physics.Portable
             set
             {
                 _collidesWith = value;
-                Fixture.CollidesWith = value;
+                Fixture.CollidesWith = (Category)value;
             }
             get { return _collidesWith; }
         }

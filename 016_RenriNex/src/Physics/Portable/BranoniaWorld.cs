@@ -5,6 +5,7 @@ using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using Vector = RenriNex.Mathematics.Vector;
 using Vector2 = RenriNex.Mathematics.Vector2;
+using Matrix = RenriNex.Mathematics.Matrix;
 
 namespace RenriNex.Physics.Portable
 {
@@ -83,7 +84,7 @@ namespace RenriNex.Physics.Portable
                                              {
                                                  Position = Converter.UnScale(point),
                                                  Normal = Converter.UnScale(normal),
-                                                 CollisionGroup = fixture.CollisionCategories
+                                                 CollisionGroup = (BranoniaCollisionGroup)fixture.CollisionCategories
                                              });
                               return 1;
                           }, Converter.Scale(point0), Converter.Scale(point1));

@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using RenriNex.Utilities;
 
 namespace RenriNex.Platform.Ads
@@ -17,6 +18,20 @@ namespace RenriNex.Platform.Ads
     public void ShowInterstitialAd(string id)
     {
       Log.Instance.Message((object) string.Format("AdMob: display interstitial {0}", (object) id));
+    }
+
+    public void ShowVideoAd(string id)
+    {
+      Log.Instance.Message((object) string.Format("AdMob: display video {0}", (object) id));
+    }
+
+    /// <summary>
+    /// No ad is shown, so no reward is earned: the result is Fail.
+    /// </summary>
+    public Task<RewardedAdResult> ShowRewardedAd(string id)
+    {
+      Log.Instance.Message((object) string.Format("AdMob: display rewarded {0}", (object) id));
+      return Task.FromResult(RewardedAdResult.Fail);
     }
 
     public void ShowTopBannerAd(string id)

@@ -1,6 +1,7 @@
 using RenriNex.Engine.Graphics;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
+using GraphicsCanvas = RenriNex.Engine.Graphics.GraphicsCanvas;
 
 namespace RenriNex.Platform.Rendering
 {

@@ -24,7 +24,12 @@ namespace RenriNex.Script.NativeExecutor
         /// <summary>
         /// Values are yielded lazily, so nodes run only as far as the caller enumerates.
         /// </summary>
-        protected override IEnumerable Execute(ScriptContext context)
+        public override NextNodeInfo GetStepOwerNode(ScriptContext context)
+        {
+            return NextNodeInfo.CreateDirect(Next);
+        }
+
+        protected override IEnumerable<ScriptNodeExecute> Execute(ScriptContext context)
         {
             foreach (ScriptNodeExecute node in ExecuteList)
                 foreach (var value in node.DoExecute(context))

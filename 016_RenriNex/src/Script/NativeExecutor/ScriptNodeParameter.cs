@@ -15,7 +15,7 @@ namespace RenriNex.Script.NativeExecutor
 
         protected override object Execute(ScriptContext context)
         {
-            if (context.ParametersMode == ParametersMode.ByOrder)
+            if (context.ParametersMode == ScriptParametersMode.Id)
             {
                 // ByOrder values are not stored in the cache; GetLastResult reads them again from
                 // the context.
@@ -38,7 +38,7 @@ namespace RenriNex.Script.NativeExecutor
 
         public override object GetLastResult(ScriptContext context)
         {
-            if (context.ParametersMode == ParametersMode.ByOrder)
+            if (context.ParametersMode == ScriptParametersMode.Id)
             {
                 return context.GetParameter(Id);
             }

@@ -10,7 +10,6 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
-using RenriNex.Objects.Models.DescribeInfo;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Scripting;

@@ -1,6 +1,5 @@
 using RenriNex.Core;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.DescribeInfo;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Events;
 

@@ -2,7 +2,6 @@ using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.DescribeInfo;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 

@@ -1,12 +1,9 @@
 using RenriNex;
 using RenriNex.Core;
-using RenriNex.Math;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Resources;
-using RenriNex.Resources.GLResourcesProviders;
 using RenriNex.Script;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Scripting;

@@ -1,19 +1,13 @@
 using System.Linq;
-using RenriNex.Engine.Polygon2;
-using RenriNex.Engine.Utils;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Behaviors.States;
-using RenriNex.Objects.Core.Objects;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
-using RenriNex.Objects.Models.Components.Rendering;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Objects.Models.Entities.Cronos;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Physics.Portable;
-using RenriNex.Utils;
 using StandartBehaviors.Strongmen.Player;
 
 namespace StandartBehaviors.Strongmen.Enemies

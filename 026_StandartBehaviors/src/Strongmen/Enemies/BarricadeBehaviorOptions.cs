@@ -1,12 +1,10 @@
 using RenriNex.Core;
-using RenriNex.Engine.Utils;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Utils;
 
 namespace StandartBehaviors.Strongmen.Enemies
 {

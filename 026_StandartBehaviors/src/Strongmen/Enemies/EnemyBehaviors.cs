@@ -1,5 +1,4 @@
 using RenriNex.Engine.Graphics.GraphicsCanvas;
-using RenriNex.Engine.Polygon2;
 using RenriNex.Mathematics;
 using RenriNex.Objects;
 using RenriNex.Objects.Behaviors;
@@ -7,7 +6,6 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
-using RenriNex.Objects.Models.Components.Rendering;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Physics.Portable;

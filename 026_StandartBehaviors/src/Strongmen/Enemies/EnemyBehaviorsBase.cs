@@ -6,7 +6,6 @@ using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Physics.Portable;
-using StandartBehaviors.Strongmen.PlayerControllers;
 
 namespace StandartBehaviors.Strongmen.Enemies
 {

@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Collections;
 using RenriNex.Objects;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Abstracts;

@@ -1,6 +1,4 @@
-using Farseer.Xna.Framework;
 using RenriNex.Objects.Behaviors;
-using RenriNex.Objects.Behaviors.Collisions;
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;

@@ -1,6 +1,4 @@
-using RenriNex.Adapters.BranoniaSharp;
 using RenriNex.Core;
-using RenriNex.EditorModels;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Adapters;
 using RenriNex.Objects.Behaviors;

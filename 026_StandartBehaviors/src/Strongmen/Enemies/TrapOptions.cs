@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.EditorModels;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Components;
@@ -7,7 +6,6 @@ using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Physics.Portable;
-using RenriNex.Scenes;
 
 
 namespace StandartBehaviors.Strongmen.Enemies

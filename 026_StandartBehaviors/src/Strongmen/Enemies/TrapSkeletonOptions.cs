@@ -1,8 +1,6 @@
-using RenriNex.EditorModels;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 
-using RenriNex.Utils;
 
 namespace StandartBehaviors.Strongmen.Enemies
 {

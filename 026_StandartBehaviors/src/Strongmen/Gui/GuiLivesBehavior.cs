@@ -1,6 +1,5 @@
 using RenriNex.Core;
 using RenriNex.Objects.Behaviors;
-using RenriNex.Objects.Models.Clipping;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;

@@ -1,6 +1,5 @@
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Scripting;
-using StandartBehaviors.Strongmen.Global;
 using System;
 
 namespace StandartBehaviors.Strongmen.Gui

@@ -1,5 +1,4 @@
 using System.Linq;
-using RenriNex.Content.Serialization.Factories;
 using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;

@@ -1,7 +1,5 @@
-using RenriNex.Engine.Components;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
-using RenriNex.Engine.Input;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Behaviors.States;
@@ -11,7 +9,6 @@ using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Scripting;
-using StandartBehaviors.Strongmen.GUI.Scripts;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Core;
 

@@ -1,4 +1,3 @@
-using RenriNex.Behaviors.Spine;
 using RenriNex.Core;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.GameServices;

@@ -1,7 +1,4 @@
-using Farseer.Framework;
-using Farseer.Framework.Shapes;
 using RenriNex.Objects.Behaviors.States;
-using RenriNex.Objects.Models.Enums;
 using RenriNex.Platform;
 using RenriNex.Objects.Models.Events;
 

@@ -1,6 +1,3 @@
-using Farseer.Framework;
-using Farseer.Framework.Shapes;
-using RenriNex.Objects.Models.Enums;
 
 namespace StandartBehaviors.Strongmen.Player
 {

@@ -1,6 +1,3 @@
-using Farseer.Framework;
-using Farseer.Framework.Shapes;
-using RenriNex.Objects.Models.Enums;
 using RenriNex.Platform;
 
 namespace StandartBehaviors.Strongmen.Player

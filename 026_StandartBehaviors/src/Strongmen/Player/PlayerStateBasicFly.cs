@@ -1,5 +1,4 @@
-using Branonia.Core;
-using RenriNex.Engine.Input;
+using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Behaviors.States;

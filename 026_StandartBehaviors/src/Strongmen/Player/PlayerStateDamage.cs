@@ -1,7 +1,4 @@
-using RenriNex.Objects.Models.Enums;
 using RenriNex.Platform;
-using Farseer.Framework;
-using Farseer.Framework.Shapes;
 using RenriNex.Objects.Models.Events;
 
 namespace StandartBehaviors.Strongmen.Player

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using RenriNex.Core;
-using RenriNex.Collections;
 using RenriNex.Objects;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Objects.Models.Entities;

@@ -1,5 +1,4 @@
 using RenriNex.Engine.Content;
-using RenriNex.Engine.Helpers;
 using RenriNex.Mathematics;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;

@@ -1,11 +1,9 @@
 using System;
 using RenriNex.Engine.Graphics;
-using RenriNex.Engine.Graphics.Shader;
 using RenriNex.Mathematics;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 using RenriNex.Platform.Rendering.Effects;
-using RenriNex.Resources.System;
 using RenriNex.Utilities;
 
 namespace RenriNex.Engine.Graphics.DebugRender

@@ -1,6 +1,5 @@
 using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Mathematics;
-using RenriNex.Serialization;
 
 
 namespace RenriNex.Engine.Graphics.Particles

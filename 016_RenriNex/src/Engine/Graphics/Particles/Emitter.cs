@@ -6,7 +6,6 @@ using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Platform.Rendering;
 using RenriNex.Script;
-using RenriNex.Serialization;
 
 namespace RenriNex.Engine.Graphics.Particles
 {

@@ -1,11 +1,9 @@
 using RenriNex.Engine.Graphics.Batcher;
-using RenriNex.Engine.Graphics.Shader;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 using RenriNex.Platform.Rendering.Effects;
-using RenriNex.Profiler;
 using RenriNex.Utilities;
 
 namespace RenriNex.Engine.Graphics.RenderNodes

@@ -113,11 +113,15 @@ namespace RenriNex.Engine.Serialization.Providers
 		}
 
 		/// <summary>
-		/// Integer and Float tokens fall to default and become null, so numbers are lost unless
-		/// they are decoded elsewhere.
+		/// Integer tokens become long and Float tokens double; MemberCache.Reinterpret narrows them
+		/// to the member type.
 		/// </summary>
 		public object DecodeJValue(JToken jToken) {
 			switch (jToken.Type) {
+				case JTokenType.Integer:
+					return jToken.ToObject<long>();
+				case JTokenType.Float:
+					return jToken.ToObject<double>();
 				case JTokenType.Array:
 					return jToken.ToObject<object[]>();
 				case JTokenType.Boolean:

@@ -104,9 +104,9 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
         {
             var accesors = new System.Collections.Generic.List<Accesor>();
 
-            var properties = Serialization.BranoniaSerializer.FiltProperties(type.GetProperties(BindingFlags.Public));
+            var properties = Serialization.BranoniaSerializer.FiltProperties(type.GetProperties(BindingFlags.Public | BindingFlags.Instance));
 
-            var fields = Serialization.BranoniaSerializer.FiltFields(type.GetFields(BindingFlags.Public));
+            var fields = Serialization.BranoniaSerializer.FiltFields(type.GetFields(BindingFlags.Public | BindingFlags.Instance));
 
             // Names containing a dot, such as explicit interface implementations, are skipped
             // because they cannot be written as v.Name.
@@ -135,10 +135,10 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
 
             foreach (var t in propertiesTypes)
             {
-                if (t.IsValueType())
+                if (t.IsValueType)
                 {
                     // Enums are read as int, matching the int cast written by Serialize.
-                    if (t.IsEnum())
+                    if (t.IsEnum)
                     {
                         methodCalls.Add(new MethodCall("Read", typeof(int)));
                     }
@@ -158,7 +158,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                         if (t.IsArray)
                         {
                             var elementType = t.GetElementType();
-                            var isValueType = t.GetElementType().IsValueType();
+                            var isValueType = t.GetElementType().IsValueType;
                             var isString = t.GetElementType() == typeof(string);
                             // Jagged arrays are unwrapped up to three levels; the dimension count
                             // becomes the method suffix, e.g. int[][] gives ReadValuesArray2 with
@@ -172,7 +172,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                 arrayDimension++;
 
                                 isString = t.GetElementType().GetElementType() == typeof(string);
-                                isValueType = t.GetElementType().GetElementType().IsValueType();
+                                isValueType = t.GetElementType().GetElementType().IsValueType;
 
                                 if (t.GetElementType().GetElementType().IsArray)
                                 {
@@ -184,7 +184,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                                typeof(string);
 
                                     isValueType =
-                                        t.GetElementType().GetElementType().GetElementType().IsValueType();
+                                        t.GetElementType().GetElementType().GetElementType().IsValueType;
                                 }
                             }
 
@@ -210,7 +210,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                             if (t.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>))
                             {
 
-                                if (t.GenericTypeArguments[0].IsValueType())
+                                if (t.GenericTypeArguments[0].IsValueType)
                                 {
                                     methodCalls.Add(new MethodCall("ReadValuesList", t.GenericTypeArguments[0]));
                                 }
@@ -227,9 +227,9 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                             {
                                 // Dictionaries dispatch on key and value category (value, string,
                                 // reference), giving nine reader variants.
-                                if (t.GenericTypeArguments[0].IsValueType())
+                                if (t.GenericTypeArguments[0].IsValueType)
                                 {
-                                    if (t.GenericTypeArguments[1].IsValueType())
+                                    if (t.GenericTypeArguments[1].IsValueType)
                                     {
                                         methodCalls.Add(new MethodCall("ReadValueValueDictionary", t.GenericTypeArguments[0],t.GenericTypeArguments[1]));
                                     }
@@ -244,7 +244,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                 }
                                 else if (t.GenericTypeArguments[0] == typeof(string))
                                 {
-                                    if (t.GenericTypeArguments[1].IsValueType())
+                                    if (t.GenericTypeArguments[1].IsValueType)
                                     {
                                         methodCalls.Add(new MethodCall("ReadStringValueDictionary", t.GenericTypeArguments[1]));
                                     }
@@ -259,7 +259,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                 }
                                 else
                                 {
-                                    if (t.GenericTypeArguments[1].IsValueType())
+                                    if (t.GenericTypeArguments[1].IsValueType)
                                     {
                                         methodCalls.Add(new MethodCall("ReadRefValueDictionary", t.GenericTypeArguments[0], t.GenericTypeArguments[1]));
                                     }
@@ -300,9 +300,9 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
 
             foreach (var accesor in accesors)
             {
-                if (accesor.Type.IsValueType())
+                if (accesor.Type.IsValueType)
                 {
-                    if (accesor.Type.IsEnum())
+                    if (accesor.Type.IsEnum)
                     {
                         code.AddCodeLine(string.Format((enumFormat ?? format), accesor.Name, CreateTypeString(accesor.Type)));
                     }
@@ -322,7 +322,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                         if (accesor.Type.IsArray)
                         {
                             var elementType = accesor.Type.GetElementType();
-                            var isValueType = accesor.Type.GetElementType().IsValueType();
+                            var isValueType = accesor.Type.GetElementType().IsValueType;
                             var isString = accesor.Type.GetElementType() == typeof(string);
                             var arrayDimension = 1;
 
@@ -333,7 +333,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                 arrayDimension++;
 
                                 isString = accesor.Type.GetElementType().GetElementType() == typeof(string);
-                                isValueType = accesor.Type.GetElementType().GetElementType().IsValueType();
+                                isValueType = accesor.Type.GetElementType().GetElementType().IsValueType;
 
                                 if (accesor.Type.GetElementType().GetElementType().IsArray)
                                 {
@@ -345,7 +345,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                                typeof(string);
 
                                     isValueType =
-                                        accesor.Type.GetElementType().GetElementType().GetElementType().IsValueType();
+                                        accesor.Type.GetElementType().GetElementType().GetElementType().IsValueType;
                                 }
                             }
 
@@ -370,7 +370,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                         {
                             if (accesor.Type.GetGenericTypeDefinition() == typeof(System.Collections.Generic.List<>))
                             {
-                                if (accesor.Type.GenericTypeArguments[0].IsValueType())
+                                if (accesor.Type.GenericTypeArguments[0].IsValueType)
                                 {
                                     code.AddCodeLine(string.Format(methodFormat + "ValuesList<{1}>" + methodFormatEnd, accesor.Name, CreateTypeString(accesor.Type.GenericTypeArguments[0])));
                                 }
@@ -385,9 +385,9 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                             }
                             else if (accesor.Type.GetGenericTypeDefinition() == typeof(System.Collections.Generic.Dictionary<,>))
                             {
-                                if (accesor.Type.GenericTypeArguments[0].IsValueType())
+                                if (accesor.Type.GenericTypeArguments[0].IsValueType)
                                 {
-                                    if (accesor.Type.GenericTypeArguments[1].IsValueType())
+                                    if (accesor.Type.GenericTypeArguments[1].IsValueType)
                                     {
                                         code.AddCodeLine(string.Format(methodFormat + "ValueValueDictionary<{1},{2}>" + methodFormatEnd, accesor.Name, CreateTypeString(accesor.Type.GenericTypeArguments[0]), CreateTypeString(accesor.Type.GenericTypeArguments[1])));
                                     }
@@ -402,7 +402,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                 }
                                 else if (accesor.Type.GenericTypeArguments[0] == typeof(string))
                                 {
-                                    if (accesor.Type.GenericTypeArguments[1].IsValueType())
+                                    if (accesor.Type.GenericTypeArguments[1].IsValueType)
                                     {
                                         code.AddCodeLine(string.Format(methodFormat + "StringValueDictionary<{1}>" + methodFormatEnd, accesor.Name, CreateTypeString(accesor.Type.GenericTypeArguments[1])));
                                     }
@@ -417,7 +417,7 @@ namespace RenriNex.Engine.StaticSerialization.CodeGeneration
                                 }
                                 else
                                 {
-                                    if (accesor.Type.GenericTypeArguments[1].IsValueType())
+                                    if (accesor.Type.GenericTypeArguments[1].IsValueType)
                                     {
                                         code.AddCodeLine(string.Format(methodFormat + "RefValueDictionary<{1},{2}>" + methodFormatEnd, accesor.Name, CreateTypeString(accesor.Type.GenericTypeArguments[0]), CreateTypeString(accesor.Type.GenericTypeArguments[1])));
                                     }

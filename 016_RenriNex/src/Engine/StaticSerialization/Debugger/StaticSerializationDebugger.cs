@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using RenriNex.Engine.Debugger;
 using RenriNex.Utilities;
 using System.Diagnostics;
 

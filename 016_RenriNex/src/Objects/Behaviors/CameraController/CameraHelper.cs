@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors.CameraController;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Units;
 using VisualObject = RenriNex.Objects.Models.Abstracts.VisualObject;
 
 namespace RenriNex.Objects.Behaviors.CameraController

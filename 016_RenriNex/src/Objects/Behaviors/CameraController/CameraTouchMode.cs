@@ -1,5 +1,4 @@
 using RenriNex.Script;
-using RenriNex.Engine.Tasks;
 using RenriNex.Mathematics;
 
 namespace RenriNex.Objects.Behaviors.CameraController {

@@ -1,5 +1,4 @@
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Platform.Events;
 using RenriNex.Platform.Rendering;
 using System;
 using System.Linq;

@@ -8,12 +8,10 @@ using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Engine.Serialization;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Engine.Serialization.Boost;
-using RenriNex.Objects.Editor.Utils;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Objects.Utils;
 using RenriNex.Platform;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;
 

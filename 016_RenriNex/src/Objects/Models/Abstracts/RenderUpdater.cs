@@ -1,5 +1,6 @@
 using System.Linq;
 using RenriNex.Core;
+using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Engine.Serialization.Attributes;

@@ -4,7 +4,6 @@ using System.Reflection;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Resources;
 #if UNITY
-using Branonia.Unity.Engine;
 #endif
 
 namespace RenriNex.Objects.Models.Abstracts {

@@ -1,8 +1,6 @@
-using RenriNex.Core.Extensions;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Physics.Portable;
-using RenriNex.Utilities.Extensions;
 
 namespace RenriNex.Objects.Models.Abstracts
 {

@@ -6,7 +6,6 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Script.NativeExecutor;
-using RenriNex.Script.Utils;
 
 namespace RenriNex.Objects.Models.Components
 {

@@ -5,7 +5,6 @@ using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Resources;
-using RenriNex.Script.Interfaces;
 using RenriNex.Script.NativeExecutor;
 
 namespace RenriNex.Objects.Models.Components

@@ -1,6 +1,5 @@
 using System;
 
-using RenriNex.Editor.Components.Properties;
 
 namespace RenriNex.Objects.Models.Components {
     /// <summary>

@@ -7,7 +7,6 @@ using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Resources;
-using RenriNex.Objects.Models.Structs;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 

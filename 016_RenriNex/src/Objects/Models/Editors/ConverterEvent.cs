@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Globalization;
 using System.Windows.Forms;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Behaviours;
 
 namespace RenriNex.Objects.Models.Editors
 {

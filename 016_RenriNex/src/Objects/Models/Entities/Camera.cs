@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RenriNex.Core;
-using RenriNex.Core.Extensions;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Engine.Serialization.Attributes;

@@ -1,4 +1,3 @@
-using RenriNex.Engine.DebugTool;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 

@@ -1,17 +1,14 @@
 using RenriNex.Core;
-using RenriNex.Core.Extensions;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Entities.Animations.Components;
 using RenriNex.Objects.Models.Resources.Mesh;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RenriNex.Objects.Models.Aspects;
 using RenriNex.Platform.Rendering;
 
 namespace RenriNex.Objects.Models.Entities

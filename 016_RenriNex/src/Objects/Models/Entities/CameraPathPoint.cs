@@ -1,7 +1,7 @@
 namespace RenriNex.Objects.Models.Entities;
 
-using Framework.Core;
-using Framework.Mathematics;
+using RenriNex.Core;
+using RenriNex.Mathematics;
 
 /// <summary>
 /// One point on a camera path. Tension shapes the curve through the point, alongside the view angle

@@ -10,7 +10,6 @@ using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Physics.Portable;
-using RenriNex.Mathematics.Serialization.Converters;
 
 namespace RenriNex.Objects.Models.Entities
 {

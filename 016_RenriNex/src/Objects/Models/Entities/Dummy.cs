@@ -4,7 +4,6 @@ using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Mathematics.Serialization.Converters;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
 

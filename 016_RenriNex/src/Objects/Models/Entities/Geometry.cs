@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using RenriNex.Core;
-using RenriNex.Engine.DebugTool;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Objects.Models.Abstracts;

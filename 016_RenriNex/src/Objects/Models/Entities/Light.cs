@@ -1,6 +1,5 @@
 using System.Linq;
 using RenriNex.Core;
-using RenriNex.Engine.DebugTool;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
@@ -8,9 +7,7 @@ using RenriNex.Engine.Serialization;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Mathematics.Serialization.Converters;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Platform.Platforms;
 
 namespace RenriNex.Objects.Models.Entities
 {

@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Core.Extensions;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batcher;
@@ -9,13 +8,10 @@ using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Aspects;
 using RenriNex.Objects.Models.Components.Animations;
-using RenriNex.Objects.Models.Entities.Animations.Components;
 using RenriNex.Objects.Models.Resources.Mesh;
 using System;
 using System.Linq;
-using RenriNex.Core.StdLib;
 using RenriNex.Platform.Rendering;
 
 namespace RenriNex.Objects.Models.Entities

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Mathematics;
-using RenriNex.Mathematics.Extensions;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Physics;

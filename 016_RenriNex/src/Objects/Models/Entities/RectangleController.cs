@@ -8,7 +8,6 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Platform.Rendering;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Physics.Portable;
-using RenriNex.Mathematics.Serialization.Converters;
 
 
 namespace RenriNex.Objects.Models.Entities

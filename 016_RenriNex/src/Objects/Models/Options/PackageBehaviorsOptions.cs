@@ -1,6 +1,6 @@
 namespace RenriNex.Objects.Models.Options;
 
-using Framework.Core;
+using RenriNex.Core;
 using System.Collections.Generic;
 
 /// <summary>

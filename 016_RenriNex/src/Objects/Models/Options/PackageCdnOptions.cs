@@ -1,6 +1,6 @@
 namespace RenriNex.Objects.Models.Options;
 
-using Framework.Core;
+using RenriNex.Core;
 
 /// <summary>
 /// CDN endpoints shared by all platforms. Platform option classes carry their own pair through the

@@ -1,8 +1,8 @@
 namespace RenriNex.Objects.Models.Options;
 
-using Framework.Core;
-using Framework.Mathematics;
-using Framework.Utilities;
+using RenriNex.Core;
+using RenriNex.Mathematics;
+using RenriNex.Utilities;
 using System.Collections.Generic;
 
 /// <summary>

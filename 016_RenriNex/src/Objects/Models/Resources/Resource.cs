@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using RenriNex.Contexts;
 using RenriNex.Engine.Content;
 using RenriNex.Core;
 using RenriNex.Engine.Graphics;

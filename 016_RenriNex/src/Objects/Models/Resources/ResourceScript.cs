@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using RenriNex.Core;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Serialization;
 
 namespace RenriNex.Objects.Models.Resources
 {

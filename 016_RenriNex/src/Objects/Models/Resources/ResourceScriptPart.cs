@@ -2,7 +2,6 @@ using System.Linq;
 using RenriNex.Core;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
-using RenriNex.Serialization;
 
 namespace RenriNex.Objects.Models.Resources
 {

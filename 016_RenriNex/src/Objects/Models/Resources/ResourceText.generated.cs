@@ -1,27 +1,18 @@
 using System;
 using RenriNex.Core;
-using RenriNex.Core.Reflection;
 using RenriNex.Engine;
-using RenriNex.Engine.Extensions;
-using RenriNex.Resources;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Resources;
-using RenriNex.Objects.Models.Interface;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Objects.Models.Layouts;
-using RenriNex.Objects.Models.Collections;
 using RenriNex.Engine.Graphics;
-using RenriNex.Engine.Graphics.GraphicsDevice;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
-using RenriNex.Engine.Graphics.GraphicsResource;
 using RenriNex.Engine.Content;
 using HtmlAgilityPack;
-using RenriNex.Objects.Models.Serialization;
 
 namespace RenriNex.Objects.Models.Resources
 {

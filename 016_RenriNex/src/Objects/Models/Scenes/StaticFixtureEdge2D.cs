@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using RenriNex.Core;
-using RenriNex.Engine.Physics;
 using RenriNex.Mathematics;
 
 namespace RenriNex.Objects.Models.Scenes

@@ -1,6 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Core.Extensions;
-using RenriNex.Execution;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Resources;

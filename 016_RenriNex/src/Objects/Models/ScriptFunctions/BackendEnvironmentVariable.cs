@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Core.Helpers;
 using RenriNex.Objects.Models.Resources;
 
 namespace RenriNex.Objects.Models.ScriptFunctions

@@ -5,15 +5,11 @@ using System.Linq;
 using System.Threading.Tasks;
 using RenriNex.Billing;
 using RenriNex.Core;
-using RenriNex.Core.Helpers;
 using RenriNex.Engine.Serialization;
-using RenriNex.Execution;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Platform;
-using RenriNex.Resources.Templates;
 using RenriNex.Script;
 using RenriNex.Utilities;
-using RenriNex.Utilities.Extensions;
 
 
 namespace RenriNex.Objects.Models.ScriptFunctions

@@ -7,11 +7,9 @@ using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Script;
-using RenriNex.Animation;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Resources;
 using RenriNex.Script.NativeExecutor;
 
 namespace RenriNex.Objects.Models.ScriptFunctions

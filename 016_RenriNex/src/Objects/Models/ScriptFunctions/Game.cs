@@ -1,4 +1,3 @@
-using RenriNex.Animation;
 using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
@@ -6,7 +5,6 @@ using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Resources;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor;
 

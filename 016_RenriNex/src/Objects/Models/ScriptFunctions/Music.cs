@@ -1,11 +1,9 @@
-using RenriNex.Animation;
 using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Resources;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using RenriNex.Animation;
 using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
@@ -10,7 +9,6 @@ using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Resources;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor;
 

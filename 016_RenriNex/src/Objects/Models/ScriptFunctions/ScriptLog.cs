@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Core.Extensions;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Utilities;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using RenriNex.Animation;
 using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
@@ -7,7 +6,6 @@ using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Resources;
 using RenriNex.Script;
 
 namespace RenriNex.Objects.Models.ScriptFunctions

@@ -1,11 +1,5 @@
 using System.Collections.Generic;
 using RenriNex.Core;
-using RenriNex.Controls;
-using RenriNex.Logic.Jint;
-using RenriNex.Managers.Quests;
-using RenriNex.Managers.Quests.Dtos.Models.Dto;
-using RenriNex.Managers.Quests.Dtos.Models.Config;
-using RenriNex.Managers.Quests.Dtos.Models.Dto.Quests;
 using Jint.Runtime.Interop;
 using Newtonsoft.Json;
 using RenriNex.Platform;
@@ -26,7 +20,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
         {
             // The value always goes under the single key "value", so every event sent from the
             // graph carries exactly one parameter.
-            PlatformFacade.Analytics.Event(eventName, new Dictionary<string, string>
+            PlatformFacade.Analitics.Event(eventName, new Dictionary<string, string>
             {
                 {"value", eventValue}
             }, null);

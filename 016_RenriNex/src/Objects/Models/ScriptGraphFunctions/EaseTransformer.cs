@@ -1,6 +1,5 @@
 using RenriNex.Objects.Behaviors;
 using RenriNex.Mathematics;
-using RenriNex.Serialization;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Script;

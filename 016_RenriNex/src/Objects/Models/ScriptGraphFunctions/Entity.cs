@@ -6,7 +6,6 @@ using RenriNex.Core;
 using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Mathematics.Graphics;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;

@@ -2,11 +2,6 @@ using System;
 using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
-using RenriNex.Logic.Jint;
-using RenriNex.Managers.Quests;
-using RenriNex.Managers.Quests.Dtos.Models.Dto;
-using RenriNex.Managers.Quests.Dtos.Models.Config;
-using RenriNex.Managers.Quests.Dtos.Models.Dto.Quests;
 using Jint.Runtime.Interop;
 using Newtonsoft.Json;
 

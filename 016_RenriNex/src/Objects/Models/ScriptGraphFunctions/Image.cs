@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.IO;
 using System;
 using RenriNex.Utilities;
-using RenriNex.Platform.PrimitiveTypeConverters;
 
 namespace RenriNex.Objects.Models.ScriptGraphFunctions
 {

@@ -1,10 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Controls;
-using RenriNex.Logic.Jint;
-using RenriNex.Managers.Quests;
-using RenriNex.Managers.Quests.Dtos.Models.Dto;
-using RenriNex.Managers.Quests.Dtos.Models.Config;
-using RenriNex.Managers.Quests.Dtos.Models.Dto.Quests;
 using Jint.Runtime.Interop;
 using Newtonsoft.Json;
 using RenriNex.Platform;

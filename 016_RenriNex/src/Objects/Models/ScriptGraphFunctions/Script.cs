@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using RenriNex.Core;
-using RenriNex.Extensions;
 using RenriNex.Mathematics;
 using RenriNex.Utilities;
 using RenriNex.Objects.Models.Abstracts;

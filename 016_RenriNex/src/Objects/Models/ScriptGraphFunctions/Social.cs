@@ -2,7 +2,6 @@ using System;
 using RenriNex.Core;
 using RenriNex.Platform;
 using RenriNex.Social;
-using RenriNex.Platform.Files;
 using RenriNex.Objects.Models.ScriptFunctions;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Utilities;

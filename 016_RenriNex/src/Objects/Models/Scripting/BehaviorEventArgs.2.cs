@@ -1,7 +1,6 @@
 using RenriNex.Engine;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Mathematics;
-using RenriNex.Native.Inputs;
 using RenriNex.Objects.Models.Abstracts;
 
 namespace RenriNex.Objects.Models.Scripting {

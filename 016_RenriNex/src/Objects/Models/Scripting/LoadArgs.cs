@@ -2,17 +2,13 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities;
 
-namespace RenriNex.Objects.Models.Scripting
+// Joined with RenriNex.Objects.LoadArgs (Objects/LoadArgs.cs), which holds Content, SceneManager and Empty.
+namespace RenriNex.Objects
 {
-    public class LoadArgs
+    public partial class LoadArgs
     {
         public LoadArgs()
         { 
         }
-
-        /// <summary>
-        /// Shared instance; changes to it would be seen by every user of Empty.
-        /// </summary>
-        public static LoadArgs Empty = new LoadArgs();
     }
 }

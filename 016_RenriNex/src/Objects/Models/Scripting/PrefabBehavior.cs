@@ -4,7 +4,6 @@ using System.Reflection;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Objects.Models.Abstracts;
 #if UNITY
-using Branonia.Unity.Engine;
 #endif
 
 namespace RenriNex.Objects.Models.Scripting {

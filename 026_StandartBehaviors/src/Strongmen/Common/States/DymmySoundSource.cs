@@ -3,7 +3,6 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Mathematics;
-using RenriNex.Math;
 
 namespace StandartBehaviors.Strongmen.Common.States
 {

@@ -1,7 +1,6 @@
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Behaviors.States;
-using RenriNex.Objects.Core;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;

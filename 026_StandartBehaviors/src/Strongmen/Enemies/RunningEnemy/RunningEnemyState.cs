@@ -1,6 +1,5 @@
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors.States;
-using RenriNex.Objects.Core;
 using RenriNex.Objects.Models.Entities;
 
 namespace StandartBehaviors.Strongmen.Enemies.RunningEnemy

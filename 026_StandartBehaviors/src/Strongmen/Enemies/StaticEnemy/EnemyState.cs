@@ -1,12 +1,10 @@
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models.Entities;
-using StandartBehaviors.Strongmen.Enemies.Enemy_nr1;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Physics.Portable;
 using RenriNex.Objects.Behaviors;
 
-using RenriNex.Logging;
 using RenriNex.Objects.Models;
 
 namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy

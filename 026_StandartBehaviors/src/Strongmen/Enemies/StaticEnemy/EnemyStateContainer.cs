@@ -1,6 +1,5 @@
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models.Abstracts;
-using StandartBehaviors.Strongmen.Enemies.Enemy_nr1;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models;
@@ -8,7 +7,6 @@ using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Physics.Portable;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
-using RenriNex.Logging;
 namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy
 {
     public class EnemyController : AnimationStateController<StaticEnemyBehavior>

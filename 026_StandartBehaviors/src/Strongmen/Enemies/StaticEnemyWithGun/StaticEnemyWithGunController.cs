@@ -1,7 +1,5 @@
-using StandartBehaviors.Strongmen.Abstract;
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models.Abstracts;
-using StandartBehaviors.Strongmen.Enemies.Enemy_nr1;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models;

@@ -2,9 +2,6 @@ using RenriNex.Engine.Graphics;
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
-using RenriNex.Objects.Models.Core;
-using RenriNex.Resources;
-using StandartBehaviors.Strongmen.Objects.ChangingObject;
 
 namespace StandartBehaviors.Strongmen.Npc.Animal
 {

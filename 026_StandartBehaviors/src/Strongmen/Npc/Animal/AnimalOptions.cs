@@ -3,10 +3,8 @@ using System.Linq;
 using RenriNex.Core;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Commands;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
-using RenriNex.Objects.Models.Core;
 using RenriNex.Objects.Models.Entities;
 
 namespace StandartBehaviors.Strongmen.Npc.Animal

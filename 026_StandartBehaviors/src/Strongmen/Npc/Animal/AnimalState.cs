@@ -1,12 +1,9 @@
 using RenriNex.Objects.Behaviors.States;
-using RenriNex.Objects.Internal;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Objects.Models.Serialization;
 using RenriNex.Objects.Models.Components;
-using StandartBehaviors.Strongmen.Objects.ChangingObject;
 using RenriNex.Mathematics;
 
 namespace StandartBehaviors.Strongmen.Npc.Animal

@@ -3,7 +3,6 @@ using RenriNex;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
-using RenriNex.Objects.Internal;
 
 namespace StandartBehaviors.Strongmen.Npc.Animal
 {

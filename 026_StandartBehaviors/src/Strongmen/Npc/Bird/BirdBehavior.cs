@@ -3,7 +3,6 @@ using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Commands;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;

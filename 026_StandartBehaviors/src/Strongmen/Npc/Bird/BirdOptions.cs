@@ -1,7 +1,6 @@
 using RenriNex.Core;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Commands;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 

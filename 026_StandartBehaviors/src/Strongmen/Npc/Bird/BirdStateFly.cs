@@ -1,7 +1,6 @@
 using RenriNex.Mathematics;
 using System;
 using RenriNex.Objects.Behaviors;
-using StandartBehaviors.Strongmen.HighLevel.Npc;
 
 namespace StandartBehaviors.Strongmen.Npc.Bird
 {

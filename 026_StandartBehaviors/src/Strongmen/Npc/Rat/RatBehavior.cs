@@ -1,12 +1,8 @@
-using Farseer.Xna.Framework;
 using RenriNex.Core;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
-using RenriNex.Input;
 using RenriNex.Mathematics;
 using RenriNex.Objects;
 using RenriNex.Objects.Behaviors;
-using RenriNex.Objects.Behaviors.Materials;
-using RenriNex.Objects.Behaviors.Sprites;
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;

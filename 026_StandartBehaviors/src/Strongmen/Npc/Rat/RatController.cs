@@ -1,6 +1,4 @@
 using RenriNex.Objects.Behaviors.States;
-using RenriNex.Objects.Models.Interfaces;
-using RenriNex.Objects.Models.Enums;
 using RenriNex.Mathematics;
 
 namespace StandartBehaviors.Strongmen.Npc.Rat

@@ -10,11 +10,9 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Entities.GraphObjects.Graph;
-using RenriNex.Objects.Models.Entities.Snapping;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Script.Asyncs;
 using RenriNex.Utilities;
-using StandartBehaviors.Npc;
 
 namespace StandartBehaviors.Strongmen.Npc.Squirrel {
 	public class SquirrelBehavior : PrefabBehavior<SquirrelBehaviorSharedOptions>, IUpdateFrameBehavior, ILoadBehavior,

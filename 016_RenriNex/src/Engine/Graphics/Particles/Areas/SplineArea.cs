@@ -1,7 +1,5 @@
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Serialization;
-using RenriNex.Serialization.Loaders;
 
 namespace RenriNex.Engine.Graphics.Particles.Areas
 {

@@ -18,10 +18,10 @@ namespace RenriNex.Engine.Serialization.Boost.Cloners
             object cloneObject = Factory.Instanciate(TypeCache.Type);
             executor.RegisterClone(source, cloneObject);
             TypeCache.CloneMembers(executor, source, cloneObject);
-            var id = source as IId;
+            var id = cloneObject as IId;
             if (id != null)
             {
-                // Executor cloning assigns a fresh Guid string to the object passed in as source.
+                // Executor cloning gives the clone a fresh Guid string; the source keeps its id.
                 var guid = Guid.NewGuid();
                 id.Id = guid.ToString();
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using RenriNex.Core;
-using RenriNex.Core.Attributes;
 
 namespace RenriNex.Engine.Serialization.Boost.MembersCache {
 	/// <summary>

@@ -3,9 +3,9 @@ namespace RenriNex.Objects.Models.Components.Animations
     using System;
     using System.Collections.Generic;
     using RenriNex.Core;
-    using RenriNex.Engine.Scripts;
     using RenriNex.Engine.StaticSerialization;
     using RenriNex.Mathematics;
+    using MathF = RenriNex.Mathematics.MathF;
     using RenriNex.Objects.Models.Entities;
     using RenriNex.Objects.Models.Resources;
     using RenriNex.Platform;

@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
 using RenriNex.Core;
-using RenriNex.Engine.Graphics.Common;
-using RenriNex.Engine.Graphics.Image;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Attributes;

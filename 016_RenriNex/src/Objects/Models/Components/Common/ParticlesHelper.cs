@@ -1,5 +1,4 @@
 using System.Linq;
-using RenriNex.Engine.Graphics.Image;
 using RenriNex.Engine.Graphics.Particles;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Resources;

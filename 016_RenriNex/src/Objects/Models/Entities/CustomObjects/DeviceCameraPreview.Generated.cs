@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using RenriNex.Core;
 using RenriNex.Core.Patterns;
 using RenriNex.DeviceCamera;
-using RenriNex.Engine.Audio;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
@@ -14,8 +13,6 @@ using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Entities.Particles.ParticleEmitters;
-using RenriNex.Objects.Models.Units.Abilities;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 

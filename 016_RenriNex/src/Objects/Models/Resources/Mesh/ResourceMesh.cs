@@ -1,7 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Core.Utils;
-using RenriNex.Core.Version;
-using RenriNex.Core.VirtualFileSystem;
 using RenriNex.Engine;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;

@@ -5,7 +5,6 @@ using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batch;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
-using RenriNex.Engine.Graphics.SpriteBatch;
 using RenriNex.Engine.Graphics.Textures;
 using RenriNex.Engine.Graphics.Textures.Packer;
 using RenriNex.Engine.Serialization.Attributes;

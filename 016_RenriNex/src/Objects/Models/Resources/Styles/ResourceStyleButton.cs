@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using RenriNex.Core;
-using RenriNex.Core.Collections;
-using RenriNex.Core.Content;
-using RenriNex.Core.Extentions;
-using RenriNex.Core.Log;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
@@ -15,7 +11,6 @@ using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Resources.Mesh;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
-using RenriNex.Serializator;
 using HtmlAgilityPack;
 using RenriNex.CrospromoView.Engine.Fonts;
 

@@ -1,9 +1,9 @@
 namespace RenriNex.Objects.Models.Resources.Styles;
 
-using Framework.Core;
+using RenriNex.Core;
 using Scenes;
 using Components;
-using Framework.Mathematics;
+using RenriNex.Mathematics;
 using Entities.CustomObjects.Gui.UIControl;
 using System.Collections.Generic;
 using Entities.CustomObjects.Gui.UIStyle;

@@ -1,7 +1,7 @@
 namespace RenriNex.Objects.Models.Resources.Styles;
 
-using Framework.Core;
-using Framework.Mathematics;
+using RenriNex.Core;
+using RenriNex.Mathematics;
 using Components;
 using Entities.CustomObjects.Gui.UIStyle;
 using Scenes;

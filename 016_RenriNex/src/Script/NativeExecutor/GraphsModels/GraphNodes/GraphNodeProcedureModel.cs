@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 using RenriNex.Core;
 using RenriNex.Mathematics;
-using RenriNex.Scene;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;
-using RenriNex.Script.NativeExecutor.Serializable;
-using RenriNex.Tools;
 
 namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes {
     [BranoniaBrowsable(false)]

@@ -1,5 +1,4 @@
 using System;
-using RenriNex.CharacterController;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Physics.Portable;
 using System.Collections.Generic;

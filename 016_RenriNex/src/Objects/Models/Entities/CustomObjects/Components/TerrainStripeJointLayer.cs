@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
-using RenriNex.Busyness;
-using RenriNex.Comparers;
 using RenriNex.Core;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Objects.Models.Entities.CustomObjects.Editors;
 using RenriNex.Platform.Rendering;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Components {

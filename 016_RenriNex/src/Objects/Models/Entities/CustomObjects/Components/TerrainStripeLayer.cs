@@ -5,7 +5,6 @@ using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Components;
-using RenriNex.Objects.Models.Entities.CustomObjects.Objects;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;

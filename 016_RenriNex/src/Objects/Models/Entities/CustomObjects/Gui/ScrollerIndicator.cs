@@ -1,6 +1,5 @@
 using RenriNex.Core;
 using RenriNex.Core.Patterns;
-using RenriNex.Core.Tree;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batcher;
@@ -8,13 +7,11 @@ using RenriNex.Engine.Graphics.RenderNodes;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Mathematics.Intersect;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform.Rendering;
-using RenriNex.Platform.Utilities;
 using System.Collections.Generic;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui

@@ -7,7 +7,6 @@ using RenriNex.Engine.Graphics.RenderNodes;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Mathematics.Intersect;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;

@@ -4,25 +4,15 @@ using System.Collections.Generic;
 using System.Linq;
 using RenriNex.Core;
 using RenriNex.Core.Patterns;
-using RenriNex.Engine.Audio;
-using RenriNex.Engine.Callbacks;
-using RenriNex.Engine.Callbacks.Implementations;
-using RenriNex.Engine.ResourceLoader;
 using RenriNex.Engine.Serialization;
 using RenriNex.Engine.Serialization.Attributes;
-using RenriNex.Environment;
-using RenriNex.Json;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Entities.GraphObjects.Graph;
-using RenriNex.Objects.Models.Entities.Particles.ParticleEmitters;
-using RenriNex.Objects.Models.Units.Abilities;
 #if !SERVER && !TOOL
 using RenriNex.Engine.Graphics;
-using RenriNex.Objects.Models.Entities.Particles.ParticleEmitters.Emiter;
 #endif
 #if TOOL
-using RenriNex.Objects.Models.Entities.Particles.ParticleEmitters.EmiterEditor;
 #endif
 #endregion
 

@@ -1,17 +1,12 @@
 #region
 using System.Collections.Generic;
-using RenriNex.Engine.Callbacks.Implementations;
 using RenriNex.Engine.Serialization.Attributes;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Objects.Models.Entities.Particles.ParticleEmitters;
-using RenriNex.Objects.Models.Units.Abilities;
 #if !SERVER && !TOOL
 using RenriNex.Engine.Graphics;
-using RenriNex.Objects.Models.Entities.Particles.ParticleEmitters.Emiter;
 #endif
 #if TOOL
-using RenriNex.Objects.Models.Entities.Particles.ParticleEmitters.EmiterEditor;
 #endif
 #endregion
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using RenriNex.Core;
 using RenriNex.Mathematics;
-using RenriNex.Tools;
 
 namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes {
     [BranoniaDisplayName("Component")]

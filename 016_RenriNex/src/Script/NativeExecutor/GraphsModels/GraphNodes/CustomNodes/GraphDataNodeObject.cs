@@ -1,6 +1,5 @@
 using RenriNex.Core;
 using RenriNex.Mathematics;
-using RenriNex.Tools;
 
 namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes {
     [System.Obsolete("Don't use this node")]

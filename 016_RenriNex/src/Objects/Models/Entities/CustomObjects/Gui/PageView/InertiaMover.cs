@@ -1,7 +1,6 @@
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.EventWrappers;
 using RenriNex.Objects.Models.Scenes;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.PageView

@@ -5,7 +5,6 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.PageView;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
-using RenriNex.Objects.Models.Helpers;
 using RenriNex.Objects.Models.Scenes;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.ScrollView

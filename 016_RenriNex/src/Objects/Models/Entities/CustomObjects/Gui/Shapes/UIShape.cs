@@ -1,5 +1,4 @@
 using RenriNex.Mathematics;
-using RenriNex.Mathematics.Geometry.Polygons;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.Shapes

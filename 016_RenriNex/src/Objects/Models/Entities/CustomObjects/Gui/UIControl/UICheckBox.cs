@@ -1,9 +1,7 @@
 using RenriNex.Core;
-using RenriNex.Core.Registry.AttributeRegistries.AttributeGenerating;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Global;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Components;

@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Core.Registry.AttributeRegistries.AttributeGenerating;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Engine.Graphics.GraphicsCanvas;

@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Engine.Assets;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batcher;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using RenriNex.Core;
-using RenriNex.Engine.Assets;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batcher;
-using RenriNex.Engine.Graphics.Renderer;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;

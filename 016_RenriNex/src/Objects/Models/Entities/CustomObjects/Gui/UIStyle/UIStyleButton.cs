@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RenriNex.Core;
-using RenriNex.Engine.Graphics.Renderer;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
@@ -10,7 +9,6 @@ using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Core.Validation;
 
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle

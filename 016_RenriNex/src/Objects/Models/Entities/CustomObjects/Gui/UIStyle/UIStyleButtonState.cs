@@ -6,7 +6,6 @@ using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Core.Validation;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
 {

@@ -3,7 +3,6 @@ using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Core.Validation;
 
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle

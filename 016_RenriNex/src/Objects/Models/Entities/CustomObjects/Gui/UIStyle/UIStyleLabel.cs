@@ -3,7 +3,6 @@ using RenriNex.Core;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Core.Validation;
 using RenriNex.Objects.Models.Abstracts;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle

@@ -101,7 +101,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
         /// Places a span of the given width inside bounds on the X axis: first left-aligned, then
         /// shifted by half or all of the spare room.
         /// </summary>
-        public static Bounds FromBounds(Bounds bounds, float width, UIStyleHorizontalAling align)
+        public static Bounds FromBounds(Bounds bounds, float width, UIStyleHorizontalAling shiftAlign)
         {
             Bounds newBounds = new Bounds(bounds.Min, bounds.Max);
             // Spare horizontal room; negative when width exceeds the bounds, which makes the
@@ -111,7 +111,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
             // Example: bounds 0..100, width 40, spare 60: left gives 0..40, Center 30..70, Right
             // 60..100.
             newBounds.Max -= new Vector(endToStartAlling, 0);
-            switch (align)
+            switch (shiftAlign)
             {
                 case UIStyleHorizontalAling.Center:
                     newBounds.Max += new Vector(endToStartAlling / 2, 0);

@@ -1,0 +1,7 @@
+namespace RenriNex.Social
+{
+    public class VkFriendsResult
+    {
+        public VkFriend[] Items { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RenriNex.Social
+{
+    public class VkLeaderboardFriendsResult
+    {
+        public VkLeaderboardFriend[] Items { get; set; }
+    }
+}

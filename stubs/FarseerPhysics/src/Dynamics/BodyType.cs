@@ -1,0 +1,11 @@
+// Stands in for FarseerPhysics: FarseerPhysics.Dynamics.BodyType.
+
+namespace FarseerPhysics.Dynamics
+{
+    public enum BodyType
+    {
+        Static,
+        Kinematic,
+        Dynamic,
+    }
+}

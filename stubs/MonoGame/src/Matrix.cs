@@ -1,0 +1,38 @@
+// Stands in for MonoGame: Microsoft.Xna.Framework.Matrix.
+
+namespace Microsoft.Xna.Framework
+{
+    /// <summary>
+    /// A 4x4 matrix of 16 floats (64 bytes) stored row by row, M11 first and M44 last; callers
+    /// copy the engine's matrix of the same layout straight into it.
+    /// </summary>
+    public struct Matrix
+    {
+        public float M11, M12, M13, M14;
+        public float M21, M22, M23, M24;
+        public float M31, M32, M33, M34;
+        public float M41, M42, M43, M44;
+
+        public Matrix(float m11, float m12, float m13, float m14,
+                      float m21, float m22, float m23, float m24,
+                      float m31, float m32, float m33, float m34,
+                      float m41, float m42, float m43, float m44)
+        {
+            M11 = m11; M12 = m12; M13 = m13; M14 = m14;
+            M21 = m21; M22 = m22; M23 = m23; M24 = m24;
+            M31 = m31; M32 = m32; M33 = m33; M34 = m34;
+            M41 = m41; M42 = m42; M43 = m43; M44 = m44;
+        }
+
+        public static Matrix Identity
+        {
+            get
+            {
+                return new Matrix(1, 0, 0, 0,
+                                  0, 1, 0, 0,
+                                  0, 0, 1, 0,
+                                  0, 0, 0, 1);
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+// Stands in for MonoGame: Microsoft.Xna.Framework.Vector4.
+
+namespace Microsoft.Xna.Framework
+{
+    public struct Vector4
+    {
+        public float X;
+        public float Y;
+        public float Z;
+        public float W;
+
+        public Vector4(float x, float y, float z, float w)
+        {
+            X = x;
+            Y = y;
+            Z = z;
+            W = w;
+        }
+    }
+}
