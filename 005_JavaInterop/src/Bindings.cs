@@ -154,6 +154,20 @@ namespace Org.Fmod {
 
 		static IntPtr id_closeFromFMOD;
 		static IntPtr id_init_Landroid_content_Context_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='org.fmod']/class[@name='FMODAudioDevice']/method[@name='init' and count(parameter)=1 and parameter[1][@type='android.content.Context']]"
+		[global::Android.Runtime.Register ("init", "(Landroid/content/Context;)V", "")]
+		public static
+		void Init (global::Android.Content.Context p0)
+		{
+			if (id_init_Landroid_content_Context_ == IntPtr.Zero)
+				id_init_Landroid_content_Context_ = JNIEnv.GetStaticMethodID (class_ref, "init", "(Landroid/content/Context;)V");
+			try {
+				JValue[] __args = new JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallStaticVoidMethod (class_ref, id_init_Landroid_content_Context_, __args);
+			} finally {
+			}
+		}
 		// Metadata.xml XPath method reference: path="/api/package[@name='org.fmod']/class[@name='FMODAudioDevice']/method[@name='initFromFMOD' and count(parameter)=4 and parameter[1][@type='int'] and parameter[2][@type='int'] and parameter[3][@type='int'] and parameter[4][@type='int']]"
 		[global::Android.Runtime.Register ("initFromFMOD", "(IIII)Z", "GetInitFromFMOD_IIIIHandler")]
 		public virtual bool InitFromFMOD (int p0, int p1, int p2, int p3)

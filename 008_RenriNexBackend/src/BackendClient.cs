@@ -9,6 +9,7 @@ using Newtonsoft.Json.Linq;
 using RenriNex.Objects.Models.ScriptFunctions;
 using RenriNex.Platform.Backend;
 using RenriNex.Platform.Backend.Client;
+using PromoCodeActivationStatus = Obnorix.Mobile.Backend.Games.Domain.PublicData.PromoCodeActivationStatus;
 
 namespace RenriNex.Backend
 {
@@ -155,7 +156,7 @@ namespace RenriNex.Backend
             // Both checks are needed: IsSucced covers transport or server failure, Status covers a
             // code the server rejected. Short-circuiting means Data is only read when IsSucced is
             // true.
-            return response.IsSucced && response.Data.Status == PromoCodeActivationStatus.Success;
+            return response.IsSucced && response.Data.Status == PromoCodeActivationStatus.Succeded;
         }
 
         public static async Task<string> QueryInstallId(MobileObnorixServicesClient client)

@@ -174,11 +174,16 @@ namespace RenriNex.Backend
         }
 
         /// <summary>
-        /// This never returns false. An unknown id throws, and _userId has already changed by then.
+        /// An unknown id returns false and leaves the current user as it was.
         /// The ModifiedOn change is not saved here and persists only with a later Save.
         /// </summary>
         public async Task<bool> UseSession(string sessionId)
         {
+            if (!BackendLocalDataBase.Instance.Users.ContainsKey(sessionId))
+            {
+                return false;
+            }
+
             _userId = sessionId;
 
             BackendLocalDataBase.Instance.Users[_userId].ModifiedOn = DateTime.UtcNow.ToString();

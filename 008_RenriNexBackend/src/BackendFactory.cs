@@ -2,17 +2,11 @@ using RenriNex.Platform.Backend;
 using RenriNex.Platform;
 using RenriNex.Platform.Backend.CrossPromo;
 using RenriNex.Platform.Backend.Client;
-using Obnorix.Mobile.Backend.Games.Domain.BackendData;
-using Obnorix.Mobile.Framework.Data;
-using RenriNex.Platform.Exceptions;
 using System.IO;
-using RenriNex.Identifiers;
 using RenriNex.Objects;
 using RenriNex.Utilities;
 using Obnorix.Mobile.Backend.Games.Domain.PublicData;
-using Obnorix.Mobile.Backend.Games.Model.Couchbase;
 using Obnorix.Mobile.Backend.Games.Client;
-using RenriNex.Abstract;
 using GamePlatform = Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform;
 
 namespace RenriNex.Backend
@@ -40,10 +34,17 @@ namespace RenriNex.Backend
 	{
 		private BackendFactoryConfig _config;
 
+		/// <summary>
+		/// The API version of a package that names none: the v2 service the one-user and
+		/// cross-promo clients use.
+		/// </summary>
+		public const string DefaultBackendVersion = "v2";
+
 		protected void ApplyBackendVersion()
 		{
 			if (string.IsNullOrEmpty(_config.BackendVersion))
 			{
+				_config.BackendVersion = DefaultBackendVersion;
 			}
 		}
 
@@ -73,17 +74,17 @@ namespace RenriNex.Backend
 			// Any platform not listed here, including a new one, is sent to the service as Web.
 			switch (BranoniaContext.Platform.Platform)
 			{
-				case global::RenriNex.Utilities.Platform.iOS:
-					platformId = GamePlatform.iOS;
+				case global::RenriNex.Utilities.Platform.IOS:
+					platformId = GamePlatform.IOS;
 					break;
 				case global::RenriNex.Utilities.Platform.Android:
 					platformId = GamePlatform.Android;
 					break;
-				case global::RenriNex.Utilities.Platform.WinPhone:
-					platformId = GamePlatform.WinPhone;
+				case global::RenriNex.Utilities.Platform.WP8:
+					platformId = GamePlatform.WP8;
 					break;
-				case global::RenriNex.Utilities.Platform.WinStore:
-					platformId = GamePlatform.WinStore;
+				case global::RenriNex.Utilities.Platform.WinRT:
+					platformId = GamePlatform.W8;
 					break;
 			}
 			return platformId;

@@ -108,7 +108,7 @@ namespace RenriNex.Backend
             }
 
             string platformKey = PlatformFacade.Factory.CreateApplicationPlatformKey();
-            _backendClientLite.Init("https://games-backend.example", platformKey, appSyncType);
+            _backendClientLite.Init(Settings.Default.BackendUrl, platformKey, appSyncType);
         }
 
         public string GetUserId()
@@ -152,13 +152,13 @@ namespace RenriNex.Backend
         {
             switch (serviceCode)
             {
-                case AuthServices.GameServicesGoogle:
+                case AuthServices.GameServiceAndroid:
                     return "GoogleGS";
 
-                case AuthServices.GameCenterApple:
+                case AuthServices.GameServiceIOS:
                     return "AppleGS";
 
-                case AuthServices.Vkontakte:
+                case AuthServices.VKontakte:
                     return "Vkontakte";
 
                 case AuthServices.Facebook:

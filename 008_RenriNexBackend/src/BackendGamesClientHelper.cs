@@ -62,7 +62,7 @@ namespace RenriNex.Backend
             var response = await client.DoWithForceLogin(x => x.ActivatePromoCode(code));
             // The status is checked only after IsSucced, so Data is read only for a successful
             // response.
-            return response.IsSucced && response.Data.Status == PromoCodeActivationStatus.Successful;
+            return response.IsSucced && response.Data.Status == PromoCodeActivationStatus.Succeded;
         }
 
         /// <summary>

@@ -29,15 +29,15 @@ namespace RenriNex.Backend
                     return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.Android;
                 case Utilities.Platform.IOS:
                     return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.IOS;
-                case Utilities.Platform.DesktopMac:
+                case Utilities.Platform.OSX:
                 case Utilities.Platform.DesktopWin:
                 case Utilities.Platform.DesktopLinux:
-                    return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.Browser;
-                case Utilities.Platform.Windows:
-                    return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.WindowsPhone;
+                    return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.Web;
+                case Utilities.Platform.WinRT:
+                    return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.WP8;
 
                 case Utilities.Platform.WebGL:
-                    return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.WebGL;
+                    return Obnorix.Mobile.Backend.Games.Domain.PublicData.Platform.Web;
                 default:
                     throw new System.ArgumentOutOfRangeException(nameof(platform), platform, null);
             }
@@ -65,8 +65,8 @@ namespace RenriNex.Backend
                     cryptoProvider)
                 {
                     Platform = (int)edPlatform,
-                    Host = "services.example",
-                    Protocol = "https"
+                    Host = Settings.Default.BackendServer,
+                    Protocol = Settings.Default.BackendProtocol
                 },
             };
 
@@ -127,7 +127,7 @@ namespace RenriNex.Backend
                 {
                     _search = true,
                     rows = 1000,
-                    searchOper = SearchOper.equal,
+                    searchOper = SearchOper.eq,
                     searchField = "ApplicationKey",
                     searchString = appName,
                 };

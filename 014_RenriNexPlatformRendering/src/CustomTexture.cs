@@ -62,6 +62,17 @@ namespace RenriNex.Platform.Rendering
 
             return this.NativeTexture.IsTextureValid();
         }
+
+        /// <summary>
+        /// MonoGame gives no texture name, so the native texture's identity hash stands for the id.
+        /// </summary>
+        public int GetId() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(NativeTexture); }
+
+        public bool IsDisposed() { return !IsValid(); }
+
+        public bool IsAtlasEntry() { return false; }
+
+        public RenriNex.Engine.Content.TextureFormat TextureFormat { get { return RenriNex.Engine.Content.TextureFormat.Default; } }
         #endregion
     }
 }

@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using RenriNex.Mathematics;
@@ -21,6 +22,23 @@ namespace RenriNex.Platform.Rendering
 		{
 			return false;
 		}
+
+		/// <summary>
+		/// The target is made in the constructor and by Recreate; a disposed one counts as not
+		/// created.
+		/// </summary>
+		public bool IsCreated { get { return Target != null && Target.IsTextureValid(); } }
+
+		public bool IsDisposed() { return !IsCreated; }
+
+		/// <summary>
+		/// MonoGame gives no texture name, so the native texture's identity hash stands for the id.
+		/// </summary>
+		public int GetId() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(NativeTexture); }
+
+		public bool IsAtlasEntry() { return false; }
+
+		public RenriNex.Engine.Content.TextureFormat TextureFormat { get { return RenriNex.Engine.Content.TextureFormat.Rgba8888; } }
 
 		internal RenderTarget(IGraphicsDeviceHolder graphicsDeviceService, int width, int height, Vector2 scale)
 		{
@@ -101,7 +119,7 @@ namespace RenriNex.Platform.Rendering
         /// Binds itself to read, then binds null, which restores the back buffer rather than any
         /// target set before. storage must hold one entry per pixel.
         /// </summary>
-        public void GetPixels(Color[] storage)
+        public Task GetPixels(Color[] storage)
         {
             var temp = new uint[storage.Length];
 
@@ -113,13 +131,14 @@ namespace RenriNex.Platform.Rendering
             {
                 storage[i].Value = temp[i];
             }
+            return Task.CompletedTask;
         }
 
         /// <summary>
         /// Each packed pixel is split low byte first, e.g. 0x80FF0000 becomes 00, 00, FF, 80. Only
         /// Length / 4 pixels are read, so trailing bytes beyond a multiple of 4 stay untouched.
         /// </summary>
-        public void GetPixels(byte[] storage)
+        public Task GetPixels(byte[] storage)
         {
             var temp = new uint[storage.Length / 4];
 
@@ -135,6 +154,7 @@ namespace RenriNex.Platform.Rendering
                 storage[id + 2] = (byte)((temp[i] >> 16) & 0xFF);
                 storage[id + 3] = (byte)((temp[i] >> 24) & 0xFF);
             }
+            return Task.CompletedTask;
         }
 	}
 }

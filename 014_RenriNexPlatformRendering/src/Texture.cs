@@ -45,6 +45,17 @@ namespace RenriNex.Platform.Rendering
 			return NativeTexture.IsTextureValid();
 		}
 
+		/// <summary>
+		/// MonoGame gives no texture name, so the native texture's identity hash stands for the id.
+		/// </summary>
+		public int GetId() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(NativeTexture); }
+
+		public bool IsDisposed() { return !IsValid(); }
+
+		public bool IsAtlasEntry() { return false; }
+
+		public RenriNex.Engine.Content.TextureFormat TextureFormat { get { return RenriNex.Engine.Content.TextureFormat.Rgba8888; } }
+
         internal Texture(IGraphicsDeviceHolder graphicsDeviceService, uint[] pixels, int width, int height, Vector2 scale, bool compressed = false)
         {
 			_graphicsDeviceService = graphicsDeviceService;

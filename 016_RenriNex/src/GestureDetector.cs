@@ -129,7 +129,7 @@ namespace RenriNex
                 // on top, so diagonals combine both. The distance only grows within a touch.
                 if (RenriNex.Mathematics.MathF.Abs(x) > SenceX)
                 {
-                    DetectedGesture = x > 0 ? Gestures.GestureRight : Gestures.GestureLeft;
+                    DetectedGesture = x > 0 ? Gestures.MoveRight : Gestures.MoveLeft;
 
                     if (HorizontalDistance < RenriNex.Mathematics.MathF.Abs(x))
                         HorizontalDistance = RenriNex.Mathematics.MathF.Abs(x);
@@ -138,7 +138,7 @@ namespace RenriNex
                 if (RenriNex.Mathematics.MathF.Abs(y) > SenceY)
                 {
                     // Positive y counts as down, so window y is taken to grow downward.
-                    DetectedGesture |= y > 0 ? Gestures.GestureDown : Gestures.GestureUp;
+                    DetectedGesture |= y > 0 ? Gestures.MoveBottom : Gestures.MoveTop;
 
                     if (VerticalDistance < RenriNex.Mathematics.MathF.Abs(y))
                         VerticalDistance = RenriNex.Mathematics.MathF.Abs(y);

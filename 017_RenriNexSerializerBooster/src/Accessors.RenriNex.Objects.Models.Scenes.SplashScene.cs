@@ -4,13 +4,8 @@ using System.Linq;
 using RenriNex.Engine.StaticReflection;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Atlases;
-using RenriNex.Objects.Models.Animations;
-using RenriNex.Objects.Models.Tiles;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Objects.Models.Emitters;
-using RenriNex.Objects.Models.Splines;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Events;
 

@@ -3,7 +3,6 @@ using RenriNex.Engine.StaticReflection;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIComponent;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Platform.Rendering;

@@ -4,7 +4,6 @@ using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIComponent;
 using System.Collections.Generic;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;

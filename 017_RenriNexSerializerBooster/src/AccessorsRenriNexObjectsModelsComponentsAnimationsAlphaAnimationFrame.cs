@@ -5,21 +5,9 @@ namespace RenriNex.SerializerBooster
     using RenriNex.Objects.Models.Components;
     using RenriNex.Objects.Models.Components.Animations;
     using RenriNex.Objects.Models.Components.ParticlesModifiers;
-    using RenriNex.Objects.Models.Components.Sound;
-    using RenriNex.Objects.Models.Components.Transformation;
-    using RenriNex.Objects.Models.Components.Transformation.Colored;
-    using RenriNex.Objects.Models.Components.Transformation.Projetion;
-    using RenriNex.Objects.Models.Components.CoordinateWorkspaces;
-    using RenriNex.Objects.Models.Components.Renders;
     using RenriNex.Objects.Models.Components.Physics;
-    using RenriNex.Objects.Models.Components.Physics.Warps;
-    using RenriNex.Objects.Models.Components.Physics.Surfaces;
-    using RenriNex.Objects.Models.Components.Physics.Platformer;
-    using RenriNex.Objects.Models.Components.Physics.Events;
-    using RenriNex.Objects.Models.Components.Physics.Sensors;
     using RenriNex.Objects.Models.Events;
     using RenriNex.Objects.Models.Resources;
-    using RenriNex.Common.Settings.Enums;
 
     /// <summary>
     ///     Optimized serializer accessor for <see cref="AlphaAnimationFrame" />.

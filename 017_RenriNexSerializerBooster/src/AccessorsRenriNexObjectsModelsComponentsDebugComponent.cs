@@ -1,7 +1,6 @@
 using System;
 using RenriNex.Engine.StaticReflection;
 using RenriNex.Objects.Models.Components;
-using RenriNex.Linq;
 using RenriNex.Objects.Models.Abstracts;
 
 namespace RenriNex.SerializerBooster

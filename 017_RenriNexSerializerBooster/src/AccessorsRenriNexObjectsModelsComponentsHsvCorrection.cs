@@ -2,7 +2,6 @@ using System;
 using RenriNex.Engine.StaticReflection;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Components;
-using RenriNex.Linq;
 using System.Collections.Generic;
 using RenriNex.Objects.Models.Abstracts;
 

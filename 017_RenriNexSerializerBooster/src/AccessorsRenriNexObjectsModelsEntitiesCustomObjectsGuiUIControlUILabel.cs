@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq; 
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Engine.StaticReflection; 
-using RenriNex.Engine.Enviroment; 
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.Shapes; 
 using RenriNex.Objects.Models.Abstracts; 
 using RenriNex.Objects.Models.Components; 
@@ -12,7 +11,6 @@ using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Resources.Styles; 
 using RenriNex.Objects.Models.Events; 
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl; 
-using RenriNex.Collections.StaticReflation; 
 
 namespace RenriNex.SerializerBooster 
 {

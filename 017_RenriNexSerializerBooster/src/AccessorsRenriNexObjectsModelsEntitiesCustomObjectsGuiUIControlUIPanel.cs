@@ -2,11 +2,8 @@ namespace RenriNex.SerializerBooster
 
 {
     using RenriNex;
-    using RenriNex.Engine.Managers;
-    using RenriNex.Helpers;
     using RenriNex.Engine.StaticReflection;
     using RenriNex.Engine;
-    using RenriNex.Helpers.SerializerHelper;
     using RenriNex.Mathematics;
     using RenriNex.Objects.Models;
     using RenriNex.Objects.Models.Abstracts;

@@ -4,7 +4,6 @@ namespace RenriNex.SerializerBooster {
 	using RenriNex.Engine;
 	using RenriNex.Engine.StaticReflection;
 	using RenriNex.Engine.Serialization;
-	using RenriNex.Engine.Factories;
 	using RenriNex.Engine.Graphics;
 	using RenriNex.Engine.Graphics.Particles;
 	using RenriNex.Engine.Graphics.Particles.Areas;

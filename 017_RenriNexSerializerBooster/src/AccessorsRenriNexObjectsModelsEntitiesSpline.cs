@@ -1,16 +1,11 @@
-using RenriNex.CompiledServices.CompilerClasses;
 using RenriNex.Engine.StaticReflection;
-using RenriNex.Graphics;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Resources;
 using System;
 using System.Collections.Generic;
-using RenriNex.Graphics.Lights;
-using RenriNex.Imaging.PostEffects;
 
 namespace RenriNex.SerializerBooster
 {

@@ -5,18 +5,9 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Objects.Models.Behaviors;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Serialization;
-using RenriNex.Assets;
 using RenriNex.Engine;
-using RenriNex.Engine.Utilities;
-using RenriNex.Mathematics.Utilities;
-using RenriNex.Diagnostics;
 using RenriNex.Mathematics;
-using RenriNex.Networking;
-using RenriNex.Pipeline;
-using RenriNex.Graphics;
 using RenriNex.Engine.StaticReflection;
 using Base = RenriNex.Objects.Models.Abstracts;
 namespace RenriNex.SerializerBooster

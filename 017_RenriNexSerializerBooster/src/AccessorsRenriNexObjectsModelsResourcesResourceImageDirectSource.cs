@@ -1,15 +1,7 @@
 using RenriNex;
 using RenriNex.Utils;
-using RenriNex.Content;
-using RenriNex.Sound;
-using RenriNex.Scene;
-using RenriNex.Logics;
 using RenriNex.Engine;
 using RenriNex.Engine.Content;
-using RenriNex.Graphics;
-using RenriNex.Animation;
-using RenriNex.UserInput;
-using RenriNex.Constraints;
 using RenriNex.Localization;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;

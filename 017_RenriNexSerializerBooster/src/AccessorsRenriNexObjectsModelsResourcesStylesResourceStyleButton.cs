@@ -134,31 +134,31 @@ namespace RenriNex.SerializerBooster {
 			return (instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextStroke;
 		}
 		void SetTextStroke (object instance, object value) {
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextStroke = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextStroke = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect)value;
 		}
 		object GetTextStroke1 (object instance) {
 			return (instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextStroke1;
 		}
 		void SetTextStroke1 (object instance, object value) {
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextStroke1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextStroke1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect)value;
 		}
 		object GetTextShadow (object instance) {
 			return (instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextShadow;
 		}
 		void SetTextShadow (object instance, object value) {
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextShadow = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextShadow = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect)value;
 		}
 		object GetTextShadow1 (object instance) {
 			return (instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextShadow1;
 		}
 		void SetTextShadow1 (object instance, object value) {
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextShadow1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextShadow1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect)value;
 		}
 		object GetTextVGradient (object instance) {
 			return (instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextVGradient;
 		}
 		void SetTextVGradient (object instance, object value) {
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextVGradient = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).TextVGradient = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient)value;
 		}
 		object GetPadding (object instance) {
 			return (instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton).Padding;

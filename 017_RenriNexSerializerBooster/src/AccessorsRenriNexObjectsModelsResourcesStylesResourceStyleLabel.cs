@@ -108,7 +108,7 @@ namespace RenriNex.SerializerBooster
 		
 		private void SetTextStroke(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextStroke = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextStroke = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect)value;
 		}
 		
 		private object GetTextStroke1(object instance)
@@ -118,7 +118,7 @@ namespace RenriNex.SerializerBooster
 		
 		private void SetTextStroke1(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextStroke1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextStroke1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect)value;
 		}
 		
 		private object GetTextShadow(object instance)
@@ -128,7 +128,7 @@ namespace RenriNex.SerializerBooster
 		
 		private void SetTextShadow(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextShadow = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextShadow = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect)value;
 		}
 		
 		private object GetTextShadow1(object instance)
@@ -138,7 +138,7 @@ namespace RenriNex.SerializerBooster
 		
 		private void SetTextShadow1(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextShadow1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextShadow1 = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect)value;
 		}
 		
 		private object GetTextVGradient(object instance)
@@ -148,7 +148,7 @@ namespace RenriNex.SerializerBooster
 		
 		private void SetTextVGradient(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextVGradient = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient)value;
+			(instance as RenriNex.Objects.Models.Resources.Styles.ResourceStyleLabel).TextVGradient = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient)value;
 		}
 		
 		private object GetPadding(object instance)

@@ -1,10 +1,7 @@
 using RenriNex.Engine.Serialization;
 using RenriNex.Engine.StaticReflection;
-using RenriNex.Engine.Serialization.Serializer;
-using RenriNex.Engine.StaticReflection.Visitor;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Engine.Assets;
 using RenriNex.Core;
 using RenriNex.Script.NativeExecutor.GraphsModels;
 namespace RenriNex.SerializerBooster

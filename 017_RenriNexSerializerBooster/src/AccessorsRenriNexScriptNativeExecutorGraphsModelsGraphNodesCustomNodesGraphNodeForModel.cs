@@ -1,31 +1,11 @@
-using RenriNex.Engine.AssetManager;
-using RenriNex.Engine.ComponentRoot;
 using RenriNex.Engine.Content;
-using RenriNex.Engine.DependenceMap;
-using RenriNex.Engine.EngineShell;
-using RenriNex.Engine.Geometry;
-using RenriNex.Engine.Messager;
 using RenriNex.Log;
-using RenriNex.Engine.ModuleCore;
-using RenriNex.Engine.ModuleSingleton;
-using RenriNex.Engine.Registrator;
-using RenriNex.Engine.Repository;
-using RenriNex.Engine.Resource;
-using RenriNex.Engine.Scene;
-using RenriNex.Engine.Serializer;
 using RenriNex.Engine.StaticReflection;
-using RenriNex.Engine.Templates;
-using RenriNex.Engine.Utils;
-using RenriNex.Engine.VFS;
 
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
-using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.Generics;
-using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.PureNodes;
-using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.VariableNodes;
 using CustomNodes = RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;
 
-using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes.Events;
 
 
 namespace RenriNex.SerializerBooster

@@ -3,30 +3,13 @@ namespace RenriNex.SerializerBooster
     using RenriNex.Engine.StaticReflection;
     using RenriNex.Mathematics.Geometry;
     using RenriNex.Mathematics;
-    using RenriNex.Graphics;
 
     using RenriNex.Script;
     using RenriNex.Script.NativeExecutor;
     using RenriNex.Script.NativeExecutor.GraphsModels;
     using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
-    using RenriNex.Script.NativeExecutor.Functions;
-    using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CoroutineNodes;
     using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;
-    using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.DataNodes;
-    using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.HelperNodes;
-    using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.InstructionNodes;
-    using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.PropertyNodes;
-    using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.RoutineNodes;
 
-    using Branonia.Software.Platformer;
-    using Branonia.Software.Platformer.StandartBehaviors.Bonus;
-    using Branonia.Software.Platformer.StandartBehaviors.Creatures;
-    using Branonia.Software.Platformer.StandartBehaviors.DrawBehaviors;
-    using Branonia.Software.Platformer.StandartBehaviors.PhysicBehaviors;
-    using Branonia.Games.Ivan;
-    using Branonia.Games.TorneVio;
-    using Branonia.Games.OneDay;
-    using Branonia.Games.WorldOfLuntik;
     
     /// <summary>
     /// Maps each serialized property name of GraphNodeInputModel to a getter and setter pair, so

@@ -1,6 +1,5 @@
 using System;
 using RenriNex;
-using RenriNex.Interfaces;
 using RenriNex.Engine.StaticReflection;
 
 namespace RenriNex.SerializerBooster

@@ -29,7 +29,6 @@ namespace RenriNex.SerializerBooster
 			AddAccessor("OutputScriptNodes", GetOutputScriptNodes, SetOutputScriptNodes);
 			AddAccessor("Hint", GetHint, SetHint);
 			AddAccessor("Id", GetId, SetId);
-			AddAccessor("Breakpoint", GetBreakpoint, SetBreakpoint);
 			AddAccessor("Comment", GetComment, SetComment);
 			AddAccessor("Outputs", GetOutputs, SetOutputs);
 			AddAccessor("Error", GetError, SetError);
@@ -217,20 +216,6 @@ namespace RenriNex.SerializerBooster
 		private void SetId(object instance, object value)
 		{
 			(instance as global::RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.GraphNodeModel).Id = (string)value;
-		}
-
-		private object GetBreakpoint(object instance)
-		{
-			return (instance as global::RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.GraphNodeModel).Breakpoint;
-		}
-
-		/// <summary>
-		/// The bool unboxing rule is the same as in the other accessor classes. A null value
-		/// throws.
-		/// </summary>
-		private void SetBreakpoint(object instance, object value)
-		{
-			(instance as global::RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.GraphNodeModel).Breakpoint = (bool)value;
 		}
 
 		private object GetComment(object instance)

@@ -184,7 +184,7 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         private void SetCenter(object instance, object value)
         {
-            (instance as GraphSchemaModel).Center = (Framework.Mathematics.Vector)value;
+            (instance as GraphSchemaModel).Center = (RenriNex.Mathematics.Vector)value;
         }
         private object GetId(object instance)
         {
@@ -231,7 +231,7 @@ namespace RenriNex.SerializerBooster
         }
         private void SetMidpoint(object instance, object value)
         {
-            (instance as GraphWireModel).Midpoint = (Framework.Mathematics.Vector)value;
+            (instance as GraphWireModel).Midpoint = (RenriNex.Mathematics.Vector)value;
         }
         private object GetOutput(object instance)
         {
@@ -410,7 +410,7 @@ namespace RenriNex.SerializerBooster
         }
         private void SetColor(object instance, object value)
         {
-            (instance as GraphNodeCalcOperationModel as GraphNodeModel).Color = (Framework.Mathematics.Color)value;
+            (instance as GraphNodeCalcOperationModel as GraphNodeModel).Color = (RenriNex.Mathematics.Color)value;
         }
         private object GetBounds(object instance)
         {
@@ -422,7 +422,7 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         private void SetBounds(object instance, object value)
         {
-            (instance as GraphNodeCalcOperationModel as GraphNodeModel).Bounds = (Framework.Mathematics.Geometry.Bounds)value;
+            (instance as GraphNodeCalcOperationModel as GraphNodeModel).Bounds = (RenriNex.Mathematics.Geometry.Bounds)value;
         }
         private object GetLoopEnd(object instance)
         {
@@ -430,7 +430,7 @@ namespace RenriNex.SerializerBooster
         }
         private void SetLoopEnd(object instance, object value)
         {
-            (instance as GraphNodeCalcOperationModel as GraphNodeModel).LoopEnd = (Framework.Mathematics.Geometry.Bounds)value;
+            (instance as GraphNodeCalcOperationModel as GraphNodeModel).LoopEnd = (RenriNex.Mathematics.Geometry.Bounds)value;
         }
         private object GetInnerText(object instance)
         {

@@ -91,7 +91,7 @@ namespace RenriNex.SerializerBooster
       // Register
       e.RegisterClone(source, typedTarget);
       // Members
-      typedTarget.GameFilesCache = e.CloneRef((RenriNex.Objects.GameFilesCache)typedSource.GameFilesCache);
+      typedTarget.GameFilesCache = e.CloneRef((RenriNex.Objects.IGameFilesCache)typedSource.GameFilesCache);
       // The enums and the bool are copied by value. Only GameFilesCache and ProgressArgs go
       // through CloneRef.
       typedTarget.SoundFormat = (RenriNex.Objects.Models.SoundEffectsFormat)typedSource.SoundFormat;
@@ -110,7 +110,7 @@ namespace RenriNex.SerializerBooster
     public void Serialize(object value, RenriNex.Engine.StaticSerialization.SerializeWriter e) 
     {
       var typedValue = (RenriNex.Objects.RuntimeLoadArgs)value;
-      e.WriteRef((RenriNex.Objects.GameFilesCache)typedValue.GameFilesCache);
+      e.WriteRef((RenriNex.Objects.IGameFilesCache)typedValue.GameFilesCache);
       e.Write((int)typedValue.SoundFormat);
       e.Write((int)typedValue.TexturesCompression);
       e.Write((bool)typedValue.Reload);
@@ -124,7 +124,7 @@ namespace RenriNex.SerializerBooster
     public void Deserialize(object value, RenriNex.Engine.StaticSerialization.SerializeReader e) 
     {
       var typedValue = (RenriNex.Objects.RuntimeLoadArgs)value;
-      typedValue.GameFilesCache = (RenriNex.Objects.GameFilesCache)e.ReadRef<RenriNex.Objects.GameFilesCache>();
+      typedValue.GameFilesCache = (RenriNex.Objects.IGameFilesCache)e.ReadRef<RenriNex.Objects.IGameFilesCache>();
       // The byte cast keeps only the low eight bits of the stored int. For example, a stored 3
       // comes back as 3.
       typedValue.SoundFormat = (RenriNex.Objects.Models.SoundEffectsFormat)(byte)e.Read<int>();

@@ -1,11 +1,8 @@
 using System;
 using RenriNex.Engine;
-using RenriNex.Engine.StaticSerializationAttributes;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Objects.Models.Screens;
-using RenriNex.Property;
 using RenriNex.Utils;
 using Ivan.Gui;
 

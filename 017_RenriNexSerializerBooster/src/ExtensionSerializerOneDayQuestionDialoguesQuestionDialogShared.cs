@@ -1,8 +1,5 @@
-using Branonia;
 using RenriNex.Extensions;
-using RenriNex.Design;
 using RenriNex;
-using RenriNex.Globals;
 using RenriNex.Engine;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects;

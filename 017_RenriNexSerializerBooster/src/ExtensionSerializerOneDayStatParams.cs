@@ -1,23 +1,12 @@
 using System;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Graphics2D;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models;
-using RenriNex.Objects.Models.Animation;
 using RenriNex.Objects.Models.Events;
-using RenriNex.ParticleSystem;
-using RenriNex.ParticleSystem.Emitting.Initializers;
-using RenriNex.ParticleSystem.Emitting.Updaters;
-using RenriNex.Sound;
-using RenriNex.Utility.Animation;
 using OneDay;
-using OneDay.Ivan;
-using OneDay.StandartBehaviors;
-using OneDay.TouchFX;
-using OneDay.UI;
 
 
 namespace RenriNex.SerializerBooster

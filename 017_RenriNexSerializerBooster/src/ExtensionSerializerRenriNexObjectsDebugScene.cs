@@ -4,23 +4,12 @@
 using System;
 using System.Collections.Generic;
 using RenriNex.Mathematics;
-using RenriNex.Renderer.States;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Genetics.Interfaces;
-using RenriNex.Objects.Models.Addins;
-using RenriNex.Objects.Models.Behaviors.Moons;
 using RenriNex.Objects.Models.Components;
-using RenriNex.Objects.Models.DataBases;
-using RenriNex.Objects.Models.Entities.Physics;
-using RenriNex.Objects.Models.Entities.UI;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Objects.Models.Materials;
-using RenriNex.Objects.Models.Materials.Effects;
-using RenriNex.Objects.Models.Materials.Textures;
-using RenriNex.Objects.Models.Objects2d;
 using RenriNex.Objects.Models.Scenes;
 
 #endregion
@@ -76,7 +65,6 @@ namespace RenriNex.SerializerBooster
       e.AddProperty("AmbientColor", "RenriNex.Mathematics.Color", typeof (Color));
       e.AddProperty("FogColor", "RenriNex.Mathematics.Color", typeof (Color));
       e.AddProperty("FogStart", "System.Single", typeof (float));
-      e.AddProperty("FogEnd", "System.Single", typeof (float));
       e.AddProperty("EnableFog", "System.Boolean", typeof (bool));
       e.AddProperty("FrameId", "System.Int32", typeof (int));
       e.AddProperty("BackgroundColor", "RenriNex.Mathematics.Color", typeof (Color));
@@ -175,7 +163,6 @@ namespace RenriNex.SerializerBooster
       t.AmbientColor = s.AmbientColor;
       t.FogColor = s.FogColor;
       t.FogStart = s.FogStart;
-      t.FogEnd = s.FogEnd;
       t.EnableFog = s.EnableFog;
       t.FrameId = s.FrameId;
       t.BackgroundColor = s.BackgroundColor;
@@ -242,7 +229,6 @@ namespace RenriNex.SerializerBooster
       e.Write(instance.AmbientColor);
       e.Write(instance.FogColor);
       e.Write(instance.FogStart);
-      e.Write(instance.FogEnd);
       e.Write(instance.EnableFog);
       e.Write(instance.FrameId);
       e.Write(instance.BackgroundColor);
@@ -253,7 +239,7 @@ namespace RenriNex.SerializerBooster
       e.WriteRef(instance.MetaData);
       e.Write(instance.Id);
       e.Write(instance.Name);
-      e.Write(instance.RenderQueue);
+      e.Write((int)instance.RenderQueue);
       e.WriteRef(instance.OwnerPackage);
       e.WriteRefList(instance.Groups);
       e.Write(instance.IsSelected);
@@ -305,7 +291,6 @@ namespace RenriNex.SerializerBooster
       instance.AmbientColor = e.Read<Color>();
       instance.FogColor = e.Read<Color>();
       instance.FogStart = e.Read<float>();
-      instance.FogEnd = e.Read<float>();
       instance.EnableFog = e.Read<bool>();
       instance.FrameId = e.Read<int>();
       instance.BackgroundColor = e.Read<Color>();
@@ -316,7 +301,7 @@ namespace RenriNex.SerializerBooster
       instance.MetaData = e.ReadRef<ObjectsMetaData>();
       instance.Id = e.ReadString();
       instance.Name = e.ReadString();
-      instance.RenderQueue = e.Read<int>();
+      instance.RenderQueue = (RenriNex.Engine.Graphics.RenderQueues)e.Read<int>();
       instance.OwnerPackage = e.ReadRef<DataPackage>();
       instance.Groups = e.ReadRefList<Group>();
       instance.IsSelected = e.Read<bool>();

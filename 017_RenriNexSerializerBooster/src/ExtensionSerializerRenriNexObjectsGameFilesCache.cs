@@ -3,27 +3,15 @@ namespace RenriNex.SerializerBooster
 	using RenriNex;
 	using RenriNex.Engine;
 	using RenriNex.Engine.StaticSerialization;
-	using RenriNex.Assets;
 	using RenriNex.Objects;
-	using RenriNex.Input;
 	using RenriNex.Mathematics;
-	using RenriNex.Embedded;
 	using RenriNex.Utilities;
 	using RenriNex.Engine.Content;
-	using RenriNex.Engine.Fonts;
-	using RenriNex.Engine.Fonts.BitmapFonts;
-	using RenriNex.Engine.Fonts.SpriteFonts;
-	using RenriNex.Engine.GraphicsManager;
-	using RenriNex.Engine.Runtime;
 	using RenriNex.Objects.Models.Scenes;
-	using RenriNex.Objects.Provisor;
 	
 	using Models = RenriNex.Objects.Models;
 	using Scenes = RenriNex.Objects.Models.Scenes;
 	using Abstracts = RenriNex.Objects.Models.Abstracts;
-	using Interfaces = RenriNex.Objects.Models.Interfaces;
-	using SerializerSafeEncoding = RenriNex.Utilities.SerializerSafeEncoding;
-	using Serializer = RenriNex.Engine.StaticSerialization.Serializer;
 	
 	/// <summary>
 	/// Save helper for GameFilesCache, whose only saved field is the scenes map.

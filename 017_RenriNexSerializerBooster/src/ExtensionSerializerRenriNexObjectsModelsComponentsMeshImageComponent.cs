@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using RenriNex.Utilities;
-using RenriNex.DataModels;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;

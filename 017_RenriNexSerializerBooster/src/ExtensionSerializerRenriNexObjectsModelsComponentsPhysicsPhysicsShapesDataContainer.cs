@@ -2,25 +2,11 @@ namespace RenriNex.SerializerBooster {
 	using System;
 	using RenriNex.Mathematics;
 	using RenriNex.Objects.Models.Abstracts;
-	using RenriNex.Objects.Models.AI;
-	using RenriNex.Objects.Models.AI.BehaviourTrees;
 	using RenriNex.Objects.Models.Components;
-	using RenriNex.Objects.Models.Components.AI;
 	using RenriNex.Objects.Models.Components.Physics;
-	using RenriNex.Objects.Models.Components.Physics.Fixtures;
 	using RenriNex.Objects.Models.Entities;
-	using RenriNex.Objects.Models.Environment.Lights;
 	using RenriNex.Objects.Models.Events;
-	using RenriNex.Objects.Models.EventSystem;
-	using RenriNex.Objects.Models.Events.ScriptWriter;
-	using RenriNex.Objects.Models.Graphics;
-	using RenriNex.Objects.Models.Graphics.Data;
-	using RenriNex.Objects.Models.Graphics.Particles;
-	using RenriNex.Objects.Models.Graphics.PostFX;
-	using RenriNex.Objects.Models.Maths;
 	using RenriNex.Objects.Models.Physics;
-	using RenriNex.Objects.Models.Physics.Collision;
-	using RenriNex.Objects.Models.Physics.Joints;
 	using RenriNex.Engine.StaticSerialization;
 	
 	/// <summary>

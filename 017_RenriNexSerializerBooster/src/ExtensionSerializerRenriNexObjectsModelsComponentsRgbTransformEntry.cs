@@ -1,7 +1,6 @@
 using System;
 
 using RenriNex.Utilities;
-using RenriNex.DataModels;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;

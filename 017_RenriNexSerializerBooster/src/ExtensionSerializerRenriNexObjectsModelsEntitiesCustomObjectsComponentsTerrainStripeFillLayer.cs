@@ -7,7 +7,6 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
-using RenriNex.Objects.Models.Entities.StandartObjects.Components;
 
 namespace RenriNex.SerializerBooster {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using RenriNex;
 using RenriNex.Mathematics;
 using RenriNex.Engine;
-using RenriNex.Engine.Commons;
 using RenriNex.Engine.Serialization;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models;

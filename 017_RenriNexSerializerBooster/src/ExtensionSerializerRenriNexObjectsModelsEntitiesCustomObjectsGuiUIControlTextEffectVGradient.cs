@@ -1,9 +1,5 @@
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Engine.File;
-using RenriNex.Manager;
 using RenriNex.Engine;
-using RenriNex.Engine.Map;
-using RenriNex.Engine.Manager.Kernel;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 
@@ -19,7 +15,7 @@ namespace RenriNex.SerializerBooster
 			
 		public object Instanciate()
 		{
-			return new RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient();
+			return new RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient();
 		}
 		
 		/// <summary>
@@ -40,7 +36,7 @@ namespace RenriNex.SerializerBooster
 				return null;
             }
 
-			var result = new RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient();
+			var result = new RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient();
 			CloneMembers(value, result, e);
 			return result;
 		}
@@ -51,8 +47,8 @@ namespace RenriNex.SerializerBooster
 		/// </summary>
 		public void CloneMembers(object source, object target, CloneArgs e)
 		{
-			var value = source as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient;
-			var result = target as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient;
+			var value = source as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient;
+			var result = target as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient;
 
             if (value == null)
             {
@@ -77,7 +73,7 @@ namespace RenriNex.SerializerBooster
 		/// </summary>
 		public void Serialize(object value, SerializeWriter e)
 		{
-			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient)value;
+			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient)value;
 			e.Write(serializable.Color0);
 			e.Write(serializable.Color1);
 			e.Write(serializable.Offset0);
@@ -89,7 +85,7 @@ namespace RenriNex.SerializerBooster
 		/// </summary>
 		public void Deserialize(object value, SerializeReader e)
 		{
-			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient)value;
+			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient)value;
 			serializable.Color0 = e.Read<RenriNex.Mathematics.Color>();
 			serializable.Color1 = e.Read<RenriNex.Mathematics.Color>();
 			serializable.Offset0 = e.Read<float>();

@@ -1,9 +1,5 @@
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Engine.File;
-using RenriNex.Manager;
 using RenriNex.Engine;
-using RenriNex.Engine.Map;
-using RenriNex.Engine.Manager.Kernel;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 
@@ -19,7 +15,7 @@ namespace RenriNex.SerializerBooster
 			
 		public object Instanciate()
 		{
-			return new RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect();
+			return new RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect();
 		}
 		
 		/// <summary>
@@ -41,15 +37,15 @@ namespace RenriNex.SerializerBooster
 				return null;
             }
 
-			var result = new RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect();
+			var result = new RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect();
 			CloneMembers(value, result, e);
 			return result;
 		}
 		
 		public void CloneMembers(object source, object target, CloneArgs e)
 		{
-			var value = source as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect;
-			var result = target as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect;
+			var value = source as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect;
+			var result = target as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect;
 
             if (value == null)
             {
@@ -76,7 +72,7 @@ namespace RenriNex.SerializerBooster
 		/// </summary>
 		public void Serialize(object value, SerializeWriter e)
 		{
-			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect)value;
+			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect)value;
 			e.Write(serializable.TextShadow);
 			e.Write(serializable.TextShadowColor);
 			e.Write(serializable.TextShadowOffsetX);
@@ -89,7 +85,7 @@ namespace RenriNex.SerializerBooster
 		/// </summary>
 		public void Deserialize(object value, SerializeReader e)
 		{
-			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect)value;
+			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect)value;
 			serializable.TextShadow = e.Read<bool>();
 			serializable.TextShadowColor = e.Read<RenriNex.Mathematics.Color>();
 			serializable.TextShadowOffsetX = e.Read<float>();

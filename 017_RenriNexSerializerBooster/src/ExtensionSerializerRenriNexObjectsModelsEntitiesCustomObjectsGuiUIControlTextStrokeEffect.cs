@@ -1,9 +1,5 @@
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Engine.File;
-using RenriNex.Manager;
 using RenriNex.Engine;
-using RenriNex.Engine.Map;
-using RenriNex.Engine.Manager.Kernel;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 
@@ -19,7 +15,7 @@ namespace RenriNex.SerializerBooster
 			
 		public object Instanciate()
 		{
-			return new RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect();
+			return new RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect();
 		}
 		
 		/// <summary>
@@ -40,7 +36,7 @@ namespace RenriNex.SerializerBooster
 				return null;
             }
 
-			var result = new RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect();
+			var result = new RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect();
 			CloneMembers(value, result, e);
 			return result;
 		}
@@ -51,8 +47,8 @@ namespace RenriNex.SerializerBooster
 		/// </summary>
 		public void CloneMembers(object source, object target, CloneArgs e)
 		{
-			var value = source as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect;
-			var result = target as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect;
+			var value = source as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect;
+			var result = target as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect;
 
             if (value == null)
             {
@@ -75,7 +71,7 @@ namespace RenriNex.SerializerBooster
 		/// </summary>
 		public void Serialize(object value, SerializeWriter e)
 		{
-			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect)value;
+			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect)value;
 			e.Write(serializable.TextStroke);
 			e.Write(serializable.TextStrokeColor);
 			e.Write(serializable.TextStrokeSize);
@@ -83,7 +79,7 @@ namespace RenriNex.SerializerBooster
 		
 		public void Deserialize(object value, SerializeReader e)
 		{
-			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect)value;
+			var serializable = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect)value;
 			serializable.TextStroke = e.Read<bool>();
 			serializable.TextStrokeColor = e.Read<RenriNex.Mathematics.Color>();
 			serializable.TextStrokeSize = e.Read<float>();

@@ -43,7 +43,6 @@ namespace RenriNex.SerializerBooster
             e.AddProperty("Style", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleButton", typeof(UIStyleButton));
             e.AddProperty("Click", "RenriNex.Objects.Models.Events.Event", typeof(Event));
             e.AddProperty("StyleResource", "RenriNex.Objects.Models.Resources.Styles.ResourceStyleButton", typeof(ResourceStyleButton));
-            e.AddProperty("IconMesh", "RenriNex.Objects.Models.Resources.Mesh.ResourceMeshImage", typeof(ResourceMeshImage));
             e.AddProperty("MultyLineSettings", "RenriNex.Objects.Models.Resources.Styles.MultyLineSettings", typeof(MultyLineSettings));
             e.AddProperty("Text", "System.String", typeof(String));
             e.AddProperty("TextComponent", "RenriNex.Objects.Models.Components.TextComponent", typeof(TextComponent));
@@ -166,7 +165,6 @@ namespace RenriNex.SerializerBooster
             trgobj.Style = e.CloneUrl<UIStyleButton>(srcobj.Style);
             trgobj.Click = e.CloneUrl<Event>(srcobj.Click);
             trgobj.StyleResource = e.CloneUrl<ResourceStyleButton>(srcobj.StyleResource);
-            trgobj.IconMesh = e.CloneUrl<ResourceMeshImage>(srcobj.IconMesh);
             trgobj.MultyLineSettings = e.CloneRef<MultyLineSettings>(srcobj.MultyLineSettings);
             // Strings are immutable, so sharing the reference with the source is enough.
             trgobj.Text = srcobj.Text;
@@ -175,10 +173,6 @@ namespace RenriNex.SerializerBooster
             trgobj.TextColor = srcobj.TextColor;
             trgobj.TextScale = srcobj.TextScale;
             trgobj.ShapeType = srcobj.ShapeType;
-            trgobj.LeftTopX = srcobj.LeftTopX;
-            trgobj.LeftTopY = srcobj.LeftTopY;
-            trgobj.RightBottomX = srcobj.RightBottomX;
-            trgobj.RightBottomY = srcobj.RightBottomY;
             trgobj.IgnoreLighting = srcobj.IgnoreLighting;
             trgobj.DragMode = srcobj.DragMode;
             trgobj.Move = e.CloneUrl<Event>(srcobj.Move);
@@ -262,7 +256,6 @@ namespace RenriNex.SerializerBooster
             e.WriteUrl(obj.Style);
             e.WriteUrl(obj.Click);
             e.WriteUrl(obj.StyleResource);
-            e.WriteUrl(obj.IconMesh);
             e.WriteRef(obj.MultyLineSettings);
             e.Write(obj.Text);
             e.WriteRef(obj.TextComponent);
@@ -356,7 +349,6 @@ namespace RenriNex.SerializerBooster
             obj.Style = e.ReadUrl<UIStyleButton>();
             obj.Click = e.ReadUrl<Event>();
             obj.StyleResource = e.ReadUrl<ResourceStyleButton>();
-            obj.IconMesh = e.ReadUrl<ResourceMeshImage>();
             obj.MultyLineSettings = e.ReadRef<MultyLineSettings>();
             obj.Text = e.ReadString();
             obj.TextComponent = e.ReadRef<TextComponent>();
@@ -366,10 +358,11 @@ namespace RenriNex.SerializerBooster
             // The stored int is cast straight to UIShapeType without a range check, so an
             // undefined number becomes an undefined enum value instead of causing an error.
             obj.ShapeType = (UIShapeType)e.Read<int>();
-            obj.LeftTopX = e.Read<float>();
-            obj.LeftTopY = e.Read<float>();
-            obj.RightBottomX = e.Read<float>();
-            obj.RightBottomY = e.Read<float>();
+            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
+            e.Read<float>();
+            e.Read<float>();
+            e.Read<float>();
+            e.Read<float>();
             obj.IgnoreLighting = e.Read<bool>();
             // The int passes through byte before becoming DragMode, so only its low 8 bits
             // survive. For example, a stored 257 reads as 1 and a stored -1 reads as 255.

@@ -108,10 +108,6 @@ namespace RenriNex.SerializerBooster
             y.Text = x.Text;
             y.TextComponent = e.CloneRef<RenriNex.Objects.Models.Components.TextComponent>(x.TextComponent);
             y.ShapeType = x.ShapeType;
-            y.LeftTopX = x.LeftTopX;
-            y.LeftTopY = x.LeftTopY;
-            y.RightBottomX = x.RightBottomX;
-            y.RightBottomY = x.RightBottomY;
             y.IgnoreLighting = x.IgnoreLighting;
             y.DragMode = x.DragMode;
             y.Move = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(x.Move);
@@ -258,10 +254,11 @@ namespace RenriNex.SerializerBooster
             x.Text = e.ReadString();
             x.TextComponent = e.ReadRef<RenriNex.Objects.Models.Components.TextComponent>();
             x.ShapeType = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<System.Int32>();
-            x.LeftTopX = e.Read<System.Single>();
-            x.LeftTopY = e.Read<System.Single>();
-            x.RightBottomX = e.Read<System.Single>();
-            x.RightBottomY = e.Read<System.Single>();
+            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
+            e.Read<System.Single>();
+            e.Read<System.Single>();
+            e.Read<System.Single>();
+            e.Read<System.Single>();
             x.IgnoreLighting = e.Read<System.Boolean>();
             x.DragMode = (RenriNex.Objects.Models.Abstracts.DragMode)e.Read<System.Int32>();
             x.Move = e.ReadUrl<RenriNex.Objects.Models.Events.Event>();

@@ -136,10 +136,6 @@ namespace RenriNex.SerializerBooster
             // the same object.
             e.RegisterClone(source, orgTarget);
             orgTarget.ShapeType = orgSource.ShapeType;
-            orgTarget.LeftTopX = orgSource.LeftTopX;
-            orgTarget.LeftTopY = orgSource.LeftTopY;
-            orgTarget.RightBottomX = orgSource.RightBottomX;
-            orgTarget.RightBottomY = orgSource.RightBottomY;
             orgTarget.IgnoreLighting = orgSource.IgnoreLighting;
             orgTarget.DragMode = orgSource.DragMode;
             // Event handlers go through CloneUrl rather than CloneRef, which matches the WriteUrl
@@ -296,10 +292,11 @@ namespace RenriNex.SerializerBooster
         {
             RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIControl x = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIControl)(value);
             x.ShapeType = ((RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)(e.Read<int>()));
-            x.LeftTopX = e.Read<float>();
-            x.LeftTopY = e.Read<float>();
-            x.RightBottomX = e.Read<float>();
-            x.RightBottomY = e.Read<float>();
+            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
+            e.Read<float>();
+            e.Read<float>();
+            e.Read<float>();
+            e.Read<float>();
             x.IgnoreLighting = e.Read<bool>();
             // DragMode is written as a full int but narrowed to byte before the enum cast on the
             // way back, so only the low eight bits of the stored value survive. A stored value of

@@ -139,10 +139,6 @@ namespace RenriNex.SerializerBooster
             // are handled as references to be resolved rather than as objects owned by this panel.
             trg.StyleResource = e.CloneUrl<RenriNex.Objects.Models.Resources.Styles.ResourceStyleBackground>(src.StyleResource);
             trg.ShapeType = src.ShapeType;
-            trg.LeftTopX = src.LeftTopX;
-            trg.LeftTopY = src.LeftTopY;
-            trg.RightBottomX = src.RightBottomX;
-            trg.RightBottomY = src.RightBottomY;
             trg.IgnoreLighting = src.IgnoreLighting;
             trg.DragMode = src.DragMode;
             trg.Move = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(src.Move);
@@ -306,10 +302,11 @@ namespace RenriNex.SerializerBooster
             // ShapeType, unlike DragMode and ChildsVisibility, is cast straight from the int.
             // Whatever 32-bit value was written comes back as is.
             p.ShapeType = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<int>();
-            p.LeftTopX = e.Read<Single>();
-            p.LeftTopY = e.Read<Single>();
-            p.RightBottomX = e.Read<Single>();
-            p.RightBottomY = e.Read<Single>();
+            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
+            e.Read<Single>();
+            e.Read<Single>();
+            e.Read<Single>();
+            e.Read<Single>();
             p.IgnoreLighting = e.Read<Boolean>();
             // DragMode is written as a full int but read back through a byte before the enum cast,
             // so only the low 8 bits survive a round trip. For example, a stored 256 loads as 0

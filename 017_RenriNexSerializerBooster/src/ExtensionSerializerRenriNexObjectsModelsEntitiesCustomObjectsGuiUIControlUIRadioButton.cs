@@ -119,10 +119,6 @@ namespace RenriNex.SerializerBooster
 			result.Text=t.Text;
 			result.TextComponent=e.CloneRef<RenriNex.Objects.Models.Components.TextComponent>(t.TextComponent);
 			result.ShapeType=t.ShapeType;
-			result.LeftTopX=t.LeftTopX;
-			result.LeftTopY=t.LeftTopY;
-			result.RightBottomX=t.RightBottomX;
-			result.RightBottomY=t.RightBottomY;
 			result.IgnoreLighting=t.IgnoreLighting;
 			result.DragMode=t.DragMode;
 			result.Move=e.CloneUrl<RenriNex.Objects.Models.Events.Event>(t.Move);
@@ -267,10 +263,11 @@ namespace RenriNex.SerializerBooster
 			t.Text=e.ReadString();
 			t.TextComponent=e.ReadRef<RenriNex.Objects.Models.Components.TextComponent>();
 			t.ShapeType=(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<int>();
-			t.LeftTopX=e.Read<System.Single>();
-			t.LeftTopY=e.Read<System.Single>();
-			t.RightBottomX=e.Read<System.Single>();
-			t.RightBottomY=e.Read<System.Single>();
+			// LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
+			e.Read<System.Single>();
+			e.Read<System.Single>();
+			e.Read<System.Single>();
+			e.Read<System.Single>();
 			t.IgnoreLighting=e.Read<bool>();
 			t.DragMode=(RenriNex.Objects.Models.Abstracts.DragMode)(int)(byte)e.Read<int>();
 			t.Move=e.ReadUrl<RenriNex.Objects.Models.Events.Event>();

@@ -1,4 +1,3 @@
-using RenriNex.Engine.Cloning;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
@@ -167,10 +166,6 @@ namespace RenriNex.SerializerBooster
             // Style is typed as UIStyleSlider, and CloneUrl is given that type.
             typedTarget.Style = e.CloneUrl<UIStyleSlider>(typedSource.Style);
             ((UIControl)typedTarget).ShapeType = ((UIControl)typedSource).ShapeType;
-            ((UIControl)typedTarget).LeftTopX = ((UIControl)typedSource).LeftTopX;
-            ((UIControl)typedTarget).LeftTopY = ((UIControl)typedSource).LeftTopY;
-            ((UIControl)typedTarget).RightBottomX = ((UIControl)typedSource).RightBottomX;
-            ((UIControl)typedTarget).RightBottomY = ((UIControl)typedSource).RightBottomY;
             ((ImmediateRenderItem)typedTarget).IgnoreLighting = ((ImmediateRenderItem)typedSource).IgnoreLighting;
             ((VisualControl)typedTarget).DragMode = ((VisualControl)typedSource).DragMode;
             ((VisualControl)typedTarget).Move = e.CloneUrl<Event>(((VisualControl)typedSource).Move);
@@ -348,10 +343,11 @@ namespace RenriNex.SerializerBooster
             typedValue.Changed = e.ReadUrl<Event>();
             typedValue.Style = e.ReadUrl<UIStyleSlider>();
             ((UIControl)typedValue).ShapeType = (UIShapeType)(Int32)e.Read<Int32>();
-            ((UIControl)typedValue).LeftTopX = e.Read<Single>();
-            ((UIControl)typedValue).LeftTopY = e.Read<Single>();
-            ((UIControl)typedValue).RightBottomX = e.Read<Single>();
-            ((UIControl)typedValue).RightBottomY = e.Read<Single>();
+            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
+            e.Read<Single>();
+            e.Read<Single>();
+            e.Read<Single>();
+            e.Read<Single>();
             ((ImmediateRenderItem)typedValue).IgnoreLighting = e.Read<Boolean>();
             ((VisualControl)typedValue).DragMode = (DragMode)(Int32)e.Read<Int32>();
             ((VisualControl)typedValue).Move = e.ReadUrl<Event>();

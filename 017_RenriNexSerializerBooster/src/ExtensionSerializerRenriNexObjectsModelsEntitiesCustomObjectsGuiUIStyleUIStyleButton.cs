@@ -1,26 +1,11 @@
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Entities.CustomObjects.Data;
 using RenriNex.Objects.Models.Entities.CustomObjects;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.IOBlocksUI;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.XYControlDock;
-using RenriNex.Objects.Models.Enumerators;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Objects.Models.Events.Abstracts;
-using RenriNex.Objects.Models.Events.Blocks;
-using RenriNex.Objects.Models.Events.Conditions;
-using RenriNex.Objects.Models.GameRunLines;
-using RenriNex.Objects.Models.Propertyes;
 using RenriNex.Objects.Models.Resources;
-using RenriNex.Objects.Models.Screen;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.Controls;
-using RenriNex.Engine.Class;
-using RenriNex.Engine.Class.Player;
-using RenriNex.Engine.Class.Controls;
-using RenriNex.Engine.ClassLogicObjects;
 using System;
 namespace RenriNex.SerializerBooster
 {

@@ -6,7 +6,6 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
-using RenriNex.Objects.Models.Entities.StandartObjects.Components;
 
 namespace RenriNex.SerializerBooster {
 	/// <summary>
@@ -24,7 +23,6 @@ namespace RenriNex.SerializerBooster {
 			e.AddProperty("VerticalAling", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling));
 			e.AddProperty("Padding", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift));
 			e.AddProperty("Parrent", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyle", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyle));
-			e.AddProperty("Owner", "RenriNex.Objects.Models.DataPackage", typeof(RenriNex.Objects.Models.DataPackage));
 			e.AddProperty("MetaData", "RenriNex.Objects.Models.ObjectsMetaData", typeof(RenriNex.Objects.Models.ObjectsMetaData));
 			e.AddProperty("Id", "System.String", typeof(System.String));
 			e.AddProperty("Name", "System.String", typeof(System.String));
@@ -55,11 +53,10 @@ namespace RenriNex.SerializerBooster {
 			t.HorizontalAling = s.HorizontalAling;
 			t.VerticalAling = s.VerticalAling;
 			t.Padding = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift>(s.Padding);
-			// Parrent and Owner go through CloneRef, so the clone follows the links to the parent
-			// style and the owning package. A cycle back to this icon resolves through the earlier
+			// Parrent goes through CloneRef, so the clone follows the link to the parent
+			// style. A cycle back to this icon resolves through the earlier
 			// RegisterClone.
 			t.Parrent = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyle>(s.Parrent);
-			t.Owner = e.CloneRef<RenriNex.Objects.Models.DataPackage>(s.Owner);
 			t.MetaData = e.CloneRef<RenriNex.Objects.Models.ObjectsMetaData>(s.MetaData);
 			t.Id = (System.String)s.Id;
 			t.Name = (System.String)s.Name;
@@ -74,7 +71,6 @@ namespace RenriNex.SerializerBooster {
 			e.Write((Int32)t.VerticalAling);
 			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift>(t.Padding);
 			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyle>(t.Parrent);
-			e.WriteRef<RenriNex.Objects.Models.DataPackage>(t.Owner);
 			e.WriteRef<RenriNex.Objects.Models.ObjectsMetaData>(t.MetaData);
 			e.Write((System.String)t.Id);
 			e.Write((System.String)t.Name);
@@ -89,7 +85,6 @@ namespace RenriNex.SerializerBooster {
 			t.VerticalAling = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling)(Int32)e.Read<Int32>();
 			t.Padding = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift>();
 			t.Parrent = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyle>();
-			t.Owner = e.ReadRef<RenriNex.Objects.Models.DataPackage>();
 			t.MetaData = e.ReadRef<RenriNex.Objects.Models.ObjectsMetaData>();
 			t.Id = (System.String)e.ReadString();
 			t.Name = (System.String)e.ReadString();

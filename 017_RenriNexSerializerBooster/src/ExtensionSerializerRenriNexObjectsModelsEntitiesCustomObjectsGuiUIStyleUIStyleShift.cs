@@ -1,14 +1,7 @@
 using RenriNex.Objects.Models;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.IOBlocksUI;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.XYControlDock;
-using RenriNex.Objects.Models.Enumerators;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Objects.Models.Events.Conditions;
 using RenriNex.Objects.Models.Resources;
-using RenriNex.Objects.Models.Screen;
-using RenriNex.Objects.Models.Entities.CustomObjects.Gui.Controls;
-using RenriNex.Engine.Class;
 using System;
 namespace RenriNex.SerializerBooster
 {

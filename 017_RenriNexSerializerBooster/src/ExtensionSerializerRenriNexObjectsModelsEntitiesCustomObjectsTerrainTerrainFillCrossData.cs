@@ -1,25 +1,12 @@
-using RenriNex.Engine.ObjectEditing;
-using RenriNex.Engine.Scenes;
 using RenriNex.Engine.Serialization;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.GameServices;
-using RenriNex.Graphics;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects;
-using RenriNex.Objects.Layers.Controllers;
-using RenriNex.Objects.Models.Animation;
-using RenriNex.Objects.Models.Animation.Controllers;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Entities.CustomObjects;
 using RenriNex.Objects.Models.Entities.CustomObjects.Terrain;
-using RenriNex.Objects.Models.Entities.CustomObjects.Terrain.Primitives;
-using RenriNex.Objects.Models.Entities.CustomObjects.Terrain.Stripes;
-using RenriNex.Objects.Models.Entities.CustomObjects.Terrain.Surfaces;
-using RenriNex.Objects.Models.Entities.Primitives;
-using RenriNex.Objects.Models.Entities.Visuals;
-using RenriNex.Objects.Models.Entities.Visuals.Images;
-using RenriNex.Objects.Models.Entities.Visuals.Primitives;
 using RenriNex.Physics;
 
 using System;

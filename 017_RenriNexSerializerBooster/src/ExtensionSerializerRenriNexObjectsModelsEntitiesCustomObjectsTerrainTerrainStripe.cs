@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
 using RenriNex.Engine;
-using RenriNex.Engine.GUI;
-using RenriNex.Engine.Pipline;
-using RenriNex.Engine.Parts;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Objects.Models.Entities.Logic;
-using RenriNex.Objects.Models.Entities.Objects;
 using RenriNex.Objects.Models.Entities.CustomObjects.Terrain;
 
 using VX = RenriNex.Mathematics.Vector;

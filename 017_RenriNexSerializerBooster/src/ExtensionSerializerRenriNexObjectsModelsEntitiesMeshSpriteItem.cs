@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Engine.Typing;
 
 
 

@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
-using RenriNex.Content.DataBinding;
-using RenriNex.Drawing.Resources.SpriteTexture;
-using RenriNex.Drawing.Resources.Textures;
 using RenriNex.Engine;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
-using RenriNex.Mathematics.Physic;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities;

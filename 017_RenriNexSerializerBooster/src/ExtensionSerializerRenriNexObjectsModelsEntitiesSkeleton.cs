@@ -39,8 +39,6 @@ namespace RenriNex.SerializerBooster
             e.AddProperty("Skin", "System.String", typeof(string), null);
             // RiseTransformOnUpdateState
             e.AddProperty("RiseTransformOnUpdateState", "System.Boolean", typeof(bool), null);
-            // StepSoundName
-            e.AddProperty("StepSoundName", "System.String", typeof(string), null);
             // SkeletonResource
             e.AddProperty("SkeletonResource", "RenriNex.Objects.Models.Resources.ResourceSkeletonAnimation", typeof(RenriNex.Objects.Models.Resources.ResourceSkeletonAnimation), null);
             // UseBoundsForSelection
@@ -234,8 +232,6 @@ namespace RenriNex.SerializerBooster
             _target.Skin = _source.Skin;
             // RiseTransformOnUpdateState
             _target.RiseTransformOnUpdateState = _source.RiseTransformOnUpdateState;
-            // StepSoundName
-            _target.StepSoundName = _source.StepSoundName;
             // SkeletonResource
             _target.SkeletonResource = e.CloneUrl<RenriNex.Objects.Models.Resources.ResourceSkeletonAnimation>(_source.SkeletonResource);
             // UseBoundsForSelection
@@ -379,8 +375,6 @@ namespace RenriNex.SerializerBooster
             e.Write(_value.Skin);
             // RiseTransformOnUpdateState
             e.Write(_value.RiseTransformOnUpdateState);
-            // StepSoundName
-            e.Write(_value.StepSoundName);
             // SkeletonResource
             e.WriteUrl<RenriNex.Objects.Models.Resources.ResourceSkeletonAnimation>(_value.SkeletonResource);
             // UseBoundsForSelection
@@ -525,8 +519,6 @@ namespace RenriNex.SerializerBooster
             _value.Skin = e.ReadString();
             // RiseTransformOnUpdateState
             _value.RiseTransformOnUpdateState = e.Read<bool>();
-            // StepSoundName
-            _value.StepSoundName = e.ReadString();
             // SkeletonResource
             _value.SkeletonResource = e.ReadUrl<RenriNex.Objects.Models.Resources.ResourceSkeletonAnimation>();
             // UseBoundsForSelection

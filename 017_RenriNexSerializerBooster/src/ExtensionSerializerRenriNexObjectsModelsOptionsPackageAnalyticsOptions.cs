@@ -40,7 +40,7 @@ namespace RenriNex.SerializerBooster
 				return;
 			e.RegisterClone (source, res);
 			// Strings are immutable, so assigning the same references gives an independent copy.
-			res.InsightsApiKey = obj.InsightsApiKey;
+			res.AppCenterApiKey = obj.AppCenterApiKey;
 			res.FlurryApiKey = obj.FlurryApiKey;
 			res.AmazonAppId = obj.AmazonAppId;
 			res.AmazonIdentityPoolId = obj.AmazonIdentityPoolId;
@@ -50,7 +50,7 @@ namespace RenriNex.SerializerBooster
 			var obj = (global::RenriNex.Objects.Models.Options.PackageAnalyticsOptions)value;
 			// Each value is written with no name, so swapping two lines here without swapping them
 			// in Deserialize silently exchanges the two values.
-			e.Write (obj.InsightsApiKey);
+			e.Write (obj.AppCenterApiKey);
 			e.Write (obj.FlurryApiKey);
 			e.Write (obj.AmazonAppId);
 			e.Write (obj.AmazonIdentityPoolId);
@@ -58,7 +58,7 @@ namespace RenriNex.SerializerBooster
 		public void Deserialize (object value, SerializeReader e)
 		{
 			var obj = (global::RenriNex.Objects.Models.Options.PackageAnalyticsOptions)value;
-			obj.InsightsApiKey = e.ReadString ();
+			obj.AppCenterApiKey = e.ReadString ();
 			obj.FlurryApiKey = e.ReadString ();
 			obj.AmazonAppId = e.ReadString ();
 			obj.AmazonIdentityPoolId = e.ReadString ();

@@ -40,13 +40,12 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty ("LaunchImageBackground", "RenriNex.Mathematics.Color", typeof(global::RenriNex.Mathematics.Color), default(object));
 			e.AddProperty ("LaunchImage", "System.String", typeof(string), default(object));
 			e.AddProperty ("DefaultLocale", "System.String", typeof(string), default(object));
-			// Permissions is declared with the warningsonly member as its default.
-			e.AddProperty ("Permissions", "RenriNex.Objects.Models.Options.Permissions", typeof(global::RenriNex.Objects.Models.Options.Permissions), global::RenriNex.Objects.Models.Options.Permissions.warningsonly);
+			// Permissions is declared with Billing as its default, as on the model.
+			e.AddProperty ("Permissions", "RenriNex.Objects.Models.Options.Permissions", typeof(global::RenriNex.Objects.Models.Options.Permissions), global::RenriNex.Objects.Models.Options.Permissions.Billing);
 			// The two scene area name defaults are fixed literal strings declared in the header.
 			e.AddProperty ("StartSceneAreaName", "System.String", typeof(string), "_universalCrossPromoStartupListAndroid");
 			e.AddProperty ("CrossPromoSceneAreaName", "System.String", typeof(string), "_universalCrossPromoListAndroid");
 			e.AddProperty ("BaseUrl", "System.String", typeof(string), default(object));
-			e.AddProperty ("BaseUrlBackendVariableName", "System.String", typeof(string), default(object));
 		}
 		public object Clone (object value, CloneArgs e)
 		{
@@ -94,8 +93,7 @@ namespace RenriNex.SerializerBooster
 			res.Permissions = obj.Permissions;
 			res.StartSceneAreaName = obj.StartSceneAreaName;
 			res.CrossPromoSceneAreaName = obj.CrossPromoSceneAreaName;
-			res.BaseUrl = obj.BaseUrl;
-			res.BaseUrlBackendVariableName = obj.BaseUrlBackendVariableName;
+			res.DownloadBaseUrl = obj.DownloadBaseUrl;
 		}
 		public void Serialize (object value, SerializeWriter e)
 		{
@@ -133,8 +131,7 @@ namespace RenriNex.SerializerBooster
 			e.Write ((int)obj.Permissions);
 			e.Write (obj.StartSceneAreaName);
 			e.Write (obj.CrossPromoSceneAreaName);
-			e.Write (obj.BaseUrl);
-			e.Write (obj.BaseUrlBackendVariableName);
+			e.Write (obj.DownloadBaseUrl);
 		}
 		public void Deserialize (object value, SerializeReader e)
 		{
@@ -166,8 +163,7 @@ namespace RenriNex.SerializerBooster
 			obj.Permissions = (global::RenriNex.Objects.Models.Options.Permissions)e.Read<System.Int32> ();
 			obj.StartSceneAreaName = e.ReadString ();
 			obj.CrossPromoSceneAreaName = e.ReadString ();
-			obj.BaseUrl = e.ReadString ();
-			obj.BaseUrlBackendVariableName = e.ReadString ();
+			obj.DownloadBaseUrl = e.ReadString ();
 		}
 	}
 }

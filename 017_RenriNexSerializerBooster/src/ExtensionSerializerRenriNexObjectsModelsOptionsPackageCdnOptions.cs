@@ -14,7 +14,6 @@ namespace RenriNex.SerializerBooster
 		}
 		public void SerializeHeader(RenriNex.Engine.StaticSerialization.SerializeHeaderArgs e) {
 		    e.AddProperty("BaseUrl", "System.String", typeof(System.String), null);
-		    e.AddProperty("BaseUrlBackendVariableName", "System.String", typeof(System.String), null);
 		}
 
 		/// <summary>
@@ -40,26 +39,23 @@ namespace RenriNex.SerializerBooster
 		    // Strings are assigned directly, so the clone shares the same string instances as the
 		    // source.
 		    e.RegisterClone(source, y);
-		    y.BaseUrl = x.BaseUrl;
-		    y.BaseUrlBackendVariableName = x.BaseUrlBackendVariableName;
+		    y.DownloadBaseUrl = x.DownloadBaseUrl;
 		}
 
 		/// <summary>
-		/// BaseUrl is written before BaseUrlBackendVariableName. Deserialize depends on that order.
+		/// BaseUrl (DownloadBaseUrl) is the one string written. Deserialize reads it back in the same place.
 		/// </summary>
 		public void Serialize(object value, RenriNex.Engine.StaticSerialization.SerializeWriter e) {
 			RenriNex.Objects.Models.Options.PackageCdnOptions x = ((RenriNex.Objects.Models.Options.PackageCdnOptions)value);
-			e.Write(x.BaseUrl);
-			e.Write(x.BaseUrlBackendVariableName);
+			e.Write(x.DownloadBaseUrl);
 		}
 
 		/// <summary>
-		/// Reads the two strings back in the same order they were written.
+		/// Reads the string back in the place it was written.
 		/// </summary>
 		public void Deserialize(object value, RenriNex.Engine.StaticSerialization.SerializeReader e) {
 			RenriNex.Objects.Models.Options.PackageCdnOptions x = ((RenriNex.Objects.Models.Options.PackageCdnOptions)value);
-			x.BaseUrl = e.ReadString();
-			x.BaseUrlBackendVariableName = e.ReadString();
+			x.DownloadBaseUrl = e.ReadString();
 		}
 
     }

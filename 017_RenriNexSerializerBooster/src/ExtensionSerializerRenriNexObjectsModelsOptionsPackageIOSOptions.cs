@@ -47,7 +47,6 @@ namespace RenriNex.SerializerBooster
             e.AddProperty("StartSceneAreaName", "System.String", typeof(System.String), "_universalCrossPromoStartupListIOS");
             e.AddProperty("CrossPromoSceneAreaName", "System.String", typeof(System.String), "_universalCrossPromoListIOS");
             e.AddProperty("BaseUrl", "System.String", typeof(System.String), default(System.String));
-            e.AddProperty("BaseUrlBackendVariableName", "System.String", typeof(System.String), default(System.String));
         }
         public object Clone(object value, CloneArgs e)
         {
@@ -85,8 +84,7 @@ namespace RenriNex.SerializerBooster
             t.UsePrental = s.UsePrental;
             t.StartSceneAreaName = s.StartSceneAreaName;
             t.CrossPromoSceneAreaName = s.CrossPromoSceneAreaName;
-            t.BaseUrl = s.BaseUrl;
-            t.BaseUrlBackendVariableName = s.BaseUrlBackendVariableName;
+            t.DownloadBaseUrl = s.DownloadBaseUrl;
         }
         public void Serialize(object value, SerializeWriter e)
         {
@@ -111,8 +109,7 @@ namespace RenriNex.SerializerBooster
             e.Write(self.UsePrental);
             e.Write(self.StartSceneAreaName);
             e.Write(self.CrossPromoSceneAreaName);
-            e.Write(self.BaseUrl);
-            e.Write(self.BaseUrlBackendVariableName);
+            e.Write(self.DownloadBaseUrl);
         }
         public void Deserialize(object value, SerializeReader e)
         {
@@ -137,8 +134,7 @@ namespace RenriNex.SerializerBooster
             self.UsePrental = e.Read<System.Boolean>();
             self.StartSceneAreaName = e.ReadString();
             self.CrossPromoSceneAreaName = e.ReadString();
-            self.BaseUrl = e.ReadString();
-            self.BaseUrlBackendVariableName = e.ReadString();
+            self.DownloadBaseUrl = e.ReadString();
         }
     }
 }

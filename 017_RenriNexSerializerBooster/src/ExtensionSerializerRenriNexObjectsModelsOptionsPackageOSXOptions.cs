@@ -13,8 +13,7 @@ namespace RenriNex.SerializerBooster
 
 
     /// <summary>
-    /// Serializer, cloner and factory for PackageOSXOptions. It has two string fields that are
-    /// written and read in the same order.
+    /// Serializer, cloner and factory for PackageOSXOptions. It has one string field.
     /// </summary>
     public class ExtensionSerializerRenriNexObjectsModelsOptionsPackageOSXOptions : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
     {
@@ -25,7 +24,6 @@ namespace RenriNex.SerializerBooster
         public void SerializeHeader(SerializeHeaderArgs e)
         {
             e.AddProperty("BaseUrl", "System.String", typeof(System.String), default(System.String));
-            e.AddProperty("BaseUrlBackendVariableName", "System.String", typeof(System.String), default(System.String));
         }
         public object Clone(object value, CloneArgs e)
         {
@@ -43,21 +41,18 @@ namespace RenriNex.SerializerBooster
             // The copy is registered before fields are copied so shared or cyclic references can
             // resolve to it.
             e.RegisterClone(source, t);
-            t.BaseUrl = s.BaseUrl;
-            t.BaseUrlBackendVariableName = s.BaseUrlBackendVariableName;
+            t.DownloadBaseUrl = s.DownloadBaseUrl;
         }
         public void Serialize(object value, SerializeWriter e)
         {
             PackageOSXOptions self = (PackageOSXOptions)value;
             // The order must match Deserialize because the stream holds values without names.
-            e.Write(self.BaseUrl);
-            e.Write(self.BaseUrlBackendVariableName);
+            e.Write(self.DownloadBaseUrl);
         }
         public void Deserialize(object value, SerializeReader e)
         {
             PackageOSXOptions self = (PackageOSXOptions)value;
-            self.BaseUrl = e.ReadString();
-            self.BaseUrlBackendVariableName = e.ReadString();
+            self.DownloadBaseUrl = e.ReadString();
         }
     }
 }

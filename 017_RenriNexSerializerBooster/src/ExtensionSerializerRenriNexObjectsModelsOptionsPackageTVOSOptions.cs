@@ -14,7 +14,7 @@ namespace RenriNex.SerializerBooster
 
     /// <summary>
     /// Serializer, cloner and factory for PackageTVOSOptions. Its layout is the same as
-    /// PackageOSXOptions: two strings in a fixed order.
+    /// PackageOSXOptions: one string.
     /// </summary>
     public class ExtensionSerializerRenriNexObjectsModelsOptionsPackageTVOSOptions : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
     {
@@ -25,7 +25,6 @@ namespace RenriNex.SerializerBooster
         public void SerializeHeader(SerializeHeaderArgs e)
         {
             e.AddProperty("BaseUrl", "System.String", typeof(System.String), default(System.String));
-            e.AddProperty("BaseUrlBackendVariableName", "System.String", typeof(System.String), default(System.String));
         }
         public object Clone(object value, CloneArgs e)
         {
@@ -43,21 +42,18 @@ namespace RenriNex.SerializerBooster
             // The copy is registered before fields are copied so references to the source resolve
             // to this copy.
             e.RegisterClone(source, t);
-            t.BaseUrl = s.BaseUrl;
-            t.BaseUrlBackendVariableName = s.BaseUrlBackendVariableName;
+            t.DownloadBaseUrl = s.DownloadBaseUrl;
         }
         public void Serialize(object value, SerializeWriter e)
         {
             PackageTVOSOptions self = (PackageTVOSOptions)value;
             // The order must match Deserialize because the stream stores values without names.
-            e.Write(self.BaseUrl);
-            e.Write(self.BaseUrlBackendVariableName);
+            e.Write(self.DownloadBaseUrl);
         }
         public void Deserialize(object value, SerializeReader e)
         {
             PackageTVOSOptions self = (PackageTVOSOptions)value;
-            self.BaseUrl = e.ReadString();
-            self.BaseUrlBackendVariableName = e.ReadString();
+            self.DownloadBaseUrl = e.ReadString();
         }
     }
 }

@@ -1,14 +1,10 @@
 using System;
 using RenriNex.Objects.Models.Resources;
-using Object = RenriNex.Objects.Models.Abstracts.Object;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Engine.Content;
-using RenriNex.Objects.Models.Animations;
-using RenriNex.Platform.Input.Touchscreen;
 using RenriNex.Mathematics;
-using RenriNex.Objects.Entities;
 using RenriNex.Platform.Rendering;
 
 namespace RenriNex.SerializerBooster

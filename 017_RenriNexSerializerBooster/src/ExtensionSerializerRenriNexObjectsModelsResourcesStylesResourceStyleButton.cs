@@ -2,6 +2,7 @@ using System;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
+using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Resources;

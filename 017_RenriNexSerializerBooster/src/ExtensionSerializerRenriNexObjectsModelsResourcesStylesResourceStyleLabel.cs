@@ -1,7 +1,6 @@
 using System;
 
 using RenriNex.Mathematics;
-using RenriNex.Objects.Models.Entities.CustomObjects.Attribites;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Resources;
@@ -32,11 +31,11 @@ namespace RenriNex.SerializerBooster
 		    // which alignment is the default.
 		    e.AddProperty("TextHAlingn", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleHorizontalAling", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleHorizontalAling), (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleHorizontalAling)1);
 		    e.AddProperty("TextVAlingn", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling), (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling)1);
-		    e.AddProperty("TextStroke", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect), null);
-		    e.AddProperty("TextStroke1", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect), null);
-		    e.AddProperty("TextShadow", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect), null);
-		    e.AddProperty("TextShadow1", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect), null);
-		    e.AddProperty("TextVGradient", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient), null);
+		    e.AddProperty("TextStroke", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect), null);
+		    e.AddProperty("TextStroke1", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect), null);
+		    e.AddProperty("TextShadow", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect), null);
+		    e.AddProperty("TextShadow1", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect), null);
+		    e.AddProperty("TextVGradient", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient), null);
 		    e.AddProperty("Padding", "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift", typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift), null);
 		    e.AddProperty("MultyLineSettings", "RenriNex.Objects.Models.Resources.Styles.MultyLineSettings", typeof(RenriNex.Objects.Models.Resources.Styles.MultyLineSettings), null);
 		    e.AddProperty("Parent", "RenriNex.Objects.Models.Resources.ResourceContainer", typeof(RenriNex.Objects.Models.Resources.ResourceContainer), null);
@@ -77,11 +76,11 @@ namespace RenriNex.SerializerBooster
 		    y.TextColor = x.TextColor;
 		    y.TextHAlingn = x.TextHAlingn;
 		    y.TextVAlingn = x.TextVAlingn;
-		    y.TextStroke = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect>(x.TextStroke);
-		    y.TextStroke1 = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect>(x.TextStroke1);
-		    y.TextShadow = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect>(x.TextShadow);
-		    y.TextShadow1 = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect>(x.TextShadow1);
-		    y.TextVGradient = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient>(x.TextVGradient);
+		    y.TextStroke = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect>(x.TextStroke);
+		    y.TextStroke1 = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect>(x.TextStroke1);
+		    y.TextShadow = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect>(x.TextShadow);
+		    y.TextShadow1 = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect>(x.TextShadow1);
+		    y.TextVGradient = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient>(x.TextVGradient);
 		    y.Padding = e.CloneRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift>(x.Padding);
 		    y.MultyLineSettings = e.CloneRef<RenriNex.Objects.Models.Resources.Styles.MultyLineSettings>(x.MultyLineSettings);
 		    y.Parent = e.CloneRef<RenriNex.Objects.Models.Resources.ResourceContainer>(x.Parent);
@@ -104,11 +103,11 @@ namespace RenriNex.SerializerBooster
 			// saved data loads.
 			e.Write((System.Int32)x.TextHAlingn);
 			e.Write((System.Int32)x.TextVAlingn);
-			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect>(x.TextStroke);
-			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect>(x.TextStroke1);
-			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect>(x.TextShadow);
-			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect>(x.TextShadow1);
-			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient>(x.TextVGradient);
+			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect>(x.TextStroke);
+			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect>(x.TextStroke1);
+			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect>(x.TextShadow);
+			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect>(x.TextShadow1);
+			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient>(x.TextVGradient);
 			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift>(x.Padding);
 			e.WriteRef<RenriNex.Objects.Models.Resources.Styles.MultyLineSettings>(x.MultyLineSettings);
 			e.WriteRef<RenriNex.Objects.Models.Resources.ResourceContainer>(x.Parent);
@@ -131,11 +130,11 @@ namespace RenriNex.SerializerBooster
 			// still loads as that raw value.
 			x.TextHAlingn = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleHorizontalAling)e.Read<System.Int32>();
 			x.TextVAlingn = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling)e.Read<System.Int32>();
-			x.TextStroke = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect>();
-			x.TextStroke1 = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect>();
-			x.TextShadow = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect>();
-			x.TextShadow1 = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect>();
-			x.TextVGradient = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient>();
+			x.TextStroke = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect>();
+			x.TextStroke1 = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect>();
+			x.TextShadow = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect>();
+			x.TextShadow1 = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect>();
+			x.TextVGradient = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient>();
 			x.Padding = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleShift>();
 			x.MultyLineSettings = e.ReadRef<RenriNex.Objects.Models.Resources.Styles.MultyLineSettings>();
 			x.Parent = e.ReadRef<RenriNex.Objects.Models.Resources.ResourceContainer>();

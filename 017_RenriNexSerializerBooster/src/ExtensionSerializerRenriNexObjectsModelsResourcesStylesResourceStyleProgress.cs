@@ -1,7 +1,6 @@
 using System;
 
 using RenriNex.Mathematics;
-using RenriNex.Objects.Models.Entities.CustomObjects.Attribites;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Resources;

@@ -1,22 +1,12 @@
 using System.Collections.Immutable;
 using System.Linq.Expressions;
-using Branonia.Engine.Interfaces.Generic;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Objects.Graphs;
-using RenriNex.Objects.Interfaces;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.ScriptGraphFunctions;
-using RenriNex.Objects.Models.ScriptGraphFunctions.CoreFunctions;
 using RenriNex.Objects.Models.ScriptGraphFunctions.QuestSystem;
-using RenriNex.Objects.Models.ScriptGraphFunctions.QuestSystem.Custom;
-using RenriNex.Objects.TextObjects.SymbolicTreeScript;
-using RenriNex.Objects.TextObjects.SymbolicTreeScript.Expression;
-using RenriNex.Objects.TextObjects.SymbolicTreeScript.Parser;
-using RenriNex.Objects.TextObjects.SymbolicTreeScript.Scanner;
-using RenriNex.QuestEngine.Game.FSM;
 
 namespace RenriNex.SerializerBooster {
   /// <summary>

@@ -109,9 +109,9 @@ namespace RenriNex.SerializerBooster
             slut.ParameterIndex = (System.Int32)(e.Read<System.Int32>());
             // Type is read back as an Int32 and cast, matching the Int32 write.
             slut.Type = (RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorType)(e.Read<System.Int32>());
-            slut.LocalName = e.Read<System.String>();
-            slut.Hint = e.Read<System.String>();
-            slut.Id = e.Read<System.String>();
+            slut.LocalName = e.ReadString();
+            slut.Hint = e.ReadString();
+            slut.Id = e.ReadString();
         }
     }
 }

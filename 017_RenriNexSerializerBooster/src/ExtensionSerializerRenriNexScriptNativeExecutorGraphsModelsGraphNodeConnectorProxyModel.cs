@@ -125,9 +125,9 @@ namespace RenriNex.SerializerBooster
             ((RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel)slut).Visible = (System.Boolean)(e.Read<System.Boolean>());
             ((RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel)slut).ParameterIndex = (System.Int32)(e.Read<System.Int32>());
             ((RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel)slut).Type = (RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorType)(e.Read<System.Int32>());
-            ((RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel)slut).LocalName = e.Read<System.String>();
-            ((RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel)slut).Hint = e.Read<System.String>();
-            ((RenriNex.Script.NativeExecutor.GraphsModels.GraphIdModel)slut).Id = e.Read<System.String>();
+            ((RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel)slut).LocalName = e.ReadString();
+            ((RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel)slut).Hint = e.ReadString();
+            ((RenriNex.Script.NativeExecutor.GraphsModels.GraphIdModel)slut).Id = e.ReadString();
         }
     }
 }

@@ -1,15 +1,5 @@
 using RenriNex;
-using RenriNex.Content;
 using RenriNex.Drawing;
-using RenriNex.Engine.InputSystem;
-using RenriNex.Layers;
-using RenriNex.MultiLayouts;
-using RenriNex.UI.Animation;
-using RenriNex.UI.Linking;
-using RenriNex.UI.PIE.View;
-using RenriNex.UI.Simple;
-using RenriNex.UI.Templates;
-using RenriNex.Commands;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;

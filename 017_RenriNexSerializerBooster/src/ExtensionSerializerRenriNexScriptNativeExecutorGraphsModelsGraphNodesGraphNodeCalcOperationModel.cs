@@ -3,29 +3,13 @@ using System;
 using RenriNex.Engine.StaticSerialization;
 
 using RenriNex.Mathematics.Geometry;
-using RenriNex.SkeletalFrames;
-using RenriNex.Resources;
 using RenriNex.Script.NativeExecutor;
 using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Mathematics;
-using RenriNex.Networking;
-using RenriNex.Scenes.Camera;
-using RenriNex.Animation;
-using RenriNex.Scenes.Impl3D;
-using RenriNex.Animation.Impl3D;
-using RenriNex.Commands;
-using RenriNex.Scenes.Renderers;
-using RenriNex.Services.Messaging;
-using RenriNex.Services.Messaging.Events;
-using RenriNex.Networking.Impl.LiteNetLib;
-using RenriNex.Networking.Impl.LiteNetLib.Common;
 using RenriNex.Engine;
-using RenriNex.Audio;
-using RenriNex.Services;
 using RenriNex.Utils;
 using RenriNex.Physics;
-using RenriNex.Scripts;
 namespace RenriNex.SerializerBooster {
 /// <summary>
 /// Creates, describes, copies, writes and reads a GraphNodeCalcOperationModel. The nineteen header

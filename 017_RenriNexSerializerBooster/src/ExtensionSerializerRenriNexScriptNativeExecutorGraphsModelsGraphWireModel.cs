@@ -3,35 +3,13 @@ using System;
 using RenriNex.Engine.StaticSerialization;
 
 using RenriNex.Mathematics.Geometry;
-using RenriNex.SkeletalFrames;
-using RenriNex.Resources;
 using RenriNex.Script.NativeExecutor;
 using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Mathematics;
-using RenriNex.Networking;
-using RenriNex.Scenes.Camera;
-using RenriNex.AnimH5D;
-using RenriNex.Scenes.Impl3D;
-using RenriNex.Effects;
-using RenriNex.Animation;
-using RenriNex.Commands;
-using RenriNex.Scenes.Renderers;
-using RenriNex.Services.Messaging;
-using RenriNex.Services.Messaging.Events;
-using RenriNex.Networking.Impl.LiteNetLib;
-using RenriNex.Networking.Impl.LiteNetLib.Common;
-using RenriNex.Services.LogicRenderLoopService;
-using RenriNex.Resources.Bundles;
 using RenriNex.Engine;
-using RenriNex.Audio;
-using RenriNex.Services;
-using RenriNex.Audio.AudioFormats.Ogg;
-using RenriNex.Audio.AudioFormats.Wav;
-using RenriNex.Mathematics.Geometry.Impl.RectangularPolyline;
 using RenriNex.Utils;
 using RenriNex.Physics;
-using RenriNex.Scripts;
 namespace RenriNex.SerializerBooster {
 /// <summary>
 /// Creates, describes, deep-copies, writes and reads a GraphWireModel. Serialize, Deserialize and

@@ -27,11 +27,10 @@ namespace RenriNex.SerializerBooster
 
         public void SerializeHeader(SerializeHeaderArgs e)
         {
-            // The first two fields are stored as references. The last four are plain values
+            // The first two fields are stored as references. The last three are plain values
             // declared on the base types ScriptNodeExecute and ScriptNode.
             e.AddProperty("ExecuteList", "System.Collections.Generic.List<RenriNex.Script.NativeExecutor.ScriptNodeExecute>", typeof(List<ScriptNodeExecute>), null);
             e.AddProperty("Next", "RenriNex.Script.NativeExecutor.ScriptNodeExecute", typeof(ScriptNodeExecute), null);
-            e.AddProperty("Enabled", "System.Boolean", typeof(bool), null);
             e.AddProperty("Id", "System.String", typeof(string), null);
             e.AddProperty("NodeId", "System.String", typeof(string), null);
             e.AddProperty("NodeName", "System.String", typeof(string), null);
@@ -63,7 +62,6 @@ namespace RenriNex.SerializerBooster
             // The remaining members are set through casts to the base types that declare them, and
             // are copied as plain values.
             typed_target.Next = e.CloneRef<ScriptNodeExecute>(typed_source.Next);
-            ((ScriptNodeExecute)typed_target).Enabled = ((ScriptNodeExecute)typed_source).Enabled;
             ((ScriptNode)typed_target).Id = ((ScriptNode)typed_source).Id;
             ((ScriptNode)typed_target).NodeId = ((ScriptNode)typed_source).NodeId;
             ((ScriptNode)typed_target).NodeName = ((ScriptNode)typed_source).NodeName;
@@ -76,7 +74,6 @@ namespace RenriNex.SerializerBooster
             ScriptCacheNodeExecuteLinearBrunch typed_value = (ScriptCacheNodeExecuteLinearBrunch)value;
             e.WriteRefList<ScriptNodeExecute>(typed_value.ExecuteList);
             e.WriteRef<ScriptNodeExecute>(typed_value.Next);
-            e.Write(((ScriptNodeExecute)typed_value).Enabled);
             e.Write(((ScriptNode)typed_value).Id);
             e.Write(((ScriptNode)typed_value).NodeId);
             e.Write(((ScriptNode)typed_value).NodeName);
@@ -86,11 +83,10 @@ namespace RenriNex.SerializerBooster
         public void Deserialize(object value, SerializeReader e)
         {
             ScriptCacheNodeExecuteLinearBrunch typed_value = (ScriptCacheNodeExecuteLinearBrunch)value;
-            // The read order must mirror Serialize exactly: list, Next, Enabled, Id, NodeId,
+            // The read order must mirror Serialize exactly: list, Next, Id, NodeId,
             // NodeName. Any shift makes each later read take the wrong field's data.
             typed_value.ExecuteList = e.ReadRefList<ScriptNodeExecute>();
             typed_value.Next = e.ReadRef<ScriptNodeExecute>();
-            ((ScriptNodeExecute)typed_value).Enabled = e.Read<bool>();
             ((ScriptNode)typed_value).Id = e.ReadString();
             ((ScriptNode)typed_value).NodeId = e.ReadString();
             ((ScriptNode)typed_value).NodeName = e.ReadString();

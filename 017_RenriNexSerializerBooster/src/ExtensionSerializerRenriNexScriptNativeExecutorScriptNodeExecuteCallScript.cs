@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex;
-using RenriNex.Resources;
-using Branonia.Engine.Screens;
 
 
 /// <summary>

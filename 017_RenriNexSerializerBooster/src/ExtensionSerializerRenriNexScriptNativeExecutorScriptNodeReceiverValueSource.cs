@@ -2,8 +2,6 @@ namespace RenriNex.SerializerBooster {
 using System;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex;
-using RenriNex.Resources;
-using Branonia.Engine.Screens;
 
 
 /// <summary>

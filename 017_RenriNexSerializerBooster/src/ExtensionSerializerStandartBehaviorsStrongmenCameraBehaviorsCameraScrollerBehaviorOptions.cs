@@ -1,6 +1,4 @@
 using RenriNex.Objects.Models;
-using RenriNex.Engine.ContentLoader;
-using RenriNex.Engine.ContentLoader.Readers;
 using RenriNex.Engine.StaticSerialization;
 using StandartBehaviors.Strongmen.CameraBehaviors;
 
@@ -31,7 +29,6 @@ namespace RenriNex.SerializerBooster
             e.AddProperty("VariablePrevLevel", "System.String", typeof(string), null);
             e.AddProperty("VariableNextLevel", "System.String", typeof(string), null);
             e.AddProperty("CompleatePath", "RenriNex.Objects.Models.Events.Event", typeof(RenriNex.Objects.Models.Events.Event), null);
-            e.AddProperty("GamepadSelectionChanged", "RenriNex.Objects.Models.Events.Event", typeof(RenriNex.Objects.Models.Events.Event), null);
             e.AddProperty("HeroObjectName", "System.String", typeof(string), null);
             e.AddProperty("SoundSourcePath", "RenriNex.Objects.Models.Entities.Dummy", typeof(RenriNex.Objects.Models.Entities.Dummy), null);
             e.AddProperty("LayerWithProgress", "System.String", typeof(string), null);
@@ -70,7 +67,6 @@ namespace RenriNex.SerializerBooster
             // Event fields go through CloneUrl and WriteUrl/ReadUrl, unlike the Dummy field below
             // which uses the Ref variants; the pairing must match per field.
             t.CompleatePath = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(s.CompleatePath);
-            t.GamepadSelectionChanged = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(s.GamepadSelectionChanged);
             t.HeroObjectName = s.HeroObjectName;
             // The sound source is shared by reference, so the clone points at the cloned Dummy,
             // not a fresh one.
@@ -95,7 +91,6 @@ namespace RenriNex.SerializerBooster
             e.Write(target.VariableNextLevel);
             // Written as URLs, so the reader gets them back through ReadUrl at the same position.
             e.WriteUrl<RenriNex.Objects.Models.Events.Event>(target.CompleatePath);
-            e.WriteUrl<RenriNex.Objects.Models.Events.Event>(target.GamepadSelectionChanged);
             e.Write(target.HeroObjectName);
             e.WriteRef<RenriNex.Objects.Models.Entities.Dummy>(target.SoundSourcePath);
             e.Write(target.LayerWithProgress);
@@ -120,7 +115,6 @@ namespace RenriNex.SerializerBooster
             // Must use ReadUrl to match WriteUrl; mixing Url and Ref calls would corrupt the rest
             // of the read.
             target.CompleatePath = e.ReadUrl<RenriNex.Objects.Models.Events.Event>();
-            target.GamepadSelectionChanged = e.ReadUrl<RenriNex.Objects.Models.Events.Event>();
             target.HeroObjectName = e.ReadString();
             target.SoundSourcePath = e.ReadRef<RenriNex.Objects.Models.Entities.Dummy>();
             target.LayerWithProgress = e.ReadString();

@@ -1,6 +1,4 @@
 using RenriNex.Objects.Models;
-using RenriNex.Engine.ContentLoader;
-using RenriNex.Engine.ContentLoader.Readers;
 using RenriNex.Engine.StaticSerialization;
 using StandartBehaviors.Strongmen.CameraBehaviors;
 

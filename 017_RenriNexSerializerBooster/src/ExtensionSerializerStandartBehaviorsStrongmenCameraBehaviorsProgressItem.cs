@@ -1,6 +1,4 @@
 using RenriNex.Objects.Models;
-using RenriNex.Engine.ContentLoader;
-using RenriNex.Engine.ContentLoader.Readers;
 using RenriNex.Engine.StaticSerialization;
 using StandartBehaviors.Strongmen.CameraBehaviors;
 
@@ -8,7 +6,7 @@ using StandartBehaviors.Strongmen.CameraBehaviors;
 namespace RenriNex.SerializerBooster
 {
     /// <summary>
-    /// Handles ProgressItem, which points at a SceneRenderItem by reference rather than owning a
+    /// Handles ProgressItem, which points at a VisualObject by reference rather than owning a
     /// copy of it.
     /// </summary>
     public class ExtensionSerializerStandartBehaviorsStrongmenCameraBehaviorsProgressItem : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
@@ -21,7 +19,7 @@ namespace RenriNex.SerializerBooster
         
         public void SerializeHeader(SerializeHeaderArgs e)
         {
-            e.AddProperty("Item", "RenriNex.Objects.Models.Scenes.SceneRenderItem", typeof(RenriNex.Objects.Models.Scenes.SceneRenderItem), null);
+            e.AddProperty("Item", "RenriNex.Objects.Models.Scenes.SceneRenderItem", typeof(RenriNex.Objects.Models.Abstracts.VisualObject), null);
             e.AddProperty("Value", "System.Single", typeof(float), null);
         }
         
@@ -46,7 +44,7 @@ namespace RenriNex.SerializerBooster
             e.RegisterClone(source, t);
             // CloneRef maps the item through the clone registry, so several progress items sharing
             // one render item still share its clone.
-            t.Item = e.CloneRef<RenriNex.Objects.Models.Scenes.SceneRenderItem>(s.Item);
+            t.Item = e.CloneRef<RenriNex.Objects.Models.Abstracts.VisualObject>(s.Item);
             t.Value = s.Value;
         }
         
@@ -56,7 +54,7 @@ namespace RenriNex.SerializerBooster
 
             // The item is written as a reference, so the render item itself is stored once
             // wherever it is shared.
-            e.WriteRef<RenriNex.Objects.Models.Scenes.SceneRenderItem>(target.Item);
+            e.WriteRef<RenriNex.Objects.Models.Abstracts.VisualObject>(target.Item);
             e.Write(target.Value);
         }
 
@@ -67,7 +65,7 @@ namespace RenriNex.SerializerBooster
 
             // Must stay a ReadRef to pair with WriteRef above; a plain Read would misalign the
             // stream.
-            target.Item = e.ReadRef<RenriNex.Objects.Models.Scenes.SceneRenderItem>();
+            target.Item = e.ReadRef<RenriNex.Objects.Models.Abstracts.VisualObject>();
             target.Value = e.Read<float>();
         }
     }

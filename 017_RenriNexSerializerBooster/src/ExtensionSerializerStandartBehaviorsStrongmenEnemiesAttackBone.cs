@@ -2,20 +2,11 @@ using System;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Managers;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Objects.Models.Containers;
-using StandartBehaviors.Platformer;
-using RenriNex.Objects.Models.Enums;
-using RenriNex.Resources;
 using Ivan;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Engine.Rendering.Models.Fonts;
 using TorneVio;
 using OneDay;
-using OneDay.Models;
-using RenriNex.Engine.Struct;
-using RenriNex.Engine.Rendering.Models.SceneState.Gameplay;
 using StandartBehaviors.Strongmen.Enemies;
 
 namespace RenriNex.SerializerBooster

@@ -2,20 +2,11 @@ using System;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Managers;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Objects.Models.Containers;
-using StandartBehaviors.Platformer;
-using RenriNex.Objects.Models.Enums;
-using RenriNex.Resources;
 using Ivan;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Engine.Rendering.Models.Fonts;
 using TorneVio;
 using OneDay;
-using OneDay.Models;
-using RenriNex.Engine.Struct;
-using RenriNex.Engine.Rendering.Models.SceneState.Gameplay;
 using StandartBehaviors.Strongmen.Enemies;
 
 namespace RenriNex.SerializerBooster
@@ -36,7 +27,7 @@ namespace RenriNex.SerializerBooster
 			// The header lists Loaded, BehaviorMetaData and IsPlayerDead in the order that
 			// Serialize writes them.
 			e.AddProperty("Loaded","System.Boolean", typeof(bool));
-			e.AddProperty("BehaviorMetaData","RenriNex.Objects.BehaviorMetaData", typeof(RenriNex.Objects.BehaviorMetaData));
+			e.AddProperty("BehaviorMetaData","RenriNex.Objects.BehaviorMetaData", typeof(StandartBehaviors.BehaviorMetaData));
 			e.AddProperty("IsPlayerDead","System.Boolean", typeof(bool));
 		}
 
@@ -65,7 +56,7 @@ namespace RenriNex.SerializerBooster
 			targetObject.Loaded=sourceObject.Loaded;
 			// BehaviorMetaData goes through CloneRef, so it is handled as a reference. The two
 			// booleans are plain value copies.
-			targetObject.BehaviorMetaData=e.CloneRef<RenriNex.Objects.BehaviorMetaData>(sourceObject.BehaviorMetaData);
+			targetObject.BehaviorMetaData=e.CloneRef<StandartBehaviors.BehaviorMetaData>(sourceObject.BehaviorMetaData);
 			targetObject.IsPlayerDead=sourceObject.IsPlayerDead;
 		}
 
@@ -75,7 +66,7 @@ namespace RenriNex.SerializerBooster
 			// The write order is Loaded, BehaviorMetaData, IsPlayerDead. Deserialize reads in
 			// exactly this order.
 			e.Write(targetObject.Loaded);
-			e.WriteRef<RenriNex.Objects.BehaviorMetaData>(targetObject.BehaviorMetaData);
+			e.WriteRef<StandartBehaviors.BehaviorMetaData>(targetObject.BehaviorMetaData);
 			e.Write(targetObject.IsPlayerDead);
 		}
 
@@ -85,7 +76,7 @@ namespace RenriNex.SerializerBooster
 			// input, but this method has no null check.
 			var targetObject = (StandartBehaviors.Strongmen.Enemies.BarricadeBehavior)value;
 			targetObject.Loaded=e.Read<System.Boolean>();
-			targetObject.BehaviorMetaData=e.ReadRef<RenriNex.Objects.BehaviorMetaData>();
+			targetObject.BehaviorMetaData=e.ReadRef<StandartBehaviors.BehaviorMetaData>();
 			targetObject.IsPlayerDead=e.Read<System.Boolean>();
 		}
 	}

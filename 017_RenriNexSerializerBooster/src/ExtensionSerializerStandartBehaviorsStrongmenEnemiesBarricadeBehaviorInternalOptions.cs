@@ -2,20 +2,11 @@ using System;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Models.Managers;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Objects.Models.Containers;
-using StandartBehaviors.Platformer;
-using RenriNex.Objects.Models.Enums;
-using RenriNex.Resources;
 using Ivan;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Engine.Rendering.Models.Fonts;
 using TorneVio;
 using OneDay;
-using OneDay.Models;
-using RenriNex.Engine.Struct;
-using RenriNex.Engine.Rendering.Models.SceneState.Gameplay;
 using StandartBehaviors.Strongmen.Enemies;
 
 namespace RenriNex.SerializerBooster
@@ -35,8 +26,6 @@ namespace RenriNex.SerializerBooster
 		{
 			// The header order is two VisualObject references, two Dummy references, then the
 			// float. Writer and reader follow the same sequence.
-			e.AddProperty("AnimatorIntact","RenriNex.Objects.Models.Abstracts.VisualObject", typeof(RenriNex.Objects.Models.Abstracts.VisualObject));
-			e.AddProperty("AnimatorDestroyed","RenriNex.Objects.Models.Abstracts.VisualObject", typeof(RenriNex.Objects.Models.Abstracts.VisualObject));
 			e.AddProperty("SoundSourceDestroy","RenriNex.Objects.Models.Entities.Dummy", typeof(RenriNex.Objects.Models.Entities.Dummy));
 			e.AddProperty("ParticlesSystemDestroy","RenriNex.Objects.Models.Entities.Dummy", typeof(RenriNex.Objects.Models.Entities.Dummy));
 			e.AddProperty("DamageRecieverRadius","System.Single", typeof(float));
@@ -66,8 +55,6 @@ namespace RenriNex.SerializerBooster
 			e.RegisterClone(source, targetObject);
 			// The animators, sound source and particle system are all copied as references through
 			// CloneRef. Only the radius is copied by value.
-			targetObject.AnimatorIntact=e.CloneRef<RenriNex.Objects.Models.Abstracts.VisualObject>(sourceObject.AnimatorIntact);
-			targetObject.AnimatorDestroyed=e.CloneRef<RenriNex.Objects.Models.Abstracts.VisualObject>(sourceObject.AnimatorDestroyed);
 			targetObject.SoundSourceDestroy=e.CloneRef<RenriNex.Objects.Models.Entities.Dummy>(sourceObject.SoundSourceDestroy);
 			targetObject.ParticlesSystemDestroy=e.CloneRef<RenriNex.Objects.Models.Entities.Dummy>(sourceObject.ParticlesSystemDestroy);
 			targetObject.DamageRecieverRadius=sourceObject.DamageRecieverRadius;
@@ -76,8 +63,6 @@ namespace RenriNex.SerializerBooster
 		public void Serialize(object value, SerializeWriter e)
 		{
 			var targetObject = (StandartBehaviors.Strongmen.Enemies.BarricadeBehaviorInternalOptions)value;
-			e.WriteRef<RenriNex.Objects.Models.Abstracts.VisualObject>(targetObject.AnimatorIntact);
-			e.WriteRef<RenriNex.Objects.Models.Abstracts.VisualObject>(targetObject.AnimatorDestroyed);
 			e.WriteRef<RenriNex.Objects.Models.Entities.Dummy>(targetObject.SoundSourceDestroy);
 			e.WriteRef<RenriNex.Objects.Models.Entities.Dummy>(targetObject.ParticlesSystemDestroy);
 			// DamageRecieverRadius is written as a single-precision float after all four
@@ -90,8 +75,6 @@ namespace RenriNex.SerializerBooster
 			// The reads match the writes one to one. Adding a field means changing the header,
 			// Clone, Serialize and Deserialize together.
 			var targetObject = (StandartBehaviors.Strongmen.Enemies.BarricadeBehaviorInternalOptions)value;
-			targetObject.AnimatorIntact=e.ReadRef<RenriNex.Objects.Models.Abstracts.VisualObject>();
-			targetObject.AnimatorDestroyed=e.ReadRef<RenriNex.Objects.Models.Abstracts.VisualObject>();
 			targetObject.SoundSourceDestroy=e.ReadRef<RenriNex.Objects.Models.Entities.Dummy>();
 			targetObject.ParticlesSystemDestroy=e.ReadRef<RenriNex.Objects.Models.Entities.Dummy>();
 			targetObject.DamageRecieverRadius=e.Read<System.Single>();

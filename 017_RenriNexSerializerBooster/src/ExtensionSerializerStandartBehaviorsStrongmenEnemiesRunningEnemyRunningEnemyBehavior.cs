@@ -25,7 +25,7 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty("Loaded", "System.Boolean", typeof(global::System.Boolean), null);
 			e.AddProperty("EnemyOptions", "StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyOptions", typeof(global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyOptions), null);
 			e.AddProperty("Controller", "StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyController", typeof(global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyController), null);
-			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(global::RenriNex.Objects.BehaviorMetaData), null);
+			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(global::StandartBehaviors.BehaviorMetaData), null);
 			e.AddProperty("Contacts", "System.Collections.Generic.Dictionary<System.Int64, RenriNex.Physics.Portable.BranoniaContact>", typeof(global::System.Collections.Generic.Dictionary<global::System.Int64, global::RenriNex.Physics.Portable.BranoniaContact>), null);
 		}
 		
@@ -52,7 +52,7 @@ namespace RenriNex.SerializerBooster
 			tgt.Loaded = src.Loaded;
 			tgt.EnemyOptions = e.CloneRef<global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyOptions>(src.EnemyOptions);
 			tgt.Controller = e.CloneRef<global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyController>(src.Controller);
-			tgt.BehaviorMetaData = e.CloneRef<global::RenriNex.Objects.BehaviorMetaData>(src.BehaviorMetaData);
+			tgt.BehaviorMetaData = e.CloneRef<global::StandartBehaviors.BehaviorMetaData>(src.BehaviorMetaData);
 			// Contacts keeps its Int64 keys as plain values while each BranoniaContact goes through
 			// the shared reference handling.
 			tgt.Contacts = e.CloneValueRefDictionary<global::System.Int64, global::RenriNex.Physics.Portable.BranoniaContact>(src.Contacts);
@@ -66,7 +66,7 @@ namespace RenriNex.SerializerBooster
 			e.Write(target.Loaded);
 			e.WriteRef<global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyOptions>(target.EnemyOptions);
 			e.WriteRef<global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyController>(target.Controller);
-			e.WriteRef<global::RenriNex.Objects.BehaviorMetaData>(target.BehaviorMetaData);
+			e.WriteRef<global::StandartBehaviors.BehaviorMetaData>(target.BehaviorMetaData);
 			e.WriteValueRefDictionary<global::System.Int64, global::RenriNex.Physics.Portable.BranoniaContact>(target.Contacts);
 		}
 	
@@ -78,7 +78,7 @@ namespace RenriNex.SerializerBooster
 			target.Loaded = e.Read<global::System.Boolean>();
 			target.EnemyOptions = e.ReadRef<global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyOptions>();
 			target.Controller = e.ReadRef<global::StandartBehaviors.Strongmen.Enemies.RunningEnemy.RunningEnemyController>();
-			target.BehaviorMetaData = e.ReadRef<global::RenriNex.Objects.BehaviorMetaData>();
+			target.BehaviorMetaData = e.ReadRef<global::StandartBehaviors.BehaviorMetaData>();
 			target.Contacts = e.ReadValueRefDictionary<global::System.Int64, global::RenriNex.Physics.Portable.BranoniaContact>();
 		}
 	}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
-using StandartBehaviors.Ivan;
 using RenriNex.Objects.Behaviors.States;
 using StandartBehaviors.Strongmen.Enemies.RunningEnemy;
 namespace RenriNex.SerializerBooster

@@ -19,7 +19,6 @@ namespace RenriNex.SerializerBooster
 		{
 			e.AddProperty("Loaded", "System.Boolean", typeof(Boolean), null);
 			e.AddProperty("Knife", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(RenriNex.Objects.Models.Abstracts.VisualObject), null);
-			e.AddProperty("KnifeOptions", "StandartBehaviors.Strongmen.Enemies.StaticEnemy.RangedAmmoOptions", typeof(RangedAmmoOptions), null);
 			e.AddProperty("AllowFire", "System.Boolean", typeof(Boolean), null);
 			e.AddProperty("AnimationEventFire", "System.Boolean", typeof(Boolean), null);
 			e.AddProperty("ScaleX", "System.Single", typeof(Single), null);
@@ -27,7 +26,7 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty("EnemySkeleton", "RenriNex.Objects.Models.Entities.Skeleton", typeof(RenriNex.Objects.Models.Entities.Skeleton), null);
 			e.AddProperty("SkeletonOptions", "StandartBehaviors.Strongmen.Enemies.StaticEnemy.StaticEnemySkeletonOptions", typeof(StaticEnemySkeletonOptions), null);
 			e.AddProperty("KnifeJoint", "RenriNex.Physics.Portable.BranoniaFixedJoint", typeof(RenriNex.Physics.Portable.BranoniaFixedJoint), null);
-			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(RenriNex.Objects.BehaviorMetaData), null);
+			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(StandartBehaviors.BehaviorMetaData), null);
 			e.AddProperty("IsPlayerDead", "System.Boolean", typeof(Boolean), null);
 		}
 
@@ -52,10 +51,9 @@ namespace RenriNex.SerializerBooster
 			// Registered first so references that lead back to this behavior reuse the clone.
 			e.RegisterClone(source, objDest);
 			objDest.Loaded = objSource.Loaded;
-			// Knife, KnifeOptions, EnemySkeleton, SkeletonOptions, KnifeJoint and BehaviorMetaData
+			// Knife, EnemySkeleton, SkeletonOptions, KnifeJoint and BehaviorMetaData
 			// go through CloneRef; the bools and floats are copied directly.
 			objDest.Knife = e.CloneRef<RenriNex.Objects.Models.Abstracts.VisualObject>(objSource.Knife);
-			objDest.KnifeOptions = e.CloneRef<RangedAmmoOptions>(objSource.KnifeOptions);
 			objDest.AllowFire = objSource.AllowFire;
 			objDest.AnimationEventFire = objSource.AnimationEventFire;
 			objDest.ScaleX = objSource.ScaleX;
@@ -63,7 +61,7 @@ namespace RenriNex.SerializerBooster
 			objDest.EnemySkeleton = e.CloneRef<RenriNex.Objects.Models.Entities.Skeleton>(objSource.EnemySkeleton);
 			objDest.SkeletonOptions = e.CloneRef<StaticEnemySkeletonOptions>(objSource.SkeletonOptions);
 			objDest.KnifeJoint = e.CloneRef<RenriNex.Physics.Portable.BranoniaFixedJoint>(objSource.KnifeJoint);
-			objDest.BehaviorMetaData = e.CloneRef<RenriNex.Objects.BehaviorMetaData>(objSource.BehaviorMetaData);
+			objDest.BehaviorMetaData = e.CloneRef<StandartBehaviors.BehaviorMetaData>(objSource.BehaviorMetaData);
 			objDest.IsPlayerDead = objSource.IsPlayerDead;
 		}
 
@@ -78,7 +76,6 @@ namespace RenriNex.SerializerBooster
 			// Reference writes go through WriteRef, so an object shared with other parts of the
 			// scene can be linked on load rather than written in full here.
 			e.WriteRef<RenriNex.Objects.Models.Abstracts.VisualObject>(obj.Knife);
-			e.WriteRef<RangedAmmoOptions>(obj.KnifeOptions);
 			e.Write(obj.AllowFire);
 			e.Write(obj.AnimationEventFire);
 			e.Write(obj.ScaleX);
@@ -86,7 +83,7 @@ namespace RenriNex.SerializerBooster
 			e.WriteRef<RenriNex.Objects.Models.Entities.Skeleton>(obj.EnemySkeleton);
 			e.WriteRef<StaticEnemySkeletonOptions>(obj.SkeletonOptions);
 			e.WriteRef<RenriNex.Physics.Portable.BranoniaFixedJoint>(obj.KnifeJoint);
-			e.WriteRef<RenriNex.Objects.BehaviorMetaData>(obj.BehaviorMetaData);
+			e.WriteRef<StandartBehaviors.BehaviorMetaData>(obj.BehaviorMetaData);
 			e.Write(obj.IsPlayerDead);
 		}
 
@@ -99,7 +96,6 @@ namespace RenriNex.SerializerBooster
 			StaticEnemyBehavior obj = (StaticEnemyBehavior)value;
 			obj.Loaded = e.Read<Boolean>();
 			obj.Knife = e.ReadRef<RenriNex.Objects.Models.Abstracts.VisualObject>();
-			obj.KnifeOptions = e.ReadRef<RangedAmmoOptions>();
 			obj.AllowFire = e.Read<Boolean>();
 			obj.AnimationEventFire = e.Read<Boolean>();
 			obj.ScaleX = e.Read<Single>();
@@ -107,7 +103,7 @@ namespace RenriNex.SerializerBooster
 			obj.EnemySkeleton = e.ReadRef<RenriNex.Objects.Models.Entities.Skeleton>();
 			obj.SkeletonOptions = e.ReadRef<StaticEnemySkeletonOptions>();
 			obj.KnifeJoint = e.ReadRef<RenriNex.Physics.Portable.BranoniaFixedJoint>();
-			obj.BehaviorMetaData = e.ReadRef<RenriNex.Objects.BehaviorMetaData>();
+			obj.BehaviorMetaData = e.ReadRef<StandartBehaviors.BehaviorMetaData>();
 			obj.IsPlayerDead = e.Read<Boolean>();
 		}
 	}

@@ -28,7 +28,7 @@ namespace RenriNex.SerializerBooster
             e.AddProperty("GunOptions", "StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunGunOptions", typeof(StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunGunOptions), null);
             e.AddProperty("SkeletonOptions", "StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunSkeletonOptions", typeof(StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunSkeletonOptions), null);
             e.AddProperty("AttackFired", "System.Boolean", typeof(bool), null);
-            e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(RenriNex.Objects.BehaviorMetaData), null);
+            e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(StandartBehaviors.BehaviorMetaData), null);
             e.AddProperty("IsPlayerDead", "System.Boolean", typeof(bool), null);
         }
 
@@ -90,7 +90,7 @@ namespace RenriNex.SerializerBooster
 			e.WriteRef<StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunGunOptions>(f.GunOptions);
 			e.WriteRef<StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunSkeletonOptions>(f.SkeletonOptions);
 			e.Write(f.AttackFired);
-			e.WriteRef<RenriNex.Objects.BehaviorMetaData>(f.BehaviorMetaData);
+			e.WriteRef<StandartBehaviors.BehaviorMetaData>(f.BehaviorMetaData);
 			e.Write(f.IsPlayerDead);
         }
 
@@ -111,7 +111,7 @@ namespace RenriNex.SerializerBooster
 			f.GunOptions = e.ReadRef<StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunGunOptions>();
 			f.SkeletonOptions = e.ReadRef<StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun.StaticEnemyWithGunSkeletonOptions>();
 			f.AttackFired = e.Read<bool>();
-			f.BehaviorMetaData = e.ReadRef<RenriNex.Objects.BehaviorMetaData>();
+			f.BehaviorMetaData = e.ReadRef<StandartBehaviors.BehaviorMetaData>();
 			f.IsPlayerDead = e.Read<bool>();
         }
     }

@@ -28,13 +28,7 @@ namespace RenriNex.SerializerBooster
 		public void SerializeHeader(SerializeHeaderArgs e) {
 			e.AddProperty("Loaded", "System.Boolean", typeof(Boolean), null);
 			e.AddProperty("_sensor", "RenriNex.Objects.Models.Components.Physics.Sensor", typeof(Sensor), null);
-			e.AddProperty("RangedAmmo", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(VisualObject), null);
-			e.AddProperty("RangedAmmoOptions", "StandartBehaviors.Strongmen.Enemies.StaticEnemy.RangedAmmoOptions", typeof(RangedAmmoOptions), null);
-			e.AddProperty("RangedAmmoRotation", "System.Single", typeof(Single), null);
-			e.AddProperty("RangedAmmoJoint", "RenriNex.Physics.Portable.BranoniaFixedJoint", typeof(BranoniaFixedJoint), null);
-			e.AddProperty("AllowFire", "System.Boolean", typeof(Boolean), null);
-			e.AddProperty("AnimationEventFire", "System.Boolean", typeof(Boolean), null);
-			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(BehaviorMetaData), null);
+			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(StandartBehaviors.BehaviorMetaData), null);
 			e.AddProperty("IsPlayerDead", "System.Boolean", typeof(Boolean), null);
 		}
 
@@ -59,13 +53,7 @@ namespace RenriNex.SerializerBooster
 			// Reference members go through CloneRef so that objects shared within one clone
 			// operation stay shared in the copy. Value fields are copied directly.
 			dst._sensor = e.CloneRef<Sensor>(src._sensor);
-			dst.RangedAmmo = e.CloneRef<VisualObject>(src.RangedAmmo);
-			dst.RangedAmmoOptions = e.CloneRef<RangedAmmoOptions>(src.RangedAmmoOptions);
-			dst.RangedAmmoRotation = src.RangedAmmoRotation;
-			dst.RangedAmmoJoint = e.CloneRef<BranoniaFixedJoint>(src.RangedAmmoJoint);
-			dst.AllowFire = src.AllowFire;
-			dst.AnimationEventFire = src.AnimationEventFire;
-			dst.BehaviorMetaData = e.CloneRef<BehaviorMetaData>(src.BehaviorMetaData);
+			dst.BehaviorMetaData = e.CloneRef<StandartBehaviors.BehaviorMetaData>(src.BehaviorMetaData);
 			dst.IsPlayerDead = src.IsPlayerDead;
 		}
 
@@ -76,43 +64,30 @@ namespace RenriNex.SerializerBooster
 		public void Serialize(object value, SerializeWriter e) {
 			var o = (TrapBehavior)value;
 			e.Write(o.Loaded);
-			// Members that are object references are written with WriteRef. Plain bool and float
-			// values are written inline.
+			// Members that are object references are written with WriteRef. Plain bool values are
+			// written inline.
 			e.WriteRef<Sensor>(o._sensor);
-			e.WriteRef<VisualObject>(o.RangedAmmo);
-			e.WriteRef<RangedAmmoOptions>(o.RangedAmmoOptions);
-			e.Write(o.RangedAmmoRotation);
-			e.WriteRef<BranoniaFixedJoint>(o.RangedAmmoJoint);
-			e.Write(o.AllowFire);
-			e.Write(o.AnimationEventFire);
-			e.WriteRef<BehaviorMetaData>(o.BehaviorMetaData);
+			e.WriteRef<StandartBehaviors.BehaviorMetaData>(o.BehaviorMetaData);
 			e.Write(o.IsPlayerDead);
 		}
 
 		/// <summary>
 		/// Fills an existing instance, typically one made by Instanciate. Each read must match the
-		/// write at the same position in Serialize; a swapped pair of same-typed fields, such as
-		/// AllowFire and AnimationEventFire, would load without error but with the values
-		/// exchanged.
+		/// write at the same position in Serialize; a swapped pair of same-typed fields would load
+		/// without error but with the values exchanged.
 		/// </summary>
 		public void Deserialize(object value, SerializeReader e) {
 			var o = (TrapBehavior)value;
 			o.Loaded = e.Read<System.Boolean>();
 			o._sensor = e.ReadRef<Sensor>();
-			o.RangedAmmo = e.ReadRef<VisualObject>();
-			o.RangedAmmoOptions = e.ReadRef<RangedAmmoOptions>();
-			o.RangedAmmoRotation = e.Read<System.Single>();
-			o.RangedAmmoJoint = e.ReadRef<BranoniaFixedJoint>();
-			o.AllowFire = e.Read<System.Boolean>();
-			o.AnimationEventFire = e.Read<System.Boolean>();
-			o.BehaviorMetaData = e.ReadRef<BehaviorMetaData>();
+			o.BehaviorMetaData = e.ReadRef<StandartBehaviors.BehaviorMetaData>();
 			o.IsPlayerDead = e.Read<System.Boolean>();
 		}
 	}
 
 	/// <summary>
-	/// Save, load and deep-copy helper for TrapBehaviorSharedOptions. AllowFire is written first
-	/// and InternalOptions second, and the read order must match.
+	/// Save, load and deep-copy helper for TrapBehaviorSharedOptions. InternalOptions is its one
+	/// saved member.
 	/// </summary>
 	public class ExtensionSerializerStandartBehaviorsStrongmenEnemiesTrapBehaviorSharedOptions : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
 	{
@@ -121,7 +96,6 @@ namespace RenriNex.SerializerBooster
 		}
 
 		public void SerializeHeader(SerializeHeaderArgs e) {
-			e.AddProperty("AllowFire", "System.Boolean", typeof(Boolean), null);
 			e.AddProperty("InternalOptions", "StandartBehaviors.Strongmen.Enemies.TrapBehaviorInternalOptions", typeof(TrapBehaviorInternalOptions), null);
 		}
 
@@ -144,7 +118,6 @@ namespace RenriNex.SerializerBooster
 			if(dst == null) return;
 
 			e.RegisterClone(source, dst);
-			dst.AllowFire = src.AllowFire;
 			// InternalOptions is cloned as a reference. Two shared-options objects that point at
 			// the same internal options in the source still share one copy.
 			dst.InternalOptions = e.CloneRef<TrapBehaviorInternalOptions>(src.InternalOptions);
@@ -152,19 +125,17 @@ namespace RenriNex.SerializerBooster
 
 		public void Serialize(object value, SerializeWriter e) {
 			var o = (TrapBehaviorSharedOptions)value;
-			e.Write(o.AllowFire);
 			e.WriteRef<TrapBehaviorInternalOptions>(o.InternalOptions);
 		}
 
 		public void Deserialize(object value, SerializeReader e) {
 			var o = (TrapBehaviorSharedOptions)value;
-			o.AllowFire = e.Read<System.Boolean>();
 			o.InternalOptions = e.ReadRef<TrapBehaviorInternalOptions>();
 		}
 	}
 
 	/// <summary>
-	/// Save, load and deep-copy helper for TrapBehaviorInternalOptions. It holds three references
+	/// Save, load and deep-copy helper for TrapBehaviorInternalOptions. It holds two references
 	/// followed by three values, in this order in both Serialize and Deserialize.
 	/// </summary>
 	public class ExtensionSerializerStandartBehaviorsStrongmenEnemiesTrapBehaviorInternalOptions : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
@@ -176,7 +147,6 @@ namespace RenriNex.SerializerBooster
 		public void SerializeHeader(SerializeHeaderArgs e) {
 			e.AddProperty("Skeleton", "RenriNex.Objects.Models.Entities.Skeleton", typeof(Skeleton), null);
 			e.AddProperty("SoundSource", "RenriNex.Objects.Models.Entities.Dummy", typeof(Dummy), null);
-			e.AddProperty("RangedAmmo", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(VisualObject), null);
 			e.AddProperty("AttackRadius", "System.Single", typeof(Single), null);
 			e.AddProperty("SensOnPlayerFixture", "System.Boolean", typeof(Boolean), null);
 			e.AddProperty("ReturnToIdle", "System.Boolean", typeof(Boolean), null);
@@ -199,10 +169,6 @@ namespace RenriNex.SerializerBooster
 			e.RegisterClone(source, dst);
 			dst.Skeleton = e.CloneRef<Skeleton>(src.Skeleton);
 			dst.SoundSource = e.CloneRef<Dummy>(src.SoundSource);
-			// This RangedAmmo is separate from the field of the same name on TrapBehavior. Each
-			// object is written with its own WriteRef, and object identity is kept through the
-			// reference handling.
-			dst.RangedAmmo = e.CloneRef<VisualObject>(src.RangedAmmo);
 			dst.AttackRadius = src.AttackRadius;
 			dst.SensOnPlayerFixture = src.SensOnPlayerFixture;
 			dst.ReturnToIdle = src.ReturnToIdle;
@@ -212,7 +178,6 @@ namespace RenriNex.SerializerBooster
 			var o = (TrapBehaviorInternalOptions)value;
 			e.WriteRef<Skeleton>(o.Skeleton);
 			e.WriteRef<Dummy>(o.SoundSource);
-			e.WriteRef<VisualObject>(o.RangedAmmo);
 			e.Write(o.AttackRadius);
 			e.Write(o.SensOnPlayerFixture);
 			e.Write(o.ReturnToIdle);
@@ -222,7 +187,6 @@ namespace RenriNex.SerializerBooster
 			var o = (TrapBehaviorInternalOptions)value;
 			o.Skeleton = e.ReadRef<Skeleton>();
 			o.SoundSource = e.ReadRef<Dummy>();
-			o.RangedAmmo = e.ReadRef<VisualObject>();
 			o.AttackRadius = e.Read<System.Single>();
 			o.SensOnPlayerFixture = e.Read<System.Boolean>();
 			o.ReturnToIdle = e.Read<System.Boolean>();
@@ -280,9 +244,8 @@ namespace RenriNex.SerializerBooster
 	}
 
 	/// <summary>
-	/// Save, load and deep-copy helper for StaticEnemyBehaviorSharedOptions. It has the same layout
-	/// as TrapBehaviorSharedOptions, but InternalOptions is a StaticEnemyBehaviorInternalOptions,
-	/// so the two formats cannot be read in place of each other.
+	/// Save, load and deep-copy helper for StaticEnemyBehaviorSharedOptions. AllowFire is written
+	/// first and InternalOptions, a StaticEnemyBehaviorInternalOptions, second.
 	/// </summary>
 	public class ExtensionSerializerStandartBehaviorsStrongmenEnemiesStaticEnemyStaticEnemyBehaviorSharedOptions : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator
 	{

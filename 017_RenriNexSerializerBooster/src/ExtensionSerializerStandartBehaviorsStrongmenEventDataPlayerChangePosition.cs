@@ -5,14 +5,9 @@ using RenriNex.Engine;
 using RenriNex.Engine.Serialization;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects;
-using RenriNex.Objects.Models.FragmentData;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Components.Animations;
-using RenriNex.Objects.Models.Components.Particles;
-using RenriNex.Objects.Models.Components.Particles.Concrete;
-using RenriNex.Objects.Models.Controllers;
 using RenriNex.Physics;
-using RenriNex.Scripting;
 using RenriNex.Mathematics;
 namespace RenriNex.SerializerBooster
 {

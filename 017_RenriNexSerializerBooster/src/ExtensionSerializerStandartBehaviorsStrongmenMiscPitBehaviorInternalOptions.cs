@@ -18,8 +18,6 @@ namespace RenriNex.SerializerBooster
     {
 			// Header order matches the write and read order; a property added here needs the same
 			// slot in Serialize and Deserialize.
-			e.AddProperty("AnimatorIntact", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(RenriNex.Objects.Models.Abstracts.VisualObject), null);
-			e.AddProperty("AnimatorDestroyed", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(RenriNex.Objects.Models.Abstracts.VisualObject), null);
 			e.AddProperty("FrontObject", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(RenriNex.Objects.Models.Abstracts.VisualObject), null);
 			e.AddProperty("ParticlesSystemDestroy", "RenriNex.Objects.Models.Entities.Dummy", typeof(RenriNex.Objects.Models.Entities.Dummy), null);
 			e.AddProperty("SoundSourceDestroy", "RenriNex.Objects.Models.Entities.Dummy", typeof(RenriNex.Objects.Models.Entities.Dummy), null);
@@ -55,8 +53,6 @@ namespace RenriNex.SerializerBooster
       e.RegisterClone(source, resultTyped);
         // Each visual and dummy reference goes through CloneRef, so an object shared by several
         // fields stays shared in the copy.
-        resultTyped.AnimatorIntact = e.CloneRef<RenriNex.Objects.Models.Abstracts.VisualObject>(srcTyped.AnimatorIntact);
-        resultTyped.AnimatorDestroyed = e.CloneRef<RenriNex.Objects.Models.Abstracts.VisualObject>(srcTyped.AnimatorDestroyed);
         resultTyped.FrontObject = e.CloneRef<RenriNex.Objects.Models.Abstracts.VisualObject>(srcTyped.FrontObject);
         resultTyped.ParticlesSystemDestroy = e.CloneRef<RenriNex.Objects.Models.Entities.Dummy>(srcTyped.ParticlesSystemDestroy);
         resultTyped.SoundSourceDestroy = e.CloneRef<RenriNex.Objects.Models.Entities.Dummy>(srcTyped.SoundSourceDestroy);
@@ -70,8 +66,6 @@ namespace RenriNex.SerializerBooster
     PitBehaviorInternalOptions valueTyped = (PitBehaviorInternalOptions)value;
       // All references are written before the two floats; Deserialize reads them in this same
       // order.
-      e.WriteRef<RenriNex.Objects.Models.Abstracts.VisualObject>(valueTyped.AnimatorIntact);
-      e.WriteRef<RenriNex.Objects.Models.Abstracts.VisualObject>(valueTyped.AnimatorDestroyed);
       e.WriteRef<RenriNex.Objects.Models.Abstracts.VisualObject>(valueTyped.FrontObject);
       e.WriteRef<RenriNex.Objects.Models.Entities.Dummy>(valueTyped.ParticlesSystemDestroy);
       e.WriteRef<RenriNex.Objects.Models.Entities.Dummy>(valueTyped.SoundSourceDestroy);
@@ -83,8 +77,6 @@ namespace RenriNex.SerializerBooster
     {
     PitBehaviorInternalOptions valueTyped = (PitBehaviorInternalOptions)value;
       // Any change to the order here must match Serialize, or later fields read the wrong bytes.
-      valueTyped.AnimatorIntact = e.ReadRef<RenriNex.Objects.Models.Abstracts.VisualObject>();
-      valueTyped.AnimatorDestroyed = e.ReadRef<RenriNex.Objects.Models.Abstracts.VisualObject>();
       valueTyped.FrontObject = e.ReadRef<RenriNex.Objects.Models.Abstracts.VisualObject>();
       valueTyped.ParticlesSystemDestroy = e.ReadRef<RenriNex.Objects.Models.Entities.Dummy>();
       valueTyped.SoundSourceDestroy = e.ReadRef<RenriNex.Objects.Models.Entities.Dummy>();

@@ -19,7 +19,6 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty("ActivationObject", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(global::RenriNex.Objects.Models.Abstracts.VisualObject), null);
 			e.AddProperty("Activated", "RenriNex.Objects.Models.Events.Event", typeof(global::RenriNex.Objects.Models.Events.Event), null);
 			e.AddProperty("ActivateOnAttack", "System.Boolean", typeof(global::System.Boolean), null);
-			e.AddProperty("IsSwitch", "System.Boolean", typeof(global::System.Boolean), null);
 			e.AddProperty("InternalOptions", "StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions", typeof(global::StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions), null);
 		}
 		
@@ -59,7 +58,6 @@ namespace RenriNex.SerializerBooster
 			targetCasted.Activated = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(sourceCasted.Activated);
 			// Booleans are copied directly.
 			targetCasted.ActivateOnAttack = sourceCasted.ActivateOnAttack;
-			targetCasted.IsSwitch = sourceCasted.IsSwitch;
 			
 			// Members for RenriNex.Objects.Models.Abstracts.PrefabBehaviorOptions`1[[StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions]]
 			targetCasted.InternalOptions = e.CloneRef<StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions>(sourceCasted.InternalOptions);
@@ -78,7 +76,6 @@ namespace RenriNex.SerializerBooster
 			// position.
 			e.WriteUrl<RenriNex.Objects.Models.Events.Event>(source.Activated);
 			e.Write(source.ActivateOnAttack);
-			e.Write(source.IsSwitch);
 			
 			// Members for RenriNex.Objects.Models.Abstracts.PrefabBehaviorOptions`1[[StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions]]
 			e.WriteRef<StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions>(source.InternalOptions);
@@ -96,9 +93,7 @@ namespace RenriNex.SerializerBooster
 			// ReadUrl matches the WriteUrl in Serialize; reading it as a reference would shift
 			// every later field.
 			source.Activated = e.ReadUrl<RenriNex.Objects.Models.Events.Event>();
-			// ActivateOnAttack is read before IsSwitch, as written.
 			source.ActivateOnAttack = e.Read<System.Boolean>();
-			source.IsSwitch = e.Read<System.Boolean>();
 			
 			// Members for RenriNex.Objects.Models.Abstracts.PrefabBehaviorOptions`1[[StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions]]
 			source.InternalOptions = e.ReadRef<StandartBehaviors.Strongmen.Misc.TriggerBehaviorInternalOptions>();

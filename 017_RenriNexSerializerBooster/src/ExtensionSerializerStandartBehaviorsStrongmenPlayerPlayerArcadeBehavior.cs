@@ -1,31 +1,11 @@
 using RenriNex.Mathematics;
-using RenriNex.Mathematics.Drawing;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Engine.Loaders;
-using RenriNex.Host;
-using RenriNex.Input;
-using RenriNex.Memory;
 using RenriNex.Objects;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Objects.Models.Items;
-using RenriNex.Objects.Models.Items.Tiles;
-using RenriNex.Objects.Models.Items.Tiles.Base;
-using RenriNex.Objects.Models.Module;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Objects.Models.StandarBehaviors.Backgrounds;
-using RenriNex.Objects.Models.StandarBehaviors.CharacterControllerBehaviors;
-using RenriNex.Objects.Models.StandarBehaviors.Effects;
-using RenriNex.Objects.Models.StandarBehaviors.LevelNavigation;
-using RenriNex.Objects.Models.Strongmen.Player;
 using RenriNex.Physics;
 using RenriNex.Physics.Portable;
-using RenriNex.Physics.Portable.Collision;
-using RenriNex.Portable.Objects.Models.Strongmen.Core.Enemies;
-using RenriNex.Portable.Objects.Models.Strongmen.Core.Player;
-using RenriNex.View.Plugins;
-using Branonia.Graphics;
-using Branonia.Matrix2x3;
 
 namespace RenriNex.SerializerBooster
 {

@@ -1,17 +1,6 @@
 using System;
 using RenriNex.Engine;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Lobby;
-using RenriNex.Screens;
-using RenriNex.Engine.Components;
-using RenriNex.Engine.Components.Markers;
-using RenriNex.Engine.Behaviors;
-using RenriNex.Engine.EventBus;
-using RenriNex.Objects.Handlers;
-using RenriNex.RPG;
-using RenriNex.Screens.DynamicGUI;
-using RenriNex.Screens.DynamicGUI.View;
-using RenriNex.Screens.Service;
 using RenriNex.Objects;
 using Microsoft.Xna.Framework;
 using RenriNex.Objects.Behaviors.States;

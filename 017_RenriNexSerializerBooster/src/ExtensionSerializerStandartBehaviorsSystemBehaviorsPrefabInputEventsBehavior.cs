@@ -1,8 +1,6 @@
 using System;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
-using RenriNex.Resources;
-using RenriNex.Resources.Entities;
 using StandartBehaviors.SystemBehaviors;
 
 namespace RenriNex.SerializerBooster

@@ -1,7 +1,5 @@
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
-using RenriNex.Resources;
-using RenriNex.Resources.Entities;
 using StandartBehaviors.SystemBehaviors;
 
 namespace RenriNex.SerializerBooster

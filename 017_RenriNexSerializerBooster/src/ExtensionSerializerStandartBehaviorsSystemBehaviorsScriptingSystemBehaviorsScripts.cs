@@ -15,11 +15,10 @@ namespace RenriNex.SerializerBooster
         }
 
         /// <summary>
-        /// Only the ScriptFacade reference is stored.
+        /// Nothing is stored.
         /// </summary>
         public void SerializeHeader(SerializeHeaderArgs e)
         {
-            e.AddProperty("ScriptFacade", "RenriNex.Objects.Models.ScriptFunctions.ScriptFacade", typeof(ScriptFacade), null);
         }
 
         public object Clone(object value, CloneArgs e)
@@ -49,7 +48,6 @@ namespace RenriNex.SerializerBooster
 
             e.RegisterClone(source, copy);
             // The facade is cloned through the context, not shared with the original.
-            copy.ScriptFacade = e.CloneRef<ScriptFacade>(original.ScriptFacade);
         }
 
         /// <summary>
@@ -58,13 +56,11 @@ namespace RenriNex.SerializerBooster
         public void Serialize(object value, SerializeWriter e)
         {
             var scripts = (SystemBehaviorsScripts)value;
-            e.WriteRef<ScriptFacade>(scripts.ScriptFacade);
         }
 
         public void Deserialize(object value, SerializeReader e)
         {
             var scripts = (SystemBehaviorsScripts)value;
-            scripts.ScriptFacade = e.ReadRef<ScriptFacade>();
         }
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using RenriNex.Engine.Types;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Objects.Utils;
 
 namespace RenriNex.SerializerBooster
 {
@@ -98,7 +96,7 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty("Enabled", "System.Boolean", typeof(bool), null);
 			e.AddProperty("Loaded", "System.Boolean", typeof(bool), null);
 			e.AddProperty("AnimatorOptions", "StandartBehaviors.Strongmen.Enemies.ThornsSkeletonOptions", typeof(StandartBehaviors.Strongmen.Enemies.ThornsSkeletonOptions), null);
-			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(RenriNex.Objects.BehaviorMetaData), null);
+			e.AddProperty("BehaviorMetaData", "RenriNex.Objects.BehaviorMetaData", typeof(StandartBehaviors.BehaviorMetaData), null);
 			e.AddProperty("IsPlayerDead", "System.Boolean", typeof(bool), null);
 		}
 
@@ -123,7 +121,7 @@ namespace RenriNex.SerializerBooster
 			// AnimatorOptions and BehaviorMetaData go through CloneRef so that copies still share
 			// them wherever the originals did.
 			x.AnimatorOptions = e.CloneRef<StandartBehaviors.Strongmen.Enemies.ThornsSkeletonOptions>(p.AnimatorOptions);
-			x.BehaviorMetaData = e.CloneRef<RenriNex.Objects.BehaviorMetaData>(p.BehaviorMetaData);
+			x.BehaviorMetaData = e.CloneRef<StandartBehaviors.BehaviorMetaData>(p.BehaviorMetaData);
 			x.IsPlayerDead = p.IsPlayerDead;
 			return;
 		}
@@ -136,7 +134,7 @@ namespace RenriNex.SerializerBooster
 			e.Write(p.Enabled);
 			e.Write(p.Loaded);
 			e.WriteRef<StandartBehaviors.Strongmen.Enemies.ThornsSkeletonOptions>(p.AnimatorOptions);
-			e.WriteRef<RenriNex.Objects.BehaviorMetaData>(p.BehaviorMetaData);
+			e.WriteRef<StandartBehaviors.BehaviorMetaData>(p.BehaviorMetaData);
 			e.Write(p.IsPlayerDead);
 		}
 
@@ -146,7 +144,7 @@ namespace RenriNex.SerializerBooster
 			p.Enabled = e.Read<bool>();
 			p.Loaded = e.Read<bool>();
 			p.AnimatorOptions = e.ReadRef<StandartBehaviors.Strongmen.Enemies.ThornsSkeletonOptions>();
-			p.BehaviorMetaData = e.ReadRef<RenriNex.Objects.BehaviorMetaData>();
+			p.BehaviorMetaData = e.ReadRef<StandartBehaviors.BehaviorMetaData>();
 			p.IsPlayerDead = e.Read<bool>();
 		}
 

@@ -4,22 +4,14 @@ using RenriNex.Objects;
 using RenriNex.Localization;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Entities.CustomObjects;
-using RenriNex.Objects.Models.Entities.EntitiesComponents;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models;
 using RenriNex.Platform.Rendering;
-using RenriNex.Platform.Rendering.Textures;
 using Microsoft.Xna.Framework;
-using RenriNex.Objects.Models.Entities.Biomes;
-using RenriNex.Objects.Models.Entities.Items;
-using RenriNex.Objects.Models.Entities.Gameplay;
-using RenriNex.Objects.Models.Entities.Resources.LightSources;
-using RenriNex.Objects.Models.Entities.CustomObjects.Biomes;
 using RenriNex.Objects.Models.Entities.CustomObjects.Components;
-using RenriNex.Objects.Models.Resources.Bones;
 
 namespace RenriNex.SerializerBooster
 {

@@ -11,7 +11,6 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Resources;
 
-using Platformer.Traps;
 
 namespace RenriNex.SerializerBooster
 {
@@ -56,6 +55,7 @@ namespace RenriNex.SerializerBooster
     }
 	
 
+#if PLATFORMER
     /// <summary>
     /// Registers no accessors, so the serializer gets no named members to read or write for this
     /// type.
@@ -359,4 +359,5 @@ namespace RenriNex.SerializerBooster
 
         #endregion
     }
+#endif
 }

@@ -2,9 +2,6 @@ using RenriNex.Core;
 using RenriNex.Engine.StaticReflection;
 using RenriNex.Objects.Models.ScriptFunctions;
 using RenriNex.Objects.Models.ScriptGraphFunctions;
-using RenriNex.StandartBehaviors.CommonUtils;
-using RenriNex.StandartBehaviors.Strongmen.Scripting;
-using RenriNex.StandartBehaviors.SystemBehaviors.Scripting;
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -65,7 +62,7 @@ namespace RenriNex.SerializerBooster
         void Initialize()
         {
             // Script Functions
-            Register(typeof(Billing), new BoosterRenriNexObjectsModelsScriptFunctionsBilling());
+            Register(typeof(RenriNex.Objects.Models.ScriptFunctions.Billing), new BoosterRenriNexObjectsModelsScriptFunctionsBilling());
             Register(typeof(Bool), new BoosterRenriNexObjectsModelsScriptFunctionsBool());
             Register(typeof(ScriptMath), new BoosterRenriNexObjectsModelsScriptFunctionsScriptMath());
             Register(typeof(Variable), new BoosterRenriNexObjectsModelsScriptFunctionsVariable());
@@ -75,34 +72,29 @@ namespace RenriNex.SerializerBooster
             Register(typeof(QuestsScripting), new BoosterRenriNexObjectsModelsScriptGraphFunctionsQuestsScripting());
             Register(typeof(Analytics), new BoosterRenriNexObjectsModelsScriptGraphFunctionsAnalytics());
             Register(typeof(GuiObject), new BoosterRenriNexObjectsModelsScriptGraphFunctionsGuiObject());
-            Register(typeof(Physics), new BoosterRenriNexObjectsModelsScriptGraphFunctionsPhysics());
+            Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Physics), new BoosterRenriNexObjectsModelsScriptGraphFunctionsPhysics());
             // Fully qualified because Animation, Array and String would otherwise clash with
             // System names or other imported namespaces.
             Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Animation), new BoosterRenriNexObjectsModelsScriptGraphFunctionsAnimation());
             Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Array), new BoosterRenriNexObjectsModelsScriptGraphFunctionsArray());
             Register(typeof(Emitter), new BoosterRenriNexObjectsModelsScriptGraphFunctionsEmitter());
-            Register(typeof(Entity), new BoosterRenriNexObjectsModelsScriptGraphFunctionsEntity());
+            Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Entity), new BoosterRenriNexObjectsModelsScriptGraphFunctionsEntity());
             Register(typeof(Groups), new BoosterRenriNexObjectsModelsScriptGraphFunctionsGroups());
             Register(typeof(Image), new BoosterRenriNexObjectsModelsScriptGraphFunctionsImage());
             Register(typeof(LocalVariables), new BoosterRenriNexObjectsModelsScriptGraphFunctionsLocalVariables());
             Register(typeof(Log), new BoosterRenriNexObjectsModelsScriptGraphFunctionsLog());
-            Register(typeof(Music), new BoosterRenriNexObjectsModelsScriptGraphFunctionsMusic());
+            Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Music), new BoosterRenriNexObjectsModelsScriptGraphFunctionsMusic());
             Register(typeof(Scale), new BoosterRenriNexObjectsModelsScriptGraphFunctionsScale());
-            Register(typeof(Script), new BoosterRenriNexObjectsModelsScriptGraphFunctionsScript());
-            Register(typeof(Social), new BoosterRenriNexObjectsModelsScriptGraphFunctionsSocial());
-            Register(typeof(Sound), new BoosterRenriNexObjectsModelsScriptGraphFunctionsSound());
+            Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Script), new BoosterRenriNexObjectsModelsScriptGraphFunctionsScript());
+            Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Social), new BoosterRenriNexObjectsModelsScriptGraphFunctionsSocial());
+            Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Sound), new BoosterRenriNexObjectsModelsScriptGraphFunctionsSound());
             Register(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.String), new BoosterRenriNexObjectsModelsScriptGraphFunctionsString());
             Register(typeof(Transform), new BoosterRenriNexObjectsModelsScriptGraphFunctionsTransform());
             Register(typeof(WidgetFunctions), new BoosterRenriNexObjectsModelsScriptGraphFunctionsWidgetFunctions());
 
-            Register(typeof(SystemBehaviorsScripts), new BoosterStandartBehaviorsSystemBehaviorsScriptingSystemBehaviorsScripts());
-            Register(typeof(StrongmenScripts), new BoosterStandartBehaviorsStrongmenScriptingStrongmenScripts());
-            Register(typeof(CommonScripts), new BoosterStandartBehaviorsCommonUtilsCommonScripts());
+            Register(typeof(global::StandartBehaviors.SystemBehaviors.Scripting.SystemBehaviorsScripts), new BoosterStandartBehaviorsSystemBehaviorsScriptingSystemBehaviorsScripts());
 
             Register(typeof(Ivan.Scripting.IvanScripts), new BoosterIvanScriptingIvanScripts());
-            Register(typeof(Platformer.Scripting.PlatformerQuestsScripts), new BoosterPlatformerScriptingPlatformerQuestsScripts());
-            Register(typeof(Platformer.Scripting.PlatformerGuiScripts), new BoosterPlatformerScriptingPlatformerGuiScripts());
-            Register(typeof(Platformer.Scripting.PlatformerScripts), new BoosterPlatformerScriptingPlatformerScripts());
             Register(typeof(TorneVio.Scripting.TorneVioScripts), new BoosterTorneVioScriptingTorneVioScripts());
             Register(typeof(OneDay.Scripting.OneDayScripts), new BoosterOneDayScriptingOneDayScripts());
         }
@@ -223,58 +215,58 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         object IsLicensed(object instance, object[] p)
         {
-            return (instance as Billing).IsLicensed();
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).IsLicensed();
         }
 
         object IsProductPurchased(object instance, object[] p)
         {
             // Arguments are cast directly from the array: a missing slot throws
             // IndexOutOfRangeException and a wrongly typed value throws InvalidCastException.
-            return (instance as Billing).IsProductPurchased((string)p[0]);
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).IsProductPurchased((string)p[0]);
         }
 
         object PurchaseProduct(object instance, object[] p)
         {
-            return (instance as Billing).PurchaseProduct((string)p[0]);
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).PurchaseProduct((string)p[0]);
         }
 
         object RestorePurchases(object instance, object[] p)
         {
             // The cast needs exactly List<object>; a list of any other element type fails the
             // cast.
-            return (instance as Billing).RestorePurchases((List<object>)p[0]);
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).RestorePurchases((List<object>)p[0]);
         }
 
         object LoadBackend(object instance, object[] p)
         {
-            return (instance as Billing).LoadBackend();
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).LoadBackend();
         }
 
         object BackendIsPurchasedItem(object instance, object[] p)
         {
-            return (instance as Billing).BackendIsPurchasedItem((string)p[0]);
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).BackendIsPurchasedItem((string)p[0]);
         }
 
         object BackendActivatePromoCode(object instance, object[] p)
         {
-            return (instance as Billing).BackendActivatePromoCode((string)p[0]);
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).BackendActivatePromoCode((string)p[0]);
         }
 
         object GetInstallId(object instance, object[] p)
         {
-            return (instance as Billing).GetInstallId();
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).GetInstallId();
         }
 
         object BackendIsPromocodeUIAvaliable(object instance, object[] p)
         {
-            return (instance as Billing).BackendIsPromocodeUIAvaliable();
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).BackendIsPromocodeUIAvaliable();
         }
 
         object BackendGetEnvironmentVariable(object instance, object[] p)
         {
             // The second argument goes through uncast, so any object, including null, reaches the
             // target as is.
-            return (instance as Billing).BackendGetEnvironmentVariable((string)p[0], p[1]);
+            return (instance as RenriNex.Objects.Models.ScriptFunctions.Billing).BackendGetEnvironmentVariable((string)p[0], p[1]);
         }
 
         /// <summary>
@@ -283,7 +275,7 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         public BoosterRenriNexObjectsModelsScriptFunctionsBilling()
         {
-            SetType(typeof(Billing));
+            SetType(typeof(RenriNex.Objects.Models.ScriptFunctions.Billing));
 
             // The string must match the method name found by reflection, or the registered method
             // gets no MethodInfo.
@@ -655,7 +647,7 @@ namespace RenriNex.SerializerBooster
     {
         object SetGravity(object instance, object[] p)
         {
-            (instance as Physics).SetGravity((Single)p[0]);
+            (instance as RenriNex.Objects.Models.ScriptGraphFunctions.Physics).SetGravity((Single)p[0]);
 
             return null;
         }
@@ -664,33 +656,33 @@ namespace RenriNex.SerializerBooster
         {
             // Reference-type arguments are cast with (T), so null passes through and a wrongly
             // typed object throws InvalidCastException.
-            return (instance as Physics).IsSensorActive((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (string)p[1]);
+            return (instance as RenriNex.Objects.Models.ScriptGraphFunctions.Physics).IsSensorActive((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (string)p[1]);
         }
 
         object SetEntitySensorEnabled(object instance, object[] p)
         {
-            (instance as Physics).SetEntitySensorEnabled((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (string)p[1], (Boolean)p[2]);
+            (instance as RenriNex.Objects.Models.ScriptGraphFunctions.Physics).SetEntitySensorEnabled((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (string)p[1], (Boolean)p[2]);
 
             return null;
         }
 
         object SetSensorEnabled(object instance, object[] p)
         {
-            (instance as Physics).SetSensorEnabled((RenriNex.Objects.Models.Components.Physics.Sensor)p[0], (Boolean)p[1]);
+            (instance as RenriNex.Objects.Models.ScriptGraphFunctions.Physics).SetSensorEnabled((RenriNex.Objects.Models.Components.Physics.Sensor)p[0], (Boolean)p[1]);
 
             return null;
         }
 
         object SetStatic(object instance, object[] p)
         {
-            (instance as Physics).SetStatic((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (Boolean)p[1]);
+            (instance as RenriNex.Objects.Models.ScriptGraphFunctions.Physics).SetStatic((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (Boolean)p[1]);
 
             return null;
         }
 
         object SetVelocity(object instance, object[] p)
         {
-            (instance as Physics).SetVelocity((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (Single)p[1], (Single)p[2]);
+            (instance as RenriNex.Objects.Models.ScriptGraphFunctions.Physics).SetVelocity((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (Single)p[1], (Single)p[2]);
 
             return null;
         }
@@ -701,14 +693,14 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         object CreateCircleFixture(object instance, object[] p)
         {
-            (instance as Physics).CreateCircleFixture((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (string)p[1], (Single)p[2], (Single)p[3], (Single)p[4], (Single)p[5]);
+            (instance as RenriNex.Objects.Models.ScriptGraphFunctions.Physics).CreateCircleFixture((RenriNex.Objects.Models.Abstracts.VisualObject)p[0], (string)p[1], (Single)p[2], (Single)p[3], (Single)p[4], (Single)p[5]);
 
             return null;
         }
 
         public BoosterRenriNexObjectsModelsScriptGraphFunctionsPhysics()
         {
-            SetType(typeof(Physics));
+            SetType(typeof(RenriNex.Objects.Models.ScriptGraphFunctions.Physics));
 
             RegisterMethod("SetGravity", SetGravity);
             RegisterMethod("IsSensorActive", IsSensorActive);

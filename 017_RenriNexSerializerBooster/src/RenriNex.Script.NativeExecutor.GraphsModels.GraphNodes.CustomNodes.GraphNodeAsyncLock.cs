@@ -1,20 +1,11 @@
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Serializer.ExtensionSerializers.SerializerTypesHints;
-using RenriNex.Core.Serializer;
-using RenriNex.Core.Serializer.ClonerMembers;
-using RenriNex.Core.Serializer.ExtensionSerializers;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using System;
 using RenriNex.Script.NativeExecutor;
-using RenriNex.Script.NativeExecutor.ConditionModels;
 using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;
-using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.NodesDeclares;
-using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.ParameterNodes;
-using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.VariableNodes;
-using RenriNex.Script.NativeExecutor.States;
 
 namespace RenriNex.SerializerBooster
 {

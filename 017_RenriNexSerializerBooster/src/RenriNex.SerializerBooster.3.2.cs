@@ -40,7 +40,7 @@ namespace RenriNex.SerializerBooster
 			// The "as" cast gives null for any object that is not a TextShadowEffect, so a wrong
 			// instance fails here with NullReferenceException instead of InvalidCastException. The
 			// bool result is boxed on return.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadow;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadow;
 		}
 
 		/// <summary>
@@ -54,7 +54,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetTextShadow(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadow = (bool)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadow = (bool)value;
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace RenriNex.SerializerBooster
 			// The setter for this property casts the value straight to
 			// RenriNex.Mathematics.Color, so the serializer must supply that exact type and
 			// not a converted colour form.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadowColor;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadowColor;
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetTextShadowColor(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadowColor = (RenriNex.Mathematics.Color)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadowColor = (RenriNex.Mathematics.Color)value;
 		}
 
 		/// <summary>
@@ -101,7 +101,7 @@ namespace RenriNex.SerializerBooster
 		{
 			// The float is boxed on return. A caller that reads it back must unbox it as float,
 			// not double.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadowOffsetX;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadowOffsetX;
 		}
 
 		/// <summary>
@@ -115,7 +115,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetTextShadowOffsetX(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadowOffsetX = (float)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadowOffsetX = (float)value;
 		}
 
 		/// <summary>
@@ -131,7 +131,7 @@ namespace RenriNex.SerializerBooster
 		{
 			// This getter has the same null rule as the others: a non-TextShadowEffect instance
 			// throws NullReferenceException on member access.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadowOffsetY;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadowOffsetY;
 		}
 
 		/// <summary>
@@ -145,7 +145,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetTextShadowOffsetY(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect).TextShadowOffsetY = (float)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect).TextShadowOffsetY = (float)value;
 		}
 	}
 }
@@ -186,7 +186,7 @@ namespace RenriNex.SerializerBooster
 		{
 			// The getter returns the bool boxed as object. Passing an instance of the wrong type
 			// fails here as a NullReferenceException, because of the "as" cast.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect).TextStroke;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect).TextStroke;
 		}
 
 		/// <summary>
@@ -200,7 +200,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetTextStroke(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect).TextStroke = (bool)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect).TextStroke = (bool)value;
 		}
 
 		/// <summary>
@@ -216,7 +216,7 @@ namespace RenriNex.SerializerBooster
 		{
 			// The colour comes back as object, and writing it through the setter must preserve its
 			// exact Color type.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect).TextStrokeColor;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect).TextStrokeColor;
 		}
 
 		/// <summary>
@@ -230,7 +230,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetTextStrokeColor(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect).TextStrokeColor = (RenriNex.Mathematics.Color)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect).TextStrokeColor = (RenriNex.Mathematics.Color)value;
 		}
 
 		/// <summary>
@@ -245,7 +245,7 @@ namespace RenriNex.SerializerBooster
 		private object GetTextStrokeSize(object instance)
 		{
 			// The stroke size leaves as a boxed float and must come back as one.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect).TextStrokeSize;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect).TextStrokeSize;
 		}
 
 		/// <summary>
@@ -259,7 +259,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetTextStrokeSize(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect).TextStrokeSize = (float)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect).TextStrokeSize = (float)value;
 		}
 	}
 }
@@ -303,7 +303,7 @@ namespace RenriNex.SerializerBooster
 		{
 			// This getter throws NullReferenceException if the instance is not a
 			// TextEffectVGradient, because of the "as" cast.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Color0;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Color0;
 		}
 
 		/// <summary>
@@ -317,7 +317,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetColor0(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Color0 = (RenriNex.Mathematics.Color)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Color0 = (RenriNex.Mathematics.Color)value;
 		}
 
 		/// <summary>
@@ -332,7 +332,7 @@ namespace RenriNex.SerializerBooster
 		private object GetColor1(object instance)
 		{
 			// Color1 is returned as object, and the setter accepts only the same Color type back.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Color1;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Color1;
 		}
 
 		/// <summary>
@@ -346,7 +346,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetColor1(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Color1 = (RenriNex.Mathematics.Color)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Color1 = (RenriNex.Mathematics.Color)value;
 		}
 
 		/// <summary>
@@ -362,7 +362,7 @@ namespace RenriNex.SerializerBooster
 		{
 			// The float offset is boxed on return. A round trip keeps its value only if the
 			// serializer stores it as a float.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Offset0;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Offset0;
 		}
 
 		/// <summary>
@@ -376,7 +376,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetOffset0(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Offset0 = (float)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Offset0 = (float)value;
 		}
 
 		/// <summary>
@@ -392,7 +392,7 @@ namespace RenriNex.SerializerBooster
 		{
 			// This getter has the same instance rule as the others: any object other than a
 			// TextEffectVGradient throws NullReferenceException here.
-			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Offset1;
+			return (instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Offset1;
 		}
 
 		/// <summary>
@@ -406,7 +406,7 @@ namespace RenriNex.SerializerBooster
 		/// </param>
 		private void SetOffset1(object instance, object value)
 		{
-			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient).Offset1 = (float)value;
+			(instance as RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient).Offset1 = (float)value;
 		}
 	}
 }

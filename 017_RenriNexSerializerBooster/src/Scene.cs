@@ -181,6 +181,7 @@ namespace RenriNex.SerializerBooster
         }
     }
 
+#if ABSENT_TARGETS
     /// <summary>
     /// Only the Loaded flag is stored for this behavior. Any other state it holds is neither
     /// written nor copied here.
@@ -490,4 +491,5 @@ namespace RenriNex.SerializerBooster
             t.InternalOptions = e.ReadRef<PlayersSwitcherInternalOptions>();
         }
     }
+#endif
 }

@@ -1,26 +1,12 @@
 using System;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Objects.Factories;
-using RenriNex.Content;
-using Gem;
 using Microsoft.Xna.Framework;
-using RenriNex.Helpers;
 using RenriNex.Log;
 using RenriNex.Objects;
-using RenriNex.Objects.Attributes;
 using RenriNex.Objects.Behaviors;
-using RenriNex.Objects.Behaviors.AI.Sensors;
-using RenriNex.Objects.Behaviors.Collisions;
-using RenriNex.Objects.Behaviors.Events;
 using RenriNex.Objects.Behaviors.States;
-using RenriNex.Objects.Component;
-using RenriNex.Objects.Component.Collisions;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Objects.Models.Interactions;
-using RenriNex.Objects.Models.Systems;
-using Rope = StandartBehaviors.Rope;
-using Platformer;
 using StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun;
 
 namespace RenriNex.SerializerBooster

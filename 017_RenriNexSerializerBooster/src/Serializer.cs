@@ -445,7 +445,6 @@ namespace RenriNex.SerializerBooster
         public object Instanciate() { return new StandartBehaviors.Strongmen.EventDataEnemyAttack(); }
         public void SerializeHeader(SerializeHeaderArgs e)
         {
-            e.AddProperty("EnemyName", "System.String", typeof(string), null);
             // AttackPositions is declared as a Vector array, so the reader expects the array form
             // WriteValuesArray produces.
             e.AddProperty("AttackPositions", "RenriNex.Mathematics.Vector[]", typeof(Vector[]), null);
@@ -467,7 +466,6 @@ namespace RenriNex.SerializerBooster
             if (cloneObject == null)
                 return;
             e.RegisterClone(source, cloneObject);
-            cloneObject.EnemyName = serializableObject.EnemyName;
             // The array goes through CloneValuesArray instead of being assigned directly, so the
             // clone does not take the source's array reference by plain assignment.
             cloneObject.AttackPositions = e.CloneValuesArray<Vector>(serializableObject.AttackPositions);
@@ -476,10 +474,9 @@ namespace RenriNex.SerializerBooster
         public void Serialize(object value, SerializeWriter e)
         {
             StandartBehaviors.Strongmen.EventDataEnemyAttack p = (StandartBehaviors.Strongmen.EventDataEnemyAttack)value;
-            // Field order on the wire is EnemyName, then AttackPositions. It matches
+            // AttackPositions is the one field on the wire. It matches
             // SerializeHeader and must match Deserialize exactly, since the reader has no field
             // names to realign by.
-            e.Write(p.EnemyName);
             // WriteValuesArray pairs with ReadValuesArray1<Vector> in Deserialize; changing either
             // call without the other breaks reading of data written by the other.
             e.WriteValuesArray(p.AttackPositions);
@@ -488,9 +485,7 @@ namespace RenriNex.SerializerBooster
         public void Deserialize(object value, SerializeReader e)
         {
             StandartBehaviors.Strongmen.EventDataEnemyAttack p = (StandartBehaviors.Strongmen.EventDataEnemyAttack)value;
-            p.EnemyName = e.ReadString();
-            // Reads the array in the form WriteValuesArray produced. EnemyName must be read first
-            // because it was written first.
+            // Reads the array in the form WriteValuesArray produced.
             p.AttackPositions = e.ReadValuesArray1<Vector>();
         }
     }
@@ -636,6 +631,7 @@ namespace RenriNex.SerializerBooster
         }
     }
 
+#if ABSENT_TARGETS
     /// <summary>
     /// The refill message holds a single float, Time. Its property name differs from TimeLeft in
     /// the timer message, and the header must use this name.
@@ -680,5 +676,6 @@ namespace RenriNex.SerializerBooster
             p.Time = e.Read<float>();
         }
     }
+#endif
 
 }

@@ -1,33 +1,9 @@
 using System;
-using Engine;
-using Engine.Animating;
-using Engine.MathEx;
-using Engine.Renderer;
-using Engine.Serialization;
-using Engine.SoundSystem;
-using Engine.SoundSystem.AVI;
-using Engine.SoundSystem.Music;
-using Engine.StaticSerialization;
-using Engine.UISystem;
-using Game;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models;
-using RenriNex.Objects.Models.MonoBehaviours;
-using RenriNex.Objects.Models.MonoBehaviours.CrossPromotion;
-using RenriNex.Objects.Models.MonoBehaviours.CrossPromotion.AppSlide;
-using RenriNex.Objects.Models.MonoBehaviours.CrossPromotion.TouchAd;
-using RenriNex.Objects.Models.MonoBehaviours.Platformer2D;
-using RenriNex.Objects.Models.MonoBehaviours.Platformer2D.LevelControlling;
-using RenriNex.Objects.Models.MonoBehaviours.Platformer2D.ModelObjects;
-using RenriNex.Objects.Models.MonoBehaviours.TouchAdManager;
 using RenriNex.Objects.Models.ScriptFunctions;
 using RenriNex.Objects.Models.ScriptGraphFunctions;
 using RenriNex.Objects.Models.ScriptGraphFunctions.QuestSystem;
-using RenriNex.Objects.Models.ui;
-using Math = Engine.MathEx.Math;
-using MonoBehaviour = RenriNex.Objects.Models.MonoBehaviours.MonoBehaviour;
-using Object = RenriNex.Objects.Models.Object;
-using ReflectionInfo = Engine.ReflectionInfo;
 using Animation = RenriNex.Objects.Models.ScriptGraphFunctions.Animation;
 using Array = RenriNex.Objects.Models.ScriptGraphFunctions.Array;
 using Emitter = RenriNex.Objects.Models.ScriptGraphFunctions.Emitter;
@@ -416,7 +392,7 @@ namespace RenriNex.SerializerBooster {
  
 	public  class ExtensionSerializerRenriNexObjectsModelsScriptGraphFunctionsSocial : IExtensionSerializer, IExtensionCloner, IExtensionInstanciator { 
 		public object Instanciate() {
-			return new Social();
+			return new RenriNex.Objects.Models.ScriptGraphFunctions.Social();
 		}
  
 		public void SerializeHeader( SerializeHeaderArgs e ) {
@@ -429,14 +405,14 @@ namespace RenriNex.SerializerBooster {
 			if( value == null )
 				return null;
  
-			Social c = new Social();
+			RenriNex.Objects.Models.ScriptGraphFunctions.Social c = new RenriNex.Objects.Models.ScriptGraphFunctions.Social();
 			this.CloneMembers( value, c, e );
 			return c;
 		}
  
 		public void CloneMembers( object source, object target, CloneArgs e ) {
-			Social sourceTyped = source as Social;
-			Social targetTyped = target as Social;
+			RenriNex.Objects.Models.ScriptGraphFunctions.Social sourceTyped = source as RenriNex.Objects.Models.ScriptGraphFunctions.Social;
+			RenriNex.Objects.Models.ScriptGraphFunctions.Social targetTyped = target as RenriNex.Objects.Models.ScriptGraphFunctions.Social;
 			if( sourceTyped == null ) return;
 			if( targetTyped == null ) return;
  
@@ -448,14 +424,14 @@ namespace RenriNex.SerializerBooster {
 		}
  
 		public void Serialize( object value, SerializeWriter e ) {
-			Social valueTyped = (Social)value;
+			RenriNex.Objects.Models.ScriptGraphFunctions.Social valueTyped = (RenriNex.Objects.Models.ScriptGraphFunctions.Social)value;
 			// This is the only value written for a Social. It pairs with the single ReadRef in
 			// Deserialize.
 			e.WriteRef<RenriNex.Objects.Models.ScriptFunctions.ScriptFacade>( valueTyped.ScriptFacade ); 
 		}
  
 		public void Deserialize( object value, SerializeReader e ) {
-			Social valueTyped = (Social)value;
+			RenriNex.Objects.Models.ScriptGraphFunctions.Social valueTyped = (RenriNex.Objects.Models.ScriptGraphFunctions.Social)value;
 			valueTyped.ScriptFacade = (RenriNex.Objects.Models.ScriptFunctions.ScriptFacade)e.ReadRef<RenriNex.Objects.Models.ScriptFunctions.ScriptFacade>();
 		}
 	}

@@ -93,6 +93,7 @@ namespace RenriNex.SerializerBooster
             RenriNex.Objects.Models.Editors.EditorTransform instance = (RenriNex.Objects.Models.Editors.EditorTransform)value;
         }
     }
+#if ABSENT_TARGETS
     /// <summary>
     /// Handles VectorConvertor; no members are declared, written or copied, so clones and loaded
     /// objects keep constructor defaults.
@@ -173,6 +174,7 @@ namespace RenriNex.SerializerBooster
             RenriNex.Mathematics.ColorConvertor instance = (RenriNex.Mathematics.ColorConvertor)value;
         }
     }
+#endif
     /// <summary>
     /// Handles Triangulator; no members are declared, written or copied, so clones and loaded
     /// objects keep constructor defaults.

@@ -1,76 +1,20 @@
 using System.Collections.Generic;
 
 using RenriNex.Engine.StaticReflection;
-using RenriNex.Serialization;
-using RenriNex.Objects.Models.Internal;
-using RenriNex.Objects.Models.Basic;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Geometry;
 using RenriNex.Localization;
-using RenriNex.Math;
-using RenriNex.Assets.Models;
-using RenriNex.Mouse;
-using RenriNex.Animations;
-using RenriNex.Input;
-using RenriNex.Animations.MathAlgorithms;
-using RenriNex.Animations.Motions;
-using RenriNex.AsyncLoader;
-using RenriNex.Loader;
-using RenriNex.Math.Free3Dmath;
-using RenriNex.Objects.Models.SubModels;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor.GraphsModels;
-using RenriNex.Visibility;
-using RenriNex.Orthogonal;
-using RenriNex.Serialization.GlobalizedNewtonsoft.Json;
-using RenriNex.StateMachine;
-using RenriNex.StateMachine.Example1;
-using RenriNex.StateMachine.Example1.States;
-using RenriNex.Timeline;
-using RenriNex.Timeline.Tracks;
-using RenriNex.Timeline.Tracks.TrackInstances;
-using RenriNex.Timeline.Tracks.TrackInstances.TrackInstances;
-using RenriNex.Tools;
-using RenriNex.View2D;
-using RenriNex.View2D.Models;
-using RenriNex.Visual2D;
-using RenriNex.VisualEditorGui;
-using RenriNex.VisualEditorGui.Converters;
-using RenriNex.VisualEditorGui.Files;
-using RenriNex.GUI;
-using RenriNex.GUI.Controls;
-using RenriNex.Input.TouchManagement;
-using RenriNex.Localization.Models;
 using RenriNex.Log;
-using RenriNex.Network;
-using RenriNex.Objects.Models.Effects;
-using RenriNex.Performance;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Assets;
-using RenriNex.Objects.Models.Terrain;
-using RenriNex.Physics2D;
-using RenriNex.Rendering.Cameras;
-using RenriNex.Scene;
-using RenriNex.Screen;
-using RenriNex.Serialization;
-using RenriNex.Sound;
-using RenriNex.SpecialFormats;
-using RenriNex.Storage;
-using RenriNex.Time;
-using RenriNex.VaryConditiones;
-using RenriNex.VaryConditiones.CommandImplementators;
-using RenriNex.VaryConditiones.Models;
-using Platformer.Scripting;
-using Platformer.Gui;
-using Platformer.Players;
 using StandartBehaviors;
 using Ivan;
 using TorneVio;
 using OneDay;
-using WorldOfLuntik.Scripting;
 
 namespace RenriNex.SerializerBooster
 {
+#if PLATFORMER
 	public class BoosterPlatformerScriptingPlatformerTutorialScripts : BoosterType
 	{
 		public BoosterPlatformerScriptingPlatformerTutorialScripts()
@@ -217,11 +161,13 @@ namespace RenriNex.SerializerBooster
 		}
 		
 	}
+#endif
 }
 
 
 namespace RenriNex.SerializerBooster
 {
+#if WORLD_OF_LUNTIK
 	public class BoosterWorldOfLuntikScriptingWorldOfLuntikScripts : BoosterType
 	{
 		public BoosterWorldOfLuntikScriptingWorldOfLuntikScripts()
@@ -302,6 +248,7 @@ namespace RenriNex.SerializerBooster
 		}
 		
 	}
+#endif
 }
 
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Entities;
-using RenriNex.Texturing;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;

@@ -1,5 +1,4 @@
 using System;
-using RenriNex.Serialization;
 using RenriNex.Engine.StaticSerialization;
 
 namespace RenriNex.SerializerBooster

@@ -20,7 +20,6 @@ namespace RenriNex.SerializerBooster
     /// </summary>
     public void SerializeHeader(SerializeHeaderArgs e)
     {
-      e.AddProperty("IgnoreTransitions", "System.Boolean", typeof(bool), null);
       e.AddProperty("Knife", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(VisualObject), null);
       e.AddProperty("Skeleton", "RenriNex.Objects.Models.Entities.Skeleton", typeof(RenriNex.Objects.Models.Entities.Skeleton), null);
       e.AddProperty("SoundSourceAttack", "RenriNex.Objects.Models.Entities.Dummy", typeof(RenriNex.Objects.Models.Entities.Dummy), null);
@@ -63,7 +62,6 @@ namespace RenriNex.SerializerBooster
       // back to this object would not find its clone.
       e.RegisterClone(source, t);
 
-      t.IgnoreTransitions = src.IgnoreTransitions;
       // Scene objects go through CloneRef so that shared or cyclic references are mapped through
       // the clone context instead of being assigned directly.
       t.Knife = e.CloneRef<VisualObject>(src.Knife);
@@ -90,7 +88,6 @@ namespace RenriNex.SerializerBooster
 
       // The write order must match Deserialize exactly, since the reader takes the values back by
       // position with no field names.
-      e.Write(src.IgnoreTransitions);
       // References go through WriteRef so the writer handles null and objects that are met more
       // than once.
       e.WriteRef<VisualObject>(src.Knife);
@@ -113,7 +110,6 @@ namespace RenriNex.SerializerBooster
 
       // Reads in exactly the order Serialize wrote; a mismatch shifts every later field and
       // misreads the rest of the stream.
-      src.IgnoreTransitions = e.Read<bool>();
       src.Knife = e.ReadRef<VisualObject>();
       src.Skeleton = e.ReadRef<RenriNex.Objects.Models.Entities.Skeleton>();
       src.SoundSourceAttack = e.ReadRef<RenriNex.Objects.Models.Entities.Dummy>();

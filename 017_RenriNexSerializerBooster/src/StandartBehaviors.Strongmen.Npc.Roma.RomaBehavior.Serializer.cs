@@ -2,7 +2,6 @@ using System;
 
 using RenriNex;
 using RenriNex.Mathematics;
-using RenriNex.Serializer;
 using RenriNex.Engine.StaticSerialization;
 
 namespace RenriNex.SerializerBooster

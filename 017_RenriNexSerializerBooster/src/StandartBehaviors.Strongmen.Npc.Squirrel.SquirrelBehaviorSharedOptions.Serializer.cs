@@ -1,6 +1,5 @@
 using RenriNex;
 using RenriNex.Mathematics;
-using RenriNex.Serializer;
 using RenriNex.Engine.StaticSerialization;
 
 namespace RenriNex.SerializerBooster

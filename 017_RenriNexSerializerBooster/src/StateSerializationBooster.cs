@@ -8,11 +8,6 @@ using RenriNex.Objects.Models.Entities;
 
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models;
-using RenriNex.Objects.Mathematics;
-using RenriNex.Objects.Models.Behaviors;
-using RenriNex.CrossPromo.Views;
-using StandartBehaviors.Behaviors;
-using RenriNex.Serialization;
 
 using RenriNex.Objects.Models.Resources.Styles;
 namespace RenriNex.SerializerBooster
@@ -325,9 +320,9 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty( "HAlingn",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleHorizontalAling",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleHorizontalAling) ,null);
 			e.AddProperty( "VAlingn",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling) ,null);
 			e.AddProperty( "Color",   "RenriNex.Mathematics.Color",typeof(RenriNex.Mathematics.Color) ,null);
-			e.AddProperty( "TextShadows",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect[]",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect[]) ,null);
-			e.AddProperty( "TextStrokes",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect[]",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect[]) ,null);
-			e.AddProperty( "TextVGradient",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient) ,null);
+			e.AddProperty( "TextShadows",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect[]",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect[]) ,null);
+			e.AddProperty( "TextStrokes",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect[]",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect[]) ,null);
+			e.AddProperty( "TextVGradient",   "RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient",typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient) ,null);
 			e.AddProperty( "TextScale",   "System.Single",typeof(System.Single) ,null);
         }
         public object Clone(object value, CloneArgs e)
@@ -382,7 +377,7 @@ namespace RenriNex.SerializerBooster
 			e.Write<RenriNex.Mathematics.Color>(t.Color);
 			e.WriteRefArray(t.TextShadows);
 			e.WriteRefArray(t.TextStrokes);
-			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient>(t.TextVGradient);
+			e.WriteRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient>(t.TextVGradient);
 			e.Write(t.TextScale);
         }
         public void Deserialize(object value, SerializeReader e)
@@ -404,9 +399,9 @@ namespace RenriNex.SerializerBooster
 			t.HAlingn = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleHorizontalAling)((byte)e.Read<int>());
 			t.VAlingn = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle.UIStyleVerticalAling)((byte)e.Read<int>());
 			t.Color = e.Read<RenriNex.Mathematics.Color>();
-			t.TextShadows = e.ReadRefArray1<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextShadowEffect>();
-			t.TextStrokes = e.ReadRefArray1<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextStrokeEffect>();
-			t.TextVGradient = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.TextEffectVGradient>();
+			t.TextShadows = e.ReadRefArray1<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextShadowEffect>();
+			t.TextStrokes = e.ReadRefArray1<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextStrokeEffect>();
+			t.TextVGradient = e.ReadRef<RenriNex.Objects.Models.Entities.CustomObjects.Gui.TextEffectVGradient>();
 			t.TextScale = e.Read<System.Single>();
         }
     }

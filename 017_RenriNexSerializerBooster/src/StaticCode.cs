@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Branonia;
 using RenriNex;
 using RenriNex.Engine;
 using RenriNex.Objects;

@@ -337,6 +337,7 @@ namespace RenriNex.SerializerBooster
 			p.SoundSource = e.ReadRef<RenriNex.Objects.Models.Entities.Dummy>();
 		}
 	}
+#if ABSENT_TARGETS
 	/// <summary>
 	/// Handles StrongmenSceneService. Its Player link is stored as a reference, so copies and loads
 	/// point at the matching player object instead of a duplicate.
@@ -388,4 +389,5 @@ namespace RenriNex.SerializerBooster
 			((StandartBehaviors.Strongmen.Player.StrongmenSceneService)value).Player = e.ReadRef<StandartBehaviors.Strongmen.Player.PlayerArcadeBehavior>();
 		}
 	}
+#endif
 }

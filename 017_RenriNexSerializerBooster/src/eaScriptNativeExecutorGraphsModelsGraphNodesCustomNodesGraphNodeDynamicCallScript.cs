@@ -31,8 +31,6 @@ namespace RenriNex.SerializerBooster
         public void SerializeHeader(SerializeHeaderArgs e)
         {
             e.AddProperty("Await", "System.Boolean", typeof(bool), null);
-            e.AddProperty("Url", "System.String", typeof(string), null);
-            e.AddProperty("Parameters", "System.String[]", typeof(string[]), null);
             e.AddProperty("Breakpoint", "System.Boolean", typeof(bool), null);
             e.AddProperty("Comment", "System.String", typeof(string), null);
             e.AddProperty("Outputs", "RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel[]", typeof(RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel[]), null);
@@ -84,10 +82,6 @@ namespace RenriNex.SerializerBooster
             trg.Await = src.Await;
             // Strings are assigned directly, because .NET strings are immutable and sharing them
             // between source and clone is harmless.
-            trg.Url = src.Url;
-            // Parameters gets its own array through CloneArgs, so resizing or editing the clone's
-            // parameter list does not touch the source.
-            trg.Parameters = e.CloneStringArray(src.Parameters);
             trg.Breakpoint = src.Breakpoint;
             trg.Comment = src.Comment;
             // Connector arrays go through CloneRefArray, so the clone's links are resolved through
@@ -123,8 +117,6 @@ namespace RenriNex.SerializerBooster
         {
             var p = (RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes.GraphNodeDynamicCallScript)value;
             e.Write(p.Await);
-            e.Write(p.Url);
-            e.WriteStringArray(p.Parameters);
             e.Write(p.Breakpoint);
             e.Write(p.Comment);
             e.WriteRefArray<RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel>(p.Outputs);
@@ -160,10 +152,6 @@ namespace RenriNex.SerializerBooster
             // other type makes this cast throw.
             var p = (RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes.GraphNodeDynamicCallScript)value;
             p.Await = e.Read<bool>();
-            p.Url = e.ReadString();
-            // Parameters is stored with WriteStringArray, so it is read back with
-            // ReadStringArray1.
-            p.Parameters = e.ReadStringArray1();
             p.Breakpoint = e.Read<bool>();
             p.Comment = e.ReadString();
             p.Outputs = e.ReadRefArray1<RenriNex.Script.NativeExecutor.GraphsModels.GraphNodeConnectorModel>();

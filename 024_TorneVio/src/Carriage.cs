@@ -12,7 +12,7 @@ using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Objects.Models.Scripts;
+using static RenriNex.Objects.Models.Scripts;
 
 namespace TorneVio
 {

@@ -8,7 +8,7 @@ using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Objects.Models.Scripts;
+using static RenriNex.Objects.Models.Scripts;
 using RenriNex.Platform;
 using RenriNex.Script;
 using System;
@@ -283,15 +283,17 @@ namespace TorneVio
 		async Task EjectCutlet()
 		{
 			VisualObject cutlet = carriage.FindObjectByName("cutlet");
-			cutlet.Visible = true;
+			if (cutlet != null)
+				cutlet.Visible = true;
 			TransformAnimation appear = cutlet?.FindComponent<TransformAnimation>("carriage_appearance");
 			SoundComponent metalplate = carriage.FindComponent<SoundComponent>("metalplate");
 			if (appear != null)
 			{
-				appear.SetTime(0);
+				Animation.SetTime(appear, 0);
 				await appear.StartAsync();
 			}
-			await metalplate?.Play();
+			if (metalplate != null)
+				await metalplate.Play();
 		}
 
 		async Task MoveToLift()
@@ -889,7 +891,7 @@ namespace TorneVio
 				if (anim != null)
 					await anim.StartAsync();
 				UILabel text = scoreObject.FindObjectByName("score") as UILabel;
-				text.SetUIText(SCORE_BY_GROUPS[scoreType].ToString());
+				WidgetFunctions.SetUIText(text, SCORE_BY_GROUPS[scoreType].ToString());
 				(scoreBoard.FindObjectByName("flash" + scoreType) as ParticlesEmitter).Restart();
 				anim = scoreObject.FindComponent<TransformAnimation>("expand");
 				if (anim != null)
@@ -901,9 +903,10 @@ namespace TorneVio
 				  || (scoreType == 2 && SCORE_BY_GROUPS[scoreType] == Options.TomatoCheeseSauceSandwiches))
 				{
 					VisualObject tick = scoreBoard.FindObjectByName("tick" + scoreType);
-					tick.Visible = true;
+					if (tick != null)
+						tick.Visible = true;
 					anim = tick?.FindComponent<TransformAnimation>("popUp");
-					anim.Start();
+					anim?.Start();
 				}
 				// The game ends only when all three groups equal their targets. Update then stops
 				// doing anything.

@@ -1,17 +1,12 @@
 using System.Collections.Generic;
 using RenriNex.Physics;
 using RenriNex.Core;
-using RenriNex.BehaviorScene;
 using RenriNex.Objects.Models;
 using RenriNex.Script;
-using RenriNex.Drawing.Models;
-using RenriNex.Drawing;
-using RenriNex.Utils;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Engine.StaticSerialization;
-using RenriNex.Scheduler.Tasks;
 using RenriNex.Script.NativeExecutor;
 
 namespace TorneVio

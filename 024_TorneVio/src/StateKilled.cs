@@ -5,6 +5,7 @@ namespace TorneVio
     using StandartBehaviors;
     using RenriNex.Objects.Models.Components.Animations;
     using RenriNex.Mathematics;
+    using MathF = RenriNex.Mathematics.MathF;
     using System.Collections.Generic;
     using RenriNex.Objects.Models.Abstracts;
     using RenriNex.Objects.Models.Entities;

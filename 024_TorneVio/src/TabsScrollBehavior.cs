@@ -61,7 +61,7 @@ namespace TorneVio
 
         public void Motion(MotionArgs e)
         {
-            if (e.MotionInfo.Type == MotionType.StartTouch)
+            if (e.MotionInfo.Type == MotionType.Down)
             {
                 // Touches above HitareaTop or below HitareaBottom never start a drag.
                 if (e.MotionInfo.PositionScene.y > Options.HitareaTop || e.MotionInfo.PositionScene.y < Options.HitareaBottom)
@@ -103,7 +103,7 @@ namespace TorneVio
                 
                 tabs.ImmediateRiseTransformChanged();
             }
-            else if (e.MotionInfo.Type == MotionType.EndTouch)
+            else if (e.MotionInfo.Type == MotionType.Up)
             {
                 scrollEnabled = false;
 

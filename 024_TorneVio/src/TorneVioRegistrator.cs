@@ -1,8 +1,6 @@
 using RenriNex.Platform;
 using RenriNex.Objects;
-using RenriNex.Scheduler.Tasks;
 using RenriNex.Objects.Models;
-using RenriNex.BehaviorScene;
 using RenriNex.Core;
 
 namespace TorneVio

@@ -5,6 +5,7 @@ using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
 
 namespace StandartBehaviors
 {
@@ -122,11 +123,11 @@ namespace StandartBehaviors
         {
             // Right takes priority over Left, and any gesture that has neither stops horizontal
             // movement.
-            if (e.Contains(RenriNex.Objects.Gestures.Right))
+            if (e.Contains(RenriNex.Objects.Gestures.MoveRight))
             {
                 Sender.PhisicalBody.LinearVelocityX = 1;
             }
-            else if (e.Contains(RenriNex.Objects.Gestures.Left))
+            else if (e.Contains(RenriNex.Objects.Gestures.MoveLeft))
             {
                 Sender.PhisicalBody.LinearVelocityX = -1;
             }

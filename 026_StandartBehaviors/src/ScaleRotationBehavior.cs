@@ -7,7 +7,7 @@ namespace StandartBehaviors
     /// Receives scale and rotation gesture callbacks for a visual object; every handler is
     /// currently empty, so gestures have no effect.
     /// </summary>
-    public class ScaleRotationBehavior:Behavior<VisualObject>,IMotionScaleBehavior,IMotionRotationBehavior
+    public class ScaleRotationBehavior:Behavior<VisualObject>,IMotionScaleBeginBehavior,IMotionScaleMoveBehavior,IMotionScaleEndBehavior,IMotionRotationBeginBehavior,IMotionRotationMoveBehavior,IMotionRotationEndBehavior
     {
         public ScaleRotationBehavior()
         {

@@ -152,6 +152,12 @@ namespace BackendServer
                 return StandIn(request, s.Skip(1).ToArray());
             }
 
+            // The lite API's client holds no application secret: it signs nothing.
+            if (Is(s[0], "lite"))
+            {
+                return Lite(request, s.Skip(1).ToArray());
+            }
+
             if (!SignatureIsValid(request, context))
             {
                 return ApiResult.Code(403);
@@ -839,6 +845,312 @@ namespace BackendServer
 
         #endregion
 
+        #region v3 lite
+
+        /// <summary>
+        /// The v3 "lite" API of 008's BackendClientLite, under /lite/. A device registers a game
+        /// session (POST sessions/), opens it for a bearer token (POST sessions/use/, 404 for an
+        /// unknown session) and refreshes that (POST sessions/refresh/); user/... needs the token
+        /// (401 without a valid one). Answers are plain JSON, single values as {"result": ...}.
+        ///   GET  time/, environment/
+        ///   GET  user/alias/, user/providers/, user/items/, user/links/?serviceName&amp;serviceUserId
+        ///   GET/PUT user/config/ (form value), user/missions/state/, user/missions/active/ (JSON arrays)
+        ///   POST user/items/ {userAlias, transactionId, reason, delta}, user/archive/,
+        ///        user/links/ (form serviceName, serviceUserId), user/promocode/ (form code)
+        ///   DELETE user/links/?serviceName&amp;serviceUserId
+        /// </summary>
+        private ApiResult Lite(ApiRequest request, string[] s)
+        {
+            if (s.Length == 0)
+            {
+                return ApiResult.Code(404);
+            }
+
+            switch (s[0].ToLowerInvariant())
+            {
+                case "time":
+                    return Plain(new { result = DateTime.UtcNow.Ticks });
+                case "environment":
+                    return Plain(_store.EnvironmentVariables.Select(v => new { name = v.Name, value = v.Value, varType = (int)v.VarType }).ToArray());
+                case "sessions":
+                    return LiteSessions(request, s.Skip(1).ToArray());
+                case "user":
+                    break;
+                default:
+                    return ApiResult.Code(404);
+            }
+
+            var key = Header(request, "Authorization");
+            SessionToken token;
+            GameSession session;
+            if (key == null || !key.StartsWith("Bearer ", StringComparison.OrdinalIgnoreCase)
+                || !_store.GameTokens.TryGetValue(key.Substring(7).Trim(), out token) || token.ExpiresOn <= DateTime.UtcNow
+                || !_store.GameSessions.TryGetValue(token.Login, out session))
+            {
+                return ApiResult.Code(401);
+            }
+
+            return LiteUser(request, session, s.Skip(1).ToArray());
+        }
+
+        private ApiResult LiteSessions(ApiRequest request, string[] s)
+        {
+            if (request.Method != "POST")
+            {
+                return ApiResult.Code(404);
+            }
+
+            if (s.Length == 0)
+            {
+                int platform;
+                int.TryParse(request.FormValue("platform"), out platform);
+                var session = new GameSession
+                {
+                    SessionId = Guid.NewGuid().ToString("N"),
+                    Alias = Guid.NewGuid().ToString("N"),
+                    DeviceId = request.FormValue("deviceId"),
+                    Platform = platform,
+                    ModifiedOn = DateTime.UtcNow.ToString("o")
+                };
+                _store.GameSessions[session.SessionId] = session;
+                return Plain(new { gameSessionId = session.SessionId });
+            }
+
+            SessionToken token;
+            switch (s[0].ToLowerInvariant())
+            {
+                case "use":
+                {
+                    GameSession session;
+                    var sessionId = JObject.Parse(string.IsNullOrEmpty(request.Body) ? "{}" : request.Body).Value<string>("gameSessionId");
+                    if (sessionId == null || !_store.GameSessions.TryGetValue(sessionId, out session))
+                    {
+                        return ApiResult.Code(404);
+                    }
+
+                    session.ModifiedOn = DateTime.UtcNow.ToString("o");
+                    token = _store.IssueGameToken(session.SessionId, request.Query["deviceId"].ToString());
+                    break;
+                }
+                case "refresh":
+                {
+                    SessionToken old;
+                    if (!_store.GameRefreshTokens.TryGetValue(request.FormValue("refresh_token") ?? string.Empty, out old)
+                        || !_store.GameSessions.ContainsKey(old.Login))
+                    {
+                        return ApiResult.Code(401);
+                    }
+
+                    _store.GameTokens.Remove(old.AccessToken);
+                    _store.GameRefreshTokens.Remove(old.RefreshToken);
+                    token = _store.IssueGameToken(old.Login, old.DeviceId);
+                    break;
+                }
+                default:
+                    return ApiResult.Code(404);
+            }
+
+            return Plain(new { access_token = token.AccessToken, refresh_token = token.RefreshToken, expires_on = token.ExpiresOn.Ticks });
+        }
+
+        private ApiResult LiteUser(ApiRequest request, GameSession session, string[] s)
+        {
+            var route = string.Join("/", s).ToLowerInvariant();
+            switch (request.Method + " " + route)
+            {
+                case "GET alias":
+                    return Plain(new { result = session.Alias });
+                case "GET config":
+                    return Plain(new { result = session.Config });
+                case "PUT config":
+                    session.Config = request.FormValue("value");
+                    return LiteOk();
+                case "POST archive":
+                    session.IsArchived = true;
+                    return LiteOk();
+                case "GET items":
+                    return Plain(new { result = "OK", data = new { userLoots = session.Items.Select(i => new UserLoot { LootKey = i.Key, Amount = i.Value }).ToArray() } });
+                case "POST items":
+                    return UpdateItems(session, JObject.Parse(request.Body));
+                case "GET providers":
+                    return Plain(session.Links.Select(l => new { syncType = l.Key, userServiceIdentifier = l.Value, modifiedOn = session.ModifiedOn }).ToArray());
+                case "GET links":
+                case "POST links":
+                case "DELETE links":
+                {
+                    var service = ServiceCode(request.Method == "POST" ? request.FormValue("serviceName") : request.Query["serviceName"].ToString());
+                    var userId = request.Method == "POST" ? request.FormValue("serviceUserId") : request.Query["serviceUserId"].ToString();
+                    if (service == 0 || string.IsNullOrEmpty(userId))
+                    {
+                        return ApiResult.Code(400);
+                    }
+
+                    var linked = _store.GameSessions.Values.Where(g => g.Links.ContainsKey(service) && g.Links[service] == userId).ToList();
+                    if (request.Method == "GET")
+                    {
+                        return Plain(linked.Select(g => new
+                        {
+                            gameSessionId = g.SessionId,
+                            isCurrent = g == session,
+                            isArchived = g.IsArchived,
+                            modifiedOn = g.ModifiedOn,
+                            syncType = service,
+                            progress = new { missionProgress = g.MissionStates.Count(m => m.Value != 0), bronze = Amount(g, "bronze"), gold = Amount(g, "gold") }
+                        }).ToArray());
+                    }
+
+                    // One service id belongs to one session at a time: linking takes it from the others.
+                    foreach (var other in linked)
+                    {
+                        other.Links.Remove(service);
+                    }
+
+                    if (request.Method == "POST")
+                    {
+                        session.Links[service] = userId;
+                    }
+
+                    return LiteOk();
+                }
+                case "GET missions/state":
+                    return Plain(session.MissionStates.Select(m => new { mission = m.Key, missionState = m.Value }).ToArray());
+                case "PUT missions/state":
+                    foreach (var mission in JArray.Parse(request.Body))
+                    {
+                        session.MissionStates[mission.Value<int>("mission")] = mission.Value<int>("missionState");
+                    }
+
+                    return LiteOk();
+                case "GET missions/active":
+                    return Plain(session.ActiveMissions.Select(m => new { mission = m.Key, difficulty = m.Value }).ToArray());
+                case "PUT missions/active":
+                    session.ActiveMissions.Clear();
+                    foreach (var mission in JArray.Parse(request.Body))
+                    {
+                        session.ActiveMissions[mission.Value<int>("mission")] = mission.Value<int>("difficulty");
+                    }
+
+                    return LiteOk();
+                case "POST promocode":
+                    return Plain(ActivateGamePromoCode(session, request.FormValue("code")));
+            }
+
+            return ApiResult.Code(404);
+        }
+
+        /// <summary>
+        /// All or nothing: a repeated transaction id, or a change that would take an item below
+        /// zero or past int.MaxValue, changes no balance. Amounts in the answer are the new totals.
+        /// </summary>
+        private ApiResult UpdateItems(GameSession session, JObject body)
+        {
+            var transactionId = body.Value<string>("transactionId");
+            var alias = body.Value<string>("userAlias");
+            if (string.IsNullOrEmpty(transactionId) || (alias != null && alias != session.Alias))
+            {
+                return ApiResult.Code(400);
+            }
+
+            if (session.Transactions.Contains(transactionId))
+            {
+                return ItemsError("UsageProceededPreviously");
+            }
+
+            var delta = body["delta"]?.ToObject<Dictionary<string, int>>() ?? new Dictionary<string, int>();
+            foreach (var pair in delta)
+            {
+                var total = (long)Amount(session, pair.Key) + pair.Value;
+                if (total < 0)
+                {
+                    return ItemsError("NegativeValue");
+                }
+
+                if (total > int.MaxValue)
+                {
+                    return ItemsError("ValueOverflow");
+                }
+            }
+
+            var loots = new List<UserLoot>();
+            foreach (var pair in delta)
+            {
+                session.Items[pair.Key] = Amount(session, pair.Key) + pair.Value;
+                loots.Add(new UserLoot { LootKey = pair.Key, Amount = session.Items[pair.Key] });
+            }
+
+            session.Transactions.Add(transactionId);
+            return Plain(new { result = "OK", data = new { userLoots = loots } });
+        }
+
+        private static ApiResult ItemsError(string code)
+        {
+            return Plain(new { result = "Error", message = JsonConvert.SerializeObject(new { ErrorCode = code }) });
+        }
+
+        /// <summary>
+        /// Codes from the store, as for accounts; a game session is known by its alias. The
+        /// unblocked items are the code's products; the game decides what they give.
+        /// </summary>
+        private PromoCodeActivationReponse ActivateGamePromoCode(GameSession session, string text)
+        {
+            PromoCode code;
+            if (!_store.PromoCodes.TryGetValue(text ?? string.Empty, out code))
+            {
+                return new PromoCodeActivationReponse { Status = PromoCodeActivationStatus.Wrong };
+            }
+
+            if (code.ExpiresOn.HasValue && code.ExpiresOn.Value <= DateTime.UtcNow)
+            {
+                return new PromoCodeActivationReponse { Status = PromoCodeActivationStatus.PromoActionExpired };
+            }
+
+            if (code.UsedBy.Contains(session.Alias))
+            {
+                return new PromoCodeActivationReponse { Status = PromoCodeActivationStatus.CodeActivatedBySameUserEarlier };
+            }
+
+            if (code.UsedBy.Count >= code.MaxUses)
+            {
+                return new PromoCodeActivationReponse { Status = PromoCodeActivationStatus.CodeExpired };
+            }
+
+            code.UsedBy.Add(session.Alias);
+            return new PromoCodeActivationReponse { Status = PromoCodeActivationStatus.Succeded, UnblockedItems = code.Products };
+        }
+
+        private static int Amount(GameSession session, string item)
+        {
+            int amount;
+            return session.Items.TryGetValue(item, out amount) ? amount : 0;
+        }
+
+        /// <summary>
+        /// The service names BackendGamesClient sends; 0 for any other.
+        /// </summary>
+        private static int ServiceCode(string serviceName)
+        {
+            switch (serviceName)
+            {
+                case "Facebook": return 1;
+                case "Vkontakte": return 2;
+                case "GoogleGS": return 4;
+                case "AppleGS": return 8;
+                default: return 0;
+            }
+        }
+
+        private static ApiResult Plain(object body)
+        {
+            return new ApiResult { Body = body };
+        }
+
+        private static ApiResult LiteOk()
+        {
+            return Plain(new { result = "OK" });
+        }
+
+        #endregion
+
         #region admin
 
         /// <summary>
@@ -882,7 +1194,7 @@ namespace BackendServer
         ///   POST /standin/promocodes            {Code, Products, MaxUses, ExpiresOn}
         ///   POST /standin/environment           {Name, Value, VarType} or an array
         ///   POST /standin/entities/{entity}/{id} any JSON object (cross-promo areas and the like)
-        ///   POST /standin/sessions/expire       ends every session (clients get 401)
+        ///   POST /standin/sessions/expire       ends every session and game token (clients get 401)
         /// </summary>
         private ApiResult StandIn(ApiRequest request, string[] s)
         {
@@ -942,6 +1254,8 @@ namespace BackendServer
                     {
                         _store.Tokens.Clear();
                         _store.RefreshTokens.Clear();
+                        _store.GameTokens.Clear();
+                        _store.GameRefreshTokens.Clear();
                         return ApiResult.Ok(true);
                     }
 

@@ -78,7 +78,33 @@ namespace BackendServer
     }
 
     /// <summary>
-    /// Accounts and sessions, products and purchases, promo codes, environment variables, stored
+    /// A game session of the v3 lite API: what one player has, whatever device opens it.
+    /// </summary>
+    public class GameSession
+    {
+        public string SessionId { get; set; }
+        public string Alias { get; set; }
+        public string DeviceId { get; set; }
+        public int Platform { get; set; }
+        public string Config { get; set; }
+        public string ModifiedOn { get; set; }
+        public bool IsArchived { get; set; }
+        public Dictionary<string, int> Items { get; } = new Dictionary<string, int> { { "gold", 0 }, { "bronze", 0 } };
+
+        /// <summary>Service code (1 Facebook, 2 Vkontakte, 4 GoogleGS, 8 AppleGS) to the user id there.</summary>
+        public Dictionary<int, string> Links { get; } = new Dictionary<int, string>();
+
+        public HashSet<string> Transactions { get; } = new HashSet<string>();
+
+        /// <summary>Mission to its state.</summary>
+        public Dictionary<int, int> MissionStates { get; } = new Dictionary<int, int>();
+
+        /// <summary>Active mission to its difficulty.</summary>
+        public Dictionary<int, int> ActiveMissions { get; } = new Dictionary<int, int>();
+    }
+
+    /// <summary>
+    /// Accounts and sessions, the v3 game sessions, products and purchases, promo codes, environment variables, stored
     /// entities (cross-promo areas and the like), cross-promo counters, VK events. Nothing is built
     /// in: whatever is not created through the clients comes in through the /standin/ routes.
     /// All access goes through <see cref="Sync"/>.
@@ -113,6 +139,13 @@ namespace BackendServer
 
         public List<VkAppEvent> VkEvents { get; } = new List<VkAppEvent>();
 
+        public Dictionary<string, GameSession> GameSessions { get; } = new Dictionary<string, GameSession>();
+
+        /// <summary>Bearer tokens of the v3 lite API; Login holds the game session id.</summary>
+        public Dictionary<string, SessionToken> GameTokens { get; } = new Dictionary<string, SessionToken>();
+
+        public Dictionary<string, SessionToken> GameRefreshTokens { get; } = new Dictionary<string, SessionToken>();
+
         public SessionToken IssueToken(string login, string deviceId)
         {
             var token = new SessionToken
@@ -125,6 +158,21 @@ namespace BackendServer
             };
             Tokens[token.AccessToken] = token;
             RefreshTokens[token.RefreshToken] = token;
+            return token;
+        }
+
+        public SessionToken IssueGameToken(string sessionId, string deviceId)
+        {
+            var token = new SessionToken
+            {
+                Login = sessionId,
+                DeviceId = deviceId,
+                AccessToken = Guid.NewGuid().ToString("N"),
+                RefreshToken = Guid.NewGuid().ToString("N"),
+                ExpiresOn = DateTime.UtcNow.AddMinutes(Options.TokenLifetimeMinutes)
+            };
+            GameTokens[token.AccessToken] = token;
+            GameRefreshTokens[token.RefreshToken] = token;
             return token;
         }
 

@@ -1,6 +1,4 @@
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Objects.Fabrics;
-using RenriNex.Components.Interfaces;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Components;
 

@@ -1,5 +1,3 @@
-using RenriNex.Components.Interfaces;
-
 namespace Ivan
 {
     /// <summary>

@@ -157,7 +157,7 @@ namespace RenriNex.Platform.Rendering.Effects
             {
                 if (texture != null)
                 {
-                    if ( !texture.IsValid() )
+                    if ( texture.IsDisposed() )
                     {
                         Utilities.Log.Instance.Message("texture is invalid");
                     }                    

@@ -22,11 +22,11 @@ namespace RenriNex.Platform.Rendering.Effects
 
         /// <summary>
         /// Replaces the native effect; the stream is read fully into bytes before the effect is
-        /// built.
+        /// built. A null stream (the shader is missing) gives no code, which the effect refuses.
         /// </summary>
         protected void LoadEffectFromStream( Stream stream )
         {
-            _effect = new Microsoft.Xna.Framework.Graphics.Effect( _graphicsDeviceService.GraphicsDevice, Helpers.IO.StreamToBytes( stream ) );
+            _effect = new Microsoft.Xna.Framework.Graphics.Effect( _graphicsDeviceService.GraphicsDevice, stream != null ? Helpers.IO.StreamToBytes( stream ) : null );
         }
         private readonly List<EffectParameterMapping> _parameterMapping = new List<EffectParameterMapping>();
         internal readonly Dictionary<string, EffectParameterMapping> ParameterNameToMapping = new Dictionary<string, EffectParameterMapping>();
@@ -133,7 +133,7 @@ namespace RenriNex.Platform.Rendering.Effects
                         case ParameterType.MatrixLink:
                             mapping = new EffectParameterMappingMatrixLink();
                             break;
-                        case ParameterType.Vector4:
+                        case ParameterType.Position:
                             mapping = new EffectParameterVector();
                             break;
                         case ParameterType.Texture:

@@ -12,9 +12,9 @@ namespace RenriNex.Platform.Rendering.Effects
         }
 
         /// <summary>
-        /// The Color is declared to the effect as a Vector4 parameter, not as a color type.
+        /// The Color reaches the effect as a 0..1 Vector4, via the colour mapping.
         /// </summary>
-        [EffectParameter("FogColor", ParameterType.Vector4, true)]
+        [EffectParameter("FogColor", ParameterType.Color, true)]
         public RenriNex.Mathematics.Color FogColor { get; set; }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace RenriNex.Platform.Rendering.Effects
         /// <summary>
         /// Like FogColor, this Color is declared to the effect as a Vector4 parameter.
         /// </summary>
-        [EffectParameter("HighlightColor", ParameterType.Vector4, true)]
+        [EffectParameter("HighlightColor", ParameterType.Color, true)]
         public RenriNex.Mathematics.Color HighlightColor { get; set; }
     }
 }

@@ -16,10 +16,10 @@ namespace RenriNex.Platform.Rendering.Effects
         /// <summary>
         /// Reaches the shader as a 0..1 Vector4, via the colour mapping.
         /// </summary>
-        [EffectParameterAttribute("Color", ParameterType.VECTOR4, true)]
+        [EffectParameterAttribute("Color", ParameterType.Color, true)]
         public Color Color { get; set; }
 
-        [EffectParameterAttribute("MVP", ParameterType.MATRIX, true)]
+        [EffectParameterAttribute("MVP", ParameterType.Matrix, true)]
         public Matrix MVP { get; set; }
     }
 }

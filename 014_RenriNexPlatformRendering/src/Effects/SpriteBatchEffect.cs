@@ -30,34 +30,34 @@ namespace RenriNex.Platform.Rendering.Effects
 
 		#region Parameters
 
-        [EffectParameterAttribute("HighlightLevel", ParameterType.FLOAT, true)]
+        [EffectParameterAttribute("HighlightLevel", ParameterType.Float, true)]
 		public float HighlightLevel	{ get; set; }
 
-        [EffectParameterAttribute("HighlightColor", ParameterType.VECTOR4, true)]
+        [EffectParameterAttribute("HighlightColor", ParameterType.Color, true)]
 		public Color HighlightColor	{ get; set; }
 
-        [EffectParameterAttribute("Model", ParameterType.MATRIX, true)]
+        [EffectParameterAttribute("Model", ParameterType.Matrix, true)]
 		public Matrix Model { get; set; }
 
-        [EffectParameterAttribute("ViewProjection", ParameterType.MATRIX, true)]
+        [EffectParameterAttribute("ViewProjection", ParameterType.Matrix, true)]
 		public Matrix ViewProjection { get; set; }
 
-        [EffectParameterAttribute("TextureXScale", ParameterType.FLOAT, true)]
+        [EffectParameterAttribute("TextureXScale", ParameterType.Float, true)]
 		public float TextureXScale { get; set; }
 
-        [EffectParameterAttribute("TextureYScale", ParameterType.FLOAT, true)]
+        [EffectParameterAttribute("TextureYScale", ParameterType.Float, true)]
 		public float TextureYScale { get; set; }
 
-        [EffectParameterAttribute("Texture", ParameterType.TEXTURE, true)]
+        [EffectParameterAttribute("Texture", ParameterType.Texture, true)]
 		public ITexture Texture { get; set; }
 
-        [EffectParameterAttribute("FogColor", ParameterType.VECTOR4, true)]
+        [EffectParameterAttribute("FogColor", ParameterType.Color, true)]
 		public Color FogColor { get; set; }
 
-        [EffectParameterAttribute("FogFrom", ParameterType.FLOAT, true)]
+        [EffectParameterAttribute("FogFrom", ParameterType.Float, true)]
 		public float FogFrom { get; set; }
 
-        [EffectParameterAttribute("FogTo", ParameterType.FLOAT, true)]
+        [EffectParameterAttribute("FogTo", ParameterType.Float, true)]
 		public float FogTo { get; set; }
 		#endregion
 

@@ -30,19 +30,19 @@ namespace RenriNex.Platform.Rendering.Effects
 
 		public Color HighlightColor { get; set; }
 
-        [EffectParameterAttribute("Model", ParameterType.MATRIX, true)]
+        [EffectParameterAttribute("Model", ParameterType.Matrix, true)]
 		public Matrix Model { get; set; }
 
-        [EffectParameterAttribute("ViewProjection", ParameterType.MATRIX, true)]
+        [EffectParameterAttribute("ViewProjection", ParameterType.Matrix, true)]
 		public Matrix ViewProjection { get; set; }
 
-        [EffectParameterAttribute("TextureXScale", ParameterType.FLOAT, true)]
+        [EffectParameterAttribute("TextureXScale", ParameterType.Float, true)]
 		public float TextureXScale { get; set; }
 
-        [EffectParameterAttribute("TextureYScale", ParameterType.FLOAT, true)]
+        [EffectParameterAttribute("TextureYScale", ParameterType.Float, true)]
 		public float TextureYScale { get; set; }
 
-        [EffectParameterAttribute("Texture", ParameterType.TEXTURE, true)]
+        [EffectParameterAttribute("Texture", ParameterType.Texture, true)]
 		public ITexture Texture	{ get; set; }
 
 		public Color FogColor {	get; set; }

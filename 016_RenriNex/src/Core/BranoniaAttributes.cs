@@ -54,7 +54,7 @@ namespace RenriNex.Core
     {
         public bool Browsable { get; set; }
 
-        public BranoniaBrowsableAttribute(bool value)
+        public BranoniaBrowsableAttribute(bool value = true)
         {
             Browsable = value;
         }
@@ -244,7 +244,7 @@ namespace RenriNex.Core
     {
         public string[] Cases;
 
-        public BranoniaSwitchNodeAttribute(string[] cases)
+        public BranoniaSwitchNodeAttribute(params string[] cases)
         {
             Cases = cases;
         }
@@ -254,7 +254,7 @@ namespace RenriNex.Core
     {
         public BranoniaGraphNodeType Type;
 
-        public BranoniaGraphNodeAttribute(BranoniaGraphNodeType type)
+        public BranoniaGraphNodeAttribute(BranoniaGraphNodeType type = BranoniaGraphNodeType.Calculation)
         {
             Type = type;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using RenriNex.Core;
 
@@ -83,6 +84,58 @@ namespace RenriNex.Mathematics
         /// </summary>
         public Color(int r, int g, int b) : this(r, g, b, 255)
         {
+        }
+
+        /// <summary>
+        /// Parses text: the ConvertToString form ("color: r;g;b;a"), hex as "#RRGGBB", "#RRGGBBAA"
+        /// or "#RGB" (the '#' may be left out), or the name of one of the named colours ("white",
+        /// case ignored). Anything else throws FormatException.
+        /// </summary>
+        public Color(string text)
+        {
+            R = G = B = A = 0;
+            var value = text == null ? string.Empty : text.Trim();
+            if (value.StartsWith(Start, StringComparison.Ordinal))
+            {
+                ConvertFromString(value);
+                return;
+            }
+
+            var named = typeof(Color).GetField(value,
+                BindingFlags.Public | BindingFlags.Static | BindingFlags.IgnoreCase);
+            if (named != null && named.FieldType == typeof(Color))
+            {
+                this = (Color)named.GetValue(null);
+                return;
+            }
+
+            var hex = value.StartsWith("#", StringComparison.Ordinal) ? value.Substring(1) : value;
+            uint number;
+            if (!uint.TryParse(hex, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out number))
+                throw new FormatException("Not a colour: " + text);
+            switch (hex.Length)
+            {
+                case 3:
+                    R = (byte)(((number >> 8) & 0xf) * 17);
+                    G = (byte)(((number >> 4) & 0xf) * 17);
+                    B = (byte)((number & 0xf) * 17);
+                    A = 255;
+                    break;
+                case 6:
+                    R = (byte)(number >> 16);
+                    G = (byte)(number >> 8);
+                    B = (byte)number;
+                    A = 255;
+                    break;
+                case 8:
+                    R = (byte)(number >> 24);
+                    G = (byte)(number >> 16);
+                    B = (byte)(number >> 8);
+                    A = (byte)number;
+                    break;
+                default:
+                    throw new FormatException("Not a colour: " + text);
+            }
         }
 
         /// <summary>

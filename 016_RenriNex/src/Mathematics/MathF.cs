@@ -5,6 +5,7 @@ namespace RenriNex.Mathematics
     /// <summary>
     /// Float maths in one place: constants, System.Math in float, tolerant comparison, clamping,
     /// interpolation and the shared random source. Not thread safe: every caller shares one Random.
+    /// Equal, Clamp and Saturate also read as float extensions (x.Saturate()).
     /// </summary>
     public static class MathF
     {
@@ -130,7 +131,7 @@ namespace RenriNex.Mathematics
             return a > b ? a : b;
         }
 
-        public static float Clamp(float value, float min, float max)
+        public static float Clamp(this float value, float min, float max)
         {
             return value < min ? min : value > max ? max : value;
         }
@@ -143,7 +144,7 @@ namespace RenriNex.Mathematics
         /// <summary>
         /// Clamps to 0..1.
         /// </summary>
-        public static float Saturate(float value)
+        public static float Saturate(this float value)
         {
             return Clamp(value, 0, 1);
         }
@@ -178,7 +179,7 @@ namespace RenriNex.Mathematics
             return a < b ? value >= a && value <= b : value >= b && value <= a;
         }
 
-        public static bool Equal(float a, float b, float epsilon = EqualEpsilon)
+        public static bool Equal(this float a, float b, float epsilon = EqualEpsilon)
         {
             return Math.Abs(a - b) <= epsilon;
         }

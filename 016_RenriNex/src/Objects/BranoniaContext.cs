@@ -11,6 +11,8 @@ using RenriNex.Platform;
 using RenriNex.Utilities;
 using Settings = RenriNex.Utilities.Settings;
 using Task = System.Threading.Tasks.Task;
+using GraphicsCanvas = RenriNex.Engine.Graphics.GraphicsCanvas;
+using UIStyle = RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 
 namespace RenriNex.Objects
 {

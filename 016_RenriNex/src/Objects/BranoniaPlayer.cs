@@ -14,7 +14,6 @@ using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 using RenriNex.Utilities;
-using Base = RenriNex.Objects.Models.Base;
 
 namespace RenriNex.Objects
 {

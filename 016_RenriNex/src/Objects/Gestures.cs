@@ -11,6 +11,7 @@ namespace RenriNex.Objects {
         MoveLeft = 0x01,
         MoveRight = 0x02,
         MoveTop = 0x04,
-        MoveBottom = 0x08
+        MoveBottom = 0x08,
+        Single = 0x10
     }
 }

@@ -36,7 +36,9 @@ namespace RenriNex.Objects
         Down,
         Up,
         Hover,
-        Move
+        Move,
+        Lost,
+        CrossBorder
     }
 
     public enum MotionsFilterMode

@@ -186,7 +186,7 @@ namespace RenriNex.Objects
             // restored afterwards. The fader comes back only if it was visible.
             var restoreFader = BillingFader.IsVisible;
             var lastMode = CrossPromoController.Mode;
-            CrossPromoController.Mode = CrossPromoMode.Hidden;
+            CrossPromoController.Mode = CrossPromoMode.None;
 
             BillingFader.Hide();
 
@@ -195,7 +195,7 @@ namespace RenriNex.Objects
             var state = new ScriptCommandState() { IsExecuting = true };
             CrossPromoController.ConfigureParental(state, ParentalFail, ParentalSucces);
 
-            CrossPromoController.Mode = CrossPromoMode.SmallParental;
+            CrossPromoController.Mode = CrossPromoMode.Parental;
             // The callbacks below clear IsExecuting, which completes this await.
             await state;
 
@@ -223,7 +223,7 @@ namespace RenriNex.Objects
         {
             var cmdState = (ScriptCommandState)o;
             cmdState.Result = true;
-            CrossPromoController.Mode = CrossPromoMode.Hidden;
+            CrossPromoController.Mode = CrossPromoMode.None;
             cmdState.IsExecuting = false;
         }
 
@@ -231,7 +231,7 @@ namespace RenriNex.Objects
         {
             var cmdState = (ScriptCommandState)o;
             cmdState.Result = false;
-            CrossPromoController.Mode = CrossPromoMode.Hidden;
+            CrossPromoController.Mode = CrossPromoMode.None;
             cmdState.IsExecuting = false;
         }
         #endregion
@@ -1653,9 +1653,9 @@ namespace RenriNex.Objects
                 rb.RedirectMotion(InputCache, _motionArgs);
             }
 
-            // A Default-type motion is only offered to the redirect behavior and is never
+            // A None-type motion is only offered to the redirect behavior and is never
             // dispatched.
-            if (type == MotionType.Default)
+            if (type == MotionType.None)
             {
                 return false;
             }
@@ -2771,7 +2771,7 @@ namespace RenriNex.Objects
 
             GestureDetector.Pointers = pointers.Select(p => p.PositionScene).ToArray();
 
-            if (type == MotionType.Default)
+            if (type == MotionType.None)
             {
                 return InputCache.HandledMotion = false;
             }

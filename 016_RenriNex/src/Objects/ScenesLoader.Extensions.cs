@@ -31,7 +31,7 @@ namespace RenriNex.Objects
         /// Saving stays blocked from the start until the scene is in place. Every exit must call
         /// UnblockSave and clear IsLoading, including the early returns after a failed download.
         /// </summary>
-        public static async Task PlaySceneAsync(SceneManager manager, string sceneName, string splashName)
+        public static async Task PlaySceneAsync(SceneManager manager, string sceneName, string splashName = null)
         {
             //set sceneType
             manager.MotionsFilter.SetMode(MotionsFilterMode.None);
@@ -45,7 +45,7 @@ namespace RenriNex.Objects
             // Package was already dereferenced on the line above, so this null-conditional never
             // changes the outcome.
             manager.Package?.RecreateJsEngine();
-            manager.CrossPromoController.Mode = CrossPromoMode.NoPromo;
+            manager.CrossPromoController.Mode = CrossPromoMode.None;
             BranoniaStringConverter.Default.InvalidateMaps(manager.Package);
             NativeScript.Instance.ResourceScriptsMap.MapScriptResources(manager.Package.Resources);
             PlatformFacade.Analitics.LoadScene(sceneName);

@@ -12,5 +12,8 @@ namespace RenriNex.Utilities
 		OSX,
 		WinRT,
 		WP8,
+		DesktopWin,
+		DesktopLinux,
+		WebGL,
 	}
 }

@@ -42,6 +42,12 @@ namespace RenriNex.Utilities
         public PlatformTextureCompressions PlatformTextureCompressions = PlatformTextureCompressions.None;
 
         /// <summary>
+        /// Folder the resource bundle reads content files from (package files, textures, sounds);
+        /// a relative folder is taken from the working directory.
+        /// </summary>
+        public string ContentFolder = "Content";
+
+        /// <summary>
         /// Extension of the package, resources and styles files for the package version, e.g.
         /// ".v13".
         /// </summary>
@@ -85,6 +91,36 @@ namespace RenriNex.Utilities
         public TimeSpan EllapsedGameTime
         {
             get { return _gameTime.Elapsed; }
+        }
+
+        #endregion
+
+        #region backend
+
+        /// <summary>
+        /// Where every backend client goes (the service, cross-promo and the games sessions). A
+        /// package names its backend application but not its address, so a run reaches only this one.
+        /// </summary>
+        public string BackendProtocol = "http";
+
+        public string BackendHost = "127.0.0.1";
+
+        public int BackendPort = 5080;
+
+        /// <summary>
+        /// Host and port as a url carries them, e.g. "127.0.0.1:5080".
+        /// </summary>
+        public string BackendServer
+        {
+            get { return BackendHost + ":" + BackendPort; }
+        }
+
+        /// <summary>
+        /// The backend's root url, e.g. "http://127.0.0.1:5080".
+        /// </summary>
+        public string BackendUrl
+        {
+            get { return BackendProtocol + "://" + BackendServer; }
         }
 
         #endregion

@@ -22,6 +22,8 @@ namespace RenriNex.Utilities
 
         public readonly ResourcesStatistics Resources = new ResourcesStatistics();
 
+        public readonly PlayerStatistics Player = new PlayerStatistics();
+
         public readonly StatisticTrack DrawCalls = new StatisticTrack(Color.Yellow);
 
         public readonly StatisticTrack Update = new StatisticTrack(Color.Green);

@@ -295,6 +295,8 @@ namespace WelveVo {
             
             public const int vast_watchagain = 2130837555;
             
+            public const int Splash = 2130837556;
+            
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }

@@ -66,6 +66,7 @@ namespace WelveVo
 
             Ivan.IvanBehaviorsRegistrator.Register();
             StandartBehaviors.BehaviorsRegistrator.Register();
+            new TorneVio.TorneVioRegistrator().Register();
 
             _context.SceneManager.GraphicsManager.AllowRenderStatistics = true;
 

@@ -4,6 +4,7 @@ namespace TorneVio.CameraScroll
     using System.Linq;
     using RenriNex.Engine.Graphics;
     using RenriNex.Mathematics;
+    using RenriNex.Mathematics.Geometry;
     using RenriNex.Objects;
     using RenriNex.Objects.Behaviors;
     using RenriNex.Objects.Behaviors.Helpers;

@@ -3,6 +3,7 @@ namespace TorneVio.CameraScroll
     using System;
     using System.Collections.Generic;
     using RenriNex.Mathematics;
+    using MathF = RenriNex.Mathematics.MathF;
     using RenriNex.Objects;
     using RenriNex.Objects.Behaviors;
     using RenriNex.Objects.Behaviors.Helpers;

@@ -38,7 +38,7 @@ namespace TorneVio.Puzzle
                     // pieces are made.
                     puzzleModule = o as Mesh2D;
                 }
-            }, false, true);
+            }, ForeachMode.HiddenChilds);
             if (puzzleModule == null)
                 return;
 

@@ -1,5 +1,4 @@
 using RenriNex.Core;
-using RenriNex.Engine.FrameProcessing;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects;
@@ -8,14 +7,9 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Objects.Models.Metadata;
-using RenriNex.Objects.Models.Physics;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.ScriptFunctions;
-using RenriNex.Objects.Models.Styles;
 using RenriNex.Platform;
-using RenriNex.Platform.Rendering.Metadata;
-using RenriNex.Platform.Scheduling;
 using TorneVio;
 using TorneVio.TunesAndBeats;
 

@@ -5,6 +5,7 @@ using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects;
+using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Entities;
@@ -154,7 +155,7 @@ namespace TorneVio.TunesAndBeats
         
         public void OnNativeTouch(TouchArgs e)
         {
-            if (e.MotionType != MotionType.StartTouch)
+            if (e.MotionType != MotionType.Down)
                 return;
             
             var pos = e.GetNormalizedPosition();

@@ -261,11 +261,11 @@ namespace OneDay.Container
         public MissionContainer CurrentMission { get;private set; }
 
         /// <summary>
-        /// A fresh mission starts with no confirmed steps.
+        /// A fresh mission starts with no confirmed steps. Past the last mission there is none.
         /// </summary>
         void SetMission()
         {
-            CurrentMission = new MissionContainer
+            CurrentMission = _currentMissionIndex >= DataModel.Missions.Count ? null : new MissionContainer
             {
                 Mission = DataModel.Missions[_currentMissionIndex],
                 StepsConfirmed = 0
@@ -273,19 +273,21 @@ namespace OneDay.Container
         }
 
         /// <summary>
-        /// Conditions are "min,max" pairs. Money fails when it is at or outside either bound, so
-        /// both bounds are excluded for money. Other scores fail only when strictly outside, so
-        /// their bounds are included. Any failure resets StepsConfirmed to 1, not 0.
+        /// Conditions are "min,max" pairs with both bounds included; a score fails only when strictly
+        /// outside. Any failure resets StepsConfirmed to 1, not 0. Without a current mission (all
+        /// done) nothing completes.
         /// </summary>
         public bool CheckMissionCompletion()
         {
+            if (CurrentMission == null)
+                return false;
             var m = CurrentMission.Mission;
 
             if (!string.IsNullOrWhiteSpace(m.MoneyCondition))
             {
                 var split = m.MoneyCondition.Split(',');
-                if (Stat.Shared.CurrentParams.Money <= int.Parse(split[0]) ||
-                    Stat.Shared.CurrentParams.Money >= int.Parse(split[1]))
+                if (Stat.Shared.CurrentParams.Money < int.Parse(split[0]) ||
+                    Stat.Shared.CurrentParams.Money > int.Parse(split[1]))
                 {
                     CurrentMission.StepsConfirmed = 1;
                     return false;
@@ -526,6 +528,7 @@ namespace OneDay.Container
                 {
                     return false;
                 }
+                UsedQuesions.Add(key);
                 CurrentIsAction = new InfosecAction
                 {
                     Index = 0,

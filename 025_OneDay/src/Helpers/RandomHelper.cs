@@ -1,5 +1,3 @@
-using RenriNex.Portable.Helpers;
-using RenriNex.Portable.Loggers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,3 @@
-using RenriNex.Portable.Loggers;
 using System;
 
 namespace OneDay.Helpers

@@ -2,7 +2,6 @@ using RenriNex.Core;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.ScriptFunctions;
-using RenriNex.Utility;
 using OneDay.Helpers;
 using System.Linq;
 namespace OneDay.Scripting
@@ -165,12 +164,12 @@ namespace OneDay.Scripting
             Container.OneDayData.Shared.GetAffectedFractions(out friends, out parents, out partner, out classmates, out studies, out money);
         }
         /// <summary>
-        /// Returns nothing and takes no out parameters, so the graph node only triggers the call.
+        /// The ending text, or an empty string while the game goes on.
         /// </summary>
         [BranoniaGraphNode] [NodesFilter(NodesFilter.All)] [BranoniaCategory("OneDay")] [BranoniaBrowsable(true)] [BranoniaDisplayName("GetFailedMessage")] [BranoniaDescription("GetFailedMessage description")]
-        public void GetFailedMessage()
+        public string GetFailedMessage()
         {
-            Container.OneDayData.Shared.GetFailedMessage();
+            return Container.OneDayData.Shared.GetFailedMessage();
         }
         /// <summary>
         /// The step number is prefixed with "Ход: ", e.g. step 3 gives "Ход: 3".

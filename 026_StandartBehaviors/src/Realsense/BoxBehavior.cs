@@ -1,6 +1,7 @@
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Realsense
 {

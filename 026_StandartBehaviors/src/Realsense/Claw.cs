@@ -63,7 +63,7 @@ namespace StandartBehaviors.Realsense
 
                 var vertexes = MeshBuilder.CreateSegment(a, b, PhysixXSize, PhysixXSize, PhysixXSize);
                 mesh.DynamicBody = true;
-                mesh.AddPolygonFixture("body", vertexes, ObjectCategory.ObjectLayer, ObjectCategory.AllLayers);
+                mesh.AddPolygonFixture("body", vertexes, ObjectCategory.Object, ObjectCategory.All);
                 mesh.CreateCollider();
                 var body = mesh.PhisicalBody;
 
@@ -71,7 +71,7 @@ namespace StandartBehaviors.Realsense
                 {
                     // Each segment may bend up to 45 degrees against the previous one around their
                     // shared vertex.
-                    new BranoniaAngularJoint(segments.Scene.GetWorld(), body, prewBody, a, GMath.ToRadians(90f / 2));
+                    new BranoniaAngularJoint(segments.Scene.GetWorld(), body, prewBody, a, RenriNex.Mathematics.MathF.PiOver2 / 2);
                     // Later segments are pulled sideways towards x = -1024 for a left claw or x =
                     // 2048 otherwise, at the segment start's height, with strength 100.
                     if (left)
@@ -148,7 +148,7 @@ namespace StandartBehaviors.Realsense
                 builder.AddSegment(a, b, RenderFingerXSize, RenderFingerYSize);
                 // Finger fixtures use collision mask None, unlike arm segments which use
                 // AllLayers.
-                var fx=mesh.AddPolygonFixture("body" + i, vertexes, ObjectCategory.ObjectLayer, ObjectCategory.None);
+                var fx=mesh.AddPolygonFixture("body" + i, vertexes, ObjectCategory.Object, ObjectCategory.None);
                 fx.Bonce = 0.1f;
                 fx.Friction = 0.5f;
             }
@@ -161,7 +161,7 @@ namespace StandartBehaviors.Realsense
             var endJint = points[0];
             var lastPoint = points.Last();
             // Hinge at the finger root allows up to 90 degrees against the arm tip.
-            var firstJoint = new BranoniaAngularJoint(finger.Scene.GetWorld(), mesh.PhisicalBody, bindBody, firstPoint, GMath.ToRadians(90));
+            var firstJoint = new BranoniaAngularJoint(finger.Scene.GetWorld(), mesh.PhisicalBody, bindBody, firstPoint, RenriNex.Mathematics.MathF.PiOver2);
             // The pull joint sits at the finger's last point; its strength of 10000000 far exceeds
             // the arm joints, so fingers follow their targets closely.
             var endFixedJoint = new BranoniaFixedJoint(finger.Scene.GetWorld(), mesh.PhisicalBody, lastPoint, 10000000);

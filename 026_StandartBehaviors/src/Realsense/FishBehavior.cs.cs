@@ -14,6 +14,8 @@ namespace StandartBehaviors.Realsense
     using RenriNex.Objects.Models.Scripting;
     using RenriNex.Physics.Portable;
     using RenriNex.Utilities;
+    using RenriNex.Objects;
+    using MathF = RenriNex.Mathematics.MathF;
 
     /// <summary>
     /// Fish built from the "body" spline: one physics segment per vertex pair, chained by angular
@@ -111,7 +113,7 @@ namespace StandartBehaviors.Realsense
                     PhysixYSize);
 
                 mesh.DynamicBody = true;
-                var fixture = mesh.AddPolygonFixture("body", col, ObjectCategory.enemy, ObjectCategory.all, isSolid: true);
+                var fixture = mesh.AddPolygonFixture("body", col, ObjectCategory.Enemy, ObjectCategory.All);
                 fixture.Bonce = 0.1f;
                 fixture.Friction = 0.5f;
 

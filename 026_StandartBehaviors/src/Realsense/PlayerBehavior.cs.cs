@@ -9,6 +9,7 @@ namespace StandartBehaviors.Realsense
     using RenriNex.Objects.Models.Scripting;
     using RenriNex.Platform;
     using RenriNex.Platform.Input;
+    using RenriNex.Objects;
 
     /// <summary>
     /// Drives both claws from hand tracking, gamepad or mouse, tried in that order each frame, and
@@ -89,11 +90,11 @@ namespace StandartBehaviors.Realsense
             if (perspective == null) return;
             if (PlatformFacade.Hands != null)
             {
-                Vector left = PlatformFacade.Hands.GetLeft().GetMarker(HandMarkers.IndexFingerTip);
+                Vector left = PlatformFacade.Hands.GetLeft().GetMarker(HandMarkers.Index);
                 Vector leftL1 = PlatformFacade.Hands.GetLeft().GetMarker(HandMarkers.IndexFingerProximal);
                 Vector leftL2 = PlatformFacade.Hands.GetLeft().GetMarker(HandMarkers.IndexFingerMetacarpal);
 
-                Vector right = PlatformFacade.Hands.GetRight().GetMarker(HandMarkers.IndexFingerTip);
+                Vector right = PlatformFacade.Hands.GetRight().GetMarker(HandMarkers.Index);
                 Vector rightR1 = PlatformFacade.Hands.GetRight().GetMarker(HandMarkers.IndexFingerProximal);
                 Vector rightR2 = PlatformFacade.Hands.GetRight().GetMarker(HandMarkers.IndexFingerMetacarpal);
 
@@ -112,21 +113,21 @@ namespace StandartBehaviors.Realsense
             }
             else if (PlatformFacade.Gamepad != null)
             {
-                float leftSlow = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LeftSlow) ? this._velocityMul : 1;
-                float rightSlow = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RightSlow) ? this._velocityMul : 1;
+                float leftSlow = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LS) ? this._velocityMul : 1;
+                float rightSlow = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RS) ? this._velocityMul : 1;
 
-                bool leftLock = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LeftTriggerLock);
-                bool rightLock = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RightTriggerLock);
+                bool leftLock = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LT);
+                bool rightLock = PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RT);
 
                 float lockLeftFinged = leftLock ? -MathF.PI / 8 : MathF.PI / 2;
                 float lockRightFinged = rightLock ? -MathF.PI / 8 : MathF.PI / 2;
 
 
-                float ax = PlatformFacade.Gamepad.GetAxis(GamepadAxis.LeftThumbX);
-                float ay = PlatformFacade.Gamepad.GetAxis(GamepadAxis.LeftThumbY);
+                float ax = PlatformFacade.Gamepad.GetAxis(GamepadAxis.LeftX);
+                float ay = PlatformFacade.Gamepad.GetAxis(GamepadAxis.LeftY);
 
-                float ax2 = PlatformFacade.Gamepad.GetAxis(GamepadAxis.RightThumbX);
-                float ay2 = PlatformFacade.Gamepad.GetAxis(GamepadAxis.RightThumbY);
+                float ax2 = PlatformFacade.Gamepad.GetAxis(GamepadAxis.RightX);
+                float ay2 = PlatformFacade.Gamepad.GetAxis(GamepadAxis.RightY);
 
                 // Position changes by axis × velocity × time × slow factor, e.g. axis 1 at 0.016 s
                 // gives 8 units, or 40 with the slow key.

@@ -22,8 +22,8 @@ namespace StandartBehaviors.Strongmen
         /// </summary>
         public static Sensor AddCircleSensorPlayer(this VisualObject visual, string name, Vector offset, float radius)
         {
-            // Player sensors react only to TwoPassThrough objects.
-            return AddCircleSensor(visual, name, offset, radius, ObjectCategory.TwoPassThrough);
+            // Player sensors react only to Player objects.
+            return AddCircleSensor(visual, name, offset, radius, ObjectCategory.Player);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Scenes;
+using MotionData = RenriNex.Objects.Models.Abstracts.MotionData;
 
 
 namespace StandartBehaviors.SystemBehaviors
@@ -30,10 +31,11 @@ namespace StandartBehaviors.SystemBehaviors
 
         public void Load(LoadArgs e)
         {
-            // With no touch event in either option set, the object tree is left untouched.
+            // With no touch event in either option set and no code handler, the object tree is left
+            // untouched.
             if (  Options.TouchDown == null && Options.TouchUp == null
                 && Options.InternalOptions.TouchDown   == null
-                && Options.InternalOptions.TouchUp == null) return;
+                && Options.InternalOptions.TouchUp == null && UpActionHandler == null) return;
 
             {
                 // Every ancestor of the sender has UserInteractions switched on, not only the
@@ -63,15 +65,28 @@ namespace StandartBehaviors.SystemBehaviors
                     if (Options.TouchDown != null || Options.InternalOptions.TouchDown != null)
                         control.DownHandler = DownHandler;
 
-                    if (Options.TouchUp != null || Options.InternalOptions.TouchUp != null)
+                    if (Options.TouchUp != null || Options.InternalOptions.TouchUp != null || UpActionHandler != null)
                         control.UpHandler = UpHandler;
                 }
-            }, true);
+            }, ForeachMode.HiddenChilds);
+        }
+
+        /// <summary>
+        /// Called from code on release, after the touch-up events; set it before RebindEvents.
+        /// </summary>
+        public Action<object, MotionData> UpActionHandler { get; set; }
+
+        /// <summary>
+        /// Binds the controls again, so a handler set after Load takes effect.
+        /// </summary>
+        public void RebindEvents()
+        {
+            Load(LoadArgs.Empty);
         }
 
         /// <summary>
         /// The shared event fires before the internal one. Both receive the prefab's Sender, not
-        /// the touched control, plus an empty vector.
+        /// the touched control, plus an empty vector. UpActionHandler gets the touched control.
         /// </summary>
         void UpHandler(object sender, MotionData e)
         {
@@ -86,6 +101,8 @@ namespace StandartBehaviors.SystemBehaviors
             {
                 evt.Rise(this.Sender, VisualControl.CreateParameters(e.PositionWindow, e.PositionScene, Vector.Empty));
             }
+
+            UpActionHandler?.Invoke(sender, e);
         }
         void DownHandler(object sender, MotionData e)
         {

@@ -239,7 +239,7 @@ namespace StandartBehaviors.SystemBehaviors
             _recognizer.UpdateMotion(e);
 
 
-            if (e.MotionInfo.Type == MotionType.Begin)
+            if (e.MotionInfo.Type == MotionType.Down)
             {
                 _motionDown = e.MotionInfo.PositionScene;
                 _downPageIndex = _pageIndex;
@@ -294,7 +294,7 @@ namespace StandartBehaviors.SystemBehaviors
 
                 }
             }
-            else if (e.MotionInfo.Type == MotionType.End)
+            else if (e.MotionInfo.Type == MotionType.Up)
             {
                 bool isTaping = true;
                 bool isTapEvent = false;

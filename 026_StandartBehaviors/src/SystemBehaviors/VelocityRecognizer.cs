@@ -43,7 +43,7 @@ namespace StandartBehaviors.SystemBehaviors
 
         public void UpdateMotion(MotionArgs e)
         {
-            if (e.MotionInfo.Type == MotionType.Begin)
+            if (e.MotionInfo.Type == MotionType.Down)
             {
                 _motionPrev = e.MotionInfo.PositionScene;
             }
@@ -59,7 +59,7 @@ namespace StandartBehaviors.SystemBehaviors
                 }
             }
 
-            else if (e.MotionInfo.Type == MotionType.End)
+            else if (e.MotionInfo.Type == MotionType.Up)
             {
                 if (_motionPrev != null)
                 {

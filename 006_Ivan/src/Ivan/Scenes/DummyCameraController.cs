@@ -1,5 +1,4 @@
 using RenriNex;
-using RenriNex.Enums;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Behaviors.CameraController;
 using System;

@@ -334,7 +334,7 @@ namespace Ivan.Scripting
 			switch (skin.ToLower())
 			{
 				case "speaker": newSkin = "shlyapa_"; break;
-				case "teacher ": newSkin = string.Empty; break;
+				case "teacher": newSkin = string.Empty; break;
 				case "commander": newSkin = "beret_"; break;
 			}
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace Zaldezo.Common
+namespace Ivan.Common
 {
 	/// <summary>	Comparer for long.   /// </summary>
 	

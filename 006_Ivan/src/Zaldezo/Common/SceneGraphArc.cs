@@ -1,6 +1,6 @@
 using RenriNex.Objects.Models.Entities.GraphObjects.Graph;
 using System;
-namespace Zaldezo.Common
+namespace Ivan.Common
 {
 	/// <summary>	Arc between two nodes.   /// </summary>
 	public class SceneGraphArc

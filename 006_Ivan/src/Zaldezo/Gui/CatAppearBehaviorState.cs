@@ -4,7 +4,7 @@ using RenriNex.Utilities;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities;
 
-namespace Zaldezo.Gui
+namespace Ivan.Gui
 {
 	/// <summary>
 	/// Область - объект появляется на экране.

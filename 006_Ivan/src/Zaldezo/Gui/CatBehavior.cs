@@ -10,10 +10,9 @@ using RenriNex.Objects.Models.Scripting;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Platform.Spine;
-using RenriNex.Utilities.Extension;
 using RenriNex.Utilities;
 
-namespace Zaldezo.Gui
+namespace Ivan.Gui
 {
 	/// <summary>
 	/// Значения, определяемые пользователем.
@@ -30,7 +29,7 @@ namespace Zaldezo.Gui
 	/// <summary>
 	/// Overall character behavior. 
 	/// </summary>
-	public class CatBehavior : ZaldezoIndependentAnimatorBehaviorBase<CatSharedOptions, CatInternalOptions, CatAnimatorOptions>, IMotionBehavior
+	public class CatBehavior : IvanIndependentAnimatorBehaviorBase<CatSharedOptions, CatInternalOptions, CatAnimatorOptions>, IMotionBehavior
 	{
 		CatController _controller;
 		/// <summary>

@@ -3,7 +3,7 @@ using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Scripting;
 
-namespace Zaldezo.Gui
+namespace Ivan.Gui
 {
 	/// <summary>
 	/// Общий контроллер поведения

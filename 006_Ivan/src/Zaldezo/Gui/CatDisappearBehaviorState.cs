@@ -3,7 +3,7 @@ using RenriNex.Objects.Behaviors.States;
 using RenriNex.Utilities;
 using RenriNex.Mathematics;
 
-namespace Zaldezo.Gui
+namespace Ivan.Gui
 {
 	/// <summary>
 	/// Состояние исчезновения.

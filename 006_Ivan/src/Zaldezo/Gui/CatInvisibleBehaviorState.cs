@@ -5,7 +5,7 @@ using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
 
-namespace Zaldezo.Gui
+namespace Ivan.Gui
 {
 	/// <summary>
 	/// Состояние невидимый.

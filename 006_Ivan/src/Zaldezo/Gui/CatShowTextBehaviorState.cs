@@ -3,7 +3,7 @@ using RenriNex.Utilities;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities;
 
-namespace Zaldezo.Gui
+namespace Ivan.Gui
 {
 	/// <summary>
 	/// Состояние показа текста.

@@ -489,7 +489,7 @@ namespace RenriNex.Engine.Serialization
 			var typeInfo = type.GetTypeInfo();
 			if (typeInfo.IsEnum && value.GetType().GetTypeInfo().IsPrimitive)
 				return Enum.ToObject(type, value);
-			if (value is IConvertible && (typeInfo.IsPrimitive || type == typeof(decimal)))
+			if (value is System.IConvertible && (typeInfo.IsPrimitive || type == typeof(decimal)))
 				return Convert.ChangeType(value, type, System.Globalization.CultureInfo.InvariantCulture);
 			return value;
 		}

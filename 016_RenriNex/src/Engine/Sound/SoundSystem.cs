@@ -16,7 +16,7 @@ namespace RenriNex.Engine.Sound
             _queue.Enqueue(looped ? SoundAction.PlayLopped : SoundAction.PlayUnLopped, item);
             // The status is set after enqueueing, outside the queue lock, so an Execute running in
             // between can reset it to None and then be overwritten.
-            item.QueuedStatus = looped ? SoundQueuedStatus.QueuedForPlayLopped : SoundQueuedStatus.QueuedForPlayUnLopped;
+            item.QueuedStatus = looped ? SoundQueuedStatus.QueuedForPlayLopped : SoundQueuedStatus.QueuedForPlay;
         }
 
         public void Stop(ISoundSystemItem item)

@@ -95,7 +95,7 @@ namespace RenriNex.Engine.Terrain
             builder.SetConfig(TerrainStripeConfigType.Left, _left.InWidth, _left.OutWidth, _left.Width);
             builder.SetConfig(TerrainStripeConfigType.Right, _right.InWidth, _right.OutWidth, _right.Width);
             builder.SetFlipReversed(false);
-            builder.SetPhysics(_platformPhysics ? TerrainPhysicsMode.Platform : TerrainPhysicsMode.Wall);
+            builder.SetPhysics(_platformPhysics ? TerrainPhysicsMode.Top : TerrainPhysicsMode.All);
             builder.SetTilesConfig(TerrainTilesConfig.Pipes);
             // Stripe points are already oriented by SplineData, so flip-reversal is turned off.
             builder.Build(_spline.StripePoints, 1, _spline.Closed);

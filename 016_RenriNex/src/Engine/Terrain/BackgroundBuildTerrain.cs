@@ -126,7 +126,7 @@ namespace RenriNex.Engine.Terrain
                 builder.SetFlipReversed(false);
                 // With platform physics, only upward-facing edges become colliders, so bodies can
                 // pass through from below.
-                builder.SetPhysics(_platformPhysics ? TerrainPhysicsMode.PlatformEdgesFromUp : TerrainPhysicsMode.All);
+                builder.SetPhysics(_platformPhysics ? TerrainPhysicsMode.Top : TerrainPhysicsMode.All);
                 builder.SetTilesConfig(TerrainTilesConfig.Terrain);
 
                 builder.Build(_spline.StripePoints, 1.0f, _spline.Closed);

@@ -48,11 +48,11 @@ namespace RenriNex.Objects.Behaviors
             _originAlpha = _entity.ColorA;
             // Indexed by TimelineType. Slots with no applier are skipped in Update.
             _applyers = new Action<TimelineState>[8];
-            _applyers[(int)TimelineType.Px] = ApplyPx;
-            _applyers[(int)TimelineType.Py] = ApplyPy;
-            _applyers[(int)TimelineType.Pz] = ApplyPz;
-            _applyers[(int)TimelineType.Sx] = ApplySx;
-            _applyers[(int)TimelineType.Sy] = ApplySy;
+            _applyers[(int)TimelineType.PositionX] = ApplyPx;
+            _applyers[(int)TimelineType.PositionY] = ApplyPy;
+            _applyers[(int)TimelineType.PositionZ] = ApplyPz;
+            _applyers[(int)TimelineType.ScaleX] = ApplySx;
+            _applyers[(int)TimelineType.ScaleY] = ApplySy;
             _applyers[(int)TimelineType.Alpha] = ApplyAlpha;
             _applyers[(int)TimelineType.Rotation] = ApplyRotation;
         }

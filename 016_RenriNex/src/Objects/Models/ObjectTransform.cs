@@ -155,7 +155,7 @@ namespace RenriNex.Objects.Models
             get { return _updated; }
         }
 
-        public void SetUpdated(bool value)
+        public void SetUpdated(bool value = true)
         {
             _updated = value;
         }

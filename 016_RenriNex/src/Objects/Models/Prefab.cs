@@ -148,9 +148,17 @@ namespace RenriNex.Objects.Models
                     copy.Layer = null;
                     AddObject(copy);
                 }
+                foreach (var child in Childs)
+                    child.ForeachVisualObject(SyncComponentsForPrefab);
             }
 
             SynchronizeBehavior(prefabScene);
+        }
+
+        private void SyncComponentsForPrefab(VisualObject visual)
+        {
+            foreach (var component in visual.Components)
+                component.SyncForPrefab(this);
         }
 
         /// <summary>

@@ -8,6 +8,9 @@ using Sound = RenriNex.Objects.Models.ScriptGraphFunctions.Sound;
 
 namespace RenriNex.Objects.Models
 {
+	using Physics = RenriNex.Objects.Models.ScriptGraphFunctions.Physics;
+	using Social = RenriNex.Objects.Models.ScriptGraphFunctions.Social;
+
 	/// <summary>
 	/// Static registry of script helper objects; all fields stay null until Init runs.
 	/// </summary>

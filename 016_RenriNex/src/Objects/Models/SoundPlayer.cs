@@ -72,7 +72,7 @@ namespace RenriNex.Objects.Models
 				Delegate.StopSound(this, new SoundArgs(soundEffect, false));
 		}
 	    [BranoniaBrowsable(true)]
-	    public void PlayEffect( ResourceSoundEffect soundEffect, bool looped )
+	    public void PlayEffect( ResourceSoundEffect soundEffect, bool looped = false )
 	    {
 			if(soundEffect == null)
 				return;

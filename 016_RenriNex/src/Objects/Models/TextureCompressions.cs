@@ -2,8 +2,8 @@ using System;
 
 namespace RenriNex.Objects.Models {
     /// <summary>
-    /// Flags, so one texture can carry several compressions; the values skip bits, for example
-    /// Pvrtc is 0x01 and Etc2 is 0x04.
+    /// Flags, so one texture can carry several compressions; each member is its own bit, for
+    /// example Pvrtc is 0x01 and Etc2 is 0x04.
     /// </summary>
     [Flags]
     public enum TextureCompressions : byte
@@ -11,6 +11,8 @@ namespace RenriNex.Objects.Models {
         None                    = 0x00,
         Pvrtc                   = 0x01,
         Etc2                    = 0x04,
-        Etc1                    = 0x10
+        Etc1                    = 0x10,
+        PvrtcIFormat            = 0x02,
+        PngQuana                = 0x08
     }
 }

@@ -143,7 +143,7 @@ namespace RenriNex.Physics.Portable
             return body;
         }
 
-        public BranoniaBody CreateBody(Vector position, float rotation, BranoniaBodyType bodyType, object userData)
+        public BranoniaBody CreateBody(Vector position, float rotation, BranoniaBodyType bodyType, object userData = null)
         {
             var body = new BranoniaBody(this)
             {

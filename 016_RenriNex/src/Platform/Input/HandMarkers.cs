@@ -7,6 +7,8 @@ namespace RenriNex.Platform.Input
     {
         Center,
         Thumb,
-        Index
+        Index,
+        IndexFingerProximal,
+        IndexFingerMetacarpal
     }
 }

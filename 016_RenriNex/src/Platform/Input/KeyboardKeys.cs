@@ -19,5 +19,6 @@ namespace RenriNex.Platform.Input
         RightShift,
         LeftControl,
         RightControl,
+        Q,
     }
 }

@@ -14,5 +14,8 @@ namespace RenriNex.Platform.Rendering
         LinearMipmapNearest,
         NearestMipmapLinear,
         LinearMipmapLinear,
+        Anisotropic_2,
+        Anisotropic_4,
+        Anisotropic_8,
     }
 }

@@ -10,6 +10,9 @@ namespace RenriNex.Platform.Rendering
         CameraStream,
         Highlight,
         TextureLightmap,
-        Texture
+        Texture,
+        StencilReplace,
+        StencilComapare,
+        Inverted
     }
 }

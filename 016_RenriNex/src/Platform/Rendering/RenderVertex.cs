@@ -38,6 +38,16 @@ namespace RenriNex.Platform.Rendering
             this.TextureCoords = textureCoords;
         }
 
+        /// <summary>
+        /// Texture coordinates from the x and y of textureCoords.
+        /// </summary>
+        public RenderVertex(Vector position, uint color, Vector textureCoords)
+        {
+            this.Position = position;
+            this.Color = color;
+            this.TextureCoords = new Vector2(textureCoords.x, textureCoords.y);
+        }
+
         public RenderVertex(Vector position, uint color, float textureX, float textureY)
         {
             this.Position = position;

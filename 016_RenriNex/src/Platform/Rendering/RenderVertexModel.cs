@@ -37,6 +37,13 @@ namespace RenriNex.Platform.Rendering
             this.TexturePosition = new Vector2(textureX, textureY);
         }
 
+        public RenderVertexModel(float positionX, float positionY, float positionZ, uint color, float textureX, float textureY)
+        {
+            this.Position = new Vector(positionX, positionY, positionZ);
+            this.Color = color;
+            this.TexturePosition = new Vector2(textureX, textureY);
+        }
+
         Vector IPositionGetter.Position
         {
             get { return this.Position; }

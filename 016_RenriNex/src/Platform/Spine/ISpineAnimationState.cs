@@ -22,7 +22,7 @@ namespace RenriNex.Platform.Spine
         /// <summary>
         /// SetAnimation sets the animation now; AddAnimation adds one after the given delay.
         /// </summary>
-        void SetAnimation(ISpineAnimation animation, bool loop, bool normalize);
+        void SetAnimation(ISpineAnimation animation, bool loop, bool normalize = false);
 
         void AddAnimation(ISpineAnimation animation, bool loop, float delay);
 

@@ -7,6 +7,7 @@ namespace RenriNex.Platform.Terrain
     {
         Top,
         TopBottom,
-        All
+        All,
+        Left
     }
 }

@@ -8,6 +8,8 @@ namespace RenriNex.Script.NativeExecutor
         None,
         Splash,
         Gui,
-        Game
+        Game,
+        Next,
+        Previous
     }
 }

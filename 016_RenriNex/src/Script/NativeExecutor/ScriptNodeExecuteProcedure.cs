@@ -86,9 +86,9 @@ namespace RenriNex.Script.NativeExecutor
             if (entryPoint != null)
             {
                 SceneContext prevContext = context.SceneContext;
-                // Unknown keeps the caller's scene context. The Riser is still given SceneContext
+                // None keeps the caller's scene context. The Riser is still given SceneContext
                 // as-is.
-                if (SceneContext != SceneContext.Unknown)
+                if (SceneContext != SceneContext.None)
                 {
                     context.SceneContext = SceneContext;
                 }

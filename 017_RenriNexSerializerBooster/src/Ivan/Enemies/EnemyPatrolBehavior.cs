@@ -1,21 +1,13 @@
 using System.Collections.Generic;
-using RenriNex.Objects.Models.Messaging;
-using Ivan.GameProject;
 using Ivan.Common;
-using RenriNex.GraphicsContent;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Extensions;
 using RenriNex.Engine;
 using Microsoft.Xna.Framework;
-using RenriNex.Common.Idioms;
 using RenriNex.Utilities;
-using RenriNex.Compilers;
 using RenriNex.Engine.Animations;
-using RenriNex.Attributes;
 using System.Windows.Markup;
-using RenriNex.Graphics;
-using RenriNex.SceneGraph;
 using RenriNex.Objects.Models.Abstracts;
 
 namespace Ivan.Enemies

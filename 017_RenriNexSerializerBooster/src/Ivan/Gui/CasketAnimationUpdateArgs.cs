@@ -1,5 +1,4 @@
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Compilers;
 
 namespace Ivan.Gui
 {

@@ -1,13 +1,6 @@
-using RenriNex.ResourceManager;
-using RenriNex.Content;
-using RenriNex.SceneGraph;
-using RenriNex.Engine.Instructions;
-using Ivan.GameProject;
 using RenriNex.Extensions;
-using RenriNex.Objects.Models.Messaging;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Compilers;
 
 namespace Ivan.Gui
 {

@@ -1,10 +1,6 @@
-using RenriNex.Common.Idioms;
-using RenriNex.Graphics;
 using RenriNex.Engine.Animations;
-using Ivan.GameProject;
 using System.Windows.Markup;
 using RenriNex.Objects.Models.Abstracts;
-using RenriNex.Compilers;
 
 namespace Ivan.Gui
 {

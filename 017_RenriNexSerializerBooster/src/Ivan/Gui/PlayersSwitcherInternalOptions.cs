@@ -1,12 +1,9 @@
 using System;
 using RenriNex.Engine;
-using RenriNex.Objects.Models.Messaging;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
-using Ivan.MenuItems;
 using RenriNex.Objects.Models.Abstracts;
 using Microsoft.Xna.Framework;
-using RenriNex.Compilers;
 
 namespace Ivan.Gui
 {

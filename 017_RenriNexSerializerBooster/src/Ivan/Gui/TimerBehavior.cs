@@ -1,13 +1,9 @@
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Engine;
-using RenriNex.Common.Idioms;
 using RenriNex.Engine.Animations;
 using System.Windows.Markup;
-using RenriNex.Graphics;
-using RenriNex.SceneGraph;
 using RenriNex.Objects.Models.Abstracts;
 using Ivan.Common;
-using RenriNex.Compilers;
 
 namespace Ivan.Gui
 {

@@ -1,5 +1,3 @@
-using RenriNex.Common.Idioms;
-using RenriNex.Graphics;
 using RenriNex.Engine.Animations;
 using System.Windows.Markup;
 using RenriNex.Objects.Models.Abstracts;

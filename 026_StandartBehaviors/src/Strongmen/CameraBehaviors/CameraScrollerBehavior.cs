@@ -394,7 +394,7 @@ namespace StandartBehaviors.Strongmen.CameraBehaviors
                 {
                     _levels.Add(v);
                 }
-            }, false, true);
+            }, ForeachMode.None);
 
             // Orders levels by every digit in the name joined in order, e.g. "Level12" gives 12
             // and "L1v2" gives 12 too; a name without digits gives 0.
@@ -527,9 +527,9 @@ namespace StandartBehaviors.Strongmen.CameraBehaviors
             _options = Sender.BehaviorOptions as CameraScrollerBehaviorOptions ?? new CameraScrollerBehaviorOptions();
             _soundSource = SoundSourceFactory.CreateSoundSource(_options.SoundSourcePath);
             _compleatePath = _options.CompleatePath;
-            // Narrows horizontal bounds when the screen is wider than EtalonWidth; e.g.
-            // EtalonWidth 800 and Width 1000 gives 1 - 0.2*1.3 = 0.74.
-            float koof = 1f - (1 - (Sender.EtalonWidth / Sender.Width)) * 1.3f;
+            // Narrows horizontal bounds when the screen is wider than OriginViewPortWidth; e.g.
+            // OriginViewPortWidth 800 and Width 1000 gives 1 - 0.2*1.3 = 0.74.
+            float koof = 1f - (1 - (Sender.OriginViewPortWidth / Sender.Width)) * 1.3f;
             // Bounds are offsets from the camera's start position, so Load must run before the
             // camera is moved.
             _bounds.Min = Sender.AbsolutePosition + new Vector(_options.DistanceLeft * koof, _options.DistanceBottom );

@@ -3,6 +3,7 @@ using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Common
 {
@@ -65,10 +66,10 @@ namespace StandartBehaviors.Strongmen.Common
 
         public void Load(LoadArgs e)
         {
-            // The circle sits at the object origin and collides with ground and both pass-through
-            // categories.
+            // The circle sits at the object origin and collides with ground, platforms and
+            // obstacles.
             Sender.AddCircleFixture("fixture", Vector.Empty, Options.InternalOptions.FixtureRadius, _category,
-                ObjectCategory.Ground | ObjectCategory.OnePassThrough | ObjectCategory.TwoPassThrough);
+                ObjectCategory.Ground | ObjectCategory.Platform | ObjectCategory.Obstacle);
             
             Sender.DynamicBody = true;
             Sender.FixedRotation = true;

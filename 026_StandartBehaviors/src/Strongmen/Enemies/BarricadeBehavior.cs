@@ -9,6 +9,7 @@ using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Physics.Portable;
 using StandartBehaviors.Strongmen.Player;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Enemies
 {

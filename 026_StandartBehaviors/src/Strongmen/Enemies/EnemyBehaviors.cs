@@ -29,6 +29,8 @@ namespace StandartBehaviors.Strongmen.Enemies
         public bool IsPlayerDead = false;
         protected bool AllowThreat = true;
 
+        public TInternalOptions InternalOptions { get { return Options.InternalOptions; } }
+
         public EnemyBehaviorBase()
         {
         }
@@ -129,7 +131,7 @@ namespace StandartBehaviors.Strongmen.Enemies
             if (melee != null)
             {
                 _melee = Sender.AddComponent<Sensor>("melee");
-                _melee.SensOnObjectCategory = BranoniaCollisionCategories.PlayerContact;
+                _melee.SensOnObjectCategory = ObjectCategory.Player;
                 _melee.PhysicsShapesDataContainer = new PhysicsShapesDataContainer
                 {
                     Shapes = new PhysicsShapeData[]
@@ -146,7 +148,7 @@ namespace StandartBehaviors.Strongmen.Enemies
             if (ranged != null)
             {
                 _ranged = Sender.AddComponent<Sensor>("_ranged");
-                _ranged.SensOnObjectCategory = BranoniaCollisionCategories.PlayerContact;
+                _ranged.SensOnObjectCategory = ObjectCategory.Player;
                 _ranged.PhysicsShapesDataContainer = new PhysicsShapesDataContainer
                 {
                     Shapes = new PhysicsShapeData[]
@@ -180,7 +182,7 @@ namespace StandartBehaviors.Strongmen.Enemies
         private Sensor _ranged;
         private Sensor _ground;
 
-        public PhysicalCirleEnemyBehaviorBase() : base(ObjectCategory.EnemyEntity)
+        public PhysicalCirleEnemyBehaviorBase() : base(ObjectCategory.Enemy)
         {
         }
 
@@ -197,7 +199,7 @@ namespace StandartBehaviors.Strongmen.Enemies
             if (melee != null)
             {
                 _melee = Sender.AddComponent<Sensor>("melee");
-                _melee.SensOnObjectCategory = BranoniaCollisionCategories.PlayerContact;
+                _melee.SensOnObjectCategory = ObjectCategory.Player;
                 _melee.PhysicsShapesDataContainer = new PhysicsShapesDataContainer
                 {
                     Shapes = new PhysicsShapeData[]
@@ -213,7 +215,7 @@ namespace StandartBehaviors.Strongmen.Enemies
             if (ranged != null)
             {
                 _ranged = Sender.AddComponent<Sensor>("_ranged");
-                _ranged.SensOnObjectCategory = BranoniaCollisionCategories.PlayerContact;
+                _ranged.SensOnObjectCategory = ObjectCategory.Player;
                 _ranged.PhysicsShapesDataContainer = new PhysicsShapesDataContainer
                 {
                     Shapes = new PhysicsShapeData[]
@@ -229,7 +231,7 @@ namespace StandartBehaviors.Strongmen.Enemies
 
 
             _ground = Sender.AddComponent<Sensor>("ground");
-            _ground.SensOnObjectCategory = BranoniaCollisionCategories.Walkable;
+            _ground.SensOnObjectCategory = ObjectCategory.Ground | ObjectCategory.Obstacle | ObjectCategory.Platform;
             _ground.PhysicsShapesDataContainer = new PhysicsShapesDataContainer
             {
                 Shapes = new PhysicsShapeData[]

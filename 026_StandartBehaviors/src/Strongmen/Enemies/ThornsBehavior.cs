@@ -6,6 +6,8 @@ using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
+using RenriNex.Core;
 
 namespace StandartBehaviors.Strongmen.Enemies
 {
@@ -57,8 +59,8 @@ namespace StandartBehaviors.Strongmen.Enemies
 
 			// Both sensors must be added before CreateCollider so that they become part of the
 			// built collider.
-			_top = Sender.AddPolygonSensor("_top", InternalOptions.DamageZoneTop.GetVertexes(), ObjectCategory.GroundCollider);
-			_bottom = Sender.AddPolygonSensor("_bottom", InternalOptions.DamageZoneBottom.GetVertexes(), ObjectCategory.GroundCollider);
+			_top = Sender.AddPolygonSensor("_top", InternalOptions.DamageZoneTop.GetVertexes(), ObjectCategory.Player);
+			_bottom = Sender.AddPolygonSensor("_bottom", InternalOptions.DamageZoneBottom.GetVertexes(), ObjectCategory.Player);
 			Sender.CreateCollider();			
 			#endregion
 		}
@@ -246,7 +248,7 @@ namespace StandartBehaviors.Strongmen.Enemies
         {
 			// Звуки
 
-			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceDamage, SoundType.Attack));
+			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceDamage), SoundType.Sound);
 
 			#region States
 			#region ThornsStateTopIdle
@@ -258,11 +260,11 @@ namespace StandartBehaviors.Strongmen.Enemies
 			AddState(stateBottomIdle);
 			#endregion
 			#region ThornsStateTopToBottom
-			var stateTopToBottom = new ThornsStateTopToBottom() { AnimationCircled = false, AnimationName = behavior.AnimatorOptions.AnimationNameTopToBottom, Sound = SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceTopToBottom), SoundLooped = false, SoundType = SoundType.Attack };
+			var stateTopToBottom = new ThornsStateTopToBottom() { AnimationCircled = false, AnimationName = behavior.AnimatorOptions.AnimationNameTopToBottom, Sound = SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceTopToBottom), SoundLooped = false, SoundType = SoundType.Sound };
 			AddState(stateTopToBottom);
 			#endregion
 			#region ThornsStateBottomToTop
-			var stateBottomToTop = new ThornsStateBottomToTop() { AnimationCircled = false, AnimationName = behavior.AnimatorOptions.AnimationNameBottomToTop, Sound = SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceBottomToTop), SoundLooped = false, SoundType = SoundType.Attack };
+			var stateBottomToTop = new ThornsStateBottomToTop() { AnimationCircled = false, AnimationName = behavior.AnimatorOptions.AnimationNameBottomToTop, Sound = SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceBottomToTop), SoundLooped = false, SoundType = SoundType.Sound };
 			AddState(stateBottomToTop);
 			#endregion
 			#endregion

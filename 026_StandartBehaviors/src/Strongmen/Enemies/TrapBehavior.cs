@@ -12,6 +12,7 @@ using RenriNex.Objects.Models.Scripting;
 using RenriNex.Physics.Portable;
 
 using System.Linq;
+using RenriNex.Objects;
 
 
 namespace StandartBehaviors.Strongmen.Enemies
@@ -78,7 +79,7 @@ namespace StandartBehaviors.Strongmen.Enemies
 
 			Sound.Play(false);
 			this.Scene.BehaviorEventsManager.RiseEvent<EventDataPlayerDamageContact>(new EventDataPlayerDamageContact());
-			StandartBehaviors.SharedData.TrapsDamaged++;
+			StandartBehaviors.Strongmen.SharedData.TrapsDamaged++;
 			// Marks the trap as sprung so OnUpdateFrame stops checking for the player.
 			_executed = true;
 		}

@@ -4,6 +4,7 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Gui
 {
@@ -14,6 +15,8 @@ namespace StandartBehaviors.Strongmen.Gui
     public class GuiCoinsBehavior : PrefabBehavior<GuiCoinsBehaviorSharedOptions>, IBehaviorEventListener<EventDataCoinPicked>, ILoadBehavior, IUpdateBehavior
     {
         public int Score;
+
+        private GuiCoinsBehaviorInternalOptions InternalOptions { get { return Options.InternalOptions; } }
 
         public GuiCoinsBehavior()
             : base()

@@ -4,6 +4,7 @@ using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
 using System.Linq;
+using RenriNex.Objects.Models.Abstracts;
 
 namespace StandartBehaviors.Strongmen.Gui
 {
@@ -14,6 +15,8 @@ namespace StandartBehaviors.Strongmen.Gui
 	public class GuiLivesBehavior : PrefabBehavior<GuiLivesBehaviorSharedOptions>, IUpdateBehavior
 	{
 		private EventDataGuiLivesPosition _eventDataGuiLivesPosition = new EventDataGuiLivesPosition();
+
+		private GuiLivesBehaviorInternalOptions InternalOptions { get { return Options.InternalOptions; } }
 
 		public GuiLivesBehavior()
 			: base()

@@ -6,6 +6,7 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using StandartBehaviors.Strongmen;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Gui {
 	public class GuiPowerUpsBehavior : PrefabBehavior<GuiPowerUpsBehaviorSharedOptions>,

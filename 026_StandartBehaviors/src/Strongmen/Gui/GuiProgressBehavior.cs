@@ -7,6 +7,7 @@ using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using System.Linq;
 using RenriNex.Objects.Models.Abstracts;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Gui {
 	public class GuiProgressBehavior : PrefabBehavior<GuiProgressBehaviorSharedOptions>,
@@ -30,7 +31,7 @@ namespace StandartBehaviors.Strongmen.Gui {
 				Options.InternalOptions.Indicator.AbsolutePosition = position;
 				// The tangent angle is negated and turned a quarter turn so the marker faces
 				// across the path.
-				Options.InternalOptions.Indicator.Rotation = -angle - MathHelper.PiOver2;
+				Options.InternalOptions.Indicator.Rotation = -angle - MathF.PiOver2;
 				Options.InternalOptions.Indicator.RiseChanged();
 			}
 			var enemyEventData = Package.CurrentScene.BehaviorEventsManager.ListenEvent<EventDataEnemyChangePosition>(this);
@@ -40,7 +41,7 @@ namespace StandartBehaviors.Strongmen.Gui {
 				position.z = _z;
 				Options.InternalOptions.IndicatorEnemy.Visible = true;
 				Options.InternalOptions.IndicatorEnemy.AbsolutePosition = position;
-				Options.InternalOptions.IndicatorEnemy.Rotation = -angle - MathHelper.PiOver2;
+				Options.InternalOptions.IndicatorEnemy.Rotation = -angle - MathF.PiOver2;
 				Options.InternalOptions.IndicatorEnemy.RiseChanged();
 			} else {
 				Options.InternalOptions.IndicatorEnemy.Visible = false;

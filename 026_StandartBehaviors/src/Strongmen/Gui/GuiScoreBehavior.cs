@@ -112,9 +112,9 @@ namespace StandartBehaviors.Strongmen.Gui
             {
                 await GameServiceFacade.UnlockAchievement("rich");
             }
-            // The count must be above 1, so a level with no pirates does not count as cleared just
+            // The count must be above 0, so a level with no pirates does not count as cleared just
             // because both counters are 0.
-            if (SharedData.LevelPiratesCount > 1 && SharedData.LevelPiratesCount == SharedData.LevelPiratesKilled)
+            if (SharedData.LevelPiratesCount > 0 && SharedData.LevelPiratesCount == SharedData.LevelPiratesKilled)
             {
                 await GameServiceFacade.UnlockAchievement("cleaner");
             }
@@ -279,7 +279,7 @@ namespace StandartBehaviors.Strongmen.Gui
         {
             if (this._started)
             {
-                if (e.MotionInfo.Type == MotionType.Click)
+                if (e.MotionInfo.Type == MotionType.Up)
                 {
                     this._coinsDisplayer.ForceFinish = true;
                     return;

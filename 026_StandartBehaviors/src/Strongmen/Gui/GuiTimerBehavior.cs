@@ -1,6 +1,9 @@
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Scripting;
 using System;
+using RenriNex.Objects;
+using RenriNex.Core;
+using RenriNex.Objects.Models.Abstracts;
 
 namespace StandartBehaviors.Strongmen.Gui
 {

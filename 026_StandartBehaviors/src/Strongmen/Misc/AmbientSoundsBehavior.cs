@@ -9,6 +9,7 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Misc
 {

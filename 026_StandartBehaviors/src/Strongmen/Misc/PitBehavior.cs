@@ -9,6 +9,8 @@ using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
 using StandartBehaviors.Strongmen.Enemies;
+using RenriNex.Objects;
+using RenriNex.Engine.Graphics.GraphicsCanvas;
 
 namespace StandartBehaviors.Strongmen.Misc
 {

@@ -6,6 +6,9 @@ using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
+using RenriNex.Engine.Graphics.GraphicsCanvas;
+using RenriNex.Mathematics;
 
 namespace StandartBehaviors.Strongmen.Misc
 {
@@ -31,7 +34,7 @@ namespace StandartBehaviors.Strongmen.Misc
 		{
 			// The sensor is a SizeX by SizeY rectangle (64 by 32 by default) that reacts only to
 			// the Player category.
-			_sensor = Sender.AddRectSensor("_sensor", Vector.Empty, Options.InternalOptions.SizeX, Options.InternalOptions.SizeY, (ObjectCategory)CollisionCategory.Player);
+			_sensor = Sender.AddRectSensor("_sensor", Vector.Empty, Options.InternalOptions.SizeX, Options.InternalOptions.SizeY, ObjectCategory.Player);
 			Sender.CreateCollider();
 
 			// This must be set before the controller is built, because its constructor reads the

@@ -8,6 +8,7 @@ using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
+using RenriNex.Objects;
 namespace StandartBehaviors.Strongmen.Misc
 {
     /// <summary>
@@ -128,7 +129,7 @@ namespace StandartBehaviors.Strongmen.Misc
         {
             // The sensor radius is the same Radius used for the attack hit test and for the editor
             // circle.
-            _sensor = this.Sender.AddCircleSensor("_sensor", Vector.Empty, this.Options.InternalOptions.Radius, ObjectCategory.Sensor);
+            _sensor = this.Sender.AddCircleSensor("_sensor", Vector.Empty, this.Options.InternalOptions.Radius, ObjectCategory.Player);
             this.Sender.CreateCollider();
             var opts = this.Options.InternalOptions.Animator.NativeDataModel as StandartBehaviors.Strongmen.Misc.TriggerAnimatorOptions;
             // With no matching native data, all three animations stay null and the switch toggles

@@ -12,6 +12,7 @@ using RenriNex.Objects.Behaviors.States;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Script.Asyncs;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
+using RenriNex.Objects;
 
 
 namespace StandartBehaviors.Strongmen.Misc
@@ -121,7 +122,7 @@ namespace StandartBehaviors.Strongmen.Misc
         #region Methods
         public void Load(LoadArgs e)
         {
-            _sensor = this.Sender.AddCircleSensor("_sensorStartTutorial", Vector.Empty, this.Options.InternalOptions.Radius, ObjectCategory.Sensor);
+            _sensor = this.Sender.AddCircleSensor("_sensorStartTutorial", Vector.Empty, this.Options.InternalOptions.Radius, ObjectCategory.Player);
             _sensor.Contact = Contact;
             this.Sender.CreateCollider();
         }

@@ -47,6 +47,8 @@ namespace StandartBehaviors.Strongmen.Player
     {
         public EventDataPlayerHealth EventDataPlayerHealth = new EventDataPlayerHealth();
 
+        public PlayerArcadeBehaviorInternalOptions InternalOptions { get { return Options.InternalOptions; } }
+
         public Skeleton PlayerSkeleton;
         private ISpineAnimation _talkAnimation;
         private ISpineAnimationState _talkState;
@@ -80,8 +82,8 @@ namespace StandartBehaviors.Strongmen.Player
         private float _offset;
         public Vector Position;
 
-        private const ObjectCategory TopCollisionsCategory = ObjectCategory.BottomForeGround | ObjectCategory.Static;
-        private const ObjectCategory BottomCollisionsCategory = ObjectCategory.BottomForeGround | ObjectCategory.Static | ObjectCategory.BottomPlatform;
+        private const ObjectCategory TopCollisionsCategory = ObjectCategory.Obstacle | ObjectCategory.Ground;
+        private const ObjectCategory BottomCollisionsCategory = ObjectCategory.Obstacle | ObjectCategory.Ground | ObjectCategory.Platform;
 
         public float Gravity = (-30f);
         public Vector[] ShadowVertices;
@@ -240,12 +242,12 @@ namespace StandartBehaviors.Strongmen.Player
                 Options.InternalOptions.RunVelocity = MathF.Abs(velocity) * RunVelocityBackup;
                 Options.InternalOptions.RunMinVelocity = MathF.Abs(velocity)* RunMinVelocityBackup;
 
-                if (PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RightThumb) || PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RightTrigger))
+                if (PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RS) || PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.RT))
                 {
                     RightTap |= IsOnGround && LinearVelocityY <= 0.1f;
                 }
-                LeftTap |= PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LeftTrigger)
-                    || PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LeftThumb);
+                LeftTap |= PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LT)
+                    || PlatformFacade.Gamepad.IsKeyPressed(GamepadKeys.LS);
             }
             if (PlatformFacade.Mouse != null)
             {
@@ -264,8 +266,8 @@ namespace StandartBehaviors.Strongmen.Player
                 if (Options.InternalOptions.Motile && PlatformFacade.Keyboard != null)
                 {
                     float velocityScale = 1f;
-                    if (PlatformFacade.Keyboard.IsKeyPressed(KeyboardKeys.Shift) ||
-                        PlatformFacade.Keyboard.IsKeyPressed(KeyboardKeys.Ctrl))
+                    if (PlatformFacade.Keyboard.IsKeyPressed(KeyboardKeys.LeftShift) ||
+                        PlatformFacade.Keyboard.IsKeyPressed(KeyboardKeys.LeftControl))
                     {
                         // Shift or Ctrl walks at 30% of the run speed.
                         velocityScale = 0.3f;
@@ -327,10 +329,10 @@ namespace StandartBehaviors.Strongmen.Player
                 {
                     continue;
                 }
-                if (motionInfo.Type == MotionType.Start)
+                if (motionInfo.Type == MotionType.Down)
                 {
                     // The right half of the screen jumps and the left half sets LeftTap. Any event
-                    // other than Start or Move releases both taps.
+                    // other than Down or Move releases both taps.
                     if (motionInfo.PositionWindowScaled.x > base.Scene.ViewPortWidth * 0.5f)
                     {
                         RightTap = this.IsOnGround && this.LinearVelocityY <= 0.1f;
@@ -436,8 +438,8 @@ namespace StandartBehaviors.Strongmen.Player
                 Sender.AddCircleFixture("playerFixture",
                     Options.InternalOptions.FixtureOffset,
                     Options.InternalOptions.FixtureRadius,
-                    ObjectCategory.Blockers,
-                    ObjectCategory.Blockers | ObjectCategory.PlayerSensor);
+                    ObjectCategory.Player,
+                    ObjectCategory.Player);
                 
 
             }
@@ -551,13 +553,13 @@ namespace StandartBehaviors.Strongmen.Player
                     Sender.Scene.GetWorld(),
                     Position,
                     base.Options.ReverseDirection,
-                    ObjectCategory.Static | ObjectCategory.Blockers);
+                    ObjectCategory.Ground | ObjectCategory.Player);
             }
             return RaycastHelper.GetFrontCollisions(
                    Sender.Scene.GetWorld(),
                    Position,
                    base.Options.ReverseDirection,
-                   ObjectCategory.Static | ObjectCategory.Blockers | ObjectCategory.BottomForeGround);
+                   ObjectCategory.Ground | ObjectCategory.Player | ObjectCategory.Obstacle);
         }
 
         private float ShadowOffset { get { return Options.InternalOptions.ShadowOffset; } }
@@ -582,7 +584,7 @@ namespace StandartBehaviors.Strongmen.Player
                 
                 List<BranoniaCollision> collisions = new List<BranoniaCollision>();
                 Vector moveAxis = Vector.AxisY;
-                Sender.Scene.GetWorld().RayCast(from, from - moveAxis * 400f, BranoniaCollisionGroup.Group1 | BranoniaCollisionGroup.Group7, collisions);
+                Sender.Scene.GetWorld().RayCast(from, from - moveAxis * 400f, BranoniaCollisionGroup.G01 | BranoniaCollisionGroup.G07, collisions);
                 collisions.Sort(delegate (BranoniaCollision c1, BranoniaCollision c2)
                     {
                         // The comparer never returns 0, so equal heights sort in no stable order.
@@ -617,7 +619,7 @@ namespace StandartBehaviors.Strongmen.Player
                 from.x = Position.x + offset;
                 List<BranoniaCollision> collisions = new List<BranoniaCollision>();
                 Vector moveAxis = Vector.Rotate(Vector.AxisY,angle);
-                Sender.Scene.GetWorld().RayCast(from, from - moveAxis * 300f, BranoniaCollisionGroup.Group1 | BranoniaCollisionGroup.Group5 | BranoniaCollisionGroup.Group7, collisions);
+                Sender.Scene.GetWorld().RayCast(from, from - moveAxis * 300f, BranoniaCollisionGroup.G01 | BranoniaCollisionGroup.G05 | BranoniaCollisionGroup.G07, collisions);
                 collisions.Sort(delegate (BranoniaCollision c1, BranoniaCollision c2)
                 {
                     return (c1.Position.y > c2.Position.y) ? -1 : 1;
@@ -652,8 +654,8 @@ namespace StandartBehaviors.Strongmen.Player
         {
             return RaycastHelper.RaycastTop(Sender.Scene.GetWorld(),
                 Options.PathThroughObstacles ?
-                ObjectCategory.Static :
-                ObjectCategory.Static | ObjectCategory.BottomForeGround,
+                ObjectCategory.Ground :
+                ObjectCategory.Ground | ObjectCategory.Obstacle,
                 FixturePosition,
                 Vector.AxisY * 20000f, 1e+10f);
         }
@@ -665,15 +667,15 @@ namespace StandartBehaviors.Strongmen.Player
             float bottom =
                 RaycastHelper.RaycastBottom(Sender.Scene.GetWorld(),
                 Options.PathThroughObstacles ?
-                ObjectCategory.Static | ObjectCategory.BottomPlatform :
-                ObjectCategory.Static | ObjectCategory.BottomForeGround | ObjectCategory.BottomPlatform,
+                ObjectCategory.Ground | ObjectCategory.Platform :
+                ObjectCategory.Ground | ObjectCategory.Obstacle | ObjectCategory.Platform,
                 FixturePosition + offset - Vector.AxisY * Options.InternalOptions.FixtureRadius * 0.7f,
                 Vector.AxisY * (-1000f), out category, defaultValue);
             // Only the main probe updates IsOnPlatform. The backward probe passes false so it does
             // not change the platform flag.
             if (testPlatform)
             {
-                IsOnPlatform = (category &  ObjectCategory.BottomPlatform) != 0;
+                IsOnPlatform = (category &  ObjectCategory.Platform) != 0;
             }
             return bottom;
         }

@@ -21,10 +21,10 @@ namespace StandartBehaviors.Strongmen.Player
             SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceJump));
             // Landing and step sounds are registered as SoundType.Sound, the ones above with the
             // default type.
-            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceLanding, SoundType.Sound));
-            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceStep, SoundType.Sound));
-            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceLandingPlatform, SoundType.Sound));
-            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceStepPlatform, SoundType.Sound));
+            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceLanding), SoundType.Sound);
+            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceStep), SoundType.Sound);
+            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceLandingPlatform), SoundType.Sound);
+            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceStepPlatform), SoundType.Sound);
 
             AddState(new PlayerStateFlyDown() { AnimationName = behavior.SkeletonOptions.AnimationNameFlyDown });
             AddState(new PlayerStateFlyUp() { AnimationName = behavior.SkeletonOptions.AnimationNameFlyUp });
@@ -48,7 +48,7 @@ namespace StandartBehaviors.Strongmen.Player
                 AnimationCircled = false,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceAttack),
                 SoundLooped = false,
-                SoundType = SoundType.Effect
+                SoundType = SoundType.Sound
             });
             AddState(new PlayerStateAttackAlternative()
             {
@@ -56,7 +56,7 @@ namespace StandartBehaviors.Strongmen.Player
                 AnimationCircled = false,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceAttack),
                 SoundLooped = false,
-                SoundType = SoundType.Effect
+                SoundType = SoundType.Sound
             });
             AddState(new PlayerStateFlyAttack()
             {
@@ -64,7 +64,7 @@ namespace StandartBehaviors.Strongmen.Player
                 AnimationCircled = false,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceAttack),
                 SoundLooped = false,
-                SoundType = SoundType.Effect
+                SoundType = SoundType.Sound
             });
             AddState(new PlayerStateDamage()
             {
@@ -72,7 +72,7 @@ namespace StandartBehaviors.Strongmen.Player
                 AnimationCircled = false,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceDamage),
                 SoundLooped = false,
-                SoundType = SoundType.Effect
+                SoundType = SoundType.Sound
             });
             AddState(new PlayerStateDefeat()
             {
@@ -80,7 +80,7 @@ namespace StandartBehaviors.Strongmen.Player
                 AnimationCircled = false,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceDefeat),
                 SoundLooped = false,
-                SoundType = SoundType.Effect
+                SoundType = SoundType.Sound
             });
             AddState(new PlayerStateFlyDamage()
             {
@@ -88,7 +88,7 @@ namespace StandartBehaviors.Strongmen.Player
                 AnimationCircled = false,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceDamage),
                 SoundLooped = false,
-                SoundType = SoundType.Effect
+                SoundType = SoundType.Sound
             });
             AddState(new PlayerStateFlyAttackAltarnative()
             {
@@ -96,7 +96,7 @@ namespace StandartBehaviors.Strongmen.Player
                 AnimationCircled = false,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.InternalOptions.SoundSourceAttack),
                 SoundLooped = false,
-                SoundType = SoundType.Effect
+                SoundType = SoundType.Sound
             });
 
             // Must run after every AddState call, since the run state has to be registered before

@@ -1,4 +1,7 @@
+using RenriNex.Objects.Models.Enums;
 using RenriNex.Platform;
+using Farseer.Framework;
+using Farseer.Framework.Shapes;
 
 namespace StandartBehaviors.Strongmen.Player
 {

@@ -8,6 +8,7 @@ using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
 using System.Linq;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.PowerUps
 {

@@ -3,6 +3,7 @@ using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Core;
 
 namespace StandartBehaviors.Strongmen.PowerUps
 {

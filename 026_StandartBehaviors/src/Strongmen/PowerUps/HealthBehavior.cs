@@ -42,8 +42,8 @@ namespace StandartBehaviors.Strongmen.PowerUps
 			Sender.DynamicBody = true;
 			Sender.FixedRotation = true;
 
-			// The body fixture uses the Hero category.
-			_fixture = Sender.AddRombFixture("_body", Vector.Empty, 5, ObjectCategory.Hero);
+			// The body fixture uses the Player category.
+			_fixture = Sender.AddRombFixture("_body", Vector.Empty, 5, ObjectCategory.Player);
 		}
 
 		protected override void AfterLoad()

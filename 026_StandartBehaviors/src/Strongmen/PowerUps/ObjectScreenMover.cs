@@ -58,7 +58,7 @@ namespace StandartBehaviors.Strongmen.PowerUps
 			value.z = _portZ.Value;
 			// Shifts x by half the extra camera width over the reference width, e.g. 1136 wide
 			// against 960 gives +88.
-			value.x += ( _scene.Camera.Width - _scene.Camera.EtalonWidth ) * 0.5f;
+			value.x += ( _scene.Camera.Width - _scene.Camera.OriginViewPortWidth ) * 0.5f;
 
 			return camera.ViewPortToScene(value);
 		}

@@ -11,7 +11,9 @@ namespace RenriNex.Engine.Graphics.Batcher
     /// Collects primitives into batch blocks, merging consecutive submissions that share vertex
     /// type, parameters and blend mode.
     /// </summary>
-    public class BatchRenderer : IAbstractRenderer
+    // Not an IAbstractRenderer: it takes primitives that carry their own parameters; the
+    // engine renders through ProxyAbstractRenderer.
+    public class BatchRenderer
     {
         private readonly List<IBatchBlock> _opaqueblocks = new List<IBatchBlock>();
         private IBatchBlock _currentBatchBlock;

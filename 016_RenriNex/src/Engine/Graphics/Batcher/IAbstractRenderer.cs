@@ -30,8 +30,8 @@ namespace RenriNex.Engine.Graphics.Batcher
         /// </summary>
         void RenderMesh(RenderVertex[] vertices, ushort[] indices, ITexture texture);
         void RenderMesh(RenderVertex[] vertices, ushort[] indices, ITexture texture, byte colorScale);
-        void RenderSolidMesh(int z, RenderVertex[] vertices, ushort[] indices, ITexture texture, byte colorScale);
-        void RenderStaticMesh(RenderVertex[] vertices, ushort[] indices, ITexture texture, byte colorScale);
+        void RenderSolidMesh(int z, RenderVertex[] vertices, ushort[] indices, ITexture texture, byte colorScale = 128);
+        void RenderStaticMesh(RenderVertex[] vertices, ushort[] indices, ITexture texture, byte colorScale = 128);
 
         /// <summary>
         /// Lets callers check whether rendering is in progress before they issue render calls.

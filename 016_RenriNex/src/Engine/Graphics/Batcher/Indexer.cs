@@ -25,7 +25,7 @@ namespace RenriNex.Engine.Graphics.Batcher
 
 		public abstract int GetIndexesCount(int verticesCount);
 
-		public abstract void DoIndexing(ushort[] indices, int offset, int verticesCount, int startIndex);
+		public abstract void DoIndexing(ushort[] indices, int offset, int verticesCount, int startIndex = 0);
 
 		/// <summary>
 		/// Index order starts from vertex 0.

@@ -8,7 +8,9 @@ namespace RenriNex.Engine.Graphics.Batcher
     /// Renderer that draws nothing and only records whether any submitted primitive reaches the
     /// view frustum.
     /// </summary>
-    public class SelectRenderer : IAbstractRenderer
+    // Not an IAbstractRenderer: it takes primitives that carry their own parameters; the
+    // engine renders through ProxyAbstractRenderer.
+    public class SelectRenderer
     {
         private const int IndicesSize = 256;
 

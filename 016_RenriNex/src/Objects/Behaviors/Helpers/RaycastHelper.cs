@@ -231,7 +231,7 @@ namespace RenriNex.Objects.Behaviors.Helpers
         /// Casts three horizontal rays in the facing direction. They start at heights 200, 100 and
         /// 50 and reach 100, 50 and 25 units. It returns true if any of them hits.
         /// </summary>
-        public static bool GetFrontCollisions(BranoniaWorld world, Vector position, bool reverseDirection, ObjectCategory category = ObjectCategory.NoCategory | ObjectCategory.Ground | ObjectCategory.Player | ObjectCategory.Obstacle)
+        public static bool GetFrontCollisions(BranoniaWorld world, Vector position, bool reverseDirection, ObjectCategory category = ObjectCategory.None | ObjectCategory.Ground | ObjectCategory.Player | ObjectCategory.Obstacle)
         {
             float mult = reverseDirection ? -1 : 1;
             List<BranoniaCollision> collisions = new List<BranoniaCollision>();

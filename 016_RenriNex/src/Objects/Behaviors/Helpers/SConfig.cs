@@ -18,7 +18,7 @@ namespace RenriNex.Objects.Behaviors.Helpers
         private readonly float _duration;
         private readonly float _minVelocity;
 
-        public SConfig(Ease ease, float duration, float minVelocity)
+        public SConfig(Ease ease, float duration, float minVelocity = 0)
         {
             _ease = ease;
             _duration = duration;

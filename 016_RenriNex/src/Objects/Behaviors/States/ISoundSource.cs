@@ -25,7 +25,7 @@ namespace RenriNex.Objects.Behaviors.States {
         /// <summary>
         /// Play(true) loops the sound until Stop is called.
         /// </summary>
-        void Play(Boolean circled);
+        void Play(Boolean circled = false);
 
         void SetVolume(float volume);
     }

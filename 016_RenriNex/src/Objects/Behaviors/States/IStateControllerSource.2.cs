@@ -6,8 +6,8 @@ namespace RenriNex.Objects.Behaviors.States {
         IStateController Controller { get; set; }
     }
 
-    public interface IStateControllerSource<TController>
+    // The typed form is joined with IStateControllerSource.cs, which declares its Controller.
+    public partial interface IStateControllerSource<TController>
         where TController : IStateController {
-        TController Controller { get; set; }
     }
 }

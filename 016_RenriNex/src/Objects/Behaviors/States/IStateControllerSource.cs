@@ -4,8 +4,8 @@ namespace RenriNex.Objects.Behaviors.States
     /// Typed form of IStateControllerSource, so a state can reach its own controller type without
     /// casting.
     /// </summary>
-    public interface IStateControllerSource<TController> : IStateControllerSource
-        where TController : IAnimationStateController
+    public partial interface IStateControllerSource<TController> : IStateControllerSource
+        where TController : IStateController
     {
         new TController Controller { get; set; }
     }

@@ -38,7 +38,7 @@ namespace RenriNex.Objects.Behaviors.States
         /// Returns null and stores nothing for a null sound or one without a name; a duplicate name
         /// throws.
         /// </summary>
-        public ISoundSource AddSound(ISoundSource soundSource, SoundType soundType)
+        public ISoundSource AddSound(ISoundSource soundSource, SoundType soundType = SoundType.Voice)
         {
             if (soundSource == null)
             {
@@ -60,7 +60,7 @@ namespace RenriNex.Objects.Behaviors.States
             return soundSource1;
         }
 
-        public void PlaySound(INamed named, bool circled)
+        public void PlaySound(INamed named, bool circled = false)
         {
             Play(named, false, circled);
         }

@@ -16,6 +16,7 @@ namespace RenriNex.Objects.Models.Abstracts
     public abstract class ImmediateRenderItem : RenderUpdater, IImmediateRenderItem, IUpdated, IRenderListItem, IBatchGroup
     {
         private CompoundCollider _compoundCollider = new CompoundCollider();
+        private readonly SwapAction _swapAction = new SwapAction();
 
         protected ImmediateRenderItem()
         {
@@ -103,6 +104,21 @@ namespace RenriNex.Objects.Models.Abstracts
 
         public override void SwapBuffers()
         {
+        }
+
+        /// <summary>
+        /// Schedules SwapBuffers for the scene's next pass; without a scene the swap happens now.
+        /// </summary>
+        protected void SetupSwapAction()
+        {
+            var scene = ActualScene;
+            if (scene == null)
+            {
+                SwapBuffers();
+                return;
+            }
+            _swapAction.Item = this;
+            scene.AddOneTimeAction(_swapAction);
         }
 
         public override void UpdateRender(ContentBundle renderEngine)

@@ -98,7 +98,7 @@ namespace RenriNex.Objects.Models.Abstracts
 
             // Reads the scene's current queue on every call instead of the cached field set by
             // UpdateRenderQueue.
-            get { return Scene.RenderQueue; }
+            get { return (int)Scene.RenderQueue; }
 
         }
 
@@ -260,7 +260,7 @@ namespace RenriNex.Objects.Models.Abstracts
 
         {
 
-            _batchItems[0].Vertices = value;
+            _batchItems[0].Vertices = value.ToRenderVertices();
 
         }
 
@@ -270,7 +270,7 @@ namespace RenriNex.Objects.Models.Abstracts
 
         {
 
-            _batchItems[0].Vertices = value;
+            _batchItems[0].Vertices = value.ToRenderVertices();
 
             _batchItems[0].RenderCount = count;
 
@@ -370,7 +370,7 @@ namespace RenriNex.Objects.Models.Abstracts
 
         {
 
-            _rendeQueue = ActualScene.RenderQueue;
+            _rendeQueue = (int)ActualScene.RenderQueue;
 
         }
 

@@ -60,7 +60,7 @@ namespace RenriNex.Objects.Models.Abstracts
                     VisualObject objectB = contact.B.Body.UserData as VisualObject;
                     VisualObject targetObject = ReferenceEquals(objectA, Sensor.Source) ? objectB : objectA;
 
-                    Sensor.Activated.Rise(Sensor.Source, new Dictionary<string, object>{ { "Target", targetObject } }, NativeExecutor.ScriptParametersMode.Id, false);
+                    Sensor.Activated.Rise(Sensor.Source, new Dictionary<string, object>{ { "Target", targetObject } }, RenriNex.Script.NativeExecutor.ScriptParametersMode.Id, false);
                 }
             }
         }

@@ -12,16 +12,6 @@ using RenriNex.Objects.Models.Scenes;
 namespace RenriNex.Objects.Models.Abstracts
 {
     /// <summary>
-    /// Pointer data handed to the Up/Down/Move handlers of a control.
-    /// </summary>
-    public class MotionData
-    {
-        public Vector PositionWindow;
-        public Vector PositionScene;
-        public Vector PositionObject;
-    }
-
-    /// <summary>
     /// A visual object that takes pointer input: Up/Down/Move events, the drag and drop layer
     /// (receivers, limits, pinch scale and rotation) and the hooks its subclasses override.
     /// </summary>
@@ -38,6 +28,7 @@ namespace RenriNex.Objects.Models.Abstracts
         protected Bounds om = new Bounds();
 
         private List<DragReceiver> _dragReceivers = new List<DragReceiver>();
+        private readonly EventAwaiters _awaiters = new EventAwaiters();
         private bool _moving;
 
         protected VisualControl()
@@ -264,13 +255,30 @@ namespace RenriNex.Objects.Models.Abstracts
             };
         }
 
-        private static MotionData CreateMotionData(Vector positionWindow, Vector positionScene, Vector positionObject)
+        /// <summary>
+        /// A script waiting for this control's next event of the given code (Up, or a button's
+        /// Click).
+        /// </summary>
+        public EventAwaiter EnqueueAwaiter(EventCode code)
+        {
+            return _awaiters.Enqueue(code);
+        }
+
+        /// <summary>
+        /// Releases every script waiting for the code.
+        /// </summary>
+        public void InvokeAwaiters(EventCode code)
+        {
+            _awaiters.Invoke(code);
+        }
+
+        private static MotionData CreateMotionData(MotionType type, Vector positionWindow, Vector positionScene)
         {
             return new MotionData
             {
                 PositionWindow = positionWindow,
                 PositionScene = positionScene,
-                PositionObject = positionObject
+                Type = type
             };
         }
 
@@ -316,14 +324,18 @@ namespace RenriNex.Objects.Models.Abstracts
             return false;
         }
 
-        public virtual bool OnMotionHandled(Vector positionWindow, Vector positionScene, Vector positionObject)
+        /// <summary>
+        /// This control has just become the one holding the input.
+        /// </summary>
+        public virtual void OnMotionHandled(Vector positionWindow, Vector positionScene, Vector positionObject)
         {
-            return false;
         }
 
-        public virtual bool OnMotionUnhandled(Vector positionWindow, Vector positionScene, Vector positionObject)
+        /// <summary>
+        /// Another control (or none) has taken the input from this one.
+        /// </summary>
+        public virtual void OnMotionUnhandled(Vector positionWindow, Vector positionScene, Vector positionObject)
         {
-            return false;
         }
 
         #endregion
@@ -348,7 +360,7 @@ namespace RenriNex.Objects.Models.Abstracts
             var handled = OnDown(positionWindow, positionScene, positionObject);
             if (MotionDelegate != null)
                 handled |= MotionDelegate.OnDown(this, positionWindow, positionScene, positionObject);
-            DownHandler?.Invoke(this, CreateMotionData(positionWindow, positionScene, positionObject));
+            DownHandler?.Invoke(this, CreateMotionData(MotionType.Down, positionWindow, positionScene));
             handled |= RiseEvent(this, Down, positionWindow, positionScene, positionObject);
             return handled;
         }
@@ -363,8 +375,9 @@ namespace RenriNex.Objects.Models.Abstracts
             }
             if (MotionDelegate != null)
                 handled |= MotionDelegate.OnUp(this, positionWindow, positionScene, positionObject);
-            UpHandler?.Invoke(this, CreateMotionData(positionWindow, positionScene, positionObject));
+            UpHandler?.Invoke(this, CreateMotionData(MotionType.Up, positionWindow, positionScene));
             handled |= RiseEvent(this, Up, positionWindow, positionScene, positionObject);
+            InvokeAwaiters(EventCode.Up);
             return handled;
         }
 
@@ -374,28 +387,27 @@ namespace RenriNex.Objects.Models.Abstracts
             var handled = OnMove(positionWindow, positionScene, positionObject);
             if (MotionDelegate != null)
                 handled |= MotionDelegate.OnMove(this, positionWindow, positionScene, positionObject);
-            MoveHandler?.Invoke(this, CreateMotionData(positionWindow, positionScene, positionObject));
+            MoveHandler?.Invoke(this, CreateMotionData(MotionType.Move, positionWindow, positionScene));
             handled |= RiseEvent(this, Move, positionWindow, positionScene, positionObject);
             return handled;
         }
 
-        public bool RiseMotionHandled(Vector positionWindow, Vector positionScene, Vector positionObject)
+        public void RiseMotionHandled(Vector positionWindow, Vector positionScene, Vector positionObject)
         {
-            return OnMotionHandled(positionWindow, positionScene, positionObject);
+            OnMotionHandled(positionWindow, positionScene, positionObject);
         }
 
         /// <summary>
         /// Losing the input also ends a move in progress.
         /// </summary>
-        public bool RiseMotionUnhandled(Vector positionWindow, Vector positionScene, Vector positionObject)
+        public void RiseMotionUnhandled(Vector positionWindow, Vector positionScene, Vector positionObject)
         {
-            var handled = OnMotionUnhandled(positionWindow, positionScene, positionObject);
+            OnMotionUnhandled(positionWindow, positionScene, positionObject);
             if (_moving)
             {
                 _moving = false;
-                handled |= OnEndMove(positionWindow, positionScene, positionObject);
+                OnEndMove(positionWindow, positionScene, positionObject);
             }
-            return handled;
         }
 
         public void RiseDragStart(Vector positionWindow, Vector positionScene)

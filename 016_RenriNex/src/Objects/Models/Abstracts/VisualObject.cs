@@ -1085,7 +1085,7 @@ namespace RenriNex.Objects.Models.Abstracts
         private void ApplyVisibility()
         {
             if (Parent == null) return;
-            if (Parent.ChildsVisibility == ChildsVisibility.AllVisible) return;
+            if (Parent.ChildsVisibility == ChildsVisibility.All) return;
 
             if (!_visible) return;
 

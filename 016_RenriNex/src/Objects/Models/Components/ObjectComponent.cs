@@ -18,6 +18,12 @@ namespace RenriNex.Objects.Models.Components
             Visible = true;
         }
 
+        protected ObjectComponent(string name)
+            : base(name)
+        {
+            Visible = true;
+        }
+
         /// <summary>
         /// The owner; set by BasicSceneObject.AddComponent and cleared on removal.
         /// </summary>
@@ -41,6 +47,12 @@ namespace RenriNex.Objects.Models.Components
         public override BasicScene ActualScene
         {
             get { return Object == null ? null : Object.ActualScene; }
+        }
+
+        [BranoniaBrowsable(false)]
+        public BasicScene Scene
+        {
+            get { return ActualScene; }
         }
 
         public override bool IsEnabled
@@ -70,6 +82,14 @@ namespace RenriNex.Objects.Models.Components
         }
 
         /// <summary>
+        /// Called on the components of a prefab's fresh copies, to point references that named
+        /// objects of the prefab scene at the prefab's own copies.
+        /// </summary>
+        public virtual void SyncForPrefab(Prefab prefab)
+        {
+        }
+
+        /// <summary>
         /// The owner types the editor offers this component for; null means any.
         /// </summary>
         public virtual Type[] GetSupportedClasses()
@@ -87,9 +107,9 @@ namespace RenriNex.Objects.Models.Components
         {
         }
 
-        protected ObjectComponent(T source)
+        protected ObjectComponent(string name)
+            : base(name)
         {
-            Object = source;
         }
 
         [BranoniaPropertyIgnore]

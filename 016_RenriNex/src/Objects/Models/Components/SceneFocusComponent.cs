@@ -2,7 +2,6 @@ using RenriNex.Core;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Events;
-using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 
 namespace RenriNex.Objects.Models.Components
@@ -44,12 +43,6 @@ namespace RenriNex.Objects.Models.Components
         [BranoniaBrowsable(true)]
         [BranoniaCategory("Focus")]
         public bool IgnoreInteractionFilter { get; set; }
-
-        [BranoniaBrowsable(false)]
-        public BasicScene Scene
-        {
-            get { return ActualScene; }
-        }
 
         public bool IsAvailableToGetFocus()
         {

@@ -147,7 +147,7 @@ namespace RenriNex.Objects.Models.Components
             return _playState;
         }
 
-        public ScriptCommandState Play(bool looped)
+        public ScriptCommandState Play(bool looped = false)
         {
             // Without a package there is no sound player, so an empty state is returned and
             // nothing is registered for updates.
@@ -229,7 +229,7 @@ namespace RenriNex.Objects.Models.Components
             return new Resource[] {SoundEffect};
         }
 
-        public void Stop(float fading)
+        public void Stop(float fading = 0)
         {
             Package.SoundPlayer.StopSound(this);
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Globalization;
-using System.Windows.Forms;
 using RenriNex.Objects.Models.Events;
 
 namespace RenriNex.Objects.Models.Editors

@@ -6,6 +6,7 @@ namespace RenriNex.Objects.Models.Entities
     public enum DisplayMode
     {
         Vertical,
-        Horizontal
+        Horizontal,
+        Stretch
     }
 }

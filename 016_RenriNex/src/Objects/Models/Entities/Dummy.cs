@@ -19,7 +19,7 @@ namespace RenriNex.Objects.Models.Entities
 			SetRenderOnChildsRender(true);
 		}
 
-		public Dummy(RenriNex.Objects.Layer layer, string name) : base(layer, name) {
+		public Dummy(RenriNex.Objects.Models.Layer layer, string name) : base(layer, name) {
 			SetRenderOnChildsRender(true);
 		}
 

@@ -99,7 +99,7 @@ namespace RenriNex.Objects.Models.Entities
             var b = _renderNode.Read();
             b.RenderSprite.IsHighlighed = IsHighLighted;
             b.RenderSprite.HighlightColor = HighLightColor;
-            b.RenderSprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Normal;
+            b.RenderSprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
 
             batchRenderer.RenderMesh(b.RenderSprite, _texture);
         }

@@ -414,7 +414,7 @@ namespace RenriNex.Objects.Models.Entities
             if (Path == null) _emitter.Area = _emitter.ShapeArea;
             else
             {
-                var spArea = _emitter.Area as SplineArea ?? (_emitter.Area = new SplineArea());
+                var spArea = _emitter.Area as SplineArea ?? (SplineArea)(_emitter.Area = new SplineArea());
                 if (Path.SplinePoints == null)
                     Path.CreateSplinePoints();
                 spArea.SetSpline(Path.SplinePoints);
@@ -575,7 +575,7 @@ namespace RenriNex.Objects.Models.Entities
             var sprite = node.RenderSprite;
             sprite.IsHighlighed = IsHighLighted;
             sprite.HighlightColor = HighLightColor;
-            sprite.BlendMode = AdditiveBlend ? BlendMode.Add : BlendMode.Normal;
+            sprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
             // Falls back to the platform's empty texture when no texture is loaded, so the sprite
             // is still submitted.
             batchRenderer.RenderSprite(node.RenderSprite, node.Texture == null

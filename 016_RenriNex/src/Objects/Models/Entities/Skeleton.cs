@@ -24,7 +24,6 @@ using RenriNex.Utilities;
 using RenriNex.Engine.Serialization.Attributes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using RenderTask = RenriNex.Engine.Graphics.RenderTask;
 
 
 namespace RenriNex.Objects.Models.Entities
@@ -177,7 +176,7 @@ namespace RenriNex.Objects.Models.Entities
 				return;
 			}
 
-			var dynamicSkin = GetData()?.SkeletonData?.CreateDynamicSkin(skins);
+			var dynamicSkin = GetData()?.SkeletonData?.CreateDynamicSkin(string.Join(",", skins));
 			if (dynamicSkin == null)
 			{
 				return;
@@ -335,7 +334,7 @@ namespace RenriNex.Objects.Models.Entities
 			RiseSkeletonEvent(name);
 		}
 
-		[RenriNex.Core.BranoniaDefaultValue(SkeletonEventsMode.AllEvents)]
+		[RenriNex.Core.BranoniaDefaultValue("RenriNex.Objects.Models.Entities.SkeletonEventsMode.AllEvents")]
 		public SkeletonEventsMode EventsMode { get; set; } = SkeletonEventsMode.AllEvents;
 
 		private void RiseSkeletonEvent(System.String name)
@@ -732,7 +731,7 @@ namespace RenriNex.Objects.Models.Entities
 			var proxy = batchRenderer as ProxyAbstractRenderer;
 			_spineSkeleton?.Render(
 				proxy.Args.Renderer,
-                IsHighLighted ? RenderEffects.HighLightedShader : RenderEffects.DefaultEffect,
+                IsHighLighted ? RenderEffects.Highlight : RenderEffects.Texture,
 				HighLightColor);
 		}
 

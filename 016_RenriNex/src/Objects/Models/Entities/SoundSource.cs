@@ -96,7 +96,7 @@ namespace RenriNex.Objects.Models.Entities
 
             var vertexes = GetVertexes();
             for (int i = 1; i < vertexes.Count(); i++)
-                Canvas.DrawEdges(Color, vertexes[0], vertexes[i]);
+                Canvas.DrawEdges(Color, new[] {vertexes[0], vertexes[i]});
         }
         
         /// <summary>

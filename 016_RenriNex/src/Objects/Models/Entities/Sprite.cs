@@ -84,7 +84,7 @@ namespace RenriNex.Objects.Models.Entities
             {
                 rs.IsHighlighed = IsHighLighted;
                 rs.HighlightColor = HighLightColor;
-                rs.BlendMode = AdditiveBlend ? BlendMode.Add : BlendMode.Normal;
+                rs.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
                 // When no texture is loaded, the platform's empty texture is used so the sprite
                 // still renders.
                 batchRenderer.RenderSprite(rs, node.Texture == null ? PlatformFacade.EmptyTexture : node.Texture.RenderTexture);

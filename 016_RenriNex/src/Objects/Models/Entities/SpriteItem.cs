@@ -524,7 +524,7 @@ namespace RenriNex.Objects.Models.Entities
             {
                 sprite.IsHighlighed = IsHighLighted;
                 sprite.HighlightColor = HighLightColor;
-                sprite.BlendMode = AdditiveBlend ? BlendMode.Add : BlendMode.Alpha;
+                sprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
                 // A fully transparent sprite is skipped only while the renderer is actually
                 // rendering.
                 if (!_transparent || !batchRenderer.IsRenderig())

@@ -320,7 +320,7 @@ namespace RenriNex.Objects.Models.Resources
 		/// <param name="s"></param>
 		/// <param name="spacing"></param>
 		/// <returns></returns>
-		public FontString BuildString(string s, float spacing, bool islastWord, float scale = 1)
+		public FontString BuildString(string s, float spacing, bool islastWord = true, float scale = 1)
 		{
 			var cursorPosition = 0;
 			var result = new FontString();

@@ -32,6 +32,7 @@ using RenriNex.Script.Asyncs;
 using RenriNex.Script.NativeExecutor;
 using RenriNex.Utilities;
 using Vector = RenriNex.Mathematics.Vector;
+using Log = RenriNex.Utilities.Log;
 
 namespace RenriNex.Objects.Models.Scenes
 {
@@ -1863,6 +1864,11 @@ namespace RenriNex.Objects.Models.Scenes
 
         public virtual void SetEventBus(EventBus eventBus)
         {
+        }
+
+        public string GetSceneEventsSchema()
+        {
+            return NativeScript.GetScriptsUrlSchema(this);
         }
 
         #endregion

@@ -17,7 +17,7 @@ namespace RenriNex.Objects.Models.Scenes
     /// One static mesh of a layer, with texture coordinates stored relative to its image region.
     /// </summary>
     [GenerateBooster]
-    public class SceneRenderItem : IImmediateRenderItem
+    public class SceneRenderItem : IImmediateRenderItem, IGeometryItem, IRenderListItem
 	{
 		public int TextureId;
 		public ushort[] Indices;

@@ -174,7 +174,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 			// object throws rather than being ignored.
 			InteractiveCanvas interractiveCanvas = image.Object as InteractiveCanvas;
 			if (interractiveCanvas == null)
-				throw new Exception(String.Format("image {0} does not belong to any canvas", image.Name));
+				throw new Exception(string.Format("image {0} does not belong to any canvas", image.Name));
 
 			interractiveCanvas.MaskImage = image;
 			// The raised change makes the canvas pick up the new mask.
@@ -753,7 +753,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 				if(similarNamedObject != null &&
 				   similarNamedObject != entity)
 				{
-					throw new ArgumentException(String.Format("Object with name {0} already exists", name));
+					throw new ArgumentException(string.Format("Object with name {0} already exists", name));
 				}
 			}
 
@@ -764,7 +764,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 			if(similarPathObject != null &&
 			   similarPathObject != entity)
 			{
-				throw new ArgumentException(String.Format("Object with path {0} already exists", path + name));
+				throw new ArgumentException(string.Format("Object with path {0} already exists", path + name));
 
 			}
 
@@ -1047,7 +1047,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 			// Like SetCanvasMask, the brush image must be a component of an InteractiveCanvas.
 			InteractiveCanvas interractiveCanvas = image.Object as InteractiveCanvas;
 			if (interractiveCanvas == null)
-				throw new Exception(String.Format("image {0} does not belong to any canvas", image.Name));
+				throw new Exception(string.Format("image {0} does not belong to any canvas", image.Name));
 
 			interractiveCanvas.BrushImage = image;
 			interractiveCanvas.RiseChanged();
@@ -1191,7 +1191,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 			// cannot hold text throws.
 			ITextComponentContatiner entity = textComponent.Object as ITextComponentContatiner;
 			if (entity == null)
-				throw new Exception(String.Format("Text component {0} does not belong to any text", textComponent.Name));
+				throw new Exception(string.Format("Text component {0} does not belong to any text", textComponent.Name));
 
 			entity.TextComponent = textComponent;
 			entity.RiseChanged();
@@ -1530,7 +1530,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 				var visObject = focusObject as VisualObject;
 				if (visObject == null)
 				{
-					Log.Instance.Warning("SetFocusGroup: focusGroups array has non VisualObject or null entry");
+					RenriNex.Utilities.Log.Instance.Warning("SetFocusGroup: focusGroups array has non VisualObject or null entry");
 				}
 				else
 				{
@@ -1545,7 +1545,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 					}
 					else
 					{
-						Log.Instance.Warning(String.Format("SetFocusGroup: object {0} has no SceneFocusComponent", visObject.Name));
+						RenriNex.Utilities.Log.Instance.Warning(string.Format("SetFocusGroup: object {0} has no SceneFocusComponent", visObject.Name));
 					}
 				}
 			}
@@ -1567,7 +1567,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 			var component = vo.Components.OfType<SceneFocusComponent>().FirstOrDefault();
 			if (component == null)
 			{
-				throw new Exception(String.Format("Can't set focus to {0}. Missing SceneFocusComponent", vo.Name));
+				throw new Exception(string.Format("Can't set focus to {0}. Missing SceneFocusComponent", vo.Name));
 			}
 			
 			RenriNex.Platform.Services.Locate<BranoniaContext>().SceneManager.GamepadSelector.Select(component);

@@ -134,7 +134,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             {
                 // The current scene goes through the instance methods; next and previous scenes
                 // are resolved through the facade.
-                case SceneContext.Current:
+                case SceneContext.None:
                     Set(name, value);
                     break;
                 case SceneContext.Next:
@@ -154,7 +154,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
         {
             switch (context)
             {
-                case SceneContext.Current:
+                case SceneContext.None:
                     return Get(name);
                 case SceneContext.Next:
                     return GetSceneVariableInternal(_facade.GetScene(context), name);

@@ -161,7 +161,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             // The x, y and width used here match HideCrossPromo and ShowCrossPromoList; z is left
             // null.
             sceneManager.ConfigureCrossPromo(0f, 20f, null, 768f);
-            sceneManager.CrossPromoController.Mode = CrossPromoMode.Auto;
+            sceneManager.CrossPromoController.Mode = CrossPromoMode.StartScene;
         }
 
         [BranoniaBrowsable(true)]
@@ -171,7 +171,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
         {
             var sceneManager = Services.Locate<BranoniaContext>().SceneManager;
             sceneManager.ConfigureCrossPromo(0f, 20f, null, 768f);
-            sceneManager.CrossPromoController.Mode = CrossPromoMode.List;
+            sceneManager.CrossPromoController.Mode = CrossPromoMode.CrossPromoScene;
         }
 
         [BranoniaBrowsable(true)]
@@ -183,7 +183,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             // The position must be set before the mode changes, so the list appears in the
             // requested place.
             sceneManager.ConfigureCrossPromo(x, y, z, width);
-            sceneManager.CrossPromoController.Mode = CrossPromoMode.List;
+            sceneManager.CrossPromoController.Mode = CrossPromoMode.CrossPromoScene;
         }
 
         [BranoniaBrowsable(true)]
@@ -358,7 +358,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             // skipped rather than thrown.
             if (PlatformFacade.DisplayNativeBuildInAd == null)
             {
-                Log.Instance.Error("Platform does not support BuildInAd");
+                RenriNex.Utilities.Log.Instance.Error("Platform does not support BuildInAd");
                 return;
             } 
             PlatformFacade.DisplayNativeBuildInAd(openUrl);
@@ -553,7 +553,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
                 if (_areas.ContainsKey(areaName))
                 {
                     _areas.Remove(areaName);
@@ -608,7 +608,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             if (block == null)
             {
-                Log.Instance.Error($"unable to find cross promo block with id {blockId}");
+                RenriNex.Utilities.Log.Instance.Error($"unable to find cross promo block with id {blockId}");
                 return;
             }
             // OpenUrl goes through the parental gate and is not awaited, so the visit is reported

@@ -157,7 +157,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -222,7 +222,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -254,7 +254,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
         /// <summary>
@@ -285,7 +285,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             if (serviceName == "fb") 
             {
                 // The exception is logged, not thrown, so the scene continues.
-                Log.Instance.Exception(new NotImplementedException("SocialNetworkJoinGroup not implemented for facebook"));
+                RenriNex.Utilities.Log.Instance.Exception(new NotImplementedException("SocialNetworkJoinGroup not implemented for facebook"));
                 return;
             }
 
@@ -299,7 +299,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -323,7 +323,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -381,7 +381,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -416,7 +416,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -440,7 +440,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -465,7 +465,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -488,7 +488,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 
@@ -513,7 +513,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
             catch (Exception ex)
             {
-                Log.Instance.Exception(ex);
+                RenriNex.Utilities.Log.Instance.Exception(ex);
             }
         }
 

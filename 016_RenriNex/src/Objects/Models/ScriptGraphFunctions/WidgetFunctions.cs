@@ -5,6 +5,7 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Script;
+using UIControl = RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 
 namespace RenriNex.Objects.Models.ScriptGraphFunctions
 {

@@ -29,7 +29,37 @@ namespace RenriNex.Platform.PushNotifications
 
         }
 
-        public Obnorix.Mobile.Backend.Client.MobileObnorixServicesClient BackendClient { get { return PlatformFacade.BackendClient; } }
+        /// <summary>
+        /// The backend the receiver names. The service sets it up itself when the game has not (it
+        /// also runs without the game); as with a package, the address comes from Settings, not
+        /// from the server and protocol given here.
+        /// </summary>
+        public static string BackendApplicationName { get; set; }
+
+        public static string BackendApplicationKey { get; set; }
+
+        public static string BackendApplicationServer { get; set; }
+
+        public static string BackendApplicationProtocol { get; set; }
+
+        public Obnorix.Mobile.Backend.Games.Client.MobileObnorixServicesClient BackendClient
+        {
+            get
+            {
+                if (PlatformFacade.BackendClient == null)
+                {
+                    RenriNex.Backend.BackendInitializer.Initialize(new RenriNex.Objects.Models.Options.PackageBackendOptions
+                    {
+                        BackendApplicationName = BackendApplicationName,
+                        BackendApplicationKey = BackendApplicationKey,
+                        BackendApplicationServer = BackendApplicationServer,
+                        BackendApplicationProtocol = BackendApplicationProtocol
+                    });
+                }
+
+                return PlatformFacade.BackendClient as Obnorix.Mobile.Backend.Games.Client.MobileObnorixServicesClient;
+            }
+        }
 
         /// <summary>
         /// Sets the static values every instance uses, so it must be called before any registration

@@ -31,7 +31,7 @@ namespace StandartBehaviors.Strongmen.Common.Helpers
         public static float RaycastBottom(BranoniaWorld world, ObjectCategory category, Vector position, Vector direction, float defaultValue = -1e10f)
         {
             var cols = new List<BranoniaCollision>();
-            world.RayCast(position, position + direction, category, cols);
+            world.RayCast(position, position + direction, (BranoniaCollisionGroup)category, cols);
             // Sorts descending by y so the first entry is the topmost hit.
             cols.Sort((c1, c2) => (c1.Position.y > c2.Position.y ? -1 : 1));
             var col = cols.FirstOrDefault();
@@ -46,7 +46,7 @@ namespace StandartBehaviors.Strongmen.Common.Helpers
         public static float RaycastTop(BranoniaWorld world, ObjectCategory category, Vector position, Vector direction, float defaultValue = 1e10f)
         {
             var cols = new List<BranoniaCollision>();
-            world.RayCast(position, position + direction, category, cols);
+            world.RayCast(position, position + direction, (BranoniaCollisionGroup)category, cols);
             cols.Sort((c1, c2) => (c1.Position.y < c2.Position.y ? -1 : 1));
             var col = cols.FirstOrDefault();
             if (col == null)
@@ -72,7 +72,7 @@ namespace StandartBehaviors.Strongmen.Common.Helpers
                 var offsetX = shadowOffset - shadowSize / 2 + i * shadowSize / 2;
                 point.x = position.x + offsetX;
                 var cols = new List<BranoniaCollision>();
-                world.RayCast(point, point - Vector.AxisY * 400f, ObjectCategory.VertsCollisions, cols);
+                world.RayCast(point, point - Vector.AxisY * 400f, (BranoniaCollisionGroup)(ObjectCategory.Ground | ObjectCategory.Platform), cols);
                 cols.Sort((c1, c2) => (c1.Position.y > c2.Position.y ? -1 : 1));
 
                 if (cols.Any())
@@ -117,7 +117,7 @@ namespace StandartBehaviors.Strongmen.Common.Helpers
                     // shadow.
                     var vertexes = new RenderVertexModel[8];
                     var indexes = new ushort[RenriNex.Engine.Graphics.Batcher.Indexer.Quads.GetIndexesCount(vertexes.Length)];
-                    RenriNex.Engine.Graphics.Batcher.Indexer.Quads.DoIndexing(indexes, 0, vertexes.Length);
+                    RenriNex.Engine.Graphics.Batcher.Indexer.Quads.DoIndexing(indexes, 0, vertexes.Length, 0);
 
                     var center = bottomShadowPoints[1].Value;
 
@@ -200,7 +200,7 @@ namespace StandartBehaviors.Strongmen.Common.Helpers
         {
             var cols = new List<BranoniaCollision>();
             // The hero category is included, so the hero can count as ground.
-            world.RayCast(position + Vector.AxisY*BottomCollisionsRaycastYOffset, position - Vector.AxisY * BottomCollisionsRaycastYDistance, ObjectCategory.VertsCollisions | ObjectCategory.Hero, cols);
+            world.RayCast(position + Vector.AxisY*BottomCollisionsRaycastYOffset, position - Vector.AxisY * BottomCollisionsRaycastYDistance, (BranoniaCollisionGroup)(ObjectCategory.Ground | ObjectCategory.Platform | ObjectCategory.Player), cols);
             cols.Sort((c1, c2) => (c1.Position.y > c2.Position.y ? -1 : 1));
             if (cols.Any())
             {
@@ -214,14 +214,14 @@ namespace StandartBehaviors.Strongmen.Common.Helpers
         /// Three short rays at heights 200, 100 and 50 with lengths 100, 50 and 25, mirrored when
         /// reverseDirection is set; any hit counts as blocked.
         /// </summary>
-        public static bool GetFrontCollisions(BranoniaWorld world, Vector position, bool reverseDirection, ObjectCategory category = ObjectCategory.Default | ObjectCategory.VertsCollisions)
+        public static bool GetFrontCollisions(BranoniaWorld world, Vector position, bool reverseDirection, ObjectCategory category = ObjectCategory.None | ObjectCategory.Ground | ObjectCategory.Platform)
         {
             var scaleX = reverseDirection ? -1f : 1f;
             var cols = new List<BranoniaCollision>();            
  
-            world.RayCast(position + Vector.AxisY * FrontCollisionsRaycastXOffset, position + Vector.AxisY * FrontCollisionsRaycastXOffset + Vector.AxisX * scaleX * FrontCollisionsRaycastXDistance, category, cols);
-            world.RayCast(position + Vector.AxisY * FrontCollisionsRaycastXDistance, position + Vector.AxisY * FrontCollisionsRaycastXDistance + Vector.AxisX * scaleX * 50f, category, cols);
-            world.RayCast(position + Vector.AxisY * 50f, position + Vector.AxisY * 50f + Vector.AxisX * scaleX * 25f, category, cols);
+            world.RayCast(position + Vector.AxisY * FrontCollisionsRaycastXOffset, position + Vector.AxisY * FrontCollisionsRaycastXOffset + Vector.AxisX * scaleX * FrontCollisionsRaycastXDistance, (BranoniaCollisionGroup)category, cols);
+            world.RayCast(position + Vector.AxisY * FrontCollisionsRaycastXDistance, position + Vector.AxisY * FrontCollisionsRaycastXDistance + Vector.AxisX * scaleX * 50f, (BranoniaCollisionGroup)category, cols);
+            world.RayCast(position + Vector.AxisY * 50f, position + Vector.AxisY * 50f + Vector.AxisX * scaleX * 25f, (BranoniaCollisionGroup)category, cols);
 
             cols.Sort((c1, c2) => (c1.Position.y > c2.Position.y ? -1 : 1));
             return cols.Any();

@@ -66,7 +66,7 @@ namespace StandartBehaviors.Strongmen.Common.States
             Play(named, !NoVoices, false);
         }
 
-        public void PlaySound(string key, bool circled)
+        public void PlaySound(string key, bool circled = false)
         {
             Play(key, false, circled);
         }

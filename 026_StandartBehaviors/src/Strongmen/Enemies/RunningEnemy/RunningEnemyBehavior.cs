@@ -5,6 +5,7 @@ using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Enemies.RunningEnemy
 {

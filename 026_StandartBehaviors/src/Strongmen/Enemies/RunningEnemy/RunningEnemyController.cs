@@ -18,7 +18,7 @@ namespace StandartBehaviors.Strongmen.Enemies.RunningEnemy
         {
             // Registers the second get-ready sound so GetReady can play it as a voice on
             // activation.
-            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceGetReady1), SoundType.Noises);
+            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceGetReady1), SoundType.Sound);
 
             RunningEnemyStateIdle idleState = new RunningEnemyStateIdle();
             idleState.AnimationName = Behavior.EnemyOptions.AnimationNameIdle;
@@ -31,7 +31,7 @@ namespace StandartBehaviors.Strongmen.Enemies.RunningEnemy
             // switch to Run.
             getReadyState.AnimationCircled = false;
             getReadyState.SoundLooped = false;
-            getReadyState.SoundType = SoundType.Voices;
+            getReadyState.SoundType = SoundType.Voice;
             AddState<RunningEnemyStateGetReady>(getReadyState);
 
             RunningEnemyStateRun runState = new RunningEnemyStateRun();
@@ -39,14 +39,14 @@ namespace StandartBehaviors.Strongmen.Enemies.RunningEnemy
             runState.Sound = SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceRun);
             // The run sound loops for as long as the enemy stays in Run.
             runState.SoundLooped = true;
-            runState.SoundType = SoundType.Noises;
+            runState.SoundType = SoundType.Sound;
             AddState<RunningEnemyStateRun>(runState);
 
 
             RunningEnemyStateDefeat defeatState = new RunningEnemyStateDefeat();
             defeatState.AnimationName = Behavior.EnemyOptions.AnimationNameDefeat;
             defeatState.Sound = SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceDefeat);
-            defeatState.SoundType = SoundType.Noises;
+            defeatState.SoundType = SoundType.Sound;
             // The defeat animation plays once; its duration also sets the fade length.
             defeatState.AnimationCircled = false;
             AddState<RunningEnemyStateDefeat>(defeatState);

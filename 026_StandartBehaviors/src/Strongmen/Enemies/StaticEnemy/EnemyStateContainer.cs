@@ -17,7 +17,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy
         public EnemyController(StaticEnemyBehavior behavior)
             : base(behavior, true)
         {
-            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceGetReadytoBattle1, SoundType.Voice));
+            SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceGetReadytoBattle1), SoundType.Voice);
             var stateIdle = new EnemyStateIdle()
             {
                 AnimationName = behavior.SkeletonOptions.AnimationNameIdle
@@ -138,7 +138,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy
 
                     ObjectCategory category = player.GetObjectCategory();
 
-                    if (category == ObjectCategory.Protagonist)
+                    if (category == ObjectCategory.Player)
                     {
 
 

@@ -13,6 +13,7 @@ using RenriNex.Physics.Portable;
 
 using System;
 using StandartBehaviors;
+using RenriNex.Objects;
 
 
 namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy
@@ -56,7 +57,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy
 		public override void OnLoad(LoadArgs e)
 		{
 			// Counted once per load, matched by the killed counters in HandleDamage.
-			StandartBehaviors.SharedData.LevelPiratesCount ++;
+			StandartBehaviors.Strongmen.SharedData.LevelPiratesCount ++;
 			EnemySkeleton = Options.InternalOptions.Skeleton;
 			EnemySkeleton.SetSetupSlotsToStartapPose(true);
 			EnemySkeleton.SetStaticBounds(true);
@@ -82,7 +83,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy
 				Knife.Visible = false;
                 // The sensor fixture with radius 30 and no collision category lets the knife pass
                 // through without being pushed until it is released.
-                Fixture fixture = Knife.AddCircleFixture("knifeFixture", Vector.Empty, 30, ObjectCategory.Sensor, ObjectCategory.None);
+                Fixture fixture = Knife.AddCircleFixture("knifeFixture", Vector.Empty, 30, ObjectCategory.Player, ObjectCategory.None);
                 fixture.Bonce = (float)0.5;
                 Knife.CreateCollider();
                 KnifeRotation = -Knife.Rotation;

@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using StandartBehaviors;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun
 {
@@ -52,7 +53,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun
 
 		public override void OnLoad(LoadArgs e)
 		{
-			StandartBehaviors.SharedData.LevelPiratesCount++;
+			StandartBehaviors.Strongmen.SharedData.LevelPiratesCount++;
 			Gun = Options.InternalOptions.Gun;
 			Gun.SetSetupSlotsToStartapPose(true);
 			Gun.SetStaticBounds(true);
@@ -84,7 +85,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun
 				// layer.
 				CannonballPosition = Cannonball.AbsolutePosition;
 
-                Fixture fixture = Cannonball.AddCircleFixture("cannonballFixture", Vector.Empty, 30, ObjectCategory.Sensor, ObjectCategory.None);
+                Fixture fixture = Cannonball.AddCircleFixture("cannonballFixture", Vector.Empty, 30, ObjectCategory.Player, ObjectCategory.None);
                 fixture.Bonce = (float)0.5;
                 Cannonball.CreateCollider();
                 CannonballJoint = Cannonball.PhisicalBody.AddFixedJoint(100000);

@@ -20,9 +20,9 @@ public class StaticEnemyWithGunController : AnimationStateController<StaticEnemy
           // The gun-fire, attack and second get-ready sounds are registered with the controller so
           // that states can play them by name through SoundController, for example PlayVoice in
           // the Fire state.
-          SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceGunFire, SoundType.Sound));
-          SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceAttack, SoundType.Voice));
-          SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceGetReady1, SoundType.Voice));
+          SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceGunFire), SoundType.Sound);
+          SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceAttack), SoundType.Voice);
+          SoundController.AddSound(SoundSourceFactory.CreateSoundSource(behavior.Options.InternalOptions.SoundSourceGetReady1), SoundType.Voice);
           var stateIdle = new StaticEnemyWithGunStateIdle
           {
               AnimationName = behavior.SkeletonOptions.AnimationIdle

@@ -12,6 +12,7 @@ using RenriNex.Objects.Models.Scripting;
 using RenriNex.Physics.Portable;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Mathematics;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Npc.Animal
 {
@@ -69,9 +70,9 @@ namespace StandartBehaviors.Strongmen.Npc.Animal
             Sender.FixedRotation = true;
             // The sensors sit at x = ±FixtureRadius and are 10 wide by 2·radius tall; with radius
             // 32 they are centered at ±32 and 64 tall.
-            Sender.AddCircleFixture("fixture", Vector.Empty, Options.InternalOptions.FixtureRadius, ObjectCategory.Player, ObjectCategory.World);
-            _frontBreak = Sender.AddRectSensor("front_break", new Vector(Options.InternalOptions.FixtureRadius, 0), 10, Options.InternalOptions.FixtureRadius * 2, ObjectCategory.World);
-            _backBreak = Sender.AddRectSensor("back_break", new Vector(-Options.InternalOptions.FixtureRadius, 0), 10, Options.InternalOptions.FixtureRadius * 2, ObjectCategory.World);
+            Sender.AddCircleFixture("fixture", Vector.Empty, Options.InternalOptions.FixtureRadius, ObjectCategory.Player, ObjectCategory.Ground | ObjectCategory.Obstacle | ObjectCategory.Platform);
+            _frontBreak = Sender.AddRectSensor("front_break", new Vector(Options.InternalOptions.FixtureRadius, 0), 10, Options.InternalOptions.FixtureRadius * 2, ObjectCategory.Ground | ObjectCategory.Obstacle | ObjectCategory.Platform);
+            _backBreak = Sender.AddRectSensor("back_break", new Vector(-Options.InternalOptions.FixtureRadius, 0), 10, Options.InternalOptions.FixtureRadius * 2, ObjectCategory.Ground | ObjectCategory.Obstacle | ObjectCategory.Platform);
             Sender.Rotation = 0;
             Sender.CreateCollider();
             Sender.PhisicalBody.OnCollision = OnCollision;

@@ -19,7 +19,7 @@ namespace StandartBehaviors.Strongmen.Npc.Bird
                 AnimationCircled = true,
                 Sound = SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSource),
                 SoundLooped = false,
-                SoundType = SoundType.Loop
+                SoundType = SoundType.Sound
             });
         }
     }

@@ -13,6 +13,7 @@ using RenriNex.Physics.Portable;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Timer = RenriNex.Objects.Behaviors.Timer;
 
 namespace StandartBehaviors.Strongmen.Npc.Rat
 {

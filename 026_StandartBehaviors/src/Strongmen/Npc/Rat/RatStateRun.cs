@@ -18,7 +18,7 @@ namespace StandartBehaviors.Strongmen.Npc.Rat
         public override void CheskStateShange()
         {
             Controller.Behavior.Sender.PhisicalBody.LinearVelocityX =
-                Direction * Controller.Behavior.RatOptions.InternalOptions.Velocity;
+                Direction * Controller.Behavior.Options.InternalOptions.Velocity;
             // The absolute value keeps the sprite size and takes only the sign from Direction, for
             // example ScaleX -2 with Direction 1 becomes 2.
             Controller.Behavior.Sender.ScaleX =

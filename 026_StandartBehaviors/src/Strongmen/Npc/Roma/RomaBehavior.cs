@@ -12,6 +12,7 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
+using RenriNex.Objects.Models.Scenes;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Physics.Portable;
 
@@ -194,7 +195,7 @@ namespace StandartBehaviors.Strongmen.Npc.Roma
         public float? GetBottomCollisions(Vector position)
         {
             var collisions = new List<BranoniaCollision>();
-            Sender.Scene.GetWorld().RayCast(position + Vector.AxisY * 150, position - Vector.AxisY * 1000, BranoniaCollisionGroup.Collider | BranoniaCollisionGroup.Floor, collisions);
+            Sender.Scene.GetWorld().RayCast(position + Vector.AxisY * 150, position - Vector.AxisY * 1000, BranoniaCollisionGroup.G01 | BranoniaCollisionGroup.G07, collisions);
             // The ray runs from 150 above to 1000 below the position; descending y puts the
             // topmost surface it meets first.
             collisions.Sort((c1, c2) => c1.Position.y > c2.Position.y ? -1 : 1);
@@ -204,7 +205,7 @@ namespace StandartBehaviors.Strongmen.Npc.Roma
                 var intersection = collisions.FirstOrDefault();
                 // Side effect: records whether that hit is a floor-group surface, which later
                 // picks the landing sound.
-                IsOnPlatform = (intersection.CollisionGroup & BranoniaCollisionGroup.Floor) != 0;
+                IsOnPlatform = (intersection.CollisionGroup & BranoniaCollisionGroup.G07) != 0;
                 return intersection.Position.y;
             }
             return null;
@@ -370,7 +371,7 @@ namespace StandartBehaviors.Strongmen.Npc.Roma
             }
             // Shadow and step effects use this frame's position and ground flag; the controller
             // updates last, after the state was chosen.
-            this.UpdateShadow();
+            RaycastHelper.UpdateShadow(this);
             UpdateSteps();
             Controller.Update();
         }

@@ -10,9 +10,9 @@ namespace StandartBehaviors.Strongmen.Npc.Roma {
 
 			// Sounds are added in a fixed order: jump, landing, platform landing; code that looks
 			// them up by position depends on it.
-			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceJump, SoundType.Effect));
-			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceLanding, SoundType.Effect));
-			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceLandingPlatform, SoundType.Effect));
+			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceJump), SoundType.Sound);
+			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceLanding), SoundType.Sound);
+			SoundController.AddSound(SoundSourceFactory.CreateSoundSource(Behavior.Options.InternalOptions.SoundSourceLandingPlatform), SoundType.Sound);
 
 			{
 				// Each state is built in its own block so the name "state" can be reused; only the

@@ -13,6 +13,7 @@ using RenriNex.Objects.Models.Entities.GraphObjects.Graph;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Script.Asyncs;
 using RenriNex.Utilities;
+using RenriNex.Objects;
 
 namespace StandartBehaviors.Strongmen.Npc.Squirrel {
 	public class SquirrelBehavior : PrefabBehavior<SquirrelBehaviorSharedOptions>, IUpdateFrameBehavior, ILoadBehavior,

@@ -10,6 +10,7 @@ namespace FarseerPhysics.Dynamics.Joints
         private readonly Vector2 _localA;
         private readonly Vector2 _localB;
         private readonly float _referenceAngle;
+        private Vector2 _lastError;
 
         public bool LimitEnabled { get; set; }
 
@@ -34,8 +35,17 @@ namespace FarseerPhysics.Dynamics.Joints
             _referenceAngle = bodyB.Rotation - bodyA.Rotation;
         }
 
+        /// <summary>
+        /// What the pin last had to pull the anchors together by, per the step's inverse time.
+        /// </summary>
+        public Vector2 GetReactionForce(float invDt)
+        {
+            return _lastError * invDt;
+        }
+
         internal override void Solve(float dt)
         {
+            _lastError = ToWorld(BodyB, _localB) - ToWorld(BodyA, _localA);
             KeepDistance(BodyA, _localA, BodyB, _localB, 0, false);
             if (!LimitEnabled)
                 return;

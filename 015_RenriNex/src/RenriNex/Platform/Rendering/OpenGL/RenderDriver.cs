@@ -9,6 +9,7 @@ using llge;
 using GraphicsEffects = llge.GraphicsEffects;
 using GraphicsVertexFormats = llge.GraphicsVertexFormats;
 using BlendMode = RenriNex.Platform.Rendering.BlendMode;
+using GraphicsCanvas = RenriNex.Engine.Graphics.GraphicsCanvas;
 
 namespace RenriNex.Platform.Rendering.OpenGL
 {
@@ -172,11 +173,11 @@ namespace RenriNex.Platform.Rendering.OpenGL
         public static bool Lighting;
 
         /// <summary>
-        /// Every effect other than EffectTextureColor falls back to the lightmap effect.
+        /// Every effect other than Texture falls back to the lightmap effect.
         /// </summary>
         private GraphicsEffects GetEffect(RenderEffects effect)
         {
-                if (effect == RenderEffects.EffectTextureColor)
+                if (effect == RenderEffects.Texture)
                 {
                     return GraphicsEffects.EffectTextureColor;
                 }
@@ -294,11 +295,11 @@ namespace RenriNex.Platform.Rendering.OpenGL
             {
                 case TextureCompressions.None:
                     return true;
-                case TextureCompressions.PVR2:
+                case TextureCompressions.Pvrtc:
                     return Facade.IsTextureFormatSupported(TextureImage2dFormat.TFPvrtc14);
-                case TextureCompressions.ETC2:
+                case TextureCompressions.Etc2:
                     return Facade.IsTextureFormatSupported(TextureImage2dFormat.TFEtc2);
-                case TextureCompressions.ETC1:
+                case TextureCompressions.Etc1:
                     return Facade.IsTextureFormatSupported(TextureImage2dFormat.TFEtc1);
                 default:
                     return false;

@@ -69,9 +69,9 @@ namespace RenriNex.Platform.Rendering.OpenGL
             {
                 case FilterMode.Nearest:
                     return 0;
-                case FilterMode.Bilinear:
+                case FilterMode.Linear:
                     return 1;
-                case FilterMode.Trilinear:
+                case FilterMode.LinearMipmapLinear:
                     return 2;
                 case FilterMode.Anisotropic_2:
                     return 3;

@@ -31,7 +31,7 @@ namespace RenriNex.Platform.Rendering.OpenGL
 
         public TextureFormat TextureFormat
         {
-            get { return TextureFormat.RGBA; }
+            get { return TextureFormat.Rgba8888; }
         }
 
         public RenderTarget(int width, int height)

@@ -35,7 +35,7 @@ namespace RenriNex.Platform.Rendering.OpenGL
             NativeTexture = RenderFactory.NativeFactory.CreateTextureImage2d(false, useFilter);
             NativeTexture.Create();
             BaseTexture = NativeTexture.GetTexture();
-            TextureFormat = TextureFormat.RGBA;
+            TextureFormat = TextureFormat.Rgba8888;
         }
 
         public bool IsDisposed()

@@ -62,7 +62,7 @@ namespace RenriNex.Engine.Graphics.Batch.Support
 			renderer.SetBlendMode(sprite.BlendMode);
 			renderer.SetTexture(texture);
 			// Highlighted sprites use the colour effect so HighlightColor takes part.
-			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.TextureColor : RenderEffects.Texture);
+			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.Highlight : RenderEffects.Texture);
 
 			Args.Renderer.RenderSprite(sprite.HighlightColor, sprite.Points, sprite.Count);
 		}
@@ -73,7 +73,7 @@ namespace RenriNex.Engine.Graphics.Batch.Support
 
 			renderer.SetBlendMode(sprite.BlendMode);
 			renderer.SetTexture(texture);
-			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.TextureColor : RenderEffects.Texture);
+			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.Highlight : RenderEffects.Texture);
 
 			Args.Renderer.RenderSprite(sprite.HighlightColor, sprite.Points, sprite.Count);
 		}
@@ -116,7 +116,7 @@ namespace RenriNex.Engine.Graphics.Batch.Support
 
 			renderer.SetBlendMode(sprite.BlendMode);
 			renderer.SetTexture(texture);
-			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.TextureColor : RenderEffects.Texture);
+			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.Highlight : RenderEffects.Texture);
 
 			Args.Renderer.RenderMesh(sprite.HighlightColor, sprite.Points, sprite.VerticesCount, sprite.Indices, sprite.Indices.Length);
 		}
@@ -127,7 +127,7 @@ namespace RenriNex.Engine.Graphics.Batch.Support
 
 			renderer.SetBlendMode(sprite.BlendMode);
 			renderer.SetTexture(texture);
-			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.TextureColor : RenderEffects.Texture);
+			renderer.SetStandartEffect(sprite.IsHighlighed ? RenderEffects.Highlight : RenderEffects.Texture);
 
 			Args.Renderer.RenderMesh(sprite.HighlightColor, sprite.Points, sprite.VerticesCount, sprite.Indices, sprite.Indices.Length);
 		}

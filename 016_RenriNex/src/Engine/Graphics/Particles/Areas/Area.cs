@@ -4,18 +4,7 @@ using RenriNex.Mathematics;
 
 namespace RenriNex.Engine.Graphics.Particles.Areas
 {
-	public enum NormalType
-	{
-		Local, GlobalX, GlobalY
-	}
-
-	public enum AreaType
-	{
-		Circle,
-		CirclePoly,
-		Rectangle,
-		RectanglePoly
-	}
+	// NormalType and AreaType are declared once, in NormalType.cs and AreaType.cs.
 
 	public class ShapeArea : Area
 	{

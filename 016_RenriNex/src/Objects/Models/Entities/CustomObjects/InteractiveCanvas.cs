@@ -247,7 +247,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
                     float rotation = RandomBrushRotation ? MathF.Random(0, 6.2831855f) : 0;
 
                     // Any other DrawMode draws nothing, but the queue is still cleared below.
-                    if (DrawMode == InteractiveCanvasDrawMode.Sprite)
+                    if (DrawMode == InteractiveCanvasDrawMode.Brush)
                         renderer.DrawSprite(record.Position, _brushColor, rotation, record.SizeX * BrushScale, record.SizeY * BrushScale);
                     else
                         if (DrawMode == InteractiveCanvasDrawMode.Mask)
@@ -303,7 +303,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             // Reads the buffer half that Updated writes through Write.
             AlphaMaskSpriteNode obj = _renderNode.Read();
 
-            obj.Sprite.BlendMode = AdditiveBlend ? BlendMode.Add : BlendMode.Defaults;
+            obj.Sprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
 
             // Draws the render-target contents masked by the mask texture's alpha, blended by
             // MixLevel. Transparent textures stand in when either texture is null.

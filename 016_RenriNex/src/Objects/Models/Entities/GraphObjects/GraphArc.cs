@@ -135,6 +135,19 @@ namespace RenriNex.Objects.Models.Entities.GraphObjects
             Canvas.DrawTriangles(Color, getArrow(new Edge(StartNode.Position, EndNode.Position), 1, EndNode.Radius));
         }
 
+        /// <summary>
+        /// The arc is picked by the arrow drawn at its end node; an arc missing an end adds nothing.
+        /// </summary>
+        public override void FillCollider(CompoundCollider collider)
+        {
+            if (!Valide)
+                return;
+            var arrow = getArrow(new Edge(StartNode.Position, EndNode.Position), 1, EndNode.Radius)[0];
+            var polygonCollider = new PolygonCollider();
+            if (polygonCollider.SetVertexes(new[] {arrow.A, arrow.B, arrow.C}))
+                collider.SubColliders.Add(polygonCollider);
+        }
+
         public override Bounds GetSelfBounds()
         {
             if (!Valide)

@@ -15,6 +15,7 @@ using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
+using GraphicsCanvas = RenriNex.Engine.Graphics.GraphicsCanvas;
 
 namespace RenriNex.Objects.Models.Resources.Mesh
 {

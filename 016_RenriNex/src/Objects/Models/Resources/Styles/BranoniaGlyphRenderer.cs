@@ -2,6 +2,7 @@ using RenriNex.CrospromoView.Engine.Fonts;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batch;
 using RenriNex.Mathematics;
+using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;

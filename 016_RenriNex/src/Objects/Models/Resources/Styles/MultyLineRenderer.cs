@@ -6,6 +6,7 @@ using RenriNex.CrospromoView.Engine.Fonts;
 using RenriNex.Engine.Graphics.Batch;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Components;
+using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Resources.Mesh;

@@ -9,6 +9,7 @@ using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Components;
+using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Resources.Mesh;

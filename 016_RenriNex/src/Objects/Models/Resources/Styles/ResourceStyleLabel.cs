@@ -4,6 +4,7 @@ using RenriNex.Core;
 using Scenes;
 using Components;
 using RenriNex.Mathematics;
+using Entities.CustomObjects.Gui;
 using Entities.CustomObjects.Gui.UIControl;
 using System.Collections.Generic;
 using Entities.CustomObjects.Gui.UIStyle;

@@ -47,27 +47,27 @@ namespace RenriNex.Platform.Rendering.OpenGL.Content
         {
             switch (Settings.Default.PlatformTextureCompressions)
             {
-                case PlatformTextureCompressions.NoCompression:
+                case PlatformTextureCompressions.None:
                     llge.llge.UseCompression(TextureImage2dFormat.TFRgba8888);
                     break;
 
-                case PlatformTextureCompressions.PVR:
+                case PlatformTextureCompressions.Pvrtc:
                     llge.llge.UseCompression(TextureImage2dFormat.TFPvrtc14);
                     break;
 
-                case PlatformTextureCompressions.ATC:
+                case PlatformTextureCompressions.Atc:
                     llge.llge.UseCompression(TextureImage2dFormat.TFAtc);
                     break;
 
-                case PlatformTextureCompressions.ETC:
+                case PlatformTextureCompressions.Etc2:
                     llge.llge.UseCompression(TextureImage2dFormat.TFEtc2);
                     break;
 
-                case PlatformTextureCompressions.DXT:
+                case PlatformTextureCompressions.Dxt:
                     llge.llge.UseCompression(TextureImage2dFormat.TFDxt);
                     break;
 
-                case PlatformTextureCompressions.ETC1:
+                case PlatformTextureCompressions.Etc1:
                     llge.llge.UseCompression(TextureImage2dFormat.TFEtc1);
                     break;
             }
@@ -183,12 +183,12 @@ namespace RenriNex.Platform.Rendering.OpenGL.Content
                     return;
             }
 
-            if (loadingType == TextureLoadingType.Background)
+            if (loadingType == TextureLoadingType.Enqueue)
             {
                 lock (_enqueuedTextures)
                     _enqueuedTextures.Enqueue(imagePath);
             }
-            else if (loadingType == TextureLoadingType.Immediate)
+            else if (loadingType == TextureLoadingType.NextFrame)
             {
                 lock (_nextUpdateTextures)
                     _nextUpdateTextures.Add(imagePath);
@@ -234,12 +234,12 @@ namespace RenriNex.Platform.Rendering.OpenGL.Content
                 });
             }
 
-            if (loadingType == TextureLoadingType.Background)
+            if (loadingType == TextureLoadingType.Enqueue)
             {
                 lock (_enqueuedTextures)
                     _enqueuedTextures.Enqueue(imagePath);
             }
-            else if (loadingType == TextureLoadingType.Immediate)
+            else if (loadingType == TextureLoadingType.NextFrame)
             {
                 lock (_nextUpdateTextures)
                     _nextUpdateTextures.Add(imagePath);

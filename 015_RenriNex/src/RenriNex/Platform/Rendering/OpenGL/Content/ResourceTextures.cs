@@ -4,7 +4,6 @@ using System;
 using System.IO;
 using llge;
 using RenriNex.Engine.Content;
-using RenriNex.Platform.Compression;
 using RenriNex.Platform.Resources;
 using RenriNex.Script;
 using RenriNex.Utilities;

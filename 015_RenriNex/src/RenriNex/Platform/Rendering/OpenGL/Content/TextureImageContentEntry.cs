@@ -20,24 +20,24 @@ namespace RenriNex.Platform.Rendering.OpenGL.Content
         #region Static Methods
 
         /// <summary>
-        /// Maps an engine texture format to the query format the native loader takes. Only Rgba32
-        /// and Rgba16 keep an uncompressed layout; Platform, PlatformColorCode and any other value
+        /// Maps an engine texture format to the query format the native loader takes. Only Rgba8888
+        /// and Rgba4444 keep an uncompressed layout; PlatformCompression, Default and any other value
         /// fall back to the platform-compressed format.
         /// </summary>
         public static TextureQueryFormat GetTextureQueryFormat(TextureFormat format)
         {
             switch (format)
             {
-                case TextureFormat.Platform:
+                case TextureFormat.PlatformCompression:
                     return TextureQueryFormat.TQFPlatformCompressed;
 
-                case TextureFormat.Rgba32:
+                case TextureFormat.Rgba8888:
                     return TextureQueryFormat.TQFRgba8888;
 
-                case TextureFormat.Rgba16:
+                case TextureFormat.Rgba4444:
                     return TextureQueryFormat.TQFRgba4444;
 
-                case TextureFormat.PlatformColorCode:
+                case TextureFormat.Default:
                     return TextureQueryFormat.TQFPlatformCompressed;
 
                 default:

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Graphics.Batch;
-using RenriNex.Engine.Graphics.Effects;
 using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
@@ -10,6 +9,7 @@ using RenriNex.Platform.Rendering.OpenGL.Content;
 using RenriNex.Platform.Rendering.OpenGL.RenderingSystem;
 using RenriNex.Platform.RenderingSystem;
 using RenriNex.Utilities;
+using LightingMode = RenriNex.Engine.Graphics.Batch.LightingMode;
 
 namespace RenriNex.Platform.Rendering.OpenGL.Drawing
 {
@@ -70,12 +70,12 @@ namespace RenriNex.Platform.Rendering.OpenGL.Drawing
 
     public void SetRendererMode(GeometryRendererMode mode)
     {
-      Batch.SetBatcherMode(mode);
+      Batch.SetBatcherMode((global::llge.BatcherMode)mode);
     }
 
     public void SetupLightingMode(LightingMode mode)
     {
-      Batch.SetLightingMode(mode);
+      Batch.SetLightingMode((global::llge.BatcherLightingMode)mode);
     }
 
     public unsafe void SetupLights(IEnumerable<IRenderLightItem> lights, Color ambient, Bounds renderBounds)
@@ -357,17 +357,17 @@ namespace RenriNex.Platform.Rendering.OpenGL.Drawing
     }
 
     /// <summary>
-    /// Multiplicative and Alphablend map directly. Every other value becomes Additive.
+    /// MultiplicativeBlend and Alpha map directly. Every other value becomes Additive.
     /// </summary>
     public void SetBlendMode(BlendMode blendMode)
     {
-      if (blendMode == global::RenriNex.Engine.Graphics.BlendMode.Multiplicative)
+      if (blendMode == BlendMode.MultiplicativeBlend)
       {
         _blendMode = global::llge.BlendMode.Multiplicative;
       }
       else
       {
-        _blendMode = blendMode == global::RenriNex.Engine.Graphics.BlendMode.Alphablend ?
+        _blendMode = blendMode == BlendMode.Alpha ?
             global::llge.BlendMode.Normal : global::llge.BlendMode.Additive;
       }
     }

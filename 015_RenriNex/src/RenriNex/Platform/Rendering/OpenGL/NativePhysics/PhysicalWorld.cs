@@ -40,7 +40,7 @@ namespace RenriNex.Platform.Rendering.OpenGL.NativePhysics
 
         public IPhysicalBody CreatePhysicalBody(BodyType type, float x, float y, float rotation, bool fixedRotation, object userData)
         {
-            var nativeBody = _world.CreatePhysicalBody(type, x, y, rotation, fixedRotation);
+            var nativeBody = _world.CreatePhysicalBody((llge.PhysicalBodyType)type, x, y, rotation, fixedRotation);
             var action = new PhysicalBody(this, nativeBody, userData);
             // Add throws if this native pointer is already registered.
             _bodies.Add(nativeBody.ClassInstance, action);

@@ -19,7 +19,10 @@ namespace RenriNex.Platform.Rendering.OpenGL.NavMesh
 
         public NavMesh()
         {
-          
+            _navMesh = llge.llge.CreateNavMesh();
+            _pathMesh = llge.llge.CreatePathMesh();
+            _navPath = llge.llge.CreateNavPath();
+            _navMeshConfig = llge.llge.CreateNavMeshConfig();
         }
 
         public unsafe void Build(Vector2[][] polygons)

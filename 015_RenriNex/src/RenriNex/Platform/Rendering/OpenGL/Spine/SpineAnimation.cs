@@ -1,6 +1,7 @@
 using System.Runtime.InteropServices;
 using RenriNex.Platform.Spine;
 using llge;
+using SpineAnimationEvent = RenriNex.Platform.Spine.SpineAnimationEvent;
 
 namespace RenriNex.Platform.Rendering.OpenGL.Spine
 {

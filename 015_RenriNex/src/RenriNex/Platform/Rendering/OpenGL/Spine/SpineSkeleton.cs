@@ -106,6 +106,42 @@ namespace RenriNex.Platform.Rendering.OpenGL.Spine
     }
 
     /// <summary>
+    /// Draws into the Batcher's native batch; any other renderer, or a disposed skeleton, draws
+    /// nothing. The texture ids stay 0 in the static configs: the skeleton's atlas pages are bound
+    /// by the native side. The effect is chosen like the Batcher's: Highlight, lighting, default.
+    /// </summary>
+    public unsafe void Render(object renderer, RenderEffects effect, Color highlightColor)
+    {
+      var batcher = renderer as Drawing.Batcher;
+      if (batcher == null || Skeleton == null)
+        return;
+      if (effect == RenderEffects.Highlight)
+      {
+        _highlightConfig.highlightColor = highlightColor.Value;
+        fixed (global::llge.HighlightConfig* highlightConfigPtr = &_highlightConfig)
+        {
+          Skeleton.RenderEx(batcher.Batch, new IntPtr(highlightConfigPtr), global::llge.GraphicsEffects.EffectTextureColorHighlight, 128);
+        }
+      }
+      else if (RenderFactory.UseLighting && RenderDriver.Lighting)
+      {
+        var lightmap = batcher.GetLightmap();
+        _lightConfig.lightmap = lightmap != null ? (uint)lightmap.GetId() : 0;
+        fixed (global::llge.LightingConfig* lightConfigPtr = &_lightConfig)
+        {
+          Skeleton.RenderEx(batcher.Batch, new IntPtr(lightConfigPtr), global::llge.GraphicsEffects.EffectTextureLightmapColor, 128);
+        }
+      }
+      else
+      {
+        fixed (global::llge.EffectConfig* effectConfigPtr = &_effectConfig)
+        {
+          Skeleton.RenderEx(batcher.Batch, new IntPtr(effectConfigPtr), global::llge.GraphicsEffects.EffectTextureColor, 128);
+        }
+      }
+    }
+
+    /// <summary>
     /// With useBounds, this writes the bounds as a quad of 4 vertices and 6 indices and returns 6,
     /// so both arrays need at least that size. Otherwise the native code fills temporary arrays
     /// sized like the outputs, and every element is copied back.

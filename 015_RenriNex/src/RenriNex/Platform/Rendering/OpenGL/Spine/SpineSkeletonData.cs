@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using RenriNex.Engine.Content;
-using RenriNex.Engine.Graphics.Spine;
 using RenriNex.Mathematics;
 using RenriNex.Platform.Rendering.OpenGL.Content;
 using RenriNex.Platform.Resources;

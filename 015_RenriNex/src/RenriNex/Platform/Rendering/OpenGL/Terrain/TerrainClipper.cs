@@ -1,5 +1,4 @@
 using System;
-using RenriNex.Customizations.Utility;
 using RenriNex.Mathematics;
 using RenriNex.Platform.Terrain;
 using llge;
@@ -74,6 +73,31 @@ namespace RenriNex.Platform.Rendering.OpenGL.Terrain
             {
                 return _result.GetMeshesCount();
             }
+        }
+
+        /// <summary>
+        /// Copies the mesh's vertices out of the native result, sized from its vertex count.
+        /// </summary>
+        public unsafe RenderVertexModel[] GetVertices(int meshIndex)
+        {
+            var vertices = new RenderVertexModel[_result.GetVerticesCount(meshIndex)];
+            fixed (RenderVertexModel* o = vertices)
+            {
+                _result.GetVertices(meshIndex, new IntPtr(o));
+            }
+
+            return vertices;
+        }
+
+        public unsafe ushort[] GetIndices(int meshIndex)
+        {
+            var indices = new ushort[_result.GetIndicesCount(meshIndex)];
+            fixed (ushort* o = indices)
+            {
+                _result.GetIndices(meshIndex, new IntPtr(o));
+            }
+
+            return indices;
         }
 
         public int GetMeshType(int meshIndex)

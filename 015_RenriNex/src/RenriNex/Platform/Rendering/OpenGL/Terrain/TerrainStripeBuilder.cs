@@ -2,6 +2,7 @@ using System;
 using RenriNex.Mathematics;
 using RenriNex.Platform.Terrain;
 using llge;
+using TerrainStripeConfigType = RenriNex.Platform.Terrain.TerrainStripeConfigType;
 
 namespace RenriNex.Platform.Rendering.OpenGL.Terrain
 {
@@ -34,7 +35,7 @@ namespace RenriNex.Platform.Rendering.OpenGL.Terrain
 
         public void SetConfig(TerrainStripeConfigType type, float inWidth, float outWidth, float width)
         {
-            _config.Set(type, inWidth, outWidth, width);
+            _config.Set((llge.TerrainStripeConfigType)type, inWidth, outWidth, width);
         }
 
         public void SetFlipReversed(bool value)
@@ -75,6 +76,20 @@ namespace RenriNex.Platform.Rendering.OpenGL.Terrain
             {
                 _builder.BuildStripe(new IntPtr(o), tension, spline.Length, closed);
             }
+        }
+
+        /// <summary>
+        /// The debug outline of the latest Build, as points copied out of the native builder.
+        /// </summary>
+        public unsafe Vector2[] GetDebugRender()
+        {
+            var vertices = new Vector2[_builder.GetDebugRenderVerticesCount()];
+            fixed (Vector2* o = vertices)
+            {
+                _builder.GetDebugRenderVertices(new IntPtr(o));
+            }
+
+            return vertices;
         }
 
         public ITerrainClipperResult GetResult()

@@ -127,7 +127,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Components {
 			}
 		}
 
-		TangentUsage _tangentUsage = TangentUsage.Incoming;
+		TangentUsage _tangentUsage = TangentUsage.PrevTangent;
 		[BranoniaDisplayName( "TangentUsage" )]
 		[BranoniaDescription( "TangentUsage description" )]
 		[BranoniaCategory( "TerrainStripeJointLayer" )]
@@ -211,7 +211,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Components {
 				// Incoming tests the segment arriving at the corner against MinAngle..MaxAngle,
 				// otherwise the outgoing segment; the turn between the two segments is tested
 				// either way.
-				if ( TangentUsage == TangentUsage.Incoming ) {
+				if ( TangentUsage == TangentUsage.PrevTangent ) {
 					if ( Vector.InSegment( current - prev, MinAngle, MaxAngle ) ) {
 						if ( Vector.InSegment( current - prev, next - current, MinTangentAngle, MaxTangentAngle ) ) {
 							// The three lists stay index-aligned: entry i of pointPrev and

@@ -12,7 +12,6 @@ using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Core;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle;
 using RenriNex.Objects.Models.Scripting;
-using static RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.ControlStateControllerStructures;
 
 namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui
 {
@@ -165,7 +164,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui
 
             _sprite.IsHighlighed = IsHighLighted;
             _sprite.HighlightColor = HighLightColor;
-            _sprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Default;
+            _sprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
 
             // The vertices include the background edge margins; Count must follow Points, because
             // the loop below depends on it.

@@ -217,7 +217,7 @@ public override void ImmediateRender(CameraBase camera, IAbstractRenderer batchR
     {
         sprite.IsHighlighed = IsHighLighted;
         sprite.HighlightColor = HighLightColor;
-        sprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.AlphaBlend;
+        sprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
         batchRenderer.RenderSprite(sprite, sprite.Texture);
     }
 }

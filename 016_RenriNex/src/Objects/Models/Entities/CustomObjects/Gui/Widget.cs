@@ -270,7 +270,7 @@ public override void ImmediateRender(CameraBase camera, IAbstractRenderer batchR
     RenderTexturedSprite renderSprite = _renderSprite.Read().RenderSprite;
     renderSprite.IsHighlighed = IsHighLighted;
     renderSprite.HighlightColor = HighLightColor;
-    renderSprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.AlphaBlend;
+    renderSprite.BlendMode = AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
     batchRenderer.RenderSprite(renderSprite, renderSprite.Texture);
 }
 

@@ -45,7 +45,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
         public bool SnapToRows = true;
         public bool SnapToCell = true;
         private object _dragDropModel;
-        private Timer _dragDropTimer;
+        private RenriNex.Objects.Behaviors.Timer _dragDropTimer;
         private Vector _lastSceneMotionPos;
 
         #endregion fields
@@ -532,7 +532,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
             _dragDropTimer?.Cancel();
             // Holding for 0.25 s starts a drag if the pressed cell has finished its state
             // animation. The drag uses the last move position.
-            _dragDropTimer = Timer.StartTimer(sender.Scene, DragDropTimer, 0.25f);
+            _dragDropTimer = RenriNex.Objects.Behaviors.Timer.StartTimer(sender.Scene, DragDropTimer, 0.25f);
             return true;
         }
 

@@ -89,7 +89,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
                 return GridViewMoverMotionState.Handled;
             }
 
-            if (type == MotionType.Up || type == MotionType.Unknown)
+            if (type == MotionType.Up || type == MotionType.None)
             {
                 if (DragDropState == CameraDragDropState.Move)
                 {

@@ -6,6 +6,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView {
         None,
         Ignored,
         Ok,
-        Cancel
+        Cancel,
+        WrongRectabgle
     }
 }

@@ -8,6 +8,21 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.Shapes
     /// </summary>
     public abstract class UIShape
     {
+        /// <summary>
+        /// The shape kind for a control's ShapeType.
+        /// </summary>
+        public static UIShape CreateShape(UIShapeType type)
+        {
+            switch (type)
+            {
+                case UIShapeType.Polygon:
+                    return new UIShapePolygon();
+                case UIShapeType.Spline:
+                    return new UIShapeSpline();
+                default:
+                    return new UIShapeRectangle();
+            }
+        }
     }
 
     public class UIShapeRectangle : UIShape

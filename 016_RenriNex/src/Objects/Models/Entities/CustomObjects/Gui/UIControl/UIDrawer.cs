@@ -105,7 +105,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 		/// </summary>
 		public void ImmediateRender(CameraBase camera, IAbstractRenderer batchRenderer)
 		{
-			BlendMode blend = this._control.AdditiveBlend ? BlendMode.Additive : BlendMode.Default;
+			BlendMode blend = this._control.AdditiveBlend ? BlendMode.Additive : BlendMode.Alpha;
 
 			bool isHighLighted = this._control.IsHighLighted;
 
@@ -172,7 +172,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 		/// bounds. It returns the transformed screen bounds, or empty bounds when there is no
 		/// image. Bottom and Left need no case because position starts at Min.
 		/// </summary>
-		public Bounds DrawIcon(BasicScene scene, Bounds bounds, ResourceImage image, UIStyleVerticalAling vAlign = UIStyleVerticalAling.Top, UIStyleHorizontalAling hAlign = UIStyleHorizontalAling.Left, float sizeX = 1, float sizeY = 1)
+		public Bounds DrawIcon(BasicScene scene, Bounds bounds, ResourceImage image, UIStyleVerticalAling alignV = UIStyleVerticalAling.Top, UIStyleHorizontalAling alignH = UIStyleHorizontalAling.Left, float sizeX = 1, float sizeY = 1)
 		{
 			if (image == null)
 			{
@@ -188,7 +188,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 			
 			Vector position = new Vector(bounds.Min.X, bounds.Min.Y, bounds.Min.Z);
 
-			switch (vAlign)
+			switch (alignV)
 			{
 				case UIStyleVerticalAling.Top:
 					// Top alignment uses the unscaled image height. With sizeY other than 1 the
@@ -200,7 +200,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 					break;
 			}
 
-			switch (hAlign)
+			switch (alignH)
 			{
 				case UIStyleHorizontalAling.Center:
 					position.X += (bounds.GetWidth() - image.GetSizeX()) / 2f;

@@ -155,6 +155,14 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
 
         }
 
+        /// <summary>
+        /// A shift belonging to a style: it takes the style's package as Owner.
+        /// </summary>
+        public UIStyleShift(UIStyle owner)
+        {
+            Owner = owner?.Package;
+        }
+
         public UIStyleShift(float left, float right, float top, float bottom)
         {
             Left = left;
