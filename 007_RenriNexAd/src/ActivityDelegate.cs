@@ -47,7 +47,7 @@ namespace RenriNex.Ad
         {
             // After the activity is destroyed, ad calls go to a dummy so they no longer reach the
             // dead activity.
-            PlatformFacade.AdMob = new DummyAdMob();
+            PlatformFacade.AdMob = new DymmyAdMob();
         }
 
         public void OnStop(Activity activity)

@@ -28,7 +28,7 @@ namespace RenriNex.Ad
         {
             var context = _activity;
 
-            // With no activity to ask, this method reports WiFi rather than NoConnection, so
+            // With no activity to ask, this method reports WiFi rather than None, so
             // InitAppodeal goes ahead.
             if (context == null)
                 return InternetConnectionStatus.WiFi;
@@ -38,10 +38,10 @@ namespace RenriNex.Ad
             var activeConnection = connectivityManager.ActiveNetworkInfo;
             if (activeConnection == null)
             {
-                return InternetConnectionStatus.NoConnection;
+                return InternetConnectionStatus.None;
             }
 
-            // Any active network is reported as WiFi. Only a missing network maps to NoConnection.
+            // Any active network is reported as WiFi. Only a missing network maps to None.
             return InternetConnectionStatus.WiFi;
         }
 
@@ -54,7 +54,7 @@ namespace RenriNex.Ad
                 return;
             }
 
-            if (GetInternetConnectionStatus() == InternetConnectionStatus.NoConnection)
+            if (GetInternetConnectionStatus() == InternetConnectionStatus.None)
             {
                 return;
             }
@@ -120,9 +120,9 @@ namespace RenriNex.Ad
 
         public async Task<Platform.Ads.RewardedAdResult> ShowRewardedAd(string id)
         {
-            // Cancel is the default, so closing without a finished callback reports Cancel. The
+            // Fail is the default, so closing without a finished callback reports Fail. The
             // Finished callback only overwrites _result; the Closed callback completes the task.
-            _result = Platform.Ads.RewardedAdResult.Cancel;
+            _result = Platform.Ads.RewardedAdResult.Fail;
             // This task is created but not started, so awaiting it waits until CompeateReward
             // calls Start. The lambda reads _result at that moment, not now.
             _resultTask = new Task<Platform.Ads.RewardedAdResult>(() => _result);
@@ -138,7 +138,7 @@ namespace RenriNex.Ad
             {
                 Appodeal.Cache(_activity, 128);
 
-                return RewardedAdResult.FailedToLoad;
+                return RewardedAdResult.Fail;
             }
 
             Appodeal.Show(_activity, 128);
@@ -173,14 +173,14 @@ namespace RenriNex.Ad
         public void OnRewardedVideoFailedToLoad()
         {
             // Sets the result before completing the task, so the awaiting caller sees
-            // FailedToLoad.
-            _result = RewardedAdResult.FailedToLoad;
+            // Fail.
+            _result = RewardedAdResult.Fail;
             CompeateReward();
         }
 
         public void OnRewardedVideoFinished(int p0, string p1)
         {
-            _result = RewardedAdResult.Complete;
+            _result = RewardedAdResult.Ok;
         }
 
         public void OnRewardedVideoLoaded()

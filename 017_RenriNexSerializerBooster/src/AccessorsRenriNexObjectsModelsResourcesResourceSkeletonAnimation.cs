@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using RenriNex;
-using RenriNex.Utils;
 using RenriNex.Engine;
 using RenriNex.Engine.Content;
 using RenriNex.Localization;

@@ -1,5 +1,4 @@
 using RenriNex;
-using RenriNex.Utils;
 using RenriNex.Engine;
 using RenriNex.Localization;
 using RenriNex.Objects.Models;

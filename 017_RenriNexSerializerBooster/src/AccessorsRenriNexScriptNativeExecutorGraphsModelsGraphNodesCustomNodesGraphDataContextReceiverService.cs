@@ -7,7 +7,6 @@ namespace RenriNex.SerializerBooster
 	using System.Security;
 	using RenriNex;
 	using RenriNex.Core;
-	using RenriNex.Drawing;
 	using RenriNex.Mathematics;
 	using RenriNex.Mathematics.Geometry;
 	using RenriNex.Script.NativeExecutor;

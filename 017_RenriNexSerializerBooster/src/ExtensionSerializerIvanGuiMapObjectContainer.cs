@@ -3,7 +3,6 @@ using RenriNex.Engine;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scripting;
-using RenriNex.Utils;
 using Ivan.Gui;
 
 

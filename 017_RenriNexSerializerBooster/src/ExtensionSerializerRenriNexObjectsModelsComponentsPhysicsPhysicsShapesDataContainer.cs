@@ -6,7 +6,6 @@ namespace RenriNex.SerializerBooster {
 	using RenriNex.Objects.Models.Components.Physics;
 	using RenriNex.Objects.Models.Entities;
 	using RenriNex.Objects.Models.Events;
-	using RenriNex.Objects.Models.Physics;
 	using RenriNex.Engine.StaticSerialization;
 	
 	/// <summary>

@@ -3,7 +3,6 @@ using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Resources;
-using RenriNex.Utils;
 
 using System.Collections.Generic;
 

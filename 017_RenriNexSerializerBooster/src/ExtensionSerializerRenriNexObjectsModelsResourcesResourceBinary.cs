@@ -4,7 +4,6 @@ using RenriNex.Mathematics;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Resources;
-using RenriNex.Utils;
 
 
 

@@ -1,3 +1,4 @@
+using RenriNex.Objects;
 using RenriNex.Objects.Models.Scripting;
 using RenriNex.Engine.StaticSerialization;
 

@@ -6,7 +6,6 @@ using RenriNex.Script;
 using RenriNex.Script.NativeExecutor;
 using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;
-using RenriNex.Utility;
 using RenriNex.Engine.StaticSerialization;
 
 namespace RenriNex.SerializerBooster

@@ -1,5 +1,4 @@
 using RenriNex;
-using RenriNex.Drawing;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;

@@ -8,7 +8,6 @@ using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Mathematics;
 using RenriNex.Engine;
-using RenriNex.Utils;
 using RenriNex.Physics;
 namespace RenriNex.SerializerBooster {
 /// <summary>

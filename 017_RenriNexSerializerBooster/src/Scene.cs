@@ -3,13 +3,11 @@ namespace RenriNex.SerializerBooster
     using System;
     using RenriNex.Engine.StaticSerialization;
     using RenriNex.Objects;
-    using RenriNex.Objects.Extensions;
     using RenriNex.Objects.Behaviors.States;
     using RenriNex.Objects.Models;
     using RenriNex.Objects.Models.Abstracts;
     using RenriNex.Objects.Models.Entities;
     using RenriNex.Objects.Models.Events;
-    using RenriNex.Objects.Sound;
     using Ivan.Gui;
 
     public class ExtensionSerializerIvanGuiCatStateExtraTalk0: IExtensionSerializer, IExtensionCloner, IExtensionInstanciator

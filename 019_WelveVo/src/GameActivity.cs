@@ -4,6 +4,7 @@ using System.Diagnostics.Contracts;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;
+using Android.Content.Res;
 using Android.Gms.Ads;
 using Android.Graphics;
 using Android.Gms.Ads.Doubleclick;
@@ -25,6 +26,7 @@ using RenriNex.Utilities;
 using Org.Fmod;
 
 using Object = Java.Lang.Object;
+using Billing = RenriNex.Objects.Models.ScriptFunctions.Billing;
 using Point = Android.Graphics.Point;
 
 namespace WelveVo
@@ -156,7 +158,7 @@ namespace WelveVo
             ConfigChanges.Keyboard | ConfigChanges.KeyboardHidden | ConfigChanges.Navigation | ConfigChanges.Orientation |
             ConfigChanges.ScreenLayout | ConfigChanges.UiMode | ConfigChanges.ScreenSize |
             ConfigChanges.SmallestScreenSize | ConfigChanges.FontScale)]
-    public class GameActivity : AndroidGameActivity, IApplicationActivity, IGameServiceActivity, IAdMob
+    public partial class GameActivity : AndroidGameActivity, IApplicationActivity, IGameServiceActivity, IAdMob
     {
         private static WelveVo _game;
         private FrameLayout _splash;
@@ -194,6 +196,7 @@ namespace WelveVo
             }
 
             base.OnCreate(bundle);
+            ApplicationConfig.ActivityDelegate.OnCreate(this);
 
             var screenFilter = new IntentFilter("android.intent.action.SCREEN_ON");
             screenFilter.AddAction(Intent.ActionScreenOn);
@@ -214,7 +217,7 @@ namespace WelveVo
             Billing.NoPremium = GameConfiguration.NoPremium;
 
             // Game.Activity must be set before the game object is constructed.
-            Game.Activity = this;
+            Microsoft.Xna.Framework.Game.Activity = this;
             _game = new WelveVo {GameActivity = this};
 
             _frame = new RelativeLayout(this);
@@ -351,6 +354,7 @@ namespace WelveVo
         protected override void OnStart()
         {
             base.OnStart();
+            ApplicationConfig.ActivityDelegate.OnStart(this);
             // Mixer resume and suspend here are paired with OnResume and OnPause, so sound stays
             // off whenever the activity is not in the foreground.
             SoundSystem.Instance.LowLevelSystem.mixerResume();
@@ -378,6 +382,7 @@ namespace WelveVo
         {
             SoundSystem.Instance.LowLevelSystem.mixerSuspend();
             base.OnStop();
+            ApplicationConfig.ActivityDelegate.OnStop(this);
             if (PlatformFacade.Avaliable)
             {
                 var service = PlatformFacade.GameService as GameService;
@@ -403,6 +408,7 @@ namespace WelveVo
                 container.Value.AdView.Pause();
             }
             base.OnPause();
+            ApplicationConfig.ActivityDelegate.OnPause(this);
             if (BranoniaContext.Platform.Suspended != null)
             {
                 BranoniaContext.Platform.Suspended(null, null);
@@ -421,6 +427,7 @@ namespace WelveVo
                 }
             }
             base.OnResume();
+            ApplicationConfig.ActivityDelegate.OnResume(this);
             // Resets the idle counter so time spent in the background does not count as
             // inactivity.
             _game.NoActionTime = 0;
@@ -465,8 +472,9 @@ namespace WelveVo
                 container.Value.AdView.Destroy();
             }
             FMODAudioDevice.Close();
-            Game.Activity = null;
+            Microsoft.Xna.Framework.Game.Activity = null;
             PlatformFacade.AdMob = null;
+            ApplicationConfig.ActivityDelegate.OnDestroy(this);
             base.OnDestroy();
         }
 

@@ -4,15 +4,12 @@ using Android.Util;
 using Android.Runtime;
 
 
-using WelveVo.Android;
 
 using Microsoft.Xna.Framework;
 
 using RenriNex;
-using RenriNex.SMGui;
 using RenriNex.Social.Android;
 using RenriNex.Platform.PushNotifications;
-using WelveVo.Strongmen.Customer;
 using WelveVo.Properties;
 
 namespace WelveVo

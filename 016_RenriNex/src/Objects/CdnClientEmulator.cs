@@ -11,6 +11,13 @@ namespace RenriNex.Objects
 	{
 		private static CancellationTokenSource CancellationTokenSource;
 
+		/// <summary>
+		/// How much of the emulated load has arrived, out of BytesAll; the client reports only a
+		/// fraction, so the whole counts as 1.
+		/// </summary>
+		public static float BytesDownload;
+		public static float BytesAll;
+
 		public static void CancelDownload()
 		{
             CancellationTokenSource?.Cancel();
@@ -21,10 +28,16 @@ namespace RenriNex.Objects
             // Each load replaces the token source, so CancelDownload only reaches the most recent
             // load.
             CancellationTokenSource = new CancellationTokenSource();
+            BytesDownload = 0;
+            BytesAll = 1;
 
             var downloadClient = PlatformFacade.DownloadClientFactory.CreateDownloadClient(new DownloadConfig
             {
-                Progress = progress,
+                Progress = (sender, t) =>
+                {
+                    BytesDownload = t.Item1;
+                    progress?.Invoke(sender, t);
+                },
                 CTokenSource = CancellationTokenSource,
             });
 

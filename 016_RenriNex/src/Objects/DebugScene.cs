@@ -19,8 +19,9 @@ namespace RenriNex.Objects
     public class DebugScene : BasicScene
     {
         public DebugScene()
+            : base(null, "", RenderQueues.MainRenderQueue)
         {
-            RenderQueue = 4;
+            RenderQueue = (RenderQueues)4;
         }
     }
 
@@ -61,7 +62,7 @@ namespace RenriNex.Objects
             foreach (KeyValuePair<ResourceImage, RenderVertex[]> pair in bath)
             {
                 RuntimeCanvasTextBuffer buffer = GetBuffer<RuntimeCanvasTextBuffer>();
-                buffer.Texture = Content.LoadTexture(pair.Key, false);
+                buffer.Texture = Content.LoadTexture(null, pair.Key, false);
                 buffer.SetVerices(pair.Value);
             }
         }
@@ -69,7 +70,7 @@ namespace RenriNex.Objects
         public void Render(IRenderDriver driver)
         {
             driver.Clear(1);
-            driver.SetAlphaBlend();
+            driver.SetBlendMode(BlendMode.Alpha);
 
             for (int t = 0; t < _buffers.Count; t++)
             {

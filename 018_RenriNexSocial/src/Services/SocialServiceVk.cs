@@ -3,7 +3,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
-using RenriNex.Objects.Core.Datas;
 using RenriNex.Platform;
 using RenriNex.Social.VkApi;
 using RenriNex.Utilities;
@@ -42,13 +41,13 @@ namespace RenriNex.Social.Services
 		}
 
 		/// <summary>
-		/// Always reports Success; any failure from PostOnWall surfaces as an exception instead.
+		/// Always reports Ok; any failure from PostOnWall surfaces as an exception instead.
 		/// </summary>
 		public async Task<PostResult> WallPost(PostItemLink item)
 		{
 			await _service.PostOnWall(item.Text, item.Url, item.ImageUrl);
 
-			return PostResult.Success;
+			return PostResult.Ok;
 		}
 
 		public async Task<VkUser> GetUser()
@@ -88,7 +87,7 @@ namespace RenriNex.Social.Services
 				Log.Instance.Exception(ex);
 			}
 
-			return result ? PostResult.Success : PostResult.ApiError;
+			return result ? PostResult.Ok : PostResult.Failed;
 		}
 
 		/// <summary>

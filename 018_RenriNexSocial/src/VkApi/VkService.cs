@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using RenriNex.Objects.Core.Datas;
 using RenriNex.Objects.Models.ScriptFunctions;
 using RenriNex.Utilities;
 using Newtonsoft.Json;
@@ -332,10 +331,10 @@ namespace RenriNex.Social.VkApi
 				.ExecuteAsync();
 
 			Response<int> response = JsonConvert.DeserializeObject<Response<int>>(responseText);
-			// Errors map to the Error answer instead of throwing; otherwise the integer maps
+			// Errors map to the Unknown answer instead of throwing; otherwise the integer maps
 			// straight onto the enum.
 			if (HasErrors(responseText, response))
-				return VkCheckUserInstallAnswer.Error;
+				return VkCheckUserInstallAnswer.Unknown;
 
 			return (VkCheckUserInstallAnswer)response.Value;
 		}

@@ -15,8 +15,8 @@ namespace WelveVo
 		/// Built when this object is constructed; these handlers are not among the ones the
 		/// lifecycle methods call.
 		/// </summary>
-		readonly IGameActivityDelegate _adDelegate = WelveVo.Ad.GetDelegate();
-		readonly IGameActivityDelegate _analyticsDelegate = WelveVo.Analytics.GetDelegate();
+		readonly IGameActivityDelegate _adDelegate = global::WelveVo.Ad.GetDelegate();
+		readonly IGameActivityDelegate _analyticsDelegate = global::WelveVo.Analytics.GetDelegate();
 
 		/// <summary>
 		/// Each lifecycle method forwards the event to every configured handler in array order; an

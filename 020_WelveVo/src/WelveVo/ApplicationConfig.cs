@@ -132,7 +132,7 @@ namespace WelveVo
 		/// Ericsson (ETC) texture compression matches this Android port, so textures must be
 		/// exported in that format.
 		/// </summary>
-		public static readonly TextureCompressions TextureCompression = TextureCompressions.Ericsson;
+		public static readonly TextureCompressions TextureCompression = TextureCompressions.Etc1;
         public static readonly SoundEffectsFormat SoundEffectsFormat = SoundEffectsFormat.Ogg;
         
         /// <summary>

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Threading.Tasks;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Sound;
-using RenriNex.Engine.Sound.Fmod;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.GameServices;
 using RenriNex.Objects;
@@ -83,7 +82,11 @@ namespace WelveVo
             }
             await package.ScriptFacade.Billing.InitializeAndroid();
             
-            _context.SceneManager.GameFilesCache = _gameFilesCache;
+            // Scenes are read through the engine's IGameFilesCache, with its own type tables.
+            var scenesFilesCache = new GameFilesCachev13();
+            scenesFilesCache.LoadCache(_context.SceneManager.Content);
+            scenesFilesCache.LoadTypes(_context.SceneManager.Content);
+            _context.SceneManager.GameFilesCache = scenesFilesCache;
             _context.SceneManager.ScenesMap = _gameFilesCache.Map;
 
             package.PlayMode = true;
@@ -155,9 +158,9 @@ namespace WelveVo
                     for (var i = 0; i < motions.Length; ++i)
                     {
                         var motion = motions[i];
-                        // Only Began and Moved are kept, so lifted pointers drop out of the touch
+                        // Only Down and Move are kept, so lifted pointers drop out of the touch
                         // list.
-                        if (motion.Type == MotionType.Began || motion.Type == MotionType.Moved)
+                        if (motion.Type == MotionType.Down || motion.Type == MotionType.Move)
                         {
                             // Positions are stored as fractions of the window; for example, x =
                             // 540 of 1080 gives 0.5.
@@ -233,7 +236,7 @@ namespace WelveVo
             }
             else
             {
-                _context.GraphicsManager.PrepareRender(_renderArgs);
+                _context.GraphicsManager.PrepareRender(_renderArgs, null);
             }
 
             // Releases exactly one scene update for this frame, which then runs while render
@@ -252,7 +255,7 @@ namespace WelveVo
             _executeRenderTime.Restart();
             if (!ApplicationConfig.UseRenderTargets)
             {
-                _context.GraphicsManager.ExecuteRenderCommands(_renderArgs);
+                _context.GraphicsManager.ExecuteRenderCommands(_renderArgs, null);
             }
             _executeRenderTime.Stop();
             Statistics.Instance.ExecuteRender.AddValue(Settings.Default.EllapsedGameTime, _executeRenderTime.ElapsedMilliseconds);

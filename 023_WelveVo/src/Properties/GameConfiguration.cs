@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace WelveVo.Properties
 {
-	public static class GameConfiguration
+	public static partial class GameConfiguration
 	{
 		#region Game properties
 

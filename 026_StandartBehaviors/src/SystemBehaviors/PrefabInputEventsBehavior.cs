@@ -10,7 +10,7 @@ using RenriNex.Objects.Models.Entities.CustomObjects.Gui;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Scenes;
-using MotionData = RenriNex.Objects.Models.Abstracts.MotionData;
+using MotionData = RenriNex.Objects.MotionData;
 
 
 namespace StandartBehaviors.SystemBehaviors

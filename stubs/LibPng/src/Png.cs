@@ -93,7 +93,8 @@ namespace LibPng
 
         /// <summary>
         /// The length of the PNG file at data: the signature, then chunks (a big-endian length,
-        /// a type, the data, a CRC) up to and with IEND. 0 when the signature is wrong.
+        /// a type, the data, a CRC) up to and with IEND. 0 when the signature is wrong or a chunk
+        /// type is not four letters (the data is no PNG, or damaged).
         /// </summary>
         private static int FileLength(IntPtr data)
         {
@@ -109,6 +110,14 @@ namespace LibPng
             {
                 var chunkLength = (Marshal.ReadByte(data, offset) << 24) | (Marshal.ReadByte(data, offset + 1) << 16)
                                   | (Marshal.ReadByte(data, offset + 2) << 8) | Marshal.ReadByte(data, offset + 3);
+                for (var i = 4; i < 8; i++)
+                {
+                    var letter = (char)Marshal.ReadByte(data, offset + i);
+                    if (!(letter >= 'A' && letter <= 'Z') && !(letter >= 'a' && letter <= 'z'))
+                    {
+                        return 0;
+                    }
+                }
                 var isEnd = Marshal.ReadByte(data, offset + 4) == 'I' && Marshal.ReadByte(data, offset + 5) == 'E'
                             && Marshal.ReadByte(data, offset + 6) == 'N' && Marshal.ReadByte(data, offset + 7) == 'D';
                 offset += 12 + chunkLength;

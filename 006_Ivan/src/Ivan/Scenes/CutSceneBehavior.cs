@@ -7,6 +7,7 @@ using Ivan.Players;
 using RenriNex.Objects.Behaviors.CameraController;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Scenes;
+using RenriNex.Objects;
 using RenriNex.Objects.Models.Scripting;
 using System.Collections.Generic;
 using System.Linq;

@@ -23,5 +23,12 @@ namespace RenriNex.Core.Patterns
             }
         }
 
+        /// <summary>
+        /// Publishes the written buffer for reading. Read and Write share the single instance, so
+        /// the written data is already visible and nothing has to change places.
+        /// </summary>
+        public void Swap()
+        {
+        }
     }
 }

@@ -1,6 +1,7 @@
 using RenriNex.Platform;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
+using RenriNex.Platform.Rendering.Effects;
 
 namespace RenriNex.Engine.Graphics
 {
@@ -104,6 +105,11 @@ namespace RenriNex.Engine.Graphics
     public Matrix UnTransform { get; private set; }
     public Matrix ViewPortToSceneTransform { get; set; }
     public Matrix SceneToViewPortTransform { get; set; }
+    /// <summary>
+    /// The view and projection of the last Apply, shared by reference with effect parameters.
+    /// </summary>
+    public MatrixLink ViewLink { get; } = new MatrixLink();
+    public MatrixLink ProjectionLink { get; } = new MatrixLink();
     public Matrix GetViewTransform()
     {
       return _transformView;
@@ -142,6 +148,8 @@ namespace RenriNex.Engine.Graphics
 
       _transformView = GetViewMatrix();
       _untransformView = _transformView.Inverse();
+      ViewLink.Value = _transformView;
+      ProjectionLink.Value = GetProjectionMatrix();
       UnTransform = Transform.Inverse();
     }
   }

@@ -4,6 +4,7 @@ using RenriNex.Engine.Graphics.Batch;
 using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Engine.Graphics.GraphicsCanvas;
 using RenriNex.Mathematics;
+using static RenriNex.Objects.Behaviors.Ease;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 

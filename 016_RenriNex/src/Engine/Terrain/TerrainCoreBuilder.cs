@@ -15,6 +15,7 @@ namespace RenriNex.Engine.Terrain
     using RenriNex.Objects.Models.Scenes;
     using RenriNex.Platform;
     using RenriNex.Platform.Rendering;
+    using RenriNex.Platform.Terrain;
 
     #endregion
 

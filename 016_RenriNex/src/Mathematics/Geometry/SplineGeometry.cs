@@ -48,7 +48,7 @@ namespace RenriNex.Mathematics.Geometry
         /// <summary>
         /// Every input point gets the same tension.
         /// </summary>
-        public SplineGeometry(List<Vector> vectors, float tension, int count, bool closed = false) //Конструктор сплайна
+        public SplineGeometry(List<Vector> vectors, float tension = 0.5f, int count = 16, bool closed = false) //Конструктор сплайна
         {
             _count = count;
             _detail = 1.0f / _count;

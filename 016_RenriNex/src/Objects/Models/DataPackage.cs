@@ -20,7 +20,7 @@ namespace RenriNex.Objects.Models
 {
 	[GenerateBooster]
 	public class DataPackage : BasicObject,
-		IScriptsContainer, RenriNex.Engine.Graphics.IGraphicsManagerPackage
+		IScriptsContainer, IScriptsFolder, RenriNex.Engine.Graphics.IGraphicsManagerPackage
 	{
 		private readonly SoundPlayer _soundPlayer;
 		/// <summary>

@@ -5,6 +5,7 @@ namespace RenriNex.Objects.Models {
     public enum SoundEffectsFormat : byte {
         None,
         Wave,
-        Mp3
+        Mp3,
+        Ogg
     }
 }

@@ -21,6 +21,11 @@ namespace RenriNex.Platform.Rendering
 
         void SetViewPort(int x, int y, int width, int height);
 
+        /// <summary>
+        /// Width of the viewport last set.
+        /// </summary>
+        int Width { get; }
+
         void SetRenderTarget(IRenderTarget renderTarget);
 
         /// <summary>

@@ -13,7 +13,7 @@ using Xamarin.Social.Services;
 
 namespace RenriNex.Social.Android.Services
 {   
-	public class SocialServiceFacebook : ISocialService
+	public partial class SocialServiceFacebook : ISocialService
 	{
 		public const string AccountKey = "fb_account";
 
@@ -115,11 +115,11 @@ namespace RenriNex.Social.Android.Services
                 }
                 catch (Exception)
                 {
-                    return PostResult.Fail;
+                    return PostResult.Failed;
                 }
             }
 
-            return PostResult.OK;
+            return PostResult.Ok;
 		}
 
 		// -------------------------------------------

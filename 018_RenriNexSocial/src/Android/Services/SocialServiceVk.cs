@@ -12,7 +12,7 @@ using Xamarin.Social.Services;
 
 namespace RenriNex.Social.Android.Services
 {
-	public class SocialServiceVk: ISocialService
+	public partial class SocialServiceVk: ISocialService
 	{
 		//==================================================================================================
 		#region Fields
@@ -211,11 +211,11 @@ namespace RenriNex.Social.Android.Services
 				}
 				catch (Exception)
 				{
-					return PostResult.Failure;
+					return PostResult.Failed;
 				}
 			}
 			// Also reached when no account was obtained and nothing was shared.
-			return PostResult.Success;
+			return PostResult.Ok;
 		}
 
 		public bool HasToken

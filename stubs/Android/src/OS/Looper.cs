@@ -7,9 +7,10 @@ using System.Threading;
 namespace Android.OS
 {
     /// <summary>
-    /// A thread's queue of work. The main looper belongs to the thread that first asks for it
-    /// (the host runner's thread, Android's UI thread); the host runs what waits in it with
-    /// RunPending, as Android's message loop would.
+    /// A thread's queue of work. The main looper belongs to the thread that calls
+    /// PrepareMainLooper (the host runner's thread, Android's UI thread), or else to the first
+    /// thread that asks for it; the host runs what waits in it with RunPending, as Android's
+    /// message loop would.
     /// </summary>
     public class Looper : Java.Lang.Object
     {
@@ -21,6 +22,21 @@ namespace Android.OS
         private Looper(Thread thread)
         {
             _thread = thread;
+        }
+
+        /// <summary>
+        /// Makes the calling thread the main (UI) thread.
+        /// </summary>
+        public static void PrepareMainLooper()
+        {
+            lock (Sync)
+            {
+                if (_main != null && !_main.IsCurrentThread)
+                {
+                    throw new Java.Lang.RuntimeException("The main Looper has already been prepared.");
+                }
+                _main = _main ?? new Looper(Thread.CurrentThread);
+            }
         }
 
         public static Looper MainLooper

@@ -1,7 +1,5 @@
 // Stands in for the Android API: android.view.MotionEvent and KeyEvent (Xamarin.Android's Android.Views).
 
-using System.Diagnostics;
-
 namespace Android.Views
 {
     public enum MotionEventActions
@@ -13,7 +11,7 @@ namespace Android.Views
     }
 
     /// <summary>
-    /// One touch: a single pointer (id 0) at a point in pixels.
+    /// One touch: a single pointer at a point in pixels.
     /// </summary>
     public sealed class MotionEvent : Java.Lang.Object
     {
@@ -25,7 +23,6 @@ namespace Android.Views
             Action = action;
             _x = x;
             _y = y;
-            EventTime = Stopwatch.GetTimestamp() * 1000 / Stopwatch.Frequency;
         }
 
         public static MotionEvent Obtain(MotionEventActions action, float x, float y)
@@ -35,47 +32,12 @@ namespace Android.Views
 
         public MotionEventActions Action { get; private set; }
 
-        public MotionEventActions ActionMasked
-        {
-            get { return Action; }
-        }
-
-        public int ActionIndex
-        {
-            get { return 0; }
-        }
-
-        public int PointerCount
-        {
-            get { return 1; }
-        }
-
-        /// <summary>
-        /// Milliseconds on the system's monotonic clock.
-        /// </summary>
-        public long EventTime { get; private set; }
-
-        public int GetPointerId(int pointerIndex)
-        {
-            return 0;
-        }
-
         public float GetX()
         {
             return _x;
         }
 
         public float GetY()
-        {
-            return _y;
-        }
-
-        public float GetX(int pointerIndex)
-        {
-            return _x;
-        }
-
-        public float GetY(int pointerIndex)
         {
             return _y;
         }

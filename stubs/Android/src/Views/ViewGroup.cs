@@ -41,16 +41,6 @@ namespace Android.Views
         {
         }
 
-        public int ChildCount
-        {
-            get { return _children.Count; }
-        }
-
-        public View GetChildAt(int index)
-        {
-            return _children[index];
-        }
-
         public void AddView(View child)
         {
             _children.Add(child);

@@ -47,11 +47,6 @@ namespace Android.Widget
             {
                 _rules[(int)verb] = subject == 0 ? -1 : subject;
             }
-
-            public int[] GetRules()
-            {
-                return (int[])_rules.Clone();
-            }
         }
     }
 

@@ -101,7 +101,6 @@ namespace Android.Widget
     {
         public interface IMediaPlayerControl
         {
-            bool IsPlaying { get; }
         }
 
         public MediaController(Context context)

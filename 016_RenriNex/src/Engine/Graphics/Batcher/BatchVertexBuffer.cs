@@ -1,5 +1,7 @@
 using System;
 using RenriNex.Mathematics;
+using RenriNex.Platform;
+using RenriNex.Platform.Rendering;
 
 namespace RenriNex.Engine.Graphics.Batcher
 {
@@ -41,9 +43,22 @@ namespace RenriNex.Engine.Graphics.Batcher
 			}
 		}
 
+		/// <summary>
+		/// The platform buffer the vertices are pushed to; it is recreated when the array grows.
+		/// </summary>
+		public IVertexBuffer<TVertex> NativeBuffer;
+		private int _nativeCapacity;
+
 		public void ApplyToNativeBuffer()
 		{
+			if (NativeBuffer == null || _nativeCapacity < _vertices.Length)
+			{
+				NativeBuffer?.Dispose();
+				_nativeCapacity = _vertices.Length;
+				NativeBuffer = PlatformFacade.Factory.CreateVertexBuffer<TVertex>(_nativeCapacity);
+			}
 
+			NativeBuffer.Update(0, _vertices, _count);
 		}
 	}
 }

@@ -24,6 +24,7 @@ namespace RenriNex.Engine.Graphics.Batcher
         /// </summary>
         void RenderAlphaMaskSprite(AlphaMaskSprite sprite, ITexture texture, ITexture alphamask, float mixLevel);
         void RenderMesh(MeshSprite sprite, ITexture texture);
+        void RenderMesh(MeshSprite3D sprite);
         /// <summary>
         /// These overloads take whole arrays with no count, so every element of vertices and
         /// indices is used.

@@ -1,6 +1,7 @@
 using System;
 using RenriNex.Engine.Content;
 using RenriNex.Mathematics;
+using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 using RenriNex.Platform.Rendering.Effects;
@@ -121,9 +122,9 @@ namespace RenriNex.Engine.Graphics.Batcher
             return view * projection;
         }
 
-        public void SetTexture(ITextureSource textureSource, ContentBundle content)
+        public void SetTexture(BasicScene scene, ITextureSource textureSource, ContentBundle content)
         {
-            Parmeters.Texture = content.LoadTexture(textureSource)?.RenderTexture ?? PlatformFacade.EmptyTexture;
+            Parmeters.Texture = content.LoadTexture(scene, textureSource)?.RenderTexture ?? PlatformFacade.EmptyTexture;
         }
 
         public void AddIndices(ushort[] indices, int startVertex)

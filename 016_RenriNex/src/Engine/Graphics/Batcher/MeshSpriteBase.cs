@@ -1,13 +1,14 @@
 using RenriNex.Mathematics;
 using RenriNex.Platform.Rendering;
+using RenriNex.Platform.Rendering.Effects;
 
 namespace RenriNex.Engine.Graphics.Batcher
 {
-	public class MeshSprite : MeshSpriteBase
+	public class MeshSprite : MeshSpriteBase<SpritesEffectHighlightParameters>
 	{
 	}
 
-	public class SkeletonSprite : MeshSpriteBase
+	public class SkeletonSprite : MeshSpriteBase<SpritesEffectSkeletonParameters>
 	{
 		public ITexture Texture;
 	}
@@ -15,7 +16,7 @@ namespace RenriNex.Engine.Graphics.Batcher
 	/// <summary>
 	/// Starts as one quad of four vertices with the shared QuadIndices array.
 	/// </summary>
-	public class MeshSpriteBase : SpritePrimitive
+	public class MeshSpriteBase : SpritePrimitive<SpritesEffectHighlightParameters>
 	{
 		public Vector[] SourcePoints = new Vector[4];
 		public RenderVertex[] Points = new RenderVertex[4];

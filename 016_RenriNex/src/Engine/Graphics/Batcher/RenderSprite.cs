@@ -2,6 +2,7 @@ using RenriNex.Engine.Graphics.Batcher;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Platform.Rendering;
+using RenriNex.Platform.Rendering.Effects;
 
 namespace RenriNex.Engine.Graphics.Batcher
 {
@@ -10,7 +11,7 @@ namespace RenriNex.Engine.Graphics.Batcher
 	/// A four-vertex quad in render space; Points holds the vertices and Count how many of them are
 	/// in use.
 	/// </summary>
-	public class RenderSprite : SpritePrimitive
+	public class RenderSprite : SpritePrimitive<SpritesEffectHighlightParameters>
 	{
 		public const int VerticesCount = 4;
 		public int Count = VerticesCount;

@@ -1,12 +1,13 @@
 using RenriNex.Mathematics;
 using RenriNex.Platform.Rendering;
+using RenriNex.Platform.Rendering.Effects;
 
 namespace RenriNex.Engine.Graphics.Batcher
 {
 	/// <summary>
 	/// Four-vertex quad used for camera output.
 	/// </summary>
-	public class CameraSprite : Primitive
+	public class CameraSprite : SpritePrimitive<SpritesEffectCameraParameters>
 	{
 		public RenderVertex[] Points = new RenderVertex[4];
 	}
@@ -14,7 +15,7 @@ namespace RenriNex.Engine.Graphics.Batcher
 	/// <summary>
 	/// Four-vertex quad used as an alpha mask.
 	/// </summary>
-	public class AlphaMaskSprite : Primitive
+	public class AlphaMaskSprite : SpritePrimitive<SpritesEffectAlphaMaskParameters>
 	{
 		public RenderVertex[] Points = new RenderVertex[4];
 	}

@@ -1,5 +1,6 @@
 using RenriNex.Engine.Content;
 using RenriNex.Mathematics;
+using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 using RenriNex.Platform.Rendering.Effects;
@@ -14,11 +15,11 @@ namespace RenriNex.Engine.Graphics.Batcher
     {
         public TParamerets Parmeters = new TParamerets();
 
-        public override void SetTexture(ITextureSource textureSource, ContentBundle content)
+        public override void SetTexture(BasicScene scene, ITextureSource textureSource, ContentBundle content)
         {
             // A missing texture falls back to the platform empty texture so the effect never
             // receives null.
-            Parmeters.Texture = content.LoadTexture(textureSource)?.RenderTexture ?? PlatformFacade.EmptyTexture;
+            Parmeters.Texture = content.LoadTexture(scene, textureSource)?.RenderTexture ?? PlatformFacade.EmptyTexture;
         }
 
         public override Matrix GetViewProjectionMatrix()

@@ -22,5 +22,11 @@ namespace RenriNex.Engine.Graphics.Batcher
 			
 			return PlatformFacade.EmptyTexture;
 		}
+
+		public abstract void SetTexture(BasicScene scene, ITextureSource textureSource, ContentBundle content);
+
+		public abstract Matrix GetViewProjectionMatrix();
+
+		public abstract void SetShadowMap(ITexture map);
 	}
 }

@@ -116,6 +116,11 @@ namespace RenriNex.Engine.Graphics.GeometryTree
 		{
 			_root.Foreach(action);
 		}
+
+		public void ForeachArgs<TArgs>(Action<IRenderListItem, TArgs> action, TArgs e)
+		{
+			_root.Foreach(item => action(item, e));
+		}
 	}
 
 	/// <summary>

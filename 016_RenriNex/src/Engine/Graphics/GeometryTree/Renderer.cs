@@ -49,6 +49,18 @@ namespace RenriNex.Engine.Graphics.GeometryTree
 			_currentTexture = texture;
 		}
 
+		/// <summary>
+		/// Loads the image for the render item's scene and makes it the current texture (terrain
+		/// stripe layers pass their ResourceImage).
+		/// </summary>
+		public Texture SetTexture(ITextureSource source)
+		{
+			var scene = (_renderItem as RenriNex.Objects.Models.Abstracts.BasicSceneObject)?.ActualScene;
+			var texture = _content.LoadTexture(scene, source);
+			SetTexture(texture);
+			return texture;
+		}
+
 		public void SetCameraStreamTexture(Texture texture)
 		{
 			_currentCameraStreamTexture = texture;

@@ -66,7 +66,7 @@ namespace RenriNex.Engine.Graphics.GraphicsCanvas
 			canvas.FillEdges(color, edges.ToArray(), width);
 		}
 
-		public static void FillPolyline(this Canvas canvas, Color color, Vector[] points, float width, bool closed)
+		public static void FillPolyline(this Canvas canvas, Color color, Vector[] points, float width, bool closed = true)
 		{
 			if (points == null) return;
 

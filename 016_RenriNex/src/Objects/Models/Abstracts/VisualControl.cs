@@ -23,7 +23,7 @@ namespace RenriNex.Objects.Models.Abstracts
         public const string StartPositionParameterKey = "StartPosition";
 
         /// <summary>
-        /// Object-space bounds filled by the render updaters.
+        /// Bounds of what a render updater draws, set by RenderUpdater.SetBounds.
         /// </summary>
         protected Bounds om = new Bounds();
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using RenriNex.Core;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Abstracts;
@@ -14,7 +13,7 @@ namespace RenriNex.Objects.Models.Components
     {
         [BranoniaBrowsable(true)]
         [BranoniaCategory("RgbTransform")]
-        public List<RgbTransformEntry> Entries { get; set; } = new List<RgbTransformEntry>();
+        public RgbTransformEntry[] Entries { get; set; } = new RgbTransformEntry[0];
 
         [BranoniaBrowsable(false)]
         public int SelectedIndex { get; set; }

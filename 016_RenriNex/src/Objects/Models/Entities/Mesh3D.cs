@@ -116,7 +116,7 @@ namespace RenriNex.Objects.Models.Entities
             MeshSprite3D vertexData = node.RenderSprite;
             ResourceImage vertexTexture = Image == null ? null : Image.GetImage();
             // A missing Image gives a null texture.
-            vertexData.SetTexture(vertexTexture, e.Content);
+            vertexData.SetTexture(Scene, vertexTexture, e.Content);
             vertexData.VerticesCount = SourceVertices.Length;
             vertexData.Points = new MeshVertex[vertexData.VerticesCount];
             vertexData.Indices = Indices;

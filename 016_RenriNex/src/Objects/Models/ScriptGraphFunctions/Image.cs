@@ -72,7 +72,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
 
             // Four bytes per pixel; for example a 100x50 target needs 20000 bytes.
-            var storage = new byte[targetTexture.Width*targetTexture.Height*4];
+            var storage = new byte[(int)targetTexture.Width*(int)targetTexture.Height*4];
             await targetTexture.GetPixels(storage);
             var folder = PlatformFacade.Folders.CacheFolder;
             // These delays only pause the task; no result is awaited here.
@@ -81,8 +81,8 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             {
                 PlatformFacade.Factory.CreateImageFormatFactory().CreatePng().Save(file, new ImageData
                 {
-                    Width = targetTexture.Width,
-                    Height = targetTexture.Height,
+                    Width = (int)targetTexture.Width,
+                    Height = (int)targetTexture.Height,
                     Pixels = storage
                 });   
             }
@@ -113,8 +113,8 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
                 }
                 format.Save(file, new ImageData
                 {
-                    Width = targetTexture.Width,
-                    Height = targetTexture.Height,
+                    Width = (int)targetTexture.Width,
+                    Height = (int)targetTexture.Height,
                     Pixels = storage
                 }); 
             }

@@ -132,6 +132,32 @@ namespace RenriNex.Engine.Graphics.Batch.Support
 			Args.Renderer.RenderMesh(sprite.HighlightColor, sprite.Points, sprite.VerticesCount, sprite.Indices, sprite.Indices.Length);
 		}
 
+		private RenderVertex[] _meshVertices = new RenderVertex[0];
+
+		/// <summary>
+		/// The geometry renderer takes RenderVertex, so the mesh vertices are copied without their
+		/// normals; the texture comes from the sprite's parameters.
+		/// </summary>
+		public void RenderMesh(MeshSprite3D sprite)
+		{
+			if (_meshVertices.Length < sprite.VerticesCount)
+			{
+				_meshVertices = new RenderVertex[sprite.VerticesCount];
+			}
+
+			for (var i = 0; i < sprite.VerticesCount; i++)
+			{
+				_meshVertices[i] = new RenderVertex(sprite.Points[i].Position, sprite.Points[i].Color, sprite.Points[i].TexturePosition);
+			}
+
+			var renderer = Args.Parameters;
+			renderer.SetBlendMode(sprite.BlendMode);
+			renderer.SetTexture(sprite.Parmeters.Texture);
+			renderer.SetStandartEffect(RenderEffects.Texture);
+
+			Args.Renderer.RenderMesh(Color.Black, _meshVertices, sprite.VerticesCount, sprite.Indices, sprite.Indices.Length);
+		}
+
 		public void RenderMesh(RenderVertex[] vertices, ushort[] indices, ITexture texture)
 		{
 			var renderer = Args.Parameters;

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using RenriNex.Engine.Graphics.GeometryTree;
 using RenriNex.Mathematics;
+using RenriNex.Mathematics.Geometry;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
 
@@ -197,6 +200,55 @@ namespace RenriNex.Engine.Graphics.Batch.Support
 
             _indicesCount = nIndicesCount;
             _verticesCount = nVerticesCount;
+        }
+
+        public void SetupLightingMode(LightingMode mode)
+        {
+            Changed();
+            PlatformFacade.Driver.SetLighting(mode != LightingMode.None);
+        }
+
+        /// <summary>
+        /// The driver takes lighting only as the lightmap texture, so single lights are not used.
+        /// </summary>
+        public void SetupLights(IEnumerable<IRenderLightItem> lights, Color ambient, Bounds renderBounds)
+        {
+        }
+
+        /// <summary>
+        /// The driver has no stencil, so masks are neither written nor tested.
+        /// </summary>
+        public void SetMask(byte mask)
+        {
+        }
+
+        public void RenderMask(byte mask, Vector[] points, int pointsCount, ushort[] indices, int indicesCount)
+        {
+        }
+
+        public void RenderSprite(Color highlightColor, RenderVertex[] points, int pointsCount)
+        {
+            RenderSprite(points, pointsCount);
+        }
+
+        public void RenderMesh(Color highlightColor, RenderVertex[] points, int pointsCount, ushort[] indices, int indicesCount)
+        {
+            RenderMesh(points, pointsCount, indices, indicesCount);
+        }
+
+        public void RenderMesh(Color highlightColor, RenderVertex[] points, int pointsCount, ushort[] indices, int indicesCount, byte colorScale)
+        {
+            RenderMesh(points, pointsCount, indices, indicesCount);
+        }
+
+        public void RenderSolidMesh(int z, RenderVertex[] points, int pointsCount, ushort[] indices, int indicesCount, byte colorScale)
+        {
+            RenderMesh(points, pointsCount, indices, indicesCount);
+        }
+
+        public void RenderStaticMesh(RenderVertex[] points, int pointsCount, ushort[] indices, int indicesCount, byte colorScale)
+        {
+            RenderMesh(points, pointsCount, indices, indicesCount);
         }
 
         public void SetBlendMode(BlendMode blendMode)
