@@ -1,5 +1,4 @@
 using RenriNex.Engine.Content;
-using RenriNex.Log;
 using RenriNex.Engine.StaticReflection;
 
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes;

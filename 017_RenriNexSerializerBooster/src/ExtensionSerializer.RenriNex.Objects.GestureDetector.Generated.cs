@@ -1,12 +1,5 @@
 using System;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
-using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Input.Touch;
-using Microsoft.Xna.Framework.Media;
 using RenriNex.Engine.StaticSerialization;
 
 namespace RenriNex.SerializerBooster
@@ -29,7 +22,7 @@ namespace RenriNex.SerializerBooster
     /// </summary>
     public object Instanciate()
     {
-      var result = new RenriNex.Objects.GestureDetector();
+      var result = new RenriNex.GestureDetector();
       return result;
     }
 
@@ -67,7 +60,7 @@ namespace RenriNex.SerializerBooster
         return null;
       }
 
-      var result = new RenriNex.Objects.GestureDetector();
+      var result = new RenriNex.GestureDetector();
       this.CloneMembers(value, result, e);
       return result;
     }
@@ -79,14 +72,14 @@ namespace RenriNex.SerializerBooster
     public void CloneMembers(object source, object target, RenriNex.Engine.StaticSerialization.CloneArgs e)
     {
       // Validate
-      var __typedSource = source as RenriNex.Objects.GestureDetector;
+      var __typedSource = source as RenriNex.GestureDetector;
       var typedSource = __typedSource;
       if (__typedSource == null) 
       { 
         return;
       }
 
-      var __typedTarget = target as RenriNex.Objects.GestureDetector;
+      var __typedTarget = target as RenriNex.GestureDetector;
       var typedTarget = __typedTarget;
       if (__typedTarget == null) 
       { 
@@ -119,7 +112,7 @@ namespace RenriNex.SerializerBooster
     /// </summary>
     public void Serialize(object value, RenriNex.Engine.StaticSerialization.SerializeWriter e) 
     {
-      var typedValue = (RenriNex.Objects.GestureDetector)value;
+      var typedValue = (RenriNex.GestureDetector)value;
       e.Write((bool)typedValue.Die);
       e.Write((float)typedValue.HorizontalDistance);
       e.Write((float)typedValue.VerticalDistance);
@@ -138,7 +131,7 @@ namespace RenriNex.SerializerBooster
     /// </summary>
     public void Deserialize(object value, RenriNex.Engine.StaticSerialization.SerializeReader e) 
     {
-      var typedValue = (RenriNex.Objects.GestureDetector)value;
+      var typedValue = (RenriNex.GestureDetector)value;
       typedValue.Die = (bool)e.Read<bool>();
       typedValue.HorizontalDistance = (float)e.Read<float>();
       typedValue.VerticalDistance = (float)e.Read<float>();

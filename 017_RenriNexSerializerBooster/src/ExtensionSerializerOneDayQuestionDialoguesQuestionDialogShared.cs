@@ -1,4 +1,3 @@
-using RenriNex.Extensions;
 using RenriNex;
 using RenriNex.Engine;
 using RenriNex.Engine.StaticSerialization;

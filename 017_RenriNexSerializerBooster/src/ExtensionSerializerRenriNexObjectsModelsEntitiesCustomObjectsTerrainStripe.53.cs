@@ -58,13 +58,10 @@ namespace RenriNex.SerializerBooster
 
             e.AddProperty("ZOrder", "System.Single", typeof(float));
 
-            e.AddProperty("EndHover", "RenriNex.Objects.Models.Events.Event", typeof(RenriNex.Objects.Models.Events.Event));
 
             e.AddProperty("DragMode", "RenriNex.Objects.Models.Abstracts.DragMode", typeof(RenriNex.Objects.Models.Abstracts.DragMode));
 
-            e.AddProperty("Hover", "RenriNex.Objects.Models.Events.Event", typeof(RenriNex.Objects.Models.Events.Event));
 
-            e.AddProperty("EndMove", "RenriNex.Objects.Models.Events.Event", typeof(RenriNex.Objects.Models.Events.Event));
 
             e.AddProperty("Move", "RenriNex.Objects.Models.Events.Event", typeof(RenriNex.Objects.Models.Events.Event));
 
@@ -237,13 +234,10 @@ namespace RenriNex.SerializerBooster
 
             t.ZOrder = s.ZOrder;
 
-            t.EndHover = e.CloneRef<RenriNex.Objects.Models.Events.Event>(s.EndHover);
 
             t.DragMode = s.DragMode;
 
-            t.Hover = e.CloneRef<RenriNex.Objects.Models.Events.Event>(s.Hover);
 
-            t.EndMove = e.CloneRef<RenriNex.Objects.Models.Events.Event>(s.EndMove);
 
             t.Move = e.CloneRef<RenriNex.Objects.Models.Events.Event>(s.Move);
 
@@ -392,15 +386,12 @@ namespace RenriNex.SerializerBooster
 
             e.Write(s.ZOrder);
 
-            e.WriteRef<RenriNex.Objects.Models.Events.Event>(s.EndHover);
 
             // The enum is stored as its int value. Renumbering DragMode members changes how
             // existing saved data is read back.
             e.Write((int)s.DragMode);
 
-            e.WriteRef<RenriNex.Objects.Models.Events.Event>(s.Hover);
 
-            e.WriteRef<RenriNex.Objects.Models.Events.Event>(s.EndMove);
 
             e.WriteRef<RenriNex.Objects.Models.Events.Event>(s.Move);
 
@@ -546,15 +537,12 @@ namespace RenriNex.SerializerBooster
 
             s.ZOrder = e.Read<float>();
 
-            s.EndHover = e.ReadRef<RenriNex.Objects.Models.Events.Event>();
 
             // Casts the stored int back to DragMode. An int that matches no member still casts
             // without error, leaving a value outside the named members.
             s.DragMode = (RenriNex.Objects.Models.Abstracts.DragMode)e.Read<int>();
 
-            s.Hover = e.ReadRef<RenriNex.Objects.Models.Events.Event>();
 
-            s.EndMove = e.ReadRef<RenriNex.Objects.Models.Events.Event>();
 
             s.Move = e.ReadRef<RenriNex.Objects.Models.Events.Event>();
 

@@ -303,7 +303,10 @@ namespace RenriNex.SerializerBooster
 			Register(typeof(UILabel), new AccessorsRenriNexObjectsModelsEntitiesCustomObjectsGuiUIControlUILabel());
 			Register(typeof(PostProcessBloom), new AccessorsRenriNexObjectsModelsComponentsPostProcessBloom());
 			Register(typeof(PostProcessColorCorrection), new AccessorsRenriNexObjectsModelsComponentsPostProcessColorCorrection());
+			Register(typeof(PostProcessRefraction), new AccessorsRenriNexObjectsModelsComponentsPostProcessRefraction());
+			Register(typeof(PostProcessVignetting), new AccessorsRenriNexObjectsModelsComponentsPostProcessVignetting());
 			Register(typeof(MeshImageComponent), new AccessorsRenriNexObjectsModelsComponentsMeshImageComponent());
+			Register(typeof(ResourceLink), new AccessorsRenriNexObjectsModelsComponentsResourceLink());
 			Register(typeof(RgbTransformEntry), new AccessorsRenriNexObjectsModelsComponentsRgbTransformEntry());
 			Register(typeof(RgbTransform), new AccessorsRenriNexObjectsModelsComponentsRgbTransform());
 			Register(typeof(SceneFocusComponent), new AccessorsRenriNexObjectsModelsComponentsSceneFocusComponent());

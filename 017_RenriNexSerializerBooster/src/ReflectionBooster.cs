@@ -94,7 +94,6 @@ namespace RenriNex.SerializerBooster
 
             Register(typeof(global::StandartBehaviors.SystemBehaviors.Scripting.SystemBehaviorsScripts), new BoosterStandartBehaviorsSystemBehaviorsScriptingSystemBehaviorsScripts());
 
-            Register(typeof(Ivan.Scripting.IvanScripts), new BoosterIvanScriptingIvanScripts());
             Register(typeof(TorneVio.Scripting.TorneVioScripts), new BoosterTorneVioScriptingTorneVioScripts());
             Register(typeof(OneDay.Scripting.OneDayScripts), new BoosterOneDayScriptingOneDayScripts());
         }

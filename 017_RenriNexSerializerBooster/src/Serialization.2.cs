@@ -1,7 +1,6 @@
 using System;
 using RenriNex.Engine.StaticSerialization;
 using Microsoft.Xna.Framework;
-using RenriNex.Log;
 using RenriNex.Objects;
 using RenriNex.Objects.Behaviors;
 using RenriNex.Objects.Behaviors.States;

@@ -15,7 +15,7 @@ namespace RenriNex.SerializerBooster
             RegisterExtension(typeof(RenriNex.Script.ScriptCommandState), new ExtensionSerializerRenriNexScriptScriptCommandState());
             RegisterExtension(typeof(RenriNex.Script.ScriptMachine), new ExtensionSerializerRenriNexScriptScriptMachine());
             RegisterExtension(typeof(RenriNex.Script.WhileScriptCommand), new ExtensionSerializerRenriNexScriptWhileScriptCommand());
-            RegisterExtension(typeof(RenriNex.Script.NativeExecutor.Debugger), new ExtensionSerializerRenriNexScriptNativeExecutorDebugger());
+            RegisterExtension(typeof(RenriNex.Script.NativeExecutor.ScriptDebugger), new ExtensionSerializerRenriNexScriptNativeExecutorDebugger());
             RegisterExtension(typeof(RenriNex.Script.NativeExecutor.ScriptCache), new ExtensionSerializerRenriNexScriptNativeExecutorScriptCache());
             RegisterExtension(typeof(RenriNex.Script.NativeExecutor.StackEntry), new ExtensionSerializerRenriNexScriptNativeExecutorStackEntry());
             RegisterExtension(typeof(RenriNex.Script.NativeExecutor.ScriptMethod), new ExtensionSerializerRenriNexScriptNativeExecutorScriptMethod());
@@ -109,7 +109,7 @@ namespace RenriNex.SerializerBooster
             RegisterExtension(typeof(RenriNex.Objects.GamepadSelector), new ExtensionSerializerRenriNexObjectsGamepadSelector());
             RegisterExtension(typeof(RenriNex.Objects.LoadArgs), new ExtensionSerializerRenriNexObjectsLoadArgs());
             RegisterExtension(typeof(RenriNex.Objects.MotionFilter), new ExtensionSerializerRenriNexObjectsMotionFilter());
-            RegisterExtension(typeof(RenriNex.Objects.GestureDetector), new ExtensionSerializerRenriNexObjectsGestureDetector());
+            RegisterExtension(typeof(RenriNex.GestureDetector), new ExtensionSerializerRenriNexObjectsGestureDetector());
             RegisterExtension(typeof(RenriNex.Objects.RuntimeLoadProgressArgs), new ExtensionSerializerRenriNexObjectsRuntimeLoadProgressArgs());
             RegisterExtension(typeof(RenriNex.Objects.RuntimeLoadArgs), new ExtensionSerializerRenriNexObjectsRuntimeLoadArgs());
             RegisterExtension(typeof(RenriNex.Objects.RuntimePlatform), new ExtensionSerializerRenriNexObjectsRuntimePlatform());
@@ -413,7 +413,10 @@ namespace RenriNex.SerializerBooster
             RegisterExtension(typeof(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UILabel), new ExtensionSerializerRenriNexObjectsModelsEntitiesCustomObjectsGuiUIControlUILabel());
             RegisterExtension(typeof(RenriNex.Objects.Models.Components.PostProcessBloom), new ExtensionSerializerRenriNexObjectsModelsComponentsPostProcessBloom());
             RegisterExtension(typeof(RenriNex.Objects.Models.Components.PostProcessColorCorrection), new ExtensionSerializerRenriNexObjectsModelsComponentsPostProcessColorCorrection());
+            RegisterExtension(typeof(RenriNex.Objects.Models.Components.PostProcessRefraction), new ExtensionSerializerRenriNexObjectsModelsComponentsPostProcessRefraction());
+            RegisterExtension(typeof(RenriNex.Objects.Models.Components.PostProcessVignetting), new ExtensionSerializerRenriNexObjectsModelsComponentsPostProcessVignetting());
             RegisterExtension(typeof(RenriNex.Objects.Models.Components.MeshImageComponent), new ExtensionSerializerRenriNexObjectsModelsComponentsMeshImageComponent());
+            RegisterExtension(typeof(RenriNex.Objects.Models.Components.ResourceLink), new ExtensionSerializerRenriNexObjectsModelsComponentsResourceLink());
             RegisterExtension(typeof(RenriNex.Objects.Models.Components.RgbTransformEntry), new ExtensionSerializerRenriNexObjectsModelsComponentsRgbTransformEntry());
             RegisterExtension(typeof(RenriNex.Objects.Models.Components.RgbTransform), new ExtensionSerializerRenriNexObjectsModelsComponentsRgbTransform());
             RegisterExtension(typeof(RenriNex.Objects.Models.Components.SceneFocusComponent), new ExtensionSerializerRenriNexObjectsModelsComponentsSceneFocusComponent());
@@ -701,11 +704,8 @@ namespace RenriNex.SerializerBooster
             RegisterExtension(typeof(StandartBehaviors.CustomBehaviors.FlowerBehavior), new ExtensionSerializerStandartBehaviorsCustomBehaviorsFlowerBehavior());
             RegisterExtension(typeof(Ivan.Common.SceneGraphNode), new ExtensionSerializerIvanCommonSceneGraphNode());
             RegisterExtension(typeof(Ivan.Common.ComparerLong), new ExtensionSerializerIvanCommonComparerLong());
-            RegisterExtension(typeof(Ivan.Scripting.IvanScripts), new ExtensionSerializerIvanScriptingIvanScripts());
             RegisterExtension(typeof(Ivan.Scenes.DummyCameraController), new ExtensionSerializerIvanScenesDummyCameraController());
             RegisterExtension(typeof(Ivan.Scenes.DummyTouchController), new ExtensionSerializerIvanScenesDummyTouchController());
-            RegisterExtension(typeof(Ivan.Scenes.CutSceneBehavior), new ExtensionSerializerIvanScenesCutSceneBehavior());
-            RegisterExtension(typeof(Ivan.Scenes.CutSceneSharedOptions), new ExtensionSerializerIvanScenesCutSceneSharedOptions());
             RegisterExtension(typeof(Ivan.Gui.MapInternalOptions), new ExtensionSerializerIvanGuiMapInternalOptions());
             RegisterExtension(typeof(Ivan.Gui.MapObjectContainer), new ExtensionSerializerIvanGuiMapObjectContainer());
             RegisterExtension(typeof(Ivan.Gui.MeshesCreateionParams), new ExtensionSerializerIvanGuiMeshesCreateionParams());
@@ -727,15 +727,6 @@ namespace RenriNex.SerializerBooster
             RegisterExtension(typeof(Ivan.Gui.CatStateExtraIdle), new ExtensionSerializerIvanGuiCatStateExtraIdle());
             RegisterExtension(typeof(Ivan.Gui.CatStateExtraTalk0), new ExtensionSerializerIvanGuiCatStateExtraTalk0());
             RegisterExtension(typeof(Ivan.Gui.CatStateExtraTalk1), new ExtensionSerializerIvanGuiCatStateExtraTalk1());
-            RegisterExtension(typeof(Ivan.Gui.PlayersSwitcherInternalOptions), new ExtensionSerializerIvanGuiPlayersSwitcherInternalOptions());
-            RegisterExtension(typeof(Ivan.Gui.TimerBehavior), new ExtensionSerializerIvanGuiTimerBehavior());
-            RegisterExtension(typeof(Ivan.Gui.TimerSharedOptions), new ExtensionSerializerIvanGuiTimerSharedOptions());
-            RegisterExtension(typeof(Ivan.Gui.TimerInternalOptions), new ExtensionSerializerIvanGuiTimerInternalOptions());
-            RegisterExtension(typeof(Ivan.Gui.CasketGuiBehavior), new ExtensionSerializerIvanGuiCasketGuiBehavior());
-            RegisterExtension(typeof(Ivan.Gui.CasketAnimationUpdateArgs), new ExtensionSerializerIvanGuiCasketAnimationUpdateArgs());
-            RegisterExtension(typeof(Ivan.Gui.CasketGuiSharedOptions), new ExtensionSerializerIvanGuiCasketGuiSharedOptions());
-            RegisterExtension(typeof(Ivan.Gui.CasketGuiInternalOptions), new ExtensionSerializerIvanGuiCasketGuiInternalOptions());
-            RegisterExtension(typeof(Ivan.Enemies.EnemyPatrolBehavior), new ExtensionSerializerIvanEnemiesEnemyPatrolBehavior());
             RegisterExtension(typeof(TorneVio.CarriageSharedOptions), new ExtensionSerializerTorneVioCarriageSharedOptions());
             RegisterExtension(typeof(TorneVio.CarriageInternalOptions), new ExtensionSerializerTorneVioCarriageInternalOptions());
             RegisterExtension(typeof(TorneVio.FlyShared), new ExtensionSerializerTorneVioFlyShared());

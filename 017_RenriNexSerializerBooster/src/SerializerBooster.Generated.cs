@@ -5,7 +5,6 @@ using RenriNex.Objects.Models.Entities;
 using RenriNex.Localization;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor.GraphsModels;
-using RenriNex.Log;
 using RenriNex.Objects.Models.Entities;
 using StandartBehaviors;
 using Ivan;

@@ -35,10 +35,7 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty("Indices", "System.UInt16[]", typeof(ushort[]));
 			e.AddProperty("SourceVertices", "RenriNex.Platform.Rendering.MeshVertex[]", typeof(global::RenriNex.Platform.Rendering.MeshVertex[]));
 			e.AddProperty("IgnoreLighting", "System.Boolean", typeof(bool));
-			e.AddProperty("EndHover", "RenriNex.Objects.Models.Events.Event", typeof(global::RenriNex.Objects.Models.Events.Event));
 			e.AddProperty("DragMode", "RenriNex.Objects.Models.Abstracts.DragMode", typeof(global::RenriNex.Objects.Models.Abstracts.DragMode));
-			e.AddProperty("Hover", "RenriNex.Objects.Models.Events.Event", typeof(global::RenriNex.Objects.Models.Events.Event));
-			e.AddProperty("EndMove", "RenriNex.Objects.Models.Events.Event", typeof(global::RenriNex.Objects.Models.Events.Event));
 			e.AddProperty("Move", "RenriNex.Objects.Models.Events.Event", typeof(global::RenriNex.Objects.Models.Events.Event));
 			e.AddProperty("Down", "RenriNex.Objects.Models.Events.Event", typeof(global::RenriNex.Objects.Models.Events.Event));
 			e.AddProperty("Up", "RenriNex.Objects.Models.Events.Event", typeof(global::RenriNex.Objects.Models.Events.Event));
@@ -86,7 +83,6 @@ namespace RenriNex.SerializerBooster
 			e.AddProperty("MetaData", "RenriNex.Objects.Models.ObjectsMetaData", typeof(global::RenriNex.Objects.Models.ObjectsMetaData));
 			e.AddProperty("Id", "System.String", typeof(string));
 			e.AddProperty("Name", "System.String", typeof(string));
-			e.AddProperty("Action", "RenriNex.Objects.Models.Abstracts.SwapAction", typeof(global::RenriNex.Objects.Models.Abstracts.SwapAction));
 			e.AddProperty("DragReceiversData", "System.Collections.Generic.List<RenriNex.Objects.Models.Abstracts.DragReceiver>", typeof(global::System.Collections.Generic.List<global::RenriNex.Objects.Models.Abstracts.DragReceiver>));
 			e.AddProperty("Parent", "RenriNex.Objects.Models.Abstracts.VisualObject", typeof(global::RenriNex.Objects.Models.Abstracts.VisualObject));
 			e.AddProperty("Childs", "System.Collections.Generic.List<RenriNex.Objects.Models.Abstracts.VisualObject>", typeof(global::System.Collections.Generic.List<global::RenriNex.Objects.Models.Abstracts.VisualObject>));
@@ -137,10 +133,7 @@ namespace RenriNex.SerializerBooster
 			targetObj.Indices = e.CloneValuesArray<System.UInt16>(sourceObj.Indices);
 			targetObj.SourceVertices = e.CloneValuesArray<global::RenriNex.Platform.Rendering.MeshVertex>(sourceObj.SourceVertices);
 			targetObj.IgnoreLighting = sourceObj.IgnoreLighting;
-			targetObj.EndHover = e.CloneRef<global::RenriNex.Objects.Models.Events.Event>(sourceObj.EndHover);
 			targetObj.DragMode = sourceObj.DragMode;
-			targetObj.Hover = e.CloneRef<global::RenriNex.Objects.Models.Events.Event>(sourceObj.Hover);
-			targetObj.EndMove = e.CloneRef<global::RenriNex.Objects.Models.Events.Event>(sourceObj.EndMove);
 			targetObj.Move = e.CloneRef<global::RenriNex.Objects.Models.Events.Event>(sourceObj.Move);
 			targetObj.Down = e.CloneRef<global::RenriNex.Objects.Models.Events.Event>(sourceObj.Down);
 			targetObj.Up = e.CloneRef<global::RenriNex.Objects.Models.Events.Event>(sourceObj.Up);
@@ -193,7 +186,6 @@ namespace RenriNex.SerializerBooster
 			targetObj.MetaData = e.CloneRef<global::RenriNex.Objects.Models.ObjectsMetaData>(sourceObj.MetaData);
 			targetObj.Id = sourceObj.Id;
 			targetObj.Name = sourceObj.Name;
-			targetObj.Action = e.CloneRef<global::RenriNex.Objects.Models.Abstracts.SwapAction>(sourceObj.Action);
 			targetObj.DragReceiversData = e.CloneRefList<global::RenriNex.Objects.Models.Abstracts.DragReceiver>(sourceObj.DragReceiversData);
 			// Parent is cloned through CloneRef like the other references, so it resolves to
 			// whatever clone the shared CloneArgs already holds for that object, or to a new clone
@@ -217,13 +209,10 @@ namespace RenriNex.SerializerBooster
 			e.WriteValuesArray<System.UInt16>(obj.Indices);
 			e.WriteValuesArray<global::RenriNex.Platform.Rendering.MeshVertex>(obj.SourceVertices);
 			e.Write(obj.IgnoreLighting);
-			e.WriteRef<global::RenriNex.Objects.Models.Events.Event>(obj.EndHover);
 			// Enums are written as Int32 so the reader can consume exactly four bytes here.
 			// Changing this width without changing the matching Read<System.Int32> in Deserialize
 			// misaligns every field after it.
 			e.Write((System.Int32)obj.DragMode);
-			e.WriteRef<global::RenriNex.Objects.Models.Events.Event>(obj.Hover);
-			e.WriteRef<global::RenriNex.Objects.Models.Events.Event>(obj.EndMove);
 			e.WriteRef<global::RenriNex.Objects.Models.Events.Event>(obj.Move);
 			e.WriteRef<global::RenriNex.Objects.Models.Events.Event>(obj.Down);
 			e.WriteRef<global::RenriNex.Objects.Models.Events.Event>(obj.Up);
@@ -276,7 +265,6 @@ namespace RenriNex.SerializerBooster
 			e.WriteRef<global::RenriNex.Objects.Models.ObjectsMetaData>(obj.MetaData);
 			e.Write(obj.Id);
 			e.Write(obj.Name);
-			e.WriteRef<global::RenriNex.Objects.Models.Abstracts.SwapAction>(obj.Action);
 			e.WriteRefList<global::RenriNex.Objects.Models.Abstracts.DragReceiver>(obj.DragReceiversData);
 			e.WriteRef<global::RenriNex.Objects.Models.Abstracts.VisualObject>(obj.Parent);
 			e.WriteRefList<global::RenriNex.Objects.Models.Abstracts.VisualObject>(obj.Childs);
@@ -296,13 +284,10 @@ namespace RenriNex.SerializerBooster
 			obj.Indices = e.ReadValuesArray1<System.UInt16>();
 			obj.SourceVertices = e.ReadValuesArray1<global::RenriNex.Platform.Rendering.MeshVertex>();
 			obj.IgnoreLighting = e.Read<System.Boolean>();
-			obj.EndHover = e.ReadRef<global::RenriNex.Objects.Models.Events.Event>();
 			// DragMode is written as a full Int32 but narrowed to byte before the enum cast, so
 			// only the low eight bits survive. A stored value of 256 comes back as 0, and 300
 			// comes back as 44. Any DragMode value above 255 will not round-trip.
 			obj.DragMode = (global::RenriNex.Objects.Models.Abstracts.DragMode)(byte)e.Read<System.Int32>();
-			obj.Hover = e.ReadRef<global::RenriNex.Objects.Models.Events.Event>();
-			obj.EndMove = e.ReadRef<global::RenriNex.Objects.Models.Events.Event>();
 			obj.Move = e.ReadRef<global::RenriNex.Objects.Models.Events.Event>();
 			obj.Down = e.ReadRef<global::RenriNex.Objects.Models.Events.Event>();
 			obj.Up = e.ReadRef<global::RenriNex.Objects.Models.Events.Event>();
@@ -352,7 +337,6 @@ namespace RenriNex.SerializerBooster
 			obj.MetaData = e.ReadRef<global::RenriNex.Objects.Models.ObjectsMetaData>();
 			obj.Id = e.ReadString();
 			obj.Name = e.ReadString();
-			obj.Action = e.ReadRef<global::RenriNex.Objects.Models.Abstracts.SwapAction>();
 			obj.DragReceiversData = e.ReadRefList<global::RenriNex.Objects.Models.Abstracts.DragReceiver>();
 			obj.Parent = e.ReadRef<global::RenriNex.Objects.Models.Abstracts.VisualObject>();
 			obj.Childs = e.ReadRefList<global::RenriNex.Objects.Models.Abstracts.VisualObject>();

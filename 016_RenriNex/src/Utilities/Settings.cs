@@ -123,6 +123,11 @@ namespace RenriNex.Utilities
             get { return BackendProtocol + "://" + BackendServer; }
         }
 
+        /// <summary>
+        /// Where the VK API's methods are called (method name appended).
+        /// </summary>
+        public string VkApiUrl = "https://api.vk.com/method/";
+
         #endregion
 
         #region billing

@@ -13,6 +13,7 @@ namespace RenriNex.Social.VkApi
 	/// </summary>
 	public class VkRequest
 	{
+		// The default of Settings.Default.VkApiUrl, where the methods are called.
 		private const string ApiMethodUrl = "api.vk.com/method/";
 
 		private string _params = string.Empty;
@@ -22,7 +23,7 @@ namespace RenriNex.Social.VkApi
 
 		public static VkRequest ApiMethod(string apiMethod)
 		{
-			return new VkRequest("https://" + ApiMethodUrl + apiMethod);
+			return new VkRequest(RenriNex.Utilities.Settings.Default.VkApiUrl + apiMethod);
 		}
 
 		public static VkRequest Url(string url)

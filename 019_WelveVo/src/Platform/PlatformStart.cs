@@ -8,6 +8,7 @@ using RenriNex.Objects;
 using RenriNex.Platform;
 using RenriNex.Platform.Analitics;
 using RenriNex.Platform.Billing;
+using RenriNex.Social;
 using RenriNex.Utilities;
 
 namespace WelveVo
@@ -92,6 +93,9 @@ namespace WelveVo
             PlatformFacade.DownloadClientFactory = factory.CreateDownloadClientFactory();
             PlatformFacade.AuthFactory = factory.CreateAuthFactory();
             PlatformFacade.BackendInitializer = RenriNex.Backend.BackendInitializer.Initialize;
+            SocialFacade.Init(new RenriNex.Social.Android.SocialFactory(activity,
+                ApplicationConfig.VkApplicationId, ApplicationConfig.VkApplicationScope,
+                ApplicationConfig.FbApplicationId, ApplicationConfig.FbApplicationScope));
 
             // boosters (the serializer booster is set by the game as it loads)
             PlatformFacade.ReflectionBooster = new RenriNex.SerializerBooster.ReflectionBooster();

@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 
 namespace RenriNex.Social.Android.Services
 {
-	public partial class SocialServiceFacebook
+	public partial class SocialServiceFacebook : ISocialServiceFb
 	{
 		/// <summary>
 		/// Signs in: the stored account when there is one, otherwise the log-in screen.
@@ -19,6 +19,15 @@ namespace RenriNex.Social.Android.Services
 		{
 			RemoveToken();
 			return Task.CompletedTask;
+		}
+
+		/// <summary>
+		/// The signed-in user's Facebook id (signs in first when needed).
+		/// </summary>
+		public async Task<string> GetUserId()
+		{
+			var account = await GetAccount();
+			return account == null ? null : account.Username;
 		}
 	}
 }

@@ -74,8 +74,14 @@ namespace RenriNex.Platform.Rendering.OpenGL
         /// </summary>
         public void SetViewPort(int x, int y, int width, int height)
         {
+            Width = width;
             Facade.Viewport(width, height);
         }
+
+        /// <summary>
+        /// Width of the viewport last set; 0 before the first SetViewPort.
+        /// </summary>
+        public int Width { get; private set; }
 
         public void SetRenderTarget(IRenderTarget renderTarget)
         {
