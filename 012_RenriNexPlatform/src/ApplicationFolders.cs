@@ -14,8 +14,8 @@ namespace RenriNex.Platform
     {
         public ApplicationFolders()
         {
-            DataFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-            CacheFolder = Path.Combine(Path.GetTempPath(), "cache");
+            DataFolder = Environment.GetFolderPath(Environment.SpecialFolder.UserProfile);
+            CacheFolder = Path.GetTempPath();
             TempFolder = Path.Combine(Path.GetTempPath(), "temp");
             DownloadsFolder = Path.Combine(DataFolder, "downloads");
 
@@ -43,7 +43,7 @@ namespace RenriNex.Platform
         /// </summary>
         public static string GetObbPath(Context context)
         {
-            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "main." + context.PackageName + ".obb");
+            return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "main." + context.PackageName + ".obb");
         }
     }
 }

@@ -8,6 +8,8 @@ namespace RenriNex.Platform
        /// </summary>
        public interface IGameServiceActivity
        {
+              Android.App.Activity CatsToActivity();
+
               View ViewForPopups { get; }
        }
 }

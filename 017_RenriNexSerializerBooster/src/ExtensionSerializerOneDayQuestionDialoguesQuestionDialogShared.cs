@@ -1,3 +1,4 @@
+using RenriNex.Extensions;
 using RenriNex;
 using RenriNex.Engine;
 using RenriNex.Engine.StaticSerialization;

@@ -3,6 +3,7 @@ using RenriNex.Engine.StaticSerialization;
 using RenriNex;
 using RenriNex.Script.NativeExecutor;
 using RenriNex.Script;
+using Debugger = RenriNex.Script.NativeExecutor.ScriptDebugger;
 
 namespace RenriNex.SerializerBooster
 {
@@ -15,7 +16,7 @@ namespace RenriNex.SerializerBooster
         #region IExtensionInstanciator implementation
         public object Instanciate()
         {
-            return new ScriptDebugger();
+            return new Debugger();
         }
         #endregion
         #region IExtensionSerializer implementation
@@ -35,7 +36,7 @@ namespace RenriNex.SerializerBooster
         {
             if (value == null)
                 return null;
-            var v = new ScriptDebugger();
+            var v = new Debugger();
             CloneMembers(value, v, e);
             return v;
         }
@@ -44,8 +45,8 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         public void CloneMembers(object source, object target, CloneArgs e)
         {
-            var s = source as ScriptDebugger;
-            var dest = target as ScriptDebugger;
+            var s = source as Debugger;
+            var dest = target as Debugger;
             if (s == null)
                 return;
             if (dest == null)
@@ -64,7 +65,7 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         public void Serialize(object value, SerializeWriter e)
         {
-            var t = (ScriptDebugger)value;
+            var t = (Debugger)value;
             e.Write(t.StepMode);
             e.Write(t.AllowNextStep);
             e.WriteRef<NextNodeInfo>(t.NexBreakNode);
@@ -75,7 +76,7 @@ namespace RenriNex.SerializerBooster
         /// </summary>
         public void Deserialize(object value, SerializeReader e)
         {
-            ScriptDebugger t = (ScriptDebugger)value;
+            Debugger t = (Debugger)value;
             t.StepMode = e.Read<Boolean>();
             t.AllowNextStep = e.Read<Boolean>();
             t.NexBreakNode = e.ReadRef<NextNodeInfo>();

@@ -8,6 +8,7 @@ using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Mathematics;
+using RenriNex.Extensions;
 using RenriNex;
 using RenriNex.Objects;
 using System;

@@ -5,6 +5,7 @@ using Android.Views;
 using Microsoft.Xna.Framework;
 using RenriNex.Mathematics;
 using RenriNex.Objects;
+using RenriNex.Platform;
 using RenriNex.Platform.Input;
 using RenriNex.Utilities;
 
@@ -21,6 +22,7 @@ namespace WelveVo
         private readonly MotionsQueue _motionsQueue = new MotionsQueue();
         private Game _game;
         private Task _loadTask;
+        private bool _loadFailed;
         private Task _stopTask;
 
         public WelveVo()
@@ -69,6 +71,7 @@ namespace WelveVo
             }
             catch (Exception e)
             {
+                _loadFailed = true;
                 Log.Instance.Message("Game load failed");
                 Log.Instance.Exception(e);
             }
@@ -96,7 +99,8 @@ namespace WelveVo
 
         protected override void Draw(GameTime gameTime)
         {
-            if (_game != null)
+            // Without its package the engine has nothing to run: the screen stays as it is.
+            if (_game != null && !_loadFailed)
             {
                 var view = ((AndroidGameWindow) Window).GameView;
                 _game.Width = view.Width;
@@ -118,6 +122,7 @@ namespace WelveVo
         {
             if (_game != null && IsLoaded)
             {
+                PlatformFacade.Driver.Load();
                 _game.ReloadGraphicsContent();
             }
         }

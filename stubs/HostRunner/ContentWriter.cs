@@ -25,6 +25,7 @@ namespace HostRunner
         {
             Directory.CreateDirectory(folder);
             PlatformFacade.SerializerBooster = new RenriNex.SerializerBooster.SerializerBooster();
+            PlatformFacade.Marshall = new Marshall();
 
             var scene = ApplicationConfig.StartScene;
             var package = new DataPackage

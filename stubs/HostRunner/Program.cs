@@ -108,6 +108,14 @@ namespace HostRunner
             }
             Looper.MainLooper.RunPending();
             Console.WriteLine("[host] done; the process ends");
+            try
+            {
+                // Each run is a fresh install: its data goes with it.
+                Directory.Delete(data, true);
+            }
+            catch (IOException)
+            {
+            }
 
             // As Android does with an app whose activities are gone, the process is ended.
             Environment.Exit(0);

@@ -11,9 +11,10 @@ using Xunit;
 namespace WelveVo.Tests.Backend
 {
     /// <summary>
-    /// Signs like 012's HmacHelper (HMAC-SHA1 over UTF-8, Base64), for both client generations.
+    /// Signs like 012's HmacHelper (HMAC-SHA1 over UTF-8, Base64), for both client generations and
+    /// as the engine's crypto provider, which 008 hands to its clients.
     /// </summary>
-    internal class TestHmacSigner : Obnorix.Mobile.Backend.Client.IHMACSignProvider, Obnorix.Mobile.Backend.Games.Client.IHMACSignProvider
+    internal class TestHmacSigner : Obnorix.Mobile.Backend.Client.IHMACSignProvider, Obnorix.Mobile.Backend.Games.Client.IHMACSignProvider, RenriNex.Platform.ICryptoProvider
     {
         public string Sign(string secretKey, string stringToSign)
         {
@@ -49,12 +50,6 @@ namespace WelveVo.Tests.Backend
             var options = new BackendServerOptions { Port = 0, AdminKey = AdminKey };
             options.Apps[AppName] = AppSecret;
             return new BackendStandIn(await BackendServerHost.StartAsync(options));
-        }
-
-        public Obnorix.Mobile.Backend.Games.Client.MobileObnorixGamesClient CreateGamesClient(string deviceId)
-        {
-            return new Obnorix.Mobile.Backend.Games.Client.MobileObnorixGamesClient(
-                deviceId, 2, "v2", Host.Host, new TestHmacSigner(), "http", AppName, AppSecret);
         }
 
         /// <summary>Fills the store through the /standin/ routes, which no client calls.</summary>

@@ -9,12 +9,14 @@ using RenriNex.Objects;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering.OpenGL;
 using RenriNex.Platform.Rendering.OpenGL.Content;
+using RenriNex.Platform.Rendering.OpenGL.Drawing;
 using RenriNex.Platform.Rendering.OpenGL.NativePhysics;
 using RenriNex.Platform.Rendering.OpenGL.RenderingSystem;
 using RenriNex.Platform.Resources;
 using RenriNex.Utilities;
 using Xunit;
 using Texture = RenriNex.Engine.Graphics.Texture;
+using SolidVertex = RenriNex.Engine.Graphics.GraphicsCanvas.SolidVertex;
 using RenderDriver = RenriNex.Platform.Rendering.OpenGL.RenderDriver;
 using RenderVertex = RenriNex.Platform.Rendering.RenderVertex;
 
@@ -28,6 +30,7 @@ namespace WelveVo.Tests.Renderer
     public class RendererTests : IDisposable
     {
         private readonly string _contentFolder;
+        private readonly string _previousContentFolder = Settings.Default.ContentFolder;
 
         private class MainCamera : IGraphicsManagerSceneCamera
         {
@@ -44,6 +47,7 @@ namespace WelveVo.Tests.Renderer
             _contentFolder = Path.Combine(Path.GetTempPath(), "renderer-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(_contentFolder, "data"));
             File.WriteAllText(Path.Combine(_contentFolder, "data", "hello.txt"), "hello content");
+            // The native stand-in takes a loaded image's size from the request and decodes nothing.
             File.WriteAllBytes(Path.Combine(_contentFolder, "box.png"), new byte[] { 0x89, 0x50, 0x4E, 0x47 });
             Settings.Default.ContentFolder = _contentFolder;
 
@@ -61,6 +65,7 @@ namespace WelveVo.Tests.Renderer
             PlatformFacade.RenderSystem = null;
             PlatformFacade.Driver = null;
             PlatformFacade.RenderFactory = null;
+            Settings.Default.ContentFolder = _previousContentFolder;
             Directory.Delete(_contentFolder, true);
         }
 
@@ -103,6 +108,7 @@ namespace WelveVo.Tests.Renderer
             var texture = bundle.LoadTexture(new LoadTextureArgs("box.png", 64, 64, TextureFormat.Rgba8888));
             PlatformFacade.UpdateSystems();
 
+            Assert.IsType<Batcher>(PlatformFacade.RenderSystem.GetNativeGeometryRenderer());
             var graphics = new GraphicsManager(true);
             var quads = graphics.CreateRenderConmponent<RenderQuads>();
             var white = Color.White.Value;
@@ -130,6 +136,15 @@ namespace WelveVo.Tests.Renderer
                 Assert.Equal(1, GraphicsManager.RenderItems);
             }
 
+            // Before the content is loaded the start draws the logo, whose mesh it sets first.
+            GraphicsManager.LogoVertices = new[]
+            {
+                new SolidVertex(new Vector(-50, -50, 0.5f), Color.White),
+                new SolidVertex(new Vector(50, -50, 0.5f), Color.White),
+                new SolidVertex(new Vector(50, 50, 0.5f), Color.White),
+                new SolidVertex(new Vector(-50, 50, 0.5f), Color.White)
+            };
+            GraphicsManager.LogoIndices = new short[] { 0, 1, 2, 0, 2, 3 };
             var driver = (RenderDriver)PlatformFacade.Driver;
             driver.ResetDrawCallsCounter();
             GraphicsManager.DrawLogo();

@@ -104,7 +104,7 @@ namespace RenriNex.Platform.Auth
                      {
                             FillInfo();
                           
-                            return new AuthLoginResponse { ResponseCode = AuthLoginResponseCode.OK, UserInfo = _info };
+                            return new AuthLoginResponse { ResponseCode = AuthLoginResponseCode.Succes, UserInfo = _info };
                      }
 
                      // The state is created before SignIn so a response that arrives during SignIn
@@ -127,10 +127,10 @@ namespace RenriNex.Platform.Auth
                      // or failed.
                      if (_info == null)
                      {
-                            return new AuthLoginResponse { ResponseCode = AuthLoginResponseCode.Failed, UserInfo = _info };
+                            return new AuthLoginResponse { ResponseCode = AuthLoginResponseCode.Fail, UserInfo = _info };
                      }
 
-                     return new AuthLoginResponse { ResponseCode = AuthLoginResponseCode.OK, UserInfo = _info };
+                     return new AuthLoginResponse { ResponseCode = AuthLoginResponseCode.Succes, UserInfo = _info };
               }
 
               /// <summary>

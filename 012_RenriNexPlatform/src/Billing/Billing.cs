@@ -50,7 +50,7 @@ namespace RenriNex.Platform.Billing
                         // получение покупок
                         Bundle buyIntentBundle = service.GetPurchases(3, _activity.PackageName, "inapp", null);
                         string[] purchaseItemList = { };
-                        var responseCode2 = (ResponseCode)result.GetInt("RESPONSE_CODE", (int)ResponseCode.Error);
+                        var responseCode2 = (ResponseCode)buyIntentBundle.GetInt("RESPONSE_CODE", (int)ResponseCode.Error);
                         if (responseCode2 == 0)
                         {
                             IList<string> items = buyIntentBundle.GetStringArrayList("INAPP_PURCHASE_ITEM_LIST");
@@ -138,7 +138,7 @@ namespace RenriNex.Platform.Billing
             }
 
             var responseCode = (ResponseCode)data.GetIntExtra("RESPONSE_CODE", (int)ResponseCode.Error);
-            _purchasingStatus = PurchasingStatus.Error;
+            _purchasingStatus = PurchasingStatus.Failed;
 
             if (responseCode == ResponseCode.Ok)
             {
@@ -147,7 +147,7 @@ namespace RenriNex.Platform.Billing
 
                 if (verificationResult != null && verificationResult.ProductId == _productId)
                 {
-                    _purchasingStatus = PurchasingStatus.Purchased;
+                    _purchasingStatus = PurchasingStatus.Succeded;
                     if (verificationResult.State == PurchaseState.Purchased)
                     {
                         PlatformFacade.Analitics.Event("purchase_item_" + verificationResult.ProductId);
@@ -170,22 +170,22 @@ namespace RenriNex.Platform.Billing
                     case ResponseCode.BillingUnavailable:
                     case ResponseCode.DeveloperError:
                     case ResponseCode.Error:
-                        _purchasingStatus = PurchasingStatus.ServiceUnavailable;
+                        _purchasingStatus = PurchasingStatus.InternalError;
                         break;
                     case ResponseCode.ItemUnavailable:
-                        _purchasingStatus = PurchasingStatus.ItemUnavailable;
+                        _purchasingStatus = PurchasingStatus.MissingProduct;
                         break;
                     case ResponseCode.UserСanceled:
-                        _purchasingStatus = PurchasingStatus.ItemUnavailable;
+                        _purchasingStatus = PurchasingStatus.MissingProduct;
                         break;
                     case ResponseCode.ItemAlreadyOwned:
-                        _purchasingStatus = PurchasingStatus.AlreadyPurchased;
+                        _purchasingStatus = PurchasingStatus.PurchasedPreviously;
                         break;
                     case ResponseCode.ItemNotOwned:
-                        _purchasingStatus = PurchasingStatus.ItemUnavailable;
+                        _purchasingStatus = PurchasingStatus.MissingProduct;
                         break;
                     default:
-                        _purchasingStatus = PurchasingStatus.Error;
+                        _purchasingStatus = PurchasingStatus.Failed;
                         break;
                 }
                 _purchaseAsyncTask.Start();

@@ -18,5 +18,14 @@ namespace RenriNex.Platform.Billing
             return new Billing(Activity, PublicKey);
         }
 
+        /// <summary>
+        /// The Plugin.InAppBilling client; it checks purchases against the same key.
+        /// </summary>
+        public IBillingV2 CreateBillingV2()
+        {
+            BillingConfigurator.PublicKey = PublicKey;
+            return new Billingv3();
+        }
+
     }
 }

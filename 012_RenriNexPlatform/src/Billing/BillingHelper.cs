@@ -69,38 +69,38 @@ namespace RenriNex.Platform.Billing
               /// Only Purchased, Restored, Deferred and FreeTrial map to Purchased. Every other
               /// state, including values not listed, maps to Pending_NotComplited.
               /// </summary>
-              public static PurchasingStatus ConvertStatus(PurchaseState state)
+              public static PurchasingStatus ConvertStatus(Plugin.InAppBilling.Abstractions.PurchaseState state)
               {
                      switch(state)
                      {
-                            case PurchaseState.Purchased:
-                                   return PurchasingStatus.Purchased;
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Purchased:
+                                   return PurchasingStatus.Succeded;
 
-                            case PurchaseState.Canceled:
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Canceled:
                                    return PurchasingStatus.Pending_NotComplited;
 
-                            case PurchaseState.Refunded:
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Refunded:
                                    return PurchasingStatus.Pending_NotComplited;
 
-                            case PurchaseState.Purchasing:
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Purchasing:
                                    return PurchasingStatus.Pending_NotComplited;
 
-                            case PurchaseState.Failed:
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Failed:
                                    return PurchasingStatus.Pending_NotComplited;
 
-                            case PurchaseState.Restored:
-                                   return PurchasingStatus.Purchased;
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Restored:
+                                   return PurchasingStatus.Succeded;
 
-                            case PurchaseState.Deferred:
-                                   return PurchasingStatus.Purchased;
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Deferred:
+                                   return PurchasingStatus.Succeded;
 
-                            case PurchaseState.FreeTrial:
-                                   return PurchasingStatus.Purchased;
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.FreeTrial:
+                                   return PurchasingStatus.Succeded;
 
-                            case PurchaseState.PaymentPending:
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.PaymentPending:
                                    return PurchasingStatus.Pending_NotComplited;
 
-                            case PurchaseState.Unknown:
+                            case Plugin.InAppBilling.Abstractions.PurchaseState.Unknown:
                                    return PurchasingStatus.Pending_NotComplited;
 
                             default:
@@ -119,7 +119,7 @@ namespace RenriNex.Platform.Billing
                                    return ConsumeStatus.Pending;
 
                             case ConsumptionState.Consumed:
-                                   return ConsumeStatus.Consumed;
+                                   return ConsumeStatus.Ok;
 
                             default:
                                    return ConsumeStatus.Pending;

@@ -12,7 +12,7 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using RenriNex.GameServices;
-using RenriNex.Platform.Platform;
+using RenriNex.Platform;
 using Object = Java.Lang.Object;
 
 
@@ -81,6 +81,17 @@ namespace RenriNex.Platform.GameServices
             Helper.OnSignedOut += HelperOnOnSignedOut;
             Helper.Initialize();
 
+        }
+
+        /// <summary>
+        /// The game's codes for its achievements and leaderboards, each to its id in the games
+        /// service, are set here as the service is made.
+        /// </summary>
+        public GameService(IGameServiceActivity activity, Dictionary<string, string> achievementsCodes, Dictionary<string, string> leaderboardsCodes)
+            : this(activity)
+        {
+            AchievementsMapping = achievementsCodes;
+            LeaderboardsMapping = leaderboardsCodes;
         }
 
         private Task _signInTask;

@@ -7,6 +7,10 @@ namespace RenriNex.Billing
     {
         None,
         Ok,
-        Failed
+        Failed,
+        /// <summary>
+        /// The purchase is not consumed yet.
+        /// </summary>
+        Pending
     }
 }

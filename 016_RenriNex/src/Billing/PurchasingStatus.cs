@@ -10,6 +10,10 @@ namespace RenriNex.Billing
         Failed,
         PurchasedPreviously,
         MissingProduct,
-        InternalError
+        InternalError,
+        /// <summary>
+        /// The store holds the purchase but has not completed it (pending payment, cancelled, refunded).
+        /// </summary>
+        Pending_NotComplited
     }
 }

@@ -211,6 +211,18 @@ namespace RenriNex.Mathematics
         }
 
         /// <summary>
+        /// The XY box holding the transformed corners of bounds; null or empty bounds give null.
+        /// </summary>
+        public Geometry.Bounds TransformBounds(Geometry.Bounds bounds)
+        {
+            if (bounds == null || !bounds.IsValid())
+                return null;
+            var result = new Geometry.Bounds();
+            result.Test(bounds, this);
+            return result;
+        }
+
+        /// <summary>
         /// A new array with every vector transformed; the source is left as it is.
         /// </summary>
         public Vector[] TransformVectors(Vector[] vectors)

@@ -38,7 +38,11 @@ namespace RenriNex.Objects
 
 		public void LoadMap(ContentBundle content)
 		{
-			using (var reader = new BinaryReader(content.OpenStream("scenes.list")))
+			// Without the file the map stays empty, and the missing package is reported by the caller.
+			var stream = content.OpenStream("scenes.list");
+			if (stream == null)
+				return;
+			using (var reader = new BinaryReader(stream))
 			{
 				Map.Load(reader);
 			}
@@ -115,6 +119,8 @@ namespace RenriNex.Objects
 			// The package is loaded first because the shared scripts, resources and styles are
 			// attached to it.
 			var package = LoadPackageFile(content);
+			if (package == null)
+				return null;
 			var eventBus = LoadSharedScriptsFile(content);
 			package.SharedScriptsContainer = new SahredEventsScene { Name = "Shared", EventBus = eventBus };
 			package.Resources = LoadResourcesFile(content) ?? new ResourceFolder();

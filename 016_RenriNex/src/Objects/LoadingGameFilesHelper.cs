@@ -8,10 +8,12 @@ namespace RenriNex.Objects
   public static class LoadingGameFilesHelper
   {
     /// <summary>
-    /// Reads the shared types header (types.header) into args; the stream stays open.
+    /// Reads the shared types header (types.header) into args; a missing file reads nothing. The
+    /// stream stays open.
     /// </summary>
     public static void LoadTypes(DeserializePartialArgs args, Stream stream)
     {
+      if (stream == null) return;
       using (BinaryReader reader = new BinaryReader(stream, System.Text.Encoding.UTF8, true))
       {
         args.DeserializeTypes(reader);

@@ -67,11 +67,11 @@ namespace WelveVo
         }
 
         /// <summary>
-        /// The platform library has no music player for this renderer.
+        /// Music and sounds through the app's FMOD system.
         /// </summary>
         public ISoundTracksPlayer CreateSoundTracksPlayer()
         {
-            return null;
+            return new RenriNex.Platform.Sound.Fmod.SoundTracksPlayer();
         }
 
         public IApplicationFolders CreateApplicationPahes()
@@ -136,7 +136,7 @@ namespace WelveVo
 
         public IGameService CreateGameService()
         {
-            return new GameService(_activity);
+            return new GameService(_activity, Properties.GameConfiguration.AchievementsCodes, Properties.GameConfiguration.LeaderboardsCodes);
         }
 
         public IKeyboard CreateKeyboard()

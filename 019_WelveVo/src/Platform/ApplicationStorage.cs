@@ -27,9 +27,12 @@ namespace WelveVo
             return new MemoryStream(data);
         }
 
+        /// <summary>
+        /// Null when there is no such file (the game's saved data before the first save).
+        /// </summary>
         public Stream OpenRead(string path)
         {
-            return File.OpenRead(path);
+            return File.Exists(path) ? File.OpenRead(path) : null;
         }
 
         /// <summary>

@@ -68,8 +68,12 @@ namespace WelveVo
             GraphicsManager.LogoVertices = LogoResources.Resource.Vertices ?? new RenriNex.Engine.Graphics.GraphicsCanvas.SolidVertex[0];
             GraphicsManager.LogoIndices = LogoResources.Resource.Indices ?? new short[0];
 
-            // sound and input
-            PlatformFacade.SoundTracksPlayer = factory.CreateSoundTracksPlayer();
+            // sound (the resource bundle hands the sound files to the player) and input
+            var player = (RenriNex.Platform.Sound.Fmod.SoundTracksPlayer) factory.CreateSoundTracksPlayer();
+            var bundle = (RenriNex.Platform.Rendering.OpenGL.Content.ResourceBundle) PlatformFacade.ResourceBundle;
+            bundle.SoundTrackLoader = player.LoadSoundTrack;
+            bundle.SoundEffectLoader = player.LoadSoundEffect;
+            PlatformFacade.SoundTracksPlayer = player;
             PlatformFacade.TouchScreen = factory.CreateTouchScreen();
 
             // services

@@ -7,6 +7,7 @@ using Android.App;
 using Android.Content;
 using Android.Gms.Games.Achievement;
 using Android.Gms.Games.LeaderBoard;
+using Android.OS;
 using Android.Util;
 using Android.Views;
 
@@ -89,8 +90,8 @@ namespace Android.Gms.Common.Apis
         }
 
         /// <summary>
-        /// Starts sign-in and tells whether it started. The local service answers at once:
-        /// OnSignedIn is raised before this returns.
+        /// Starts sign-in and tells whether it started. As with the real client, the answer comes
+        /// later: the local service raises OnSignedIn on the UI thread's next turn.
         /// </summary>
         public bool SignIn()
         {
@@ -99,7 +100,7 @@ namespace Android.Gms.Common.Apis
                 return false;
             }
             SignedOut = false;
-            Connect();
+            new Handler(Looper.MainLooper).Post(Connect);
             return true;
         }
 
@@ -118,7 +119,7 @@ namespace Android.Gms.Common.Apis
         {
             if (_initialized && !SignedOut && !ServiceConnected)
             {
-                Connect();
+                new Handler(Looper.MainLooper).Post(Connect);
             }
         }
 

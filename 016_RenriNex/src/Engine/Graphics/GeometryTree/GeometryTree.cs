@@ -54,18 +54,24 @@ namespace RenriNex.Engine.Graphics.GeometryTree
             }
         }
 
+        /// <summary>
+        /// Each query refills the list, so the items of the previous frame's query are dropped.
+        /// </summary>
         public void Query(Bounds bounds, IRenderList list, List<object> filter)
         {
+            list.Clear();
             Collect(0, bounds, list, filter, null);
         }
 
         public void QueryNonStatic(Bounds bounds, IRenderList list, List<object> filter)
         {
+            list.Clear();
             Collect(0, bounds, list, filter, false);
         }
 
         public void QueryStatic(Bounds bounds, IRenderList list, List<object> filter)
         {
+            list.Clear();
             Collect(0, bounds, list, filter, true);
         }
 

@@ -1,0 +1,224 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Views;
+using Com.Android.Vending.Billing;
+using RenriNex.Billing;
+using RenriNex.Objects;
+using RenriNex.Platform;
+using RenriNex.Platform.Billing;
+using RenriNex.Platform.GameServices;
+using RenriNex.Platform.Sound.Fmod;
+using Xunit;
+
+namespace WelveVo.Tests.Platform
+{
+    // 012's Android services on the Android, Play billing, Play games and FMOD stand-ins. The stand-ins
+    // answer on the main looper, which these tests turn as the host does.
+    [Collection("PlatformFacade")]
+    public class PlatformServicesTests
+    {
+        class TestActivity : Activity, IApplicationActivity, IGameServiceActivity
+        {
+            public Activity CatsToActivity() => this;
+
+            public Action<int, Result, Intent> ActivityResult { get; set; }
+
+            public View ViewForPopups => null;
+        }
+
+        readonly TestActivity _activity = new TestActivity();
+
+        public PlatformServicesTests()
+        {
+            PlayStoreBillingService.Install();
+            TestPurchases.Clear();
+        }
+
+        // Turns the main looper and the scene manager's update queue until the task ends.
+        static T Run<T>(Task<T> task)
+        {
+            Run((Task)task);
+            return task.Result;
+        }
+
+        static void Run(Task task)
+        {
+            var deadline = DateTime.UtcNow.AddSeconds(10);
+            while (!task.IsCompleted && DateTime.UtcNow < deadline)
+            {
+                Looper.MainLooper.RunPending();
+                SceneManager.DequeueAndExecuteUpdateAction();
+                Task.Delay(5).Wait();
+            }
+            Assert.True(task.IsCompleted, "the call did not finish");
+            task.GetAwaiter().GetResult();
+        }
+
+        [Fact]
+        public void APurchaseThroughBillingIsRefusedUnpaid()
+        {
+            var billing = new BillingFactory(_activity, null).CreateBilling();
+
+            var status = Run(billing.PurchaseAsync("premium"));
+
+            // The store answers BILLING_UNAVAILABLE: nothing is bought.
+            Assert.Equal(PurchasingStatus.InternalError, status);
+        }
+
+        [Fact]
+        public void AStoredPurchaseWithoutTheKeysSignatureIsRefusedByVerify()
+        {
+            // No key is configured; the purchase the test puts in the store carries no signature.
+            new BillingFactory(_activity, null).CreateBilling();
+            TestPurchases.Add("premium", _activity.PackageName);
+
+            var service = new RenriNex.Platform.Billing.Service();
+            var connected = new TaskCompletionSource<Bundle>();
+            service.ServiceConnected = () => connected.SetResult(service.GetPurchases(3, _activity.PackageName, "inapp", null));
+            Assert.True(service.Bind(_activity));
+            var purchases = Run(connected.Task);
+
+            var data = purchases.GetStringArrayList("INAPP_PURCHASE_DATA_LIST");
+            var signatures = purchases.GetStringArrayList("INAPP_DATA_SIGNATURE_LIST");
+            Assert.Single(data);
+            Assert.Contains("\"productId\":\"premium\"", data[0]);
+            Assert.Null(Purchase.Verify(data[0], signatures[0]));
+        }
+
+        [Fact]
+        public void AStrangersSignatureIsRefusedByVerify()
+        {
+            using (var key = RSA.Create(2048))
+            using (var stranger = RSA.Create(2048))
+            {
+                new BillingFactory(_activity, Convert.ToBase64String(key.ExportSubjectPublicKeyInfo())).CreateBilling();
+                const string signedData = "{\"orderId\":\"1\",\"packageName\":\"p\",\"productId\":\"premium\",\"purchaseTime\":1,\"purchaseState\":0,\"purchaseToken\":\"t\"}";
+
+                Assert.Null(Purchase.Verify(signedData, Sign(stranger, signedData)));
+                Assert.Equal("premium", Purchase.Verify(signedData, Sign(key, signedData)).ProductId);
+            }
+        }
+
+        [Fact]
+        public void RestoreListsWhatTheStoreHolds()
+        {
+            using (var key = RSA.Create(2048))
+            {
+                var billing = new BillingFactory(_activity, Convert.ToBase64String(key.ExportSubjectPublicKeyInfo())).CreateBillingV2();
+                const string signedData = "{\"orderId\":\"2\",\"packageName\":\"p\",\"productId\":\"no_ads\",\"purchaseTime\":1,\"purchaseState\":0,\"purchaseToken\":\"token-1\"}";
+                TestPurchases.AddSigned("no_ads", "token-1", signedData, Sign(key, signedData));
+
+                var restored = Run(billing.RestoreAsync());
+
+                var product = Assert.Single(restored.Products);
+                Assert.Equal("no_ads", product.ProductId);
+                Assert.Equal("token-1", product.PurchaseToken);
+                Assert.Equal(PurchasingStatus.Succeded, product.Status);
+            }
+        }
+
+        [Fact]
+        public void SignInAndAnAchievementGoThroughGameService()
+        {
+            var service = new GameService(_activity,
+                new Dictionary<string, string> { { "rich", "achievement-rich" } },
+                new Dictionary<string, string> { { "total_money", "leaderboard-total-money" } });
+
+            Run(service.SignIn());
+            Assert.True(service.IsSignedIn);
+
+            Run(service.UnlockAchievement("rich"));
+            Run(service.LoadAchievements());
+
+            Assert.Contains(service.GetAchievements(), a => a.Id == "rich");
+        }
+
+        [Fact]
+        public void ASoundEffectAndATrackPlayThroughFmod()
+        {
+            var player = new SoundTracksPlayer();
+
+            var effect = player.LoadSoundEffect(new MemoryStream(Wave(8000, 4000)));
+            var instance = effect.CreateInstance();
+            Assert.True(instance.IsStoped);
+            instance.Play(false);
+            Assert.False(instance.IsStoped);
+            Assert.Equal(0.5f, instance.Duration, 3);
+            instance.Stop();
+            Assert.True(instance.IsStoped);
+
+            var track = (SoundTrack)player.LoadSoundTrack(new MemoryStream(Wave(8000, 800)));
+            track.Play();
+            Assert.True(track.IsPlaying);
+            track.Pause();
+            Task.Delay(200).Wait();
+            Assert.True(track.IsPlaying);
+            player.StopAll();
+            Assert.False(track.IsPlaying);
+
+            effect.Dispose();
+            track.Dispose();
+        }
+
+        [Fact]
+        public void AnAssetIsReadThroughAssetsResourceProvider()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), "h11b-assets-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, "data_hello.txt"), "hello");
+            var previous = AndroidHost.AssetsFolder;
+            AndroidHost.AssetsFolder = folder;
+            try
+            {
+                var provider = new AssetsResourceProvider(_activity);
+                using (var reader = new StreamReader(provider.OpenResource("data_hello.txt")))
+                {
+                    Assert.Equal("hello", reader.ReadToEnd());
+                }
+                Assert.Null(provider.OpenResource("data_missing.txt"));
+            }
+            finally
+            {
+                AndroidHost.AssetsFolder = previous;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        static string Sign(RSA key, string signedData)
+        {
+            return Convert.ToBase64String(key.SignData(Encoding.UTF8.GetBytes(signedData), HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1));
+        }
+
+        // A PCM WAV of silence: 16-bit mono at the rate, samples long.
+        static byte[] Wave(int rate, int samples)
+        {
+            using (var stream = new MemoryStream())
+            using (var writer = new BinaryWriter(stream))
+            {
+                writer.Write(Encoding.ASCII.GetBytes("RIFF"));
+                writer.Write(36 + samples * 2);
+                writer.Write(Encoding.ASCII.GetBytes("WAVEfmt "));
+                writer.Write(16);
+                writer.Write((short)1);
+                writer.Write((short)1);
+                writer.Write(rate);
+                writer.Write(rate * 2);
+                writer.Write((short)2);
+                writer.Write((short)16);
+                writer.Write(Encoding.ASCII.GetBytes("data"));
+                writer.Write(samples * 2);
+                writer.Write(new byte[samples * 2]);
+                writer.Flush();
+                return stream.ToArray();
+            }
+        }
+    }
+}
