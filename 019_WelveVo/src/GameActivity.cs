@@ -197,6 +197,7 @@ namespace WelveVo
 
             base.OnCreate(bundle);
             ApplicationConfig.ActivityDelegate.OnCreate(this);
+            ActivityEvents.Main.InvokeOnCreate(bundle);
 
             var screenFilter = new IntentFilter("android.intent.action.SCREEN_ON");
             screenFilter.AddAction(Intent.ActionScreenOn);
@@ -446,6 +447,7 @@ namespace WelveVo
             // The registered callback runs first, then the game-service helper gets the same
             // result; both see every request code.
             base.OnActivityResult(requestCode, resultCode, data);
+            ActivityEvents.Main.InvokeOnActivityResult(requestCode, resultCode, data);
             
             if (ActivityResult != null)
             {
