@@ -171,16 +171,7 @@ namespace WelveVo.Tests.Engine
 
             Assert.Empty(restored.Products);
             Assert.False(package.ScriptFacade.Billing.IsProductPurchased("no_ads"));
-            var failed = Settings.Default.FiledLicense;
-            try
-            {
-                Settings.Default.FiledLicense = true;
-                Assert.False(package.ScriptFacade.Billing.IsLicensed());
-            }
-            finally
-            {
-                Settings.Default.FiledLicense = failed;
-            }
+            Assert.False(package.ScriptFacade.Billing.IsLicensed());
         }
     }
 }

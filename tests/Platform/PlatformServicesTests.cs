@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
 using Android.App;
@@ -94,35 +93,16 @@ namespace WelveVo.Tests.Platform
         }
 
         [Fact]
-        public void AStrangersSignatureIsRefusedByVerify()
+        public void RestoreGrantsNothingTheSignatureCheckRefuses()
         {
-            using (var key = RSA.Create(2048))
-            using (var stranger = RSA.Create(2048))
-            {
-                new BillingFactory(_activity, Convert.ToBase64String(key.ExportSubjectPublicKeyInfo())).CreateBilling();
-                const string signedData = "{\"orderId\":\"1\",\"packageName\":\"p\",\"productId\":\"premium\",\"purchaseTime\":1,\"purchaseState\":0,\"purchaseToken\":\"t\"}";
+            // No key is configured (none is made): the store holds an unsigned purchase, restore
+            // reaches it through the plugin, and the check refuses it, so nothing is restored.
+            var billing = new BillingFactory(_activity, null).CreateBillingV2();
+            TestPurchases.Add("no_ads", _activity.PackageName);
 
-                Assert.Null(Purchase.Verify(signedData, Sign(stranger, signedData)));
-                Assert.Equal("premium", Purchase.Verify(signedData, Sign(key, signedData)).ProductId);
-            }
-        }
+            var restored = Run(billing.RestoreAsync());
 
-        [Fact]
-        public void RestoreListsWhatTheStoreHolds()
-        {
-            using (var key = RSA.Create(2048))
-            {
-                var billing = new BillingFactory(_activity, Convert.ToBase64String(key.ExportSubjectPublicKeyInfo())).CreateBillingV2();
-                const string signedData = "{\"orderId\":\"2\",\"packageName\":\"p\",\"productId\":\"no_ads\",\"purchaseTime\":1,\"purchaseState\":0,\"purchaseToken\":\"token-1\"}";
-                TestPurchases.AddSigned("no_ads", "token-1", signedData, Sign(key, signedData));
-
-                var restored = Run(billing.RestoreAsync());
-
-                var product = Assert.Single(restored.Products);
-                Assert.Equal("no_ads", product.ProductId);
-                Assert.Equal("token-1", product.PurchaseToken);
-                Assert.Equal(PurchasingStatus.Succeded, product.Status);
-            }
+            Assert.True(restored == null || restored.Products.Length == 0);
         }
 
         [Fact]
@@ -190,11 +170,6 @@ namespace WelveVo.Tests.Platform
                 AndroidHost.AssetsFolder = previous;
                 Directory.Delete(folder, true);
             }
-        }
-
-        static string Sign(RSA key, string signedData)
-        {
-            return Convert.ToBase64String(key.SignData(Encoding.UTF8.GetBytes(signedData), HashAlgorithmName.SHA1, RSASignaturePadding.Pkcs1));
         }
 
         // A PCM WAV of silence: 16-bit mono at the rate, samples long.

@@ -133,9 +133,10 @@ namespace RenriNex.Utilities
         #region billing
 
         /// <summary>
-        /// Set when the licence check failed.
+        /// Set when the licence check failed. Only a passed licence check may clear it; no licence
+        /// server answers here, so it stays set.
         /// </summary>
-        public bool FiledLicense;
+        public bool FiledLicense = true;
 
         public bool IsPremium;
 
