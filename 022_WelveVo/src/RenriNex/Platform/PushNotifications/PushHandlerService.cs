@@ -30,8 +30,9 @@ namespace RenriNex.Platform.PushNotifications
         }
 
         /// <summary>
-        /// The backend the receiver names. The service sets it up itself when the game has not (it
-        /// also runs without the game); as with a package, the address comes from Settings, not
+        /// The backend the receiver names. The service sets it up itself when the game has not yet
+        /// made a backend client; that needs the platform start to have run (the device key comes
+        /// from PlatformFacade.Factory). As with a package, the address comes from Settings, not
         /// from the server and protocol given here.
         /// </summary>
         public static string BackendApplicationName { get; set; }
