@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using RenriNex.Platform;
 using RenriNex.Platform.Resources;
 using RenriNex.Platform.Spine;
@@ -12,23 +11,11 @@ namespace WelveVo.Tests.Games
     /// The native spine runtime (llge on the device) as far as a skeleton's load needs it: the skeleton's
     /// animations by name, each 1 s long, with no bones, skins or events. Every other member answers its default.
     /// </summary>
-    public class HostSpine : DispatchProxy
+    public static class HostSpine
     {
-        private Func<string, object[], object> _answer;
-
-        internal static T Create<T>(Func<string, object[], object> answer) where T : class
+        private static T Create<T>(Func<string, object[], object> answer) where T : class
         {
-            var proxy = DispatchProxy.Create<T, HostSpine>();
-            ((HostSpine)(object)proxy)._answer = answer;
-            return proxy;
-        }
-
-        protected override object Invoke(MethodInfo targetMethod, object[] args)
-        {
-            var value = _answer(targetMethod.Name, args);
-            if (value == null && targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof(void))
-                return Activator.CreateInstance(targetMethod.ReturnType);
-            return value;
+            return HostDouble.Create<T>(answer);
         }
 
         internal static IPlatformFactory Factory(params string[] animations)
