@@ -1,7 +1,9 @@
 // Part of the host runner (stands in for the game's export tool): writes the app's content, the package files that GameFilesCache reads, in their plainest form.
 
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
@@ -23,6 +25,15 @@ namespace HostRunner
     {
         public static void Write(string folder)
         {
+            Write(folder, new ResourceFolder());
+        }
+
+        /// <summary>
+        /// The same package with other scenes too, each game scene with its Gui, and the
+        /// resources they use; a scene named "menu" takes the empty one's place.
+        /// </summary>
+        public static void Write(string folder, ResourceFolder resources, params GameScene[] scenes)
+        {
             Directory.CreateDirectory(folder);
             PlatformFacade.SerializerBooster = new RenriNex.SerializerBooster.SerializerBooster();
             PlatformFacade.Marshall = new Marshall();
@@ -41,7 +52,15 @@ namespace HostRunner
                 }
             };
             package.Name = ApplicationConfig.PackageName;
-            package.GuiMapping[scene] = scene;
+            var all = new List<GameScene>(scenes);
+            if (!all.Exists(s => s.Name == scene))
+            {
+                all.Insert(0, new GameScene {Name = scene, Gui = new GuiScene {Name = scene}});
+            }
+            foreach (var s in all)
+            {
+                package.GuiMapping[s.Name] = s.Gui.Name;
+            }
 
             using (var writer = new BinaryWriter(File.Create(Path.Combine(folder, "types.header"))))
             {
@@ -51,9 +70,9 @@ namespace HostRunner
             var map = new ScenesMap
             {
                 PrefabScenes = new string[0],
-                GuiScenes = new[] {scene},
+                GuiScenes = all.Select(s => s.Gui.Name).ToArray(),
                 SplashScenes = new string[0],
-                GameScenes = new[] {scene}
+                GameScenes = all.Select(s => s.Name).ToArray()
             };
             using (var writer = new BinaryWriter(File.Create(Path.Combine(folder, "scenes.list"))))
             {
@@ -62,10 +81,13 @@ namespace HostRunner
 
             WriteObject(folder, "package.v13", package);
             WriteObject(folder, "shared.scripts_shared", new EventBus());
-            WriteObject(folder, "resources.v13", new ResourceFolder());
+            WriteObject(folder, "resources.v13", resources);
             WriteObject(folder, "styles.v13", new UIStyleFolder());
-            WriteObject(folder, scene + GameFilesExts.GuiSceneExt, new GuiScene {Name = scene});
-            WriteObject(folder, scene + GameFilesExts.GameSceneExt, new GameScene {Name = scene});
+            foreach (var s in all)
+            {
+                WriteObject(folder, s.Gui.Name + GameFilesExts.GuiSceneExt, s.Gui);
+                WriteObject(folder, s.Name + GameFilesExts.GameSceneExt, s);
+            }
 
             Console.WriteLine("content written to " + Path.GetFullPath(folder));
         }

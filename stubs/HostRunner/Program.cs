@@ -57,6 +57,8 @@ namespace HostRunner
             {
                 Settings.Default.ContentFolder = Path.GetFullPath(content);
             }
+            // The Play Store is on the device: its billing service can be bound (it sells nothing).
+            Com.Android.Vending.Billing.PlayStoreBillingService.Install();
             Console.WriteLine("[host] package {0}, screen {1}x{2}, data {3}", AndroidHost.PackageName, AndroidHost.DisplayWidth, AndroidHost.DisplayHeight, data);
 
             Looper.PrepareMainLooper();

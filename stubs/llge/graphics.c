@@ -1,7 +1,8 @@
 /* Stands in for the renderer of the native library "llge" (OpenGL ES graphics facade, uniforms,
  * 2D batcher, textures and render targets). Nothing is drawn: textures and targets keep the
  * sizes, formats and ids they are given, a clear fills the bound surface with the clear colour
- * and GetPixels hands those pixels back; the batcher counts no rendered geometry. */
+ * and GetPixels hands those pixels back; the batcher counts the vertices and triangles it is
+ * given between executes. */
 #include "llge_stub.h"
 
 /* ---- textures ---- */
@@ -477,7 +478,34 @@ typedef struct
 	int batcherMode;
 	unsigned int toneMap;
 	unsigned char mask;
+	int verticesCount;
+	int primitivesCount;
+	int renderedVerticesCount;
+	int renderedPrimitivesCount;
 } Batch2d;
+
+/* As the wrappers' BatcherConfig lays it out. */
+typedef struct
+{
+	int effect;
+	int blendMode;
+	const void *vertices;
+	int verticesCount;
+	const void *indices;
+	int indicesCount;
+	int colorScale;
+	void *texture;
+} BatcherConfig;
+
+/* Indexed triangles: every three indices are one primitive. */
+static void count_draw(void *h, int verticesCount, int indicesCount)
+{
+	Batch2d *b = llge_as(h, K_BATCH2D);
+	if (b == NULL)
+		return;
+	b->verticesCount += verticesCount;
+	b->primitivesCount += indicesCount / 3;
+}
 
 void *createBatch2d(void)
 {
@@ -522,33 +550,30 @@ void llge_Batch2d_setToneMap(void *h, unsigned int tonemapId)
 
 void llge_Batch2d_draw(void *h, const void *batcherConfig, const void *texturesConfig)
 {
-	(void)h;
-	(void)batcherConfig;
+	const BatcherConfig *c = batcherConfig;
 	(void)texturesConfig;
+	if (c != NULL)
+		count_draw(h, c->verticesCount, c->indicesCount);
 }
 
 void llge_Batch2d_drawSolid(void *h, int z, void *texture, unsigned int lightmapId, const void *vertices, int verticesCount,
 	const void *indices, int indicesCount, unsigned char colorScale)
 {
-	(void)h;
 	(void)z;
 	(void)texture;
 	(void)lightmapId;
 	(void)vertices;
-	(void)verticesCount;
 	(void)indices;
-	(void)indicesCount;
 	(void)colorScale;
+	count_draw(h, verticesCount, indicesCount);
 }
 
 void llge_Batch2d_drawMask(void *h, unsigned char mask, const void *vertices, int verticesCount, const void *indices, int indicesCount)
 {
-	(void)h;
 	(void)mask;
 	(void)vertices;
-	(void)verticesCount;
 	(void)indices;
-	(void)indicesCount;
+	count_draw(h, verticesCount, indicesCount);
 }
 
 void llge_Batch2d_setMask(void *h, unsigned char mask)
@@ -558,10 +583,16 @@ void llge_Batch2d_setMask(void *h, unsigned char mask)
 		b->mask = mask;
 }
 
+/* What was drawn since the last execute is what this execute renders. */
 void llge_Batch2d_execute(void *h, int usePostProcess)
 {
-	(void)h;
+	Batch2d *b = llge_as(h, K_BATCH2D);
 	(void)usePostProcess;
+	if (b == NULL)
+		return;
+	b->renderedVerticesCount = b->verticesCount;
+	b->renderedPrimitivesCount = b->primitivesCount;
+	b->verticesCount = b->primitivesCount = 0;
 }
 
 void llge_Batch2d_setBatcherMode(void *h, int mode)
@@ -573,12 +604,12 @@ void llge_Batch2d_setBatcherMode(void *h, int mode)
 
 int llge_Batch2d_getRenderedVerticesCount(void *h)
 {
-	(void)h;
-	return 0;
+	Batch2d *b = llge_as(h, K_BATCH2D);
+	return b == NULL ? 0 : b->renderedVerticesCount;
 }
 
 int llge_Batch2d_getRenderedPrimitivesCount(void *h)
 {
-	(void)h;
-	return 0;
+	Batch2d *b = llge_as(h, K_BATCH2D);
+	return b == NULL ? 0 : b->renderedPrimitivesCount;
 }

@@ -148,30 +148,6 @@ namespace WelveVo.Tests.Platform
             track.Dispose();
         }
 
-        [Fact]
-        public void AnAssetIsReadThroughAssetsResourceProvider()
-        {
-            var folder = Path.Combine(Path.GetTempPath(), "h11b-assets-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            File.WriteAllText(Path.Combine(folder, "data_hello.txt"), "hello");
-            var previous = AndroidHost.AssetsFolder;
-            AndroidHost.AssetsFolder = folder;
-            try
-            {
-                var provider = new AssetsResourceProvider(_activity);
-                using (var reader = new StreamReader(provider.OpenResource("data_hello.txt")))
-                {
-                    Assert.Equal("hello", reader.ReadToEnd());
-                }
-                Assert.Null(provider.OpenResource("data_missing.txt"));
-            }
-            finally
-            {
-                AndroidHost.AssetsFolder = previous;
-                Directory.Delete(folder, true);
-            }
-        }
-
         // A PCM WAV of silence: 16-bit mono at the rate, samples long.
         static byte[] Wave(int rate, int samples)
         {

@@ -146,9 +146,9 @@ namespace RenriNex.Platform.GameServices
                         if (a.Value.Count != 1)
                             return null;
                         
-                        if (!LeaderboardsMapping.ContainsKey(a.Key))
+                        if (!LeaderboardsReverseMapping.ContainsKey(a.Key))
                             return null;
-                        var key = LeaderboardsMapping[a.Key];
+                        var key = LeaderboardsReverseMapping[a.Key];
 
                         return new ScoreModel()
                         {

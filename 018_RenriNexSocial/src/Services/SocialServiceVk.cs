@@ -78,9 +78,8 @@ namespace RenriNex.Social.Services
 
 			try
 			{
-				// Item.Image is dereferenced without a null check, so a missing image lands in the
-				// catch and yields ApiError.
-				result = await _service.ShareItemAsync(item.Text, item.Link?.ToString(), item.Image.ToByteArray());
+				// A missing image gives a post without an image.
+				result = await _service.ShareItemAsync(item.Text, item.Link?.ToString(), item.Image?.ToByteArray());
 			}
 			catch (Exception ex)
 			{

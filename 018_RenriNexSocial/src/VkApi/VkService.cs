@@ -542,6 +542,13 @@ namespace RenriNex.Social.VkApi
 			if (!await Login())
 				return false;
 
+			// Without an image nothing is uploaded; the post goes out with only the text and link.
+			if (image == null)
+			{
+				await PostOnWall(text, link, (ImageResponse)null);
+				return true;
+			}
+
 			Response<UploadUrlValue> resUploadValue = await GetWallUploadServer();
 			UploadImageResponse resUploadImage = await UploadImage(resUploadValue.Value.UploadUrl, image);
 			Response<ImageResponse[]> resSaveImages = await SaveImage(resUploadImage);

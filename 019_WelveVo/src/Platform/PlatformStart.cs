@@ -29,6 +29,8 @@ namespace WelveVo
             }
             Settings.Default.Platform = RenriNex.Utilities.Platform.Android;
             Settings.Default.StartScene = ApplicationConfig.StartScene;
+            Settings.Default.BillingAvaliableProducts = ApplicationConfig.BillingAvaliableProducts;
+            Settings.Default.NoBillingCache = ApplicationConfig.NoBillingCahce;
             Log.Instance.Message("Content folder: " + Settings.Default.ContentFolder);
 
             Services.Register<Activity>(activity);

@@ -61,6 +61,8 @@ namespace WelveVo
             _updateThread = new Thread(UpdateLoop);
             _updateThread.Start();
             _context = new BranoniaContext(string.Empty);
+            Services.Register(_context);
+            Services.Register(_context.SceneManager);
             PlatformFacade.SerializerBooster = new SerializerBooster();
 
             Ivan.IvanBehaviorsRegistrator.Register();
@@ -196,6 +198,10 @@ namespace WelveVo
 
             _prepareRenderTime.Stop();
             Statistics.Instance.Update.AddValue(Settings.Default.EllapsedGameTime, _updateTime.ElapsedMilliseconds);
+
+            // The scene update has queued its geometry changes; they take effect before this
+            // frame's picking and render query.
+            _context.GraphicsManager.GeometryTree.ExecuteQueues();
 
             var actionQueue = motionsQueue.ReadActions();
             var moveActionQueue = motionsQueue.ReadEvents();

@@ -70,7 +70,7 @@ namespace Android.Gms.Common.Apis
         public bool ServiceConnected { get; private set; }
 
         /// <summary>
-        /// The player's achievements as last loaded.
+        /// The player's achievements as last loaded, with those unlocked since.
         /// </summary>
         public List<IAchievement> achievments;
 
@@ -147,6 +147,8 @@ namespace Android.Gms.Common.Apis
             {
                 UnlockedAchievements.Add(achievementId);
             }
+            achievments.RemoveAll(a => a.AchievementId == achievementId);
+            achievments.Add(new AchievementEntry(achievementId, AchievementEntry.StateUnlocked));
             Log.Info(Tag, "achievement unlocked: " + achievementId);
         }
 

@@ -112,7 +112,8 @@ namespace RenriNex.Engine.Graphics.GeometryTree
                     item.GeometryNodeId = -1;
             }
             _nodes.Clear();
-            _queue.Clear();
+            lock (_queue)
+                _queue.Clear();
             var half = _size * 0.5f;
             _nodes.Add(new Node { Bounds = new Bounds(new Vector(-half, -half, 0), new Vector(half, half, 0)) });
         }
@@ -138,22 +139,34 @@ namespace RenriNex.Engine.Graphics.GeometryTree
 
         public void QueueInsert(IGeometryItem geometryItem)
         {
-            _queue.Add(new KeyValuePair<QueuedAction, IGeometryItem>(QueuedAction.Insert, geometryItem));
+            lock (_queue)
+                _queue.Add(new KeyValuePair<QueuedAction, IGeometryItem>(QueuedAction.Insert, geometryItem));
         }
 
         public void QueueUpdate(IGeometryItem geometryItem)
         {
-            _queue.Add(new KeyValuePair<QueuedAction, IGeometryItem>(QueuedAction.Update, geometryItem));
+            lock (_queue)
+                _queue.Add(new KeyValuePair<QueuedAction, IGeometryItem>(QueuedAction.Update, geometryItem));
         }
 
         public void QueueDelete(IGeometryItem geometryItem)
         {
-            _queue.Add(new KeyValuePair<QueuedAction, IGeometryItem>(QueuedAction.Delete, geometryItem));
+            lock (_queue)
+                _queue.Add(new KeyValuePair<QueuedAction, IGeometryItem>(QueuedAction.Delete, geometryItem));
         }
 
+        /// <summary>
+        /// Scenes load on another thread while frames run, so the queue is taken under its lock.
+        /// </summary>
         public void ExecuteQueues()
         {
-            foreach (var action in _queue)
+            KeyValuePair<QueuedAction, IGeometryItem>[] queue;
+            lock (_queue)
+            {
+                queue = _queue.ToArray();
+                _queue.Clear();
+            }
+            foreach (var action in queue)
             {
                 switch (action.Key)
                 {
@@ -168,7 +181,6 @@ namespace RenriNex.Engine.Graphics.GeometryTree
                         break;
                 }
             }
-            _queue.Clear();
         }
 
         /// <summary>

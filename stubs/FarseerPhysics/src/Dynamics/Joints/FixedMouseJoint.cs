@@ -33,8 +33,9 @@ namespace FarseerPhysics.Dynamics.Joints
             if (body.BodyType == BodyType.Static || dt <= 0)
                 return;
             Vector2 error = WorldAnchorB - ToWorld(body, _localAnchor);
-            // The velocity that closes the gap in one step, reached with at most MaxForce.
-            Vector2 change = error / dt - body.LinearVelocity;
+            // The body has already moved this step: the change of velocity that brings it onto its
+            // target now, reached with at most MaxForce.
+            Vector2 change = error / dt;
             Vector2 force = change * (body.Mass / dt);
             float length = force.Length();
             if (length > MaxForce && length > 0)
