@@ -173,6 +173,8 @@ namespace RenriNex.SerializerBooster
             trgobj.TextColor = srcobj.TextColor;
             trgobj.TextScale = srcobj.TextScale;
             trgobj.ShapeType = srcobj.ShapeType;
+            trgobj.Width = srcobj.Width;
+            trgobj.Height = srcobj.Height;
             trgobj.IgnoreLighting = srcobj.IgnoreLighting;
             trgobj.DragMode = srcobj.DragMode;
             trgobj.Move = e.CloneUrl<Event>(srcobj.Move);
@@ -358,11 +360,11 @@ namespace RenriNex.SerializerBooster
             // The stored int is cast straight to UIShapeType without a range check, so an
             // undefined number becomes an undefined enum value instead of causing an error.
             obj.ShapeType = (UIShapeType)e.Read<int>();
-            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-            e.Read<float>();
-            e.Read<float>();
-            e.Read<float>();
-            e.Read<float>();
+            // Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+            var leftTopX = e.Read<float>();
+            var leftTopY = e.Read<float>();
+            obj.Width = e.Read<float>() - leftTopX;
+            obj.Height = leftTopY - e.Read<float>();
             obj.IgnoreLighting = e.Read<bool>();
             // The int passes through byte before becoming DragMode, so only its low 8 bits
             // survive. For example, a stored 257 reads as 1 and a stored -1 reads as 255.

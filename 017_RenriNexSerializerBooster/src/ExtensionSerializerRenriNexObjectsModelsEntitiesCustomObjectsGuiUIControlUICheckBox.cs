@@ -108,6 +108,8 @@ namespace RenriNex.SerializerBooster
             y.Text = x.Text;
             y.TextComponent = e.CloneRef<RenriNex.Objects.Models.Components.TextComponent>(x.TextComponent);
             y.ShapeType = x.ShapeType;
+            y.Width = x.Width;
+            y.Height = x.Height;
             y.IgnoreLighting = x.IgnoreLighting;
             y.DragMode = x.DragMode;
             y.Move = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(x.Move);
@@ -254,11 +256,11 @@ namespace RenriNex.SerializerBooster
             x.Text = e.ReadString();
             x.TextComponent = e.ReadRef<RenriNex.Objects.Models.Components.TextComponent>();
             x.ShapeType = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<System.Int32>();
-            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-            e.Read<System.Single>();
-            e.Read<System.Single>();
-            e.Read<System.Single>();
-            e.Read<System.Single>();
+            // Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+            var leftTopX = e.Read<System.Single>();
+            var leftTopY = e.Read<System.Single>();
+            x.Width = e.Read<System.Single>() - leftTopX;
+            x.Height = leftTopY - e.Read<System.Single>();
             x.IgnoreLighting = e.Read<System.Boolean>();
             x.DragMode = (RenriNex.Objects.Models.Abstracts.DragMode)e.Read<System.Int32>();
             x.Move = e.ReadUrl<RenriNex.Objects.Models.Events.Event>();

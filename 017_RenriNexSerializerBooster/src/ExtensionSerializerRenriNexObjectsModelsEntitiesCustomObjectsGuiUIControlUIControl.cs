@@ -136,6 +136,8 @@ namespace RenriNex.SerializerBooster
             // the same object.
             e.RegisterClone(source, orgTarget);
             orgTarget.ShapeType = orgSource.ShapeType;
+            orgTarget.Width = orgSource.Width;
+            orgTarget.Height = orgSource.Height;
             orgTarget.IgnoreLighting = orgSource.IgnoreLighting;
             orgTarget.DragMode = orgSource.DragMode;
             // Event handlers go through CloneUrl rather than CloneRef, which matches the WriteUrl
@@ -292,11 +294,11 @@ namespace RenriNex.SerializerBooster
         {
             RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIControl x = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIControl)(value);
             x.ShapeType = ((RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)(e.Read<int>()));
-            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-            e.Read<float>();
-            e.Read<float>();
-            e.Read<float>();
-            e.Read<float>();
+            // Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+            var leftTopX = e.Read<float>();
+            var leftTopY = e.Read<float>();
+            x.Width = e.Read<float>() - leftTopX;
+            x.Height = leftTopY - e.Read<float>();
             x.IgnoreLighting = e.Read<bool>();
             // DragMode is written as a full int but narrowed to byte before the enum cast on the
             // way back, so only the low eight bits of the stored value survive. A stored value of

@@ -138,6 +138,8 @@ namespace RenriNex.SerializerBooster {
             d.OnSymbolDown=e.CloneUrl<RenriNex.Objects.Models.Events.Event>(s.OnSymbolDown); 
             d.OnSymbolUp=e.CloneUrl<RenriNex.Objects.Models.Events.Event>(s.OnSymbolUp); 
             d.ShapeType=s.ShapeType; 
+            d.Width = s.Width;
+            d.Height = s.Height;
             d.IgnoreLighting=s.IgnoreLighting; 
             d.DragMode=s.DragMode; 
             d.Move=e.CloneUrl<RenriNex.Objects.Models.Events.Event>(s.Move); 
@@ -306,11 +308,11 @@ namespace RenriNex.SerializerBooster {
             s.OnSymbolDown=e.ReadUrl<RenriNex.Objects.Models.Events.Event>(); 
             s.OnSymbolUp=e.ReadUrl<RenriNex.Objects.Models.Events.Event>(); 
             s.ShapeType=(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<int>(); 
-            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-            e.Read<float>(); 
-            e.Read<float>(); 
-            e.Read<float>(); 
-            e.Read<float>(); 
+            // Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+            var leftTopX = e.Read<float>();
+            var leftTopY = e.Read<float>();
+            s.Width = e.Read<float>() - leftTopX;
+            s.Height = leftTopY - e.Read<float>();
             s.IgnoreLighting=e.Read<bool>(); 
             s.DragMode=(RenriNex.Objects.Models.Abstracts.DragMode)(int)(byte)e.Read<int>(); 
             s.Move=e.ReadUrl<RenriNex.Objects.Models.Events.Event>(); 

@@ -139,6 +139,8 @@ namespace RenriNex.SerializerBooster
             // are handled as references to be resolved rather than as objects owned by this panel.
             trg.StyleResource = e.CloneUrl<RenriNex.Objects.Models.Resources.Styles.ResourceStyleBackground>(src.StyleResource);
             trg.ShapeType = src.ShapeType;
+            trg.Width = src.Width;
+            trg.Height = src.Height;
             trg.IgnoreLighting = src.IgnoreLighting;
             trg.DragMode = src.DragMode;
             trg.Move = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(src.Move);
@@ -302,11 +304,11 @@ namespace RenriNex.SerializerBooster
             // ShapeType, unlike DragMode and ChildsVisibility, is cast straight from the int.
             // Whatever 32-bit value was written comes back as is.
             p.ShapeType = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<int>();
-            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-            e.Read<Single>();
-            e.Read<Single>();
-            e.Read<Single>();
-            e.Read<Single>();
+            // Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+            var leftTopX = e.Read<Single>();
+            var leftTopY = e.Read<Single>();
+            p.Width = e.Read<Single>() - leftTopX;
+            p.Height = leftTopY - e.Read<Single>();
             p.IgnoreLighting = e.Read<Boolean>();
             // DragMode is written as a full int but read back through a byte before the enum cast,
             // so only the low 8 bits survive a round trip. For example, a stored 256 loads as 0

@@ -101,6 +101,8 @@ namespace RenriNex.SerializerBooster
 			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Min = source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Min;
 			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Max = source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Max;
 			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.ShapeType = source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.ShapeType;
+			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Width = source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Width;
+			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Height = source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Height;
 			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.IgnoreLighting = source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.IgnoreLighting;
 			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.DragMode = source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.DragMode;
 			target_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Move = e.CloneUrl<RenriNex.Objects.Models.Events.Event>(source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Move);
@@ -243,11 +245,11 @@ namespace RenriNex.SerializerBooster
 			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Min = e.Read<System.Single>();
 			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Max = e.Read<System.Single>();
 			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.ShapeType = (RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<Int32>();
-			// LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-			e.Read<System.Single>();
-			e.Read<System.Single>();
-			e.Read<System.Single>();
-			e.Read<System.Single>();
+			// Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+			var leftTopX = e.Read<System.Single>();
+			var leftTopY = e.Read<System.Single>();
+			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Width = e.Read<System.Single>() - leftTopX;
+			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Height = leftTopY - e.Read<System.Single>();
 			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.IgnoreLighting = e.Read<System.Boolean>();
 			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.DragMode = (RenriNex.Objects.Models.Abstracts.DragMode)e.Read<Int32>();
 			source_RenriNex_Objects_Models_Entities_CustomObjects_Gui_UIControl_UIProgressBar.Move = e.ReadUrl<RenriNex.Objects.Models.Events.Event>();

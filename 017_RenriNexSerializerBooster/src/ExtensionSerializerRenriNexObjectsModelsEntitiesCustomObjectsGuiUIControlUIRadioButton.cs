@@ -119,6 +119,8 @@ namespace RenriNex.SerializerBooster
 			result.Text=t.Text;
 			result.TextComponent=e.CloneRef<RenriNex.Objects.Models.Components.TextComponent>(t.TextComponent);
 			result.ShapeType=t.ShapeType;
+			result.Width = t.Width;
+			result.Height = t.Height;
 			result.IgnoreLighting=t.IgnoreLighting;
 			result.DragMode=t.DragMode;
 			result.Move=e.CloneUrl<RenriNex.Objects.Models.Events.Event>(t.Move);
@@ -263,11 +265,11 @@ namespace RenriNex.SerializerBooster
 			t.Text=e.ReadString();
 			t.TextComponent=e.ReadRef<RenriNex.Objects.Models.Components.TextComponent>();
 			t.ShapeType=(RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl.UIShapeType)e.Read<int>();
-			// LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-			e.Read<System.Single>();
-			e.Read<System.Single>();
-			e.Read<System.Single>();
-			e.Read<System.Single>();
+			// Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+			var leftTopX = e.Read<System.Single>();
+			var leftTopY = e.Read<System.Single>();
+			t.Width = e.Read<System.Single>() - leftTopX;
+			t.Height = leftTopY - e.Read<System.Single>();
 			t.IgnoreLighting=e.Read<bool>();
 			t.DragMode=(RenriNex.Objects.Models.Abstracts.DragMode)(int)(byte)e.Read<int>();
 			t.Move=e.ReadUrl<RenriNex.Objects.Models.Events.Event>();

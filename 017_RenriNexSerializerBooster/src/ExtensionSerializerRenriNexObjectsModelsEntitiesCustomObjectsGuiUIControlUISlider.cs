@@ -166,6 +166,8 @@ namespace RenriNex.SerializerBooster
             // Style is typed as UIStyleSlider, and CloneUrl is given that type.
             typedTarget.Style = e.CloneUrl<UIStyleSlider>(typedSource.Style);
             ((UIControl)typedTarget).ShapeType = ((UIControl)typedSource).ShapeType;
+            ((UIControl)typedTarget).Width = ((UIControl)typedSource).Width;
+            ((UIControl)typedTarget).Height = ((UIControl)typedSource).Height;
             ((ImmediateRenderItem)typedTarget).IgnoreLighting = ((ImmediateRenderItem)typedSource).IgnoreLighting;
             ((VisualControl)typedTarget).DragMode = ((VisualControl)typedSource).DragMode;
             ((VisualControl)typedTarget).Move = e.CloneUrl<Event>(((VisualControl)typedSource).Move);
@@ -343,11 +345,11 @@ namespace RenriNex.SerializerBooster
             typedValue.Changed = e.ReadUrl<Event>();
             typedValue.Style = e.ReadUrl<UIStyleSlider>();
             ((UIControl)typedValue).ShapeType = (UIShapeType)(Int32)e.Read<Int32>();
-            // LeftTopX, LeftTopY, RightBottomX and RightBottomY follow from Width and Height; their stored values are read past.
-            e.Read<Single>();
-            e.Read<Single>();
-            e.Read<Single>();
-            e.Read<Single>();
+            // Width and Height are stored as the LeftTopX, LeftTopY, RightBottomX and RightBottomY corners.
+            var leftTopX = e.Read<Single>();
+            var leftTopY = e.Read<Single>();
+            ((UIControl)typedValue).Width = e.Read<Single>() - leftTopX;
+            ((UIControl)typedValue).Height = leftTopY - e.Read<Single>();
             ((ImmediateRenderItem)typedValue).IgnoreLighting = e.Read<Boolean>();
             ((VisualControl)typedValue).DragMode = (DragMode)(Int32)e.Read<Int32>();
             ((VisualControl)typedValue).Move = e.ReadUrl<Event>();

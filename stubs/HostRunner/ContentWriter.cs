@@ -19,7 +19,7 @@ namespace HostRunner
     /// <summary>
     /// The package "hodkonem" with one scene, "menu", empty (a game scene and its gui, no
     /// objects, no art), written by the engine's serializer: the types header, the scenes list,
-    /// the package, the shared scripts, resources, styles and the two scene files.
+    /// the package, the shared scripts, resources, styles, the two scene files and their scripts.
     /// </summary>
     public static class ContentWriter
     {
@@ -87,6 +87,8 @@ namespace HostRunner
             {
                 WriteObject(folder, s.Gui.Name + GameFilesExts.GuiSceneExt, s.Gui);
                 WriteObject(folder, s.Name + GameFilesExts.GameSceneExt, s);
+                WriteObject(folder, s.Gui.Name + GameFilesExts.GuiScriptsExt, s.Gui.GetEventBus());
+                WriteObject(folder, s.Name + GameFilesExts.GameScriptsExt, s.GetEventBus());
             }
 
             Console.WriteLine("content written to " + Path.GetFullPath(folder));

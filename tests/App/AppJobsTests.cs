@@ -94,8 +94,19 @@ namespace WelveVo.Tests.App
         [Fact]
         public void TheAlarmAsksTheDownloaderForExpansionFiles()
         {
-            // The store lists no expansion files for the app, so nothing is to download.
-            new AlarmReceiver().OnReceive(_activity, new Intent("alarm"));
+            var output = new StringWriter();
+            var previous = Console.Out;
+            Console.SetOut(output);
+            try
+            {
+                new AlarmReceiver().OnReceive(_activity, new Intent("alarm"));
+            }
+            finally
+            {
+                Console.SetOut(previous);
+            }
+            // Asked for the app's expansion files: the store lists none, so nothing is to download.
+            Assert.Contains("I/DownloaderService: no expansion files to download for " + _activity.PackageName, output.ToString());
         }
 
         [Fact]
@@ -190,10 +201,10 @@ namespace WelveVo.Tests.App
         }
 
         /// <summary>
-        /// An HTTP server on 127.0.0.1 answering each GET with the bytes the handler gives (404
+        /// An HTTP server on 127.0.0.1 answering each request with the bytes the handler gives (404
         /// for null).
         /// </summary>
-        private sealed class TinyHttpServer : IDisposable
+        internal sealed class TinyHttpServer : IDisposable
         {
             private readonly HttpListener _listener = new HttpListener();
             private readonly Func<HttpListenerRequest, byte[]> _handler;

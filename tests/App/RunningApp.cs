@@ -31,6 +31,7 @@ namespace WelveVo.Tests.App
         public readonly app::WelveVo.WelveVo Game;
         public readonly List<Intent> Started = new List<Intent>();
         private readonly string _previousHome = Environment.GetEnvironmentVariable("HOME");
+        private readonly string _previousTemp = Environment.GetEnvironmentVariable("TMPDIR");
         private readonly string _previousContent = Settings.Default.ContentFolder;
         private bool _ended;
 
@@ -49,6 +50,8 @@ namespace WelveVo.Tests.App
             files?.Invoke(Content);
             Directory.CreateDirectory(Path.Combine(Root, "files"));
             Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "files"));
+            Directory.CreateDirectory(Path.Combine(Root, "cache"));
+            Environment.SetEnvironmentVariable("TMPDIR", Path.Combine(Root, "cache"));
             AndroidHost.DataFolder = Path.Combine(Root, "shared_prefs");
             Settings.Default.ContentFolder = Content;
             AndroidHost.ActivityStarted += Started.Add;
@@ -65,6 +68,11 @@ namespace WelveVo.Tests.App
                 Frame();
             }
             Assert.True(Game.IsLoaded, "the app did not load");
+            // Touches reach the scene once the loading veil has faded out.
+            while (RenriNex.Engine.Graphics.LoadingFader.Visible && DateTime.UtcNow < until)
+            {
+                Frame();
+            }
         }
 
         public string Content => Path.Combine(Root, "Content");
@@ -140,6 +148,7 @@ namespace WelveVo.Tests.App
             End();
             AndroidHost.ActivityStarted -= Started.Add;
             Environment.SetEnvironmentVariable("HOME", _previousHome);
+            Environment.SetEnvironmentVariable("TMPDIR", _previousTemp);
             Settings.Default.ContentFolder = _previousContent;
             try
             {

@@ -1,75 +1,43 @@
-using System;
-using System.Collections.Generic;
-using System.Net.Http;
-using System.Security.Cryptography;
-using System.Text;
+extern alias app;
+
 using System.Threading.Tasks;
 using BackendServer;
-using Newtonsoft.Json;
-using Xunit;
+using RenriNex.Utilities;
+using app::WelveVo;
 
 namespace WelveVo.Tests.Backend
 {
     /// <summary>
-    /// Signs like 012's HmacHelper (HMAC-SHA1 over UTF-8, Base64), for both client generations and
-    /// as the engine's crypto provider, which 008 hands to its clients.
+    /// The backend stand-in, started in-process on a free loopback port with the applications the
+    /// clients sign for registered as a new user registers them. Settings.Default points the engine at
+    /// it (its host is 127.0.0.1 already).
     /// </summary>
-    internal class TestHmacSigner : Obnorix.Mobile.Backend.Client.IHMACSignProvider, Obnorix.Mobile.Backend.Games.Client.IHMACSignProvider, RenriNex.Platform.ICryptoProvider
+    internal static class BackendStandIn
     {
-        public string Sign(string secretKey, string stringToSign)
+        /// <summary>
+        /// The package's backend application. 020's ApplicationConfig leaves BackendApplicationName and
+        /// BackendApplicationKey empty and the package the content writer writes has no backend options,
+        /// so a new user names one for the package and registers its secret.
+        /// </summary>
+        public static readonly string AppName = ApplicationConfig.PackageName;
+        public const string AppSecret = "hodkonem-backend-secret";
+
+        /// <summary>
+        /// 011's cross-promo client (on 001) signs as this application with this secret. 008's
+        /// cross-promo client names the same application with the secret "YOUR_APP_SECRET"; it signs form
+        /// fields only, which its GETs never carry.
+        /// </summary>
+        public const string CrossPromoAppName = "crossPromoApp";
+        public const string CrossPromoAppSecret = "YOUR_APP_KEY";
+
+        public static async Task<BackendServerHost> StartAsync()
         {
-            using (var hmac = new HMACSHA1(Encoding.UTF8.GetBytes(secretKey)))
-            {
-                return Convert.ToBase64String(hmac.ComputeHash(Encoding.UTF8.GetBytes(stringToSign)));
-            }
-        }
-    }
-
-    /// <summary>
-    /// The backend stand-in, started in-process on a free loopback port for one test.
-    /// </summary>
-    internal sealed class BackendStandIn : IAsyncDisposable
-    {
-        public const string AppName = "testApp";
-        public const string AppSecret = "test-secret";
-        private const string AdminKey = "test-admin-key";
-
-        private readonly HttpClient _http = new HttpClient(new HttpClientHandler { UseProxy = false });
-
-        private BackendStandIn(BackendServerHost host)
-        {
-            Host = host;
-        }
-
-        public BackendServerHost Host { get; }
-
-        public static async Task<BackendStandIn> StartAsync()
-        {
-            // The clients' HttpWebRequests go straight to the loopback stand-in, never through a proxy.
-            System.Net.WebRequest.DefaultWebProxy = null;
-            var options = new BackendServerOptions { Port = 0, AdminKey = AdminKey };
+            var options = new BackendServerOptions { Port = 0 };
             options.Apps[AppName] = AppSecret;
-            return new BackendStandIn(await BackendServerHost.StartAsync(options));
-        }
-
-        /// <summary>Fills the store through the /standin/ routes, which no client calls.</summary>
-        public async Task AdminPostAsync(string path, object body)
-        {
-            using (var request = new HttpRequestMessage(HttpMethod.Post, Host.BaseUrl + "/standin/" + path))
-            {
-                request.Headers.Add("X-StandIn-Admin", AdminKey);
-                request.Content = new StringContent(JsonConvert.SerializeObject(body), Encoding.UTF8, "application/json");
-                using (var response = await _http.SendAsync(request))
-                {
-                    Assert.True(response.IsSuccessStatusCode, path + ": " + response.StatusCode);
-                }
-            }
-        }
-
-        public async ValueTask DisposeAsync()
-        {
-            _http.Dispose();
-            await Host.DisposeAsync();
+            options.Apps[CrossPromoAppName] = CrossPromoAppSecret;
+            var host = await BackendServerHost.StartAsync(options);
+            Settings.Default.BackendPort = host.Port;
+            return host;
         }
     }
 }

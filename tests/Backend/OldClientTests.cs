@@ -1,14 +1,20 @@
-using System.Linq;
+extern alias app;
+
 using System.Net;
 using System.Threading.Tasks;
+using BackendServer;
 using Obnorix.Mobile.Backend.Client;
+using RenriNex.Platform;
 using Xunit;
+using app::WelveVo;
 
 namespace WelveVo.Tests.Backend
 {
     /// <summary>
-    /// The older client (001), whose requests are HMAC-signed with the application secret.
+    /// The older client (001), whose requests are HMAC-signed with the application secret by the
+    /// app's crypto provider (012's HmacHelper), as 011's cross-promo client signs them.
     /// </summary>
+    [Collection("PlatformFacade")]
     public class OldClientTests
     {
         [Fact]
@@ -16,15 +22,26 @@ namespace WelveVo.Tests.Backend
         {
             await using (var backend = await BackendStandIn.StartAsync())
             {
-                await backend.AdminPostAsync("environment", new { Name = "Greeting", Value = "hello" });
-                var signed = MobileObnorixServicesClient.Create(BackendStandIn.AppName, BackendStandIn.AppSecret, "old-device", 2, backend.Host.Host, new TestHmacSigner());
-                var forged = MobileObnorixServicesClient.Create(BackendStandIn.AppName, "not-the-secret", "old-device", 2, backend.Host.Host, new TestHmacSigner());
+                backend.Store.EnvironmentVariables.Add(new EnvironmentVariable { Name = "Greeting", Value = "hello" });
+                var signed = MobileObnorixServicesClient.Create(BackendStandIn.CrossPromoAppName, BackendStandIn.CrossPromoAppSecret, "old-device", 2, backend.Host, new AppSigner());
+                var forged = MobileObnorixServicesClient.Create(BackendStandIn.CrossPromoAppName, "not-the-secret", "old-device", 2, backend.Host, new AppSigner());
 
                 var variables = await signed.DoWithForceLogin(c => c.GetAppEnvironmentVarWrap());
                 var refused = await Assert.ThrowsAsync<WebException>(() => forged.LoginAsDevice());
 
                 Assert.Equal("hello", Assert.Single(variables).Value);
                 Assert.Equal(HttpStatusCode.Forbidden, ((HttpWebResponse)refused.Response).StatusCode);
+            }
+        }
+
+        /// <summary>001's signer interface over the app's crypto provider.</summary>
+        private class AppSigner : IHMACSignProvider
+        {
+            private readonly ICryptoProvider _provider = new CryptoProvider();
+
+            public string Sign(string secretKey, string stringToSign)
+            {
+                return _provider.Sign(secretKey, stringToSign);
             }
         }
     }

@@ -1,12 +1,14 @@
+extern alias app;
+
 using System;
 using System.Collections.Generic;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Objects.Models.Entities;
+using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Platform;
 using RenriNex.SerializerBooster;
 using StandartBehaviors.Strongmen.Player;
-using WelveVo.Tests.Engine;
 using Xunit;
 
 namespace WelveVo.Tests.Booster
@@ -108,8 +110,8 @@ namespace WelveVo.Tests.Booster
             var previousMarshall = PlatformFacade.Marshall;
             var booster = new RecordingBooster();
             PlatformFacade.SerializerBooster = booster;
-            // Structs (colours, vectors) are written as their bytes, through the host's marshaller.
-            PlatformFacade.Marshall = new HostMarshall();
+            // Structs (colours, vectors) are written as their bytes, through the app's marshaller.
+            PlatformFacade.Marshall = new app::WelveVo.Marshall();
             try
             {
                 // The generated classes are what the registry holds for these types.
@@ -136,6 +138,32 @@ namespace WelveVo.Tests.Booster
                 Assert.Contains(typeof(PlayerArcadeBehaviorSharedOptions), booster.Cloned);
                 Assert.Contains(typeof(PlayerArcadeBehaviorInternalOptions), booster.Cloned);
                 Assert.Contains(typeof(Spline), booster.Cloned);
+            }
+            finally
+            {
+                PlatformFacade.SerializerBooster = previous;
+                PlatformFacade.Marshall = previousMarshall;
+            }
+        }
+
+        [Fact]
+        public void AControlsSizeSurvivesSaveLoadAndCloneAsItsCorners()
+        {
+            var previous = PlatformFacade.SerializerBooster;
+            var previousMarshall = PlatformFacade.Marshall;
+            PlatformFacade.SerializerBooster = new SerializerBooster();
+            PlatformFacade.Marshall = new app::WelveVo.Marshall();
+            try
+            {
+                var button = new UIButton { Name = "play", Width = 400, Height = 300 };
+
+                var stream = StaticSerializer.Serialize(button);
+                stream.Position = 0;
+                var loaded = (UIButton)StaticSerializer.Deserialize(stream);
+                var clone = (UIButton)StaticSerializer.Clone(button);
+
+                Assert.Equal(new[] { 400f, 300f }, new[] { loaded.Width, loaded.Height });
+                Assert.Equal(new[] { 400f, 300f }, new[] { clone.Width, clone.Height });
             }
             finally
             {

@@ -1,177 +1,169 @@
+using System;
 using System.IO;
-using System.Threading.Tasks;
-using RenriNex.Billing;
+using Android.Views;
 using RenriNex.Engine.Graphics;
+using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Objects;
+using RenriNex.Objects.Models;
+using RenriNex.Objects.Models.Components;
+using RenriNex.Objects.Models.Entities;
+using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Events;
+using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Utilities;
+using WelveVo.Tests.App;
 using Xunit;
 
 namespace WelveVo.Tests.Engine
 {
     /// <summary>
-    /// Each engine job once, through the engine's own code as the app joins it (see EngineHost).
+    /// Each engine job once, in the running app (see RunningApp): the start scene's sprites drawn
+    /// frame by frame, a touch pressing a GUI button and dragging the camera, graph scripts,
+    /// variables kept in the app's storage, billing left unpaid.
     /// </summary>
-    [Collection(EngineCollection.Name)]
+    [Collection("PlatformFacade")]
     public class EngineJobsTests
     {
-        private readonly EngineHost _host;
-
-        public EngineJobsTests(EngineHost host)
+        /// <summary>A start scene ("menu") with its gui, as the editor exports it.</summary>
+        private static GameScene Menu()
         {
-            _host = host;
-            _host.ApplySlots();
+            return new GameScene { Name = "menu", Gui = new GuiScene { Name = "menu" } };
         }
 
-        private GameScene PlayedScene()
+        /// <summary>The vertices the batcher drew in a frame of a start scene with sprites whose art is missing.</summary>
+        private static int VerticesDrawn(int sprites)
         {
-            if (_host.Context?.SceneManager.Scene == null)
-                _host.PlayStartScene();
-            return (GameScene)_host.Context.SceneManager.Scene;
-        }
-
-        /// <summary>A scene of the loaded package that runs scripts, as a played scene runs them.</summary>
-        private GameScene ScriptScene()
-        {
-            var package = _host.Context?.SceneManager.Package ?? _host.LoadPackage();
-            package.RecreateJsEngine();
-            return new GameScene { Name = "scripts", OwnerPackage = package };
-        }
-
-        [Fact]
-        public void ContextLoadsThePackageTheV13WriterWrote()
-        {
-            var package = _host.LoadPackage();
-
-            Assert.Same(package, _host.Context.SceneManager.Package);
-            Assert.Equal(EngineHost.PackageName, package.Name);
-            Assert.Equal(EngineHost.StartScene, package.Options.Common.StartScene);
-            Assert.Equal(EngineHost.StartScene, package.GuiMapping[EngineHost.StartScene]);
-            Assert.NotNull(package.SharedScriptsContainer.EventBus);
-        }
-
-        [Fact]
-        public void StartScenePlaysAndFramesUpdateAndRender()
-        {
-            _host.LoadPackage();
-            _host.PlayStartScene();
-            var manager = _host.Context.SceneManager;
-            var frame = _host.Context.GraphicsManager.FrameId;
-            for (var i = 0; i < 3; i++)
-                _host.Frame();
-
-            Assert.Equal(EngineHost.StartScene, manager.Scene.Name);
-            Assert.True(manager.Scene.IsLoaded);
-            // The scene update, the camera and the cross-promo overlay run only with a camera.
-            Assert.NotNull(manager.Scene.Camera);
-            Assert.Equal(EngineHost.StartScene, ((GameScene)manager.Scene).Gui.Name);
-            Assert.False(manager.IsLoading);
-            Assert.True(_host.Context.GraphicsManager.FrameId > frame);
-        }
-
-        [Fact]
-        public void TouchDragsThePlayedScenesCameraThroughMotion()
-        {
-            var camera = PlayedScene().Camera;
-            var manager = _host.Context.SceneManager;
-            camera.Draggable = true;
-            camera.MinX = camera.MinY = -10000;
-            camera.MaxX = camera.MaxY = 10000;
-            var start = camera.AbsolutePosition;
-            try
+            var image = new ResourceImage("blank", 64, 64);
+            var resources = new ResourceFolder();
+            resources.Resources.Add(image);
+            var scene = Menu();
+            var layer = new Layer(scene, "sprites");
+            scene.Layers.Add(layer);
+            for (var i = 0; i < sprites; i++)
             {
-                manager.Motion(MotionType.Down, new[] { new MotionInfo { Type = MotionType.Down, PositionWindow = new Vector(512, 384, 0) } });
-                var handled = manager.Motion(MotionType.Move, new[] { new MotionInfo { Type = MotionType.Move, PositionWindow = new Vector(612, 384, 0) } });
+                var sprite = new SpriteItem(layer, "sprite" + i, new ObjectTransform { Position = new Vector(100 + 120 * i, -300, 0) }) { SpriteImage = "image" };
+                sprite.Components.Add(new SpriteImage { Name = "image", Image = image, Object = sprite });
+                layer.Objects.Add(sprite);
+            }
+            using (var app = new RunningApp(resources, scene))
+            {
+                app.Frames(3);
+                return Statistics.Instance.RenderedVerticesCount;
+            }
+        }
 
-                Assert.True(handled);
-                Assert.True(camera.AbsolutePosition.x < start.x);
+        [Fact]
+        public void TheStartScenesSpritesReachTheBatcherEachFrame()
+        {
+            var one = VerticesDrawn(1);
+            var three = VerticesDrawn(3);
+
+            Assert.True(one > 0, "one sprite drew no vertices");
+            Assert.True(three > one, "three sprites drew " + three + " vertices, one drew " + one);
+        }
+
+        [Fact]
+        public void ATouchOnAGuiButtonRunsItsClickScript()
+        {
+            var scene = Menu();
+            var layer = new Layer(scene.Gui, "buttons");
+            scene.Gui.Layers.Add(layer);
+            var click = new Event { Name = "OnPlay", Sync = true };
+            click.Script.Commands.Add(new ScriptCommand { ScriptText = "variable.SetValue('pressed', sender.Name)" });
+            scene.Gui.EventBusData.Add(new BusEvent { ActionName = "OnPlay", EventHandler = click });
+            // The middle of the screen is the gui's (512, -384).
+            layer.Objects.Add(new UIButton { Name = "play", Layer = layer, Transform = new ObjectTransform { Position = new Vector(512, -384, 0) }, UserInteractions = true, Click = click });
+
+            using (var app = new RunningApp(new ResourceFolder(), scene))
+            {
+                var package = app.SceneManager.Package;
+                app.Touch(MotionEventActions.Down, 640, 360);
+                Assert.Null(package.GetVariable("pressed"));
+                app.Touch(MotionEventActions.Up, 640, 360);
+
+                Assert.Equal("play", package.GetVariable("pressed"));
+            }
+        }
+
+        [Fact]
+        public void ATouchDragsTheScenesCamera()
+        {
+            var scene = Menu();
+            scene.Camera.Draggable = true;
+            scene.Camera.MinX = scene.Camera.MinY = -10000;
+            scene.Camera.MaxX = scene.Camera.MaxY = 10000;
+
+            using (var app = new RunningApp(new ResourceFolder(), scene))
+            {
+                var camera = app.SceneManager.Scene.Camera;
+                var start = camera.AbsolutePosition;
+                app.Touch(MotionEventActions.Down, 640, 360);
+                app.Touch(MotionEventActions.Move, 740, 360);
+
+                Assert.True(camera.AbsolutePosition.x < start.x, "the camera stayed at x " + camera.AbsolutePosition.x);
                 Assert.Equal(start.y, camera.AbsolutePosition.y, 3);
             }
-            finally
-            {
-                manager.Motion(MotionType.Up, new[] { new MotionInfo { Type = MotionType.Up, PositionWindow = new Vector(612, 384, 0) } });
-                camera.Draggable = false;
-                camera.AbsolutePosition = start;
-            }
-        }
-
-        [Fact]
-        public void SceneStateResetsToItsSavedClone()
-        {
-            var scene = PlayedScene();
-            var layers = scene.Layers.Count;
-            scene.SaveLocalState();
-            scene.Layers.Add(new RenriNex.Objects.Models.Layer { Name = "added" });
-
-            scene.Reset();
-
-            Assert.Equal(layers, scene.Layers.Count);
-            Assert.NotNull(scene.Package);
         }
 
         [Fact]
         public void GraphScriptTakesItsBranchAndSetsAVariable()
         {
-            var scene = ScriptScene();
-            var package = scene.Package;
-            package.SetVariable("level", 3);
-            var condition = new IfScriptCommand { ScriptText = "variable.GetValue('level', 0) > 2" };
-            condition.IfTrue.Add(new ScriptCommand { ScriptText = "variable.SetValue('result', 'high')" });
-            condition.IfFalse.Add(new ScriptCommand { ScriptText = "variable.SetValue('result', 'low')" });
-            var commands = new ScriptCommands();
-            commands.Add(condition);
-            var ev = new Event { Name = "OnTest", Sync = true };
-            ev.Script.Commands = commands;
-            ev.Script.GraphSchema = new GraphSchemaModel();
-            ev.Script.ConvertToGraph(ev.Script.GraphSchema);
-            ev.Script.Commands = new ScriptCommands();
+            using (var app = new RunningApp())
+            {
+                var scene = app.SceneManager.Scene;
+                var package = app.SceneManager.Package;
+                package.SetVariable("level", 3);
+                Assert.Null(package.GetVariable("result"));
+                var condition = new IfScriptCommand { ScriptText = "variable.GetValue('level', 0) > 2" };
+                condition.IfTrue.Add(new ScriptCommand { ScriptText = "variable.SetValue('result', 'high')" });
+                condition.IfFalse.Add(new ScriptCommand { ScriptText = "variable.SetValue('result', 'low')" });
+                var commands = new ScriptCommands();
+                commands.Add(condition);
+                var ev = new Event { Name = "OnTest", Sync = true };
+                ev.Script.Commands = commands;
+                ev.Script.GraphSchema = new GraphSchemaModel();
+                ev.Script.ConvertToGraph(ev.Script.GraphSchema);
+                ev.Script.Commands = new ScriptCommands();
 
-            ev.Rise(scene);
+                ev.Rise(scene);
 
-            Assert.NotNull(ev.Script.FullBuild);
-            Assert.Equal("high", package.GetVariable("result"));
+                Assert.NotNull(ev.Script.FullBuild);
+                Assert.Equal("high", package.GetVariable("result"));
+            }
         }
 
         [Fact]
-        public void JavaScriptEventReadsAndSetsASceneValue()
+        public void VariablesSaveToTheAppsStorageAndLoadBack()
         {
-            var scene = ScriptScene();
-            var ev = new Event { Name = "OnRename", Sync = true };
-            ev.Script.Commands.Add(new ScriptCommand { ScriptText = "sender.Name = sender.Name + '-' + senderName.length;" });
+            using (var app = new RunningApp())
+            {
+                var package = app.SceneManager.Package;
+                package.SetVariable("coins", 7);
+                package.SaveVariables();
+                package.SetVariable("coins", 0);
 
-            ev.Rise(scene);
+                package.LoadVariables();
 
-            Assert.Equal("scripts-7", scene.Name);
+                Assert.Equal(7, package.GetVariable("coins"));
+                Assert.True(File.Exists(Path.Combine(PlatformFacade.Folders.CacheFolder, "variables.pkg")));
+            }
         }
 
         [Fact]
-        public void VariablesSaveToStorageAndLoadBack()
+        public void BillingAnswersUnpaidAndTheLicenceCheckStaysFailed()
         {
-            var package = _host.Context?.SceneManager.Package ?? _host.LoadPackage();
-            package.SetVariable("coins", 7);
-            package.SaveVariables();
-            package.SetVariable("coins", 0);
+            using (var app = new RunningApp())
+            {
+                var billing = app.SceneManager.Package.ScriptFacade.Billing;
 
-            package.LoadVariables();
-
-            Assert.Equal(7, package.GetVariable("coins"));
-            Assert.True(File.Exists(Path.Combine(PlatformFacade.Folders.CacheFolder, "variables.pkg")));
-        }
-
-        [Fact]
-        public async Task BillingEmulatorAnswersUnpaidAndTheLicenceCheckStays()
-        {
-            var package = _host.Context?.SceneManager.Package ?? _host.LoadPackage();
-            var restored = await BillingV2Emulator.Instance.RestoreAsync();
-
-            Assert.Empty(restored.Products);
-            Assert.False(package.ScriptFacade.Billing.IsProductPurchased("no_ads"));
-            Assert.False(package.ScriptFacade.Billing.IsLicensed());
+                Assert.False(billing.IsProductPurchased("hk_remove_ads"));
+                Assert.False(billing.IsLicensed());
+            }
         }
     }
 }

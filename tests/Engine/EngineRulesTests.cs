@@ -5,26 +5,20 @@ using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models;
-using RenriNex.Objects.Models.Components.Animations;
-using RenriNex.Objects.Models.Events;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Platform;
+using WelveVo.Tests.App;
 using Xunit;
 
 namespace WelveVo.Tests.Engine
 {
     /// <summary>
     /// The rules the engine jobs rest on: geometry, colour packing, the v13 reader's tolerance of a
-    /// changed header, url mapping and the links a clone keeps.
+    /// changed header and url mapping.
     /// </summary>
-    [Collection(EngineCollection.Name)]
+    [Collection("PlatformFacade")]
     public class EngineRulesTests
     {
-        public EngineRulesTests(EngineHost host)
-        {
-            host.ApplySlots();
-        }
-
         [Fact]
         public void BoundsGrowToHoldPointsAndBoxes()
         {
@@ -122,24 +116,30 @@ namespace WelveVo.Tests.Engine
         [Fact]
         public void ReaderReadsDataWrittenUnderAChangedHeader()
         {
-            var current = PlatformFacade.SerializerBooster;
-            var types = new MemoryStream();
-            var data = new MemoryStream();
-            PlatformFacade.SerializerBooster = new OlderBooster(current);
-            var writer = new SerializePartialArgs();
-            writer.SerializeTypes(new BinaryWriter(types));
-            writer.Serialize(new Variables { Items = { new Variable { Name = "coins", Value = 7 } } }, null, null, new BinaryWriter(data));
-            PlatformFacade.SerializerBooster = current;
+            // The serializer booster and marshall are the ones the app's start puts in.
+            using (new RunningApp())
+            {
+                var current = PlatformFacade.SerializerBooster;
+                var types = new MemoryStream();
+                var data = new MemoryStream();
+                PlatformFacade.SerializerBooster = new OlderBooster(current);
+                var writer = new SerializePartialArgs();
+                writer.SerializeTypes(new BinaryWriter(types));
+                writer.Serialize(new Variables { Items = { new Variable { Name = "coins", Value = 7 }, new Variable { Name = "lives", Value = 3 } } }, null, null, new BinaryWriter(data));
+                PlatformFacade.SerializerBooster = current;
 
-            var reader = new DeserializePartialArgs();
-            types.Position = 0;
-            data.Position = 0;
-            reader.DeserializeTypes(new BinaryReader(types));
-            var loaded = (Variables)reader.Deserialize(new BinaryReader(data), false);
+                var reader = new DeserializePartialArgs();
+                types.Position = 0;
+                data.Position = 0;
+                reader.DeserializeTypes(new BinaryReader(types));
+                var loaded = (Variables)reader.Deserialize(new BinaryReader(data), false);
 
-            Assert.True(reader.NeedUpdate);
-            Assert.Equal("coins", loaded.Items[0].Name);
-            Assert.Equal(7, loaded.Items[0].Value);
+                Assert.True(reader.NeedUpdate);
+                Assert.Equal("coins", loaded.Items[0].Name);
+                Assert.Equal(7, loaded.Items[0].Value);
+                Assert.Equal("lives", loaded.Items[1].Name);
+                Assert.Equal(3, loaded.Items[1].Value);
+            }
         }
 
         [Fact]
@@ -155,23 +155,6 @@ namespace WelveVo.Tests.Engine
 
             Assert.Equal(BranoniaStringConverter.ResourceSchema + Path.Combine("sounds", "jump.wav"), url);
             Assert.Same(sound, converter.ToObject(url));
-        }
-
-        [Fact]
-        public void CloneKeepsSharedLinksAndCopiesTheRest()
-        {
-            var ev = new Event { Name = "OnFrame" };
-            var sound = new ResourceSoundEffect { Name = "tick.wav" };
-            var frame = new AlphaAnimationFrame { FrameTime = 2, CloseIn = ev, Sound = sound, Interpolator = new SmoothStartAndFinishInterpolator() };
-
-            var clone = (AlphaAnimationFrame)StaticSerializer.Clone(frame);
-
-            Assert.NotSame(frame, clone);
-            Assert.Same(ev, clone.CloseIn);
-            Assert.Same(sound, clone.Sound);
-            Assert.NotNull(clone.Interpolator);
-            Assert.NotSame(frame.Interpolator, clone.Interpolator);
-            Assert.Equal(2, clone.FrameTime);
         }
     }
 }

@@ -1,191 +1,190 @@
 using System;
-using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
-using System.Reflection;
-using System.Threading.Tasks;
+using System.Linq;
+using RenriNex.Mathematics;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Abstracts;
+using RenriNex.Objects.Models.Components;
+using RenriNex.Objects.Models.Components.Animations;
+using RenriNex.Objects.Models.Components.Physics;
+using RenriNex.Objects.Models.Entities;
+using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
-using RenriNex.Platform;
-using RenriNex.Platform.Application;
-using RenriNex.Platform.GameServices;
-using RenriNex.Platform.Input;
+using StandartBehaviors.Strongmen.Enemies.StaticEnemy;
+using StandartBehaviors.Strongmen.Gui;
+using StandartBehaviors.Strongmen.Player;
+using StandartBehaviors.Strongmen.PowerUps;
+using WelveVo.Tests.App;
+using Xunit;
 
 namespace WelveVo.Tests.Games
 {
     /// <summary>
-    /// A level built in code the way the program builds one: the engine context, a play-mode package wired to the
-    /// context's variable saving, a game scene with one layer, and the behaviour libraries registered as 022's Game
-    /// registers them. The host (folders, storage, Google Play games, keyboard, mouse, spine runtime) is played by small doubles; Dispose
-    /// puts the PlatformFacade slots back.
+    /// The runner level "pir5" as the editor saves it, written into the app's content and played:
+    /// the runner (026's player prefab over a spine skeleton) dropped above the ground, a coin on
+    /// its path at x 300, a pirate (static enemy, its own skeleton) at x 900, and in the gui the
+    /// coins counter and the level-end score screen, hidden until the level ends.
     /// </summary>
-    internal sealed class GameLevel : IDisposable
+    internal static class GameLevel
     {
-        private static bool _registered;
+        public const string Name = "pir5";
 
-        private readonly IApplicationFolders _folders = PlatformFacade.Folders;
-        private readonly IApplicationStorage _storage = PlatformFacade.Storage;
-        private readonly IGameService _gameService = PlatformFacade.GameService;
-        private readonly IKeyboard _keyboard = PlatformFacade.Keyboard;
-        private readonly IMouse _mouse = PlatformFacade.Mouse;
-        private readonly ITouchScreen _touchScreen = PlatformFacade.TouchScreen;
-        private readonly IGamepad _gamepad = PlatformFacade.Gamepad;
-        private readonly IPlatformFactory _factory = PlatformFacade.Factory;
-        private readonly RenriNex.Platform.Resources.IResourceBundle _bundle = PlatformFacade.ResourceBundle;
+        /// <summary>The blank 1x1 image the sprites show.</summary>
+        private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==");
 
-        public GameLevel(string sceneName)
+        /// <summary>The app started over the level, which it then plays.</summary>
+        public static RunningApp Play()
         {
-            BranoniaContext.RegisterTypes();
-            if (!_registered)
+            var resources = new ResourceFolder();
+            var hero = new ResourceSkeletonAnimation("hero");
+            var pirate = new ResourceSkeletonAnimation("pirate");
+            var image = new ResourceImage("blank", 64, 64);
+            resources.Resources.Add(hero);
+            resources.Resources.Add(pirate);
+            resources.Resources.Add(image);
+
+            var scene = new GameScene {Name = Name, Gui = new GuiScene {Name = Name + "_gui"}};
+            // The camera follows the runner within the level's bounds.
+            scene.Camera.MinX = -1000;
+            scene.Camera.MaxX = 10000;
+            scene.Camera.MinY = -1000;
+            scene.Camera.MaxY = 1000;
+            var layer = new Layer(scene, "main");
+            scene.Layers.Add(layer);
+            var gui = new Layer(scene.Gui, "hud");
+            scene.Gui.Layers.Add(gui);
+
+            // The ground's top is at y -100.
+            var ground = Add(layer, null, new SpriteItem(layer, "ground"), 0, 0);
+            ground.Components.Add(new Fixture
             {
-                // The order of 022 Game.IndependentLoad.
-                Ivan.IvanBehaviorsRegistrator.Register();
-                StandartBehaviors.BehaviorsRegistrator.Register();
-                new TorneVio.TorneVioRegistrator().Register();
-                _registered = true;
+                Name = "ground", Object = ground, ObjectCategory = ObjectCategory.Ground,
+                PhysicsShapesDataContainer = new PhysicsShapesDataContainer {Shapes = new PhysicsShapeData[] {new PhysicsPolygon(new Vector(0, -200, 0), new Vector(20000, 100, 0))}}
+            });
+
+            var player = Prefab(layer, "hero", "StandartBehaviors.Strongmen.PlayerArcadeBehavior", new PlayerArcadeBehaviorSharedOptions(), 0, 300);
+            var skeleton = Add(layer, player, new Skeleton {Name = "hero_skeleton", SkeletonResource = hero}, 0, 0);
+            skeleton.NativeDataModel = new PlayerArcadeBehaviorOptions
+            {
+                AnimationNameIdle = "idle", AnimationNameRun = "run", AnimationNameFlyUp = "fly_up", AnimationNameFlyDown = "fly_down",
+                AnimationNameAttack = "attack", AnimationNameAttackAlternative = "attack2", AnimationNameAttackFly = "attack_fly",
+                AnimationNameDamage = "damage", AnimationNameFlyDamage = "fly_damage", AnimationNameDefeat = "defeat",
+                AnimationNameFlyAttackAltarnative = "fly_attack2"
+            };
+            var playerOptions = Options<PlayerArcadeBehaviorInternalOptions>(player);
+            playerOptions.AnimationsContatainerObject = skeleton;
+            playerOptions.SensorReceiveDamageRadius = 50f;
+            playerOptions.HarmRadius = 60f;
+
+            var coin = Prefab(layer, "coin", "StandartBehaviors.Strongmen.PowerUps.CoinBehavior", new CoinBehaviorSharedOptions(), 300, -60);
+            var look = Sprite(layer, coin, "look", image, 0, 0);
+            look.NativeDataModel = new BasicPowerUpAnimationOptions {AnimationNameIdle = "idle", AnimationNameActivated = "activated", AnimationNameDeactivated = "deactivated"};
+            foreach (var name in new[] {"idle", "activated", "deactivated"})
+            {
+                var animation = new ScaleAnimation {Name = name, Object = look};
+                animation.Frames.Add(new ScaleAnimationFrame {Time = 0, Scale = new Vector(1, 1, 1)});
+                animation.Frames.Add(new ScaleAnimationFrame {Time = 0.3f, Scale = new Vector(1.2f, 1.2f, 1)});
+                look.Components.Add(animation);
             }
+            Options<CoinBehaviorInternalOptions>(coin).AnimationsContatainerObject = look;
 
-            Folder = Path.Combine(Path.GetTempPath(), "welvevo-games-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Folder);
-            PlatformFacade.Folders = HostDouble.Create<IApplicationFolders>((name, args) => Folder);
-            PlatformFacade.Storage = HostDouble.FileStorage();
-            PlatformFacade.GameService = GameService = new HostGameService();
-            PlatformFacade.Keyboard = Keyboard = new HostKeyboard();
-            PlatformFacade.Mouse = null;
-            PlatformFacade.TouchScreen = null;
-            PlatformFacade.Gamepad = null;
+            var enemy = Prefab(layer, "pirate", "StandartBehaviors.Strongmen.StaticEnemyBehavior", new StaticEnemyBehaviorSharedOptions(), 900, -100);
+            var enemySkeleton = Add(layer, enemy, new Skeleton {Name = "pirate_skeleton", SkeletonResource = pirate}, 0, 0);
+            enemySkeleton.NativeDataModel = new StaticEnemySkeletonOptions
+            {
+                AnimationNameIdle = "idle", AnimationReadyForBattle = "ready", AnimationTransitionToIdle = "to_idle",
+                AnimationPrepareForBattle = "prepare", AnimationFire = "fire", AnimationNameAttack = "attack", AnimationNameDefeat = "defeat"
+            };
+            var enemyOptions = Options<StaticEnemyBehaviorInternalOptions>(enemy);
+            enemyOptions.Skeleton = enemySkeleton;
+            enemyOptions.RangedSensorRadius = 300;
+            enemyOptions.MeleeSensorRadius = 150;
+            enemyOptions.AttackRadius = 150;
+            enemyOptions.DamageRecieverRadius = 60;
 
-            Context = new BranoniaContext(Folder);
-            Package = new DataPackage { PlayMode = true };
-            Context.SetPackage(Package);
-            Scene = Package.AddGameScene(sceneName);
-            Layer = Scene.AddLayer("main");
-            Package.CurrentScene = Scene;
-            // What the scene manager does on a scene load: 026's registrator hooks SharedData.Reset here.
-            SceneManager.OnLoad?.Invoke(Package);
+            var coins = Prefab(gui, "coins", "StandartBehaviors.Strongmen.Gui.GuiCoinsBehavior", new GuiCoinsBehaviorSharedOptions(), 100, 100);
+            var coinsOptions = Options<GuiCoinsBehaviorInternalOptions>(coins);
+            coinsOptions.Image = Sprite(gui, coins, "coin_icon", image, 0, 0);
+            coinsOptions.Text = Add(gui, coins, new TextItem {Name = "coin_count"}, 50, 0);
+
+            var score = Prefab(gui, "score", "StandartBehaviors.Strongmen.Gui.GuiScoreBehavior", new GuiScoreBehaviorSharedOptios(), 400, 300);
+            score.Visible = false;
+            var scoreOptions = Options<GuiScoreBehaviorInternalOptions>(score);
+            scoreOptions.Star0 = Sprite(gui, score, "star0", image, -100, 0);
+            scoreOptions.Star1 = Sprite(gui, score, "star1", image, 0, 0);
+            scoreOptions.Star2 = Sprite(gui, score, "star2", image, 100, 0);
+            scoreOptions.CoinText = Add(gui, score, new TextItem {Name = "score_coins"}, 0, -100);
+            scoreOptions.Button1 = Sprite(gui, score, "next", image, 0, -200);
+            scoreOptions.StarsAnimationTime = 0.2f;
+
+            var app = new RunningApp(content =>
+            {
+                WriteSkeleton(content, hero, ("idle", 1f), ("run", 0.5f), ("fly_up", 0.5f), ("fly_down", 0.5f), ("attack", 0.3f), ("attack2", 0.3f),
+                    ("attack_fly", 0.3f), ("damage", 0.3f), ("fly_damage", 0.3f), ("defeat", 1f), ("fly_attack2", 0.3f));
+                WriteSkeleton(content, pirate, ("idle", 1f), ("ready", 0.5f), ("to_idle", 0.3f), ("prepare", 0.3f), ("fire", 0.3f), ("attack", 0.8f), ("defeat", 0.5f));
+                File.WriteAllBytes(Path.Combine(content, image.ResourceFile + ".png"), Png);
+            }, resources, scene);
+            app.PlayScene(Name);
+            return app;
         }
 
-        public string Folder { get; }
-
-        public BranoniaContext Context { get; }
-
-        public DataPackage Package { get; }
-
-        public GameScene Scene { get; }
-
-        public Layer Layer { get; }
-
-        public HostGameService GameService { get; }
-
-        public HostKeyboard Keyboard { get; }
-
-        /// <summary>A prefab on the level's layer running the behaviour registered under key.</summary>
-        public Prefab AddPrefab(string name, string behaviorKey)
+        /// <summary>Frames run until done says so (at most 10 s of game time).</summary>
+        public static void Until(RunningApp app, Func<bool> done)
         {
-            var prefab = new Prefab(Layer, name);
-            Layer.AddObject(prefab);
-            prefab.Behavior = behaviorKey;
-            prefab.InstanciateBehavior();
+            for (var frame = 0; frame < 600 && !done(); frame++)
+            {
+                app.Frame();
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>A skeleton JSON: its animations by name, each as long as its last key.</summary>
+        private static void WriteSkeleton(string content, ResourceSkeletonAnimation resource, params (string Name, float Duration)[] animations)
+        {
+            var json = "{\"skeleton\":{},\"bones\":[{\"name\":\"root\"}],\"animations\":{" + string.Join(",", animations.Select(a =>
+                "\"" + a.Name + "\":{\"bones\":{\"root\":{\"rotate\":[{\"time\":0,\"angle\":0},{\"time\":" + a.Duration.ToString(CultureInfo.InvariantCulture) + ",\"angle\":10}]}}}")) + "}}";
+            Directory.CreateDirectory(Path.Combine(content, resource.ResourceFile));
+            File.WriteAllText(Path.Combine(content, resource.ResourceFile, resource.FilesName + ".json"), json);
+            File.WriteAllText(Path.Combine(content, resource.ResourceFile, resource.FilesName + ".atlas"), "");
+        }
+
+        private static T Add<T>(Layer layer, VisualObject parent, T obj, float x, float y) where T : VisualObject
+        {
+            obj.Transform.Position = new Vector(x, y, 0);
+            if (parent == null)
+            {
+                obj.Layer = layer;
+                layer.Objects.Add(obj);
+            }
+            else
+            {
+                obj.Parent = parent;
+                parent.Childs.Add(obj);
+            }
+            return obj;
+        }
+
+        private static SpriteItem Sprite(Layer layer, VisualObject parent, string name, ResourceImage image, float x, float y)
+        {
+            var sprite = Add(layer, parent, new SpriteItem(layer, name, new ObjectTransform()), x, y);
+            sprite.SpriteImage = "image";
+            sprite.Components.Add(new SpriteImage {Name = "image", Image = image, Object = sprite});
+            return sprite;
+        }
+
+        private static Prefab Prefab(Layer layer, string name, string behavior, BehaviorOptions options, float x, float y)
+        {
+            var prefab = Add(layer, null, new Prefab(layer, name), x, y);
+            prefab.Behavior = behavior;
+            prefab.BehaviorOptions = options;
             return prefab;
         }
 
-        /// <summary>Options of the prefab's behaviour, as the editor would have filled them.</summary>
-        public static TInternal InternalOptions<TInternal>(BasicSceneObject obj) where TInternal : class
+        private static TInternal Options<TInternal>(BasicSceneObject obj) where TInternal : class
         {
-            return ((IPrefabBehaviorInternalOptionsContainer)obj.BehaviorOptions).InternalOptions as TInternal;
-        }
-
-        /// <summary>Loads the behaviour as the scene manager does when the scene starts.</summary>
-        public void Load(BasicSceneObject obj)
-        {
-            obj.LoadBehavior.Load(LoadArgs.Empty);
-            if (obj.BasicBehavior != null)
-                obj.BasicBehavior.Loaded = true;
-        }
-
-        /// <summary>The saved variables as a fresh start of the program reads them back.</summary>
-        public object ReadSavedVariable(string name)
-        {
-            var package = new DataPackage();
-            Context.SetPackage(package);
-            Context.SetPackage(Package);
-            return package.GetVariable(name);
-        }
-
-        public void Dispose()
-        {
-            PlatformFacade.Folders = _folders;
-            PlatformFacade.Storage = _storage;
-            PlatformFacade.GameService = _gameService;
-            PlatformFacade.Keyboard = _keyboard;
-            PlatformFacade.Mouse = _mouse;
-            PlatformFacade.TouchScreen = _touchScreen;
-            PlatformFacade.Gamepad = _gamepad;
-            PlatformFacade.Factory = _factory;
-            PlatformFacade.ResourceBundle = _bundle;
-            try
-            {
-                Directory.Delete(Folder, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-    }
-
-    /// <summary>Plays a host interface from a function of the member name and arguments.</summary>
-    public class HostDouble : DispatchProxy
-    {
-        private Func<string, object[], object> _answer;
-
-        internal static T Create<T>(Func<string, object[], object> answer) where T : class
-        {
-            var proxy = DispatchProxy.Create<T, HostDouble>();
-            ((HostDouble)(object)proxy)._answer = answer;
-            return proxy;
-        }
-
-        protected override object Invoke(MethodInfo targetMethod, object[] args)
-        {
-            var value = _answer(targetMethod.Name, args);
-            if (value == null && targetMethod.ReturnType.IsValueType && targetMethod.ReturnType != typeof(void))
-                return Activator.CreateInstance(targetMethod.ReturnType);
-            return value;
-        }
-
-        /// <summary>The device's file storage: plain files.</summary>
-        internal static IApplicationStorage FileStorage()
-        {
-            return Create<IApplicationStorage>((name, args) =>
-            {
-                var path = args.Length > 0 ? args[0] as string : null;
-                switch (name)
-                {
-                    case nameof(IApplicationStorage.OpenRead):
-                        return File.Exists(path) ? File.OpenRead(path) : null;
-                    case nameof(IApplicationStorage.OpenCreate):
-                        return File.Create(path);
-                    case nameof(IApplicationStorage.FileExists):
-                        return File.Exists(path);
-                    case nameof(IApplicationStorage.FileRemove):
-                        File.Delete(path);
-                        return null;
-                    default:
-                        throw new NotSupportedException(name);
-                }
-            });
-        }
-    }
-
-    /// <summary>The keyboard: the keys the test holds down.</summary>
-    internal sealed class HostKeyboard : IKeyboard
-    {
-        public readonly HashSet<KeyboardKeys> Pressed = new HashSet<KeyboardKeys>();
-
-        public bool IsKeyPressed(KeyboardKeys key)
-        {
-            return Pressed.Contains(key);
+            return ((IPrefabBehaviorInternalOptionsContainer) obj.BehaviorOptions).InternalOptions as TInternal;
         }
     }
 }

@@ -1,10 +1,8 @@
-using System.Linq;
-using RenriNex.Objects.Models;
+using System;
+using System.IO;
+using Android.Views;
 using RenriNex.Objects.Models.Components.Animations;
-using RenriNex.Objects.Models.Entities;
-using RenriNex.Objects.Models.Resources;
-using RenriNex.Platform;
-using RenriNex.Platform.Input;
+using RenriNex.Utilities;
 using StandartBehaviors.Strongmen;
 using StandartBehaviors.Strongmen.Player;
 using Xunit;
@@ -12,84 +10,58 @@ using Xunit;
 namespace WelveVo.Tests.Games
 {
     /// <summary>
-    /// 026's runner player, loaded through the engine on a prefab built in code.
+    /// 026's runner in the level the app plays (GameLevel): its states over its skeleton's
+    /// animations, steered by touch as on the device, and an enemy's blow.
     /// </summary>
     public class StrongmenPlayerTests
     {
-        private static readonly string[] Animations = { "idle", "run", "fly_up", "fly_down", "attack", "attack2", "attack_fly", "damage", "fly_damage", "defeat", "fly_attack2" };
-
-        internal static Prefab AddPlayer(GameLevel level, bool motile = false)
-        {
-            PlatformFacade.Factory = HostSpine.Factory(Animations);
-            PlatformFacade.ResourceBundle = HostSpine.Bundle();
-            var player = level.AddPrefab("hero", "StandartBehaviors.Strongmen.PlayerArcadeBehavior");
-            var skeleton = new Skeleton();
-            player.AddObject(skeleton);
-            skeleton.SkeletonResource = new ResourceSkeletonAnimation { ResourceFile = "hero", FilesName = "hero" };
-            skeleton.NativeDataModel = new PlayerArcadeBehaviorOptions
-            {
-                AnimationNameIdle = "idle", AnimationNameRun = "run", AnimationNameFlyUp = "fly_up", AnimationNameFlyDown = "fly_down",
-                AnimationNameAttack = "attack", AnimationNameAttackAlternative = "attack2", AnimationNameAttackFly = "attack_fly",
-                AnimationNameDamage = "damage", AnimationNameFlyDamage = "fly_damage", AnimationNameDefeat = "defeat",
-                AnimationNameFlyAttackAltarnative = "fly_attack2"
-            };
-            skeleton.LoadAssets(level.Context.SceneManager.Content);
-            var options = GameLevel.InternalOptions<PlayerArcadeBehaviorInternalOptions>(player);
-            options.AnimationsContatainerObject = skeleton;
-            options.FixtureRadius = 40f;
-            options.RunVelocity = 5f;
-            options.SensorReceiveDamageRadius = 50f;
-            options.AllowAttack = true;
-            // Motile: the runner is steered by the keyboard or gamepad instead of running by itself.
-            options.Motile = motile;
-            level.Load(player);
-            return player;
-        }
-
         [Fact]
-        public void EnemyHitTakesALife()
+        public void FramesRunTheRunnersStatesOnItsSkeletonAndATapAttacks()
         {
-            using (var level = new GameLevel("forest1"))
+            var log = new StringWriter();
+            var engineLog = Log.Instance;
+            var console = Console.Out;
+            Console.SetOut(log);
+            Log.Instance = new Log();
+            Console.SetOut(console);
+            try
             {
-                var player = AddPlayer(level);
-                var behavior = (PlayerArcadeBehavior)player.BehaviorInstance;
-                var health = behavior.EventDataPlayerHealth.Health;
-                var options = GameLevel.InternalOptions<PlayerArcadeBehaviorInternalOptions>(player);
+                using (var app = GameLevel.Play())
+                {
+                    var player = (PlayerArcadeBehavior) app.SceneManager.Scene.FindObjectByName("hero").BehaviorInstance;
+                    Func<string, bool> plays = name => player.PlayerSkeleton.FindComponent<SkeletonAnimation>(name).Executing;
 
-                // What a static or running enemy raises when its blow lands.
-                level.Scene.BehaviorEventsManager.RiseEvent(new EventDataEnemyAttack { AttackPositions = new[] { behavior.AbsolutePosition + options.SensorsOffset } });
+                    // Dropped above the ground, the runner falls, lands and runs.
+                    GameLevel.Until(app, () => plays("fly_down"));
+                    GameLevel.Until(app, () => plays("run"));
 
-                Assert.Equal(health - Constants.HealthIncrement, behavior.EventDataPlayerHealth.Health);
+                    // A finger on the left half of the screen: the runner attacks, then runs on.
+                    app.Touch(MotionEventActions.Down, 320, 400);
+                    GameLevel.Until(app, () => plays("attack2"));
+                    Assert.False(plays("run"));
+                    app.Touch(MotionEventActions.Up, 320, 400);
+                    GameLevel.Until(app, () => plays("run"));
+                }
             }
+            finally
+            {
+                Log.Instance = engineLog;
+            }
+            Assert.DoesNotContain("[Error]", log.ToString());
         }
 
         [Fact]
-        public void RunnerPlayerTakesInputAndChangesState()
+        public void AnEnemyHitTakesALife()
         {
-            using (var level = new GameLevel("forest1"))
+            using (var app = GameLevel.Play())
             {
-                // A desktop host: a mouse with no button down, and the keyboard.
-                PlatformFacade.Mouse = HostDouble.Create<IMouse>((name, args) => null);
-                var player = AddPlayer(level, true);
-                var options = GameLevel.InternalOptions<PlayerArcadeBehaviorInternalOptions>(player);
-                var behavior = (PlayerArcadeBehavior)player.BehaviorInstance;
-                var skeleton = options.AnimationsContatainerObject;
-                var update = new RenriNex.Objects.Models.Scenes.UpdateArgs { Time = 1 / 60f };
+                var player = (PlayerArcadeBehavior) app.SceneManager.Scene.FindObjectByName("hero").BehaviorInstance;
+                var health = player.EventDataPlayerHealth.Health;
 
-                // No ground under the runner: it falls.
-                behavior.Update(update);
-                behavior.Update(update);
-                Assert.True(skeleton.FindComponent<SkeletonAnimation>("fly_down").Executing);
-                Assert.False(skeleton.FindComponent<SkeletonAnimation>("attack_fly").Executing);
+                // The runner reaches the pirate, whose sensors meet its body: the pirate strikes.
+                GameLevel.Until(app, () => player.EventDataPlayerHealth.Health < health);
 
-                level.Keyboard.Pressed.Add(KeyboardKeys.Q);
-                behavior.Update(update);
-
-                Assert.True(behavior.LeftTap);
-                // The state changes at the end of the frame; its animation starts with the next frame.
-                behavior.Update(update);
-                Assert.True(skeleton.FindComponent<SkeletonAnimation>("attack_fly").Executing);
-                Assert.False(skeleton.FindComponent<SkeletonAnimation>("fly_down").Executing);
+                Assert.Equal(health - Constants.HealthIncrement, player.EventDataPlayerHealth.Health);
             }
         }
     }

@@ -1,10 +1,15 @@
+using System;
+using System.IO;
 using System.Linq;
 using OneDay;
 using OneDay.Container;
+using RenriNex.Engine.StaticSerialization;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
+using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
 using TorneVio.Scripting;
+using WelveVo.Tests.App;
 using Xunit;
 
 namespace WelveVo.Tests.Games
@@ -17,16 +22,16 @@ namespace WelveVo.Tests.Games
         [Fact]
         public void TorneVioValidateScriptNameFindsTheScenesAction()
         {
-            using (var level = new GameLevel("kitchen"))
+            var kitchen = new GameScene {Name = "kitchen", Gui = new GuiScene {Name = "kitchen_gui"}};
+            kitchen.EventBusData.Add(new BusEvent {ActionName = "ejectSandwich"});
+            using (var app = new RunningApp(new ResourceFolder(), kitchen))
             {
-                level.Scene.GetEventBus().Add(new BusEvent { ActionName = "ejectSandwich" });
-                // Each test level registers the behaviours again, so the latest registration is this level's.
-                var scripts = BehaviorsData.GetScriptExecutors().OfType<TorneVioScripts>().Last();
-                // What the package does with every registered executor when it renews its scripts.
-                scripts.DataPackage = level.Package;
+                app.PlayScene("kitchen");
+                // The running package handed itself to the executor 022's Game registered.
+                var executor = app.SceneManager.Package.ScriptExecutors.OfType<TorneVioScripts>().Last();
 
-                Assert.True(scripts.ValidateScriptName("ejectSandwich"));
-                Assert.False(scripts.ValidateScriptName("ejectGarnish"));
+                Assert.True(executor.ValidateScriptName("ejectSandwich"));
+                Assert.False(executor.ValidateScriptName("ejectGarnish"));
             }
         }
 

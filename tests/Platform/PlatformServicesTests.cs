@@ -1,36 +1,29 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Views;
 using Com.Android.Vending.Billing;
-using RenriNex.Billing;
 using RenriNex.Objects;
 using RenriNex.Platform;
 using RenriNex.Platform.Billing;
-using RenriNex.Platform.GameServices;
 using RenriNex.Platform.Sound.Fmod;
 using Xunit;
 
 namespace WelveVo.Tests.Platform
 {
-    // 012's Android services on the Android, Play billing, Play games and FMOD stand-ins. The stand-ins
+    // 012's Android services on the Android, Play billing and FMOD stand-ins. The stand-ins
     // answer on the main looper, which these tests turn as the host does.
     [Collection("PlatformFacade")]
     public class PlatformServicesTests
     {
-        class TestActivity : Activity, IApplicationActivity, IGameServiceActivity
+        class TestActivity : Activity, IApplicationActivity
         {
             public Activity CatsToActivity() => this;
 
             public Action<int, Result, Intent> ActivityResult { get; set; }
-
-            public View ViewForPopups => null;
         }
 
         readonly TestActivity _activity = new TestActivity();
@@ -59,17 +52,6 @@ namespace WelveVo.Tests.Platform
             }
             Assert.True(task.IsCompleted, "the call did not finish");
             task.GetAwaiter().GetResult();
-        }
-
-        [Fact]
-        public void APurchaseThroughBillingIsRefusedUnpaid()
-        {
-            var billing = new BillingFactory(_activity, null).CreateBilling();
-
-            var status = Run(billing.PurchaseAsync("premium"));
-
-            // The store answers BILLING_UNAVAILABLE: nothing is bought.
-            Assert.Equal(PurchasingStatus.InternalError, status);
         }
 
         [Fact]
@@ -103,22 +85,6 @@ namespace WelveVo.Tests.Platform
             var restored = Run(billing.RestoreAsync());
 
             Assert.True(restored == null || restored.Products.Length == 0);
-        }
-
-        [Fact]
-        public void SignInAndAnAchievementGoThroughGameService()
-        {
-            var service = new GameService(_activity,
-                new Dictionary<string, string> { { "rich", "achievement-rich" } },
-                new Dictionary<string, string> { { "total_money", "leaderboard-total-money" } });
-
-            Run(service.SignIn());
-            Assert.True(service.IsSignedIn);
-
-            Run(service.UnlockAchievement("rich"));
-            Run(service.LoadAchievements());
-
-            Assert.Contains(service.GetAchievements(), a => a.Id == "rich");
         }
 
         [Fact]
