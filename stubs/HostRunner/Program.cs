@@ -45,20 +45,8 @@ namespace HostRunner
                 content = args[i];
             }
 
-            // The device: the app's package, its private folders, the screen.
-            AndroidHost.PackageName = GameConfiguration.PackageName;
             var data = Path.Combine(Path.GetTempPath(), "welvevo-host-" + Process.GetCurrentProcess().Id);
-            AndroidHost.DataFolder = Path.Combine(data, "shared_prefs");
-            Directory.CreateDirectory(Path.Combine(data, "files"));
-            Directory.CreateDirectory(Path.Combine(data, "cache"));
-            Environment.SetEnvironmentVariable("HOME", Path.Combine(data, "files"));
-            Environment.SetEnvironmentVariable("TMPDIR", Path.Combine(data, "cache"));
-            if (content != null)
-            {
-                Settings.Default.ContentFolder = Path.GetFullPath(content);
-            }
-            // The Play Store is on the device: its billing service can be bound (it sells nothing).
-            Com.Android.Vending.Billing.PlayStoreBillingService.Install();
+            PrepareDevice(data, content);
             Console.WriteLine("[host] package {0}, screen {1}x{2}, data {3}", AndroidHost.PackageName, AndroidHost.DisplayWidth, AndroidHost.DisplayHeight, data);
 
             Looper.PrepareMainLooper();
@@ -122,6 +110,26 @@ namespace HostRunner
             // As Android does with an app whose activities are gone, the process is ended.
             Environment.Exit(0);
             return 0;
+        }
+
+        /// <summary>
+        /// The device: the app's package, its private folders under data (HOME and TMPDIR point
+        /// there, as on Android), the content folder when one is named, and the Play Store, whose
+        /// billing service can be bound (it sells nothing).
+        /// </summary>
+        public static void PrepareDevice(string data, string content)
+        {
+            AndroidHost.PackageName = GameConfiguration.PackageName;
+            AndroidHost.DataFolder = Path.Combine(data, "shared_prefs");
+            Directory.CreateDirectory(Path.Combine(data, "files"));
+            Directory.CreateDirectory(Path.Combine(data, "cache"));
+            Environment.SetEnvironmentVariable("HOME", Path.Combine(data, "files"));
+            Environment.SetEnvironmentVariable("TMPDIR", Path.Combine(data, "cache"));
+            if (content != null)
+            {
+                Settings.Default.ContentFolder = Path.GetFullPath(content);
+            }
+            Com.Android.Vending.Billing.PlayStoreBillingService.Install();
         }
 
         private static void Frames(global::WelveVo.WelveVo game, int count)

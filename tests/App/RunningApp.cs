@@ -8,7 +8,6 @@ using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Views;
-using Com.Android.Vending.Billing;
 using RenriNex.Objects;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Scenes;
@@ -48,14 +47,8 @@ namespace WelveVo.Tests.App
         {
             app::HostRunner.ContentWriter.Write(Content, resources, scenes);
             files?.Invoke(Content);
-            Directory.CreateDirectory(Path.Combine(Root, "files"));
-            Environment.SetEnvironmentVariable("HOME", Path.Combine(Root, "files"));
-            Directory.CreateDirectory(Path.Combine(Root, "cache"));
-            Environment.SetEnvironmentVariable("TMPDIR", Path.Combine(Root, "cache"));
-            AndroidHost.DataFolder = Path.Combine(Root, "shared_prefs");
-            Settings.Default.ContentFolder = Content;
+            app::HostRunner.Program.PrepareDevice(Root, Content);
             AndroidHost.ActivityStarted += Started.Add;
-            PlayStoreBillingService.Install();
 
             Activity = new GameActivity();
             Activity.HostCreate(null);
@@ -63,16 +56,10 @@ namespace WelveVo.Tests.App
             Activity.HostResume();
             Game = (app::WelveVo.WelveVo) Activity.CurrentGame;
             var until = DateTime.UtcNow.AddSeconds(30);
-            while (!Game.IsLoaded && DateTime.UtcNow < until)
-            {
-                Frame();
-            }
+            FramesUntil(() => Game.IsLoaded, until);
             Assert.True(Game.IsLoaded, "the app did not load");
             // Touches reach the scene once the loading veil has faded out.
-            while (RenriNex.Engine.Graphics.LoadingFader.Visible && DateTime.UtcNow < until)
-            {
-                Frame();
-            }
+            FramesUntil(() => !RenriNex.Engine.Graphics.LoadingFader.Visible, until);
         }
 
         public string Content => Path.Combine(Root, "Content");
@@ -100,13 +87,17 @@ namespace WelveVo.Tests.App
         /// <summary>Frames run until the task ends, as the app runs them while it waits.</summary>
         public void Run(Task task)
         {
-            var until = DateTime.UtcNow.AddSeconds(30);
-            while (!task.IsCompleted && DateTime.UtcNow < until)
+            FramesUntil(() => task.IsCompleted, DateTime.UtcNow.AddSeconds(30));
+            Assert.True(task.IsCompleted, "the task did not end");
+            task.GetAwaiter().GetResult();
+        }
+
+        private void FramesUntil(Func<bool> done, DateTime until)
+        {
+            while (!done() && DateTime.UtcNow < until)
             {
                 Frame();
             }
-            Assert.True(task.IsCompleted, "the task did not end");
-            task.GetAwaiter().GetResult();
         }
 
         public T Run<T>(Task<T> task)
