@@ -10,6 +10,6 @@ namespace Obnorix.Mobile.Backend.Games.Client
         /// <summary>
         /// Gets other logged profiles.
         /// </summary>
-        public UserWrapExternalData[] OtherExternalProfiles { get; }
+        public UserWrapExternalData[] OtherExternalProfiles { get; set; }
     }
 }
