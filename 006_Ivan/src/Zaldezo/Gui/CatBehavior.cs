@@ -426,7 +426,7 @@ namespace Ivan.Gui
 			var bounds = GetTextBounds();
 			// The text is moved by half its height change so it grows around the original middle;
 			// example: 40 units taller moves it up by 20.
-			float dy = bounds.GetSize().y - _textBounds.GetSize().Y;
+			float dy = bounds.GetSize().Y - _textBounds.GetSize().Y;
 			text.PositionY = _textY + dy / 2;
 			text.ImmediateRiseTransformChanged();
 		}
