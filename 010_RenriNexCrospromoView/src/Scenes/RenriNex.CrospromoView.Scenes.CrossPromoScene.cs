@@ -90,10 +90,11 @@ namespace RenriNex.CrospromoView.Scenes {
             this.ErrorMessageWords = null;
             try {
                 var updateResult = await e.Backend.Provider.GetArea(e.Owner.Configuration.CrossPromoSceneAreaName);
-                // A failed result, no blocks or zero blocks return without setting
-                // ErrorMessageWords, so the loading dots are shown and no error message appears.
+                // A failed result goes to the catch below, which logs it and shows the error
+                // message. No blocks or zero blocks return without setting ErrorMessageWords, so
+                // the loading dots are shown and no error message appears.
                 if (!updateResult.IsSucced) {
-                    return;
+                    throw new Exception();
                 }
 
                 var area = updateResult.Data;
@@ -140,8 +141,11 @@ namespace RenriNex.CrospromoView.Scenes {
                 const float h = 50;
                 var q = area.Height * 1.2f + h;
                 // Columns fit at 1.5 times the tile width: w 800 and tile 256 give a = 2 and a
-                // cell width s = 400. If w is less than 1.5 tile widths, a is 0 and s is infinite.
+                // cell width s = 400. If w is less than 1.5 tile widths, one column is used.
                 var a = (int) Math.Truncate(w / (area.Width * 1.5f));
+                if (a < 1) {
+                    a = 1;
+                }
                 var s = w / a;
 
                 switch (e.Owner.Configuration.CrossPromoSceneAlign) {
