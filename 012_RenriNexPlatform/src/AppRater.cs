@@ -38,7 +38,8 @@ namespace RenriNex.Platform
             // it; MultipleTask with NewDocument or ClearWhenTaskReset gives it its own task
             // instead of the game's.
             var flags = ActivityFlags.NoHistory |
-                        ActivityFlags.MultipleTask;
+                        ActivityFlags.MultipleTask |
+                        ActivityFlags.NewTask;
             // NewDocument exists only from Lollipop on; older versions get ClearWhenTaskReset.
             if (global::Android.OS.Build.VERSION.SdkInt >= global::Android.OS.BuildVersionCodes.Lollipop)
             {

@@ -187,6 +187,7 @@ namespace Android.Content
     {
         NoHistory = 0x40000000,
         MultipleTask = 0x08000000,
+        NewTask = 0x10000000,
         ClearWhenTaskReset = 0x00080000,
         NewDocument = 0x00080000,
     }
