@@ -190,8 +190,9 @@ namespace RenriNex.Platform.Camera
             _previewContext = null;
             _camera = null;
         
-            // The references are dropped without being disposed, so the next preview builds
-            // textures at the new size. Call CleanTextures to free their GL resources.
+            // The textures are disposed and the references dropped, so the next preview builds
+            // textures at the new size.
+            CleanTextures();
             _previewTexture = null;
             _previewTexture1 = null;
         }
@@ -688,18 +689,18 @@ namespace RenriNex.Platform.Camera
                 Cr = (yuvIn[width + i]);
                 Cd = (yuvIn[width + i + 1]);
 
-                // Only the first read value is named Cc, but it is passed in the U position.
+                // The first read value, Cc, is V and is passed in the V position.
                 Cc = (yuvIn[uvp + cidx]);
                 Cb = (yuvIn[uvp + cidx + 1]);
 
                 Cc -= 128;
                 Cb -= 128;
 
-                convertYUVtoRGB888(Y, Cc, Cb, rgbOut, i);
-                convertYUVtoRGB888(Y1, Cc, Cb, rgbOut, i + 1);
+                convertYUVtoRGB888(Y, Cb, Cc, rgbOut, i);
+                convertYUVtoRGB888(Y1, Cb, Cc, rgbOut, i + 1);
 
-                convertYUVtoRGB888(Cr, Cc, Cb, rgbOut, width + i);
-                convertYUVtoRGB888(Cd, Cc, Cb, rgbOut, width + i + 1);
+                convertYUVtoRGB888(Cr, Cb, Cc, rgbOut, width + i);
+                convertYUVtoRGB888(Cd, Cb, Cc, rgbOut, width + i + 1);
 
                 // After the last pair of a row, the loop skips the next row because it was already
                 // written as the lower half of the block. For example, with width 4, i goes 0, 2,
@@ -731,10 +732,10 @@ namespace RenriNex.Platform.Camera
                 Cc -= 128;
                 Cb -= 128;
 
-                convertYUVtoRGB4444(Y, Cc, Cb, rgbOut, i);
-                convertYUVtoRGB4444(Y1, Cc, Cb, rgbOut, i + 1);
-                convertYUVtoRGB4444(Cr, Cc, Cb, rgbOut, width + i);
-                convertYUVtoRGB4444(Cd, Cc, Cb, rgbOut, width + i + 1);
+                convertYUVtoRGB4444(Y, Cb, Cc, rgbOut, i);
+                convertYUVtoRGB4444(Y1, Cb, Cc, rgbOut, i + 1);
+                convertYUVtoRGB4444(Cr, Cb, Cc, rgbOut, width + i);
+                convertYUVtoRGB4444(Cd, Cb, Cc, rgbOut, width + i + 1);
 
                 if (i != 0 && ((i + 2) % width) == 0)
                 {
@@ -756,7 +757,7 @@ namespace RenriNex.Platform.Camera
             b = b > 255 ? 255 : b < 0 ? 0 : b;
 
             // Keeps the top 4 bits of each channel, with alpha fixed at 0xF.
-            rgbOut[index] = (short)(0xF000 | ((r & 0xF0) << 8) | ((g & 0xF0) << 4) | ((b & 0xF0) >> 4));
+            rgbOut[index] = (short)(((r & 0xF0) << 8) | ((g & 0xF0) << 4) | (b & 0xF0) | 0xF);
         }
 
         public static unsafe void convertYUV420_NV21toRGB5551(byte* yuvIn, short* rgbOut, int width, int height)
@@ -779,10 +780,10 @@ namespace RenriNex.Platform.Camera
                 Cc -= 128;
                 Cb -= 128;
 
-                convertYUVtoRGB5551(Y, Cc, Cb, rgbOut, i);
-                convertYUVtoRGB5551(Y1, Cc, Cb, rgbOut, i + 1);
-                convertYUVtoRGB5551(Cr, Cc, Cb, rgbOut, width + i);
-                convertYUVtoRGB5551(Cd, Cc, Cb, rgbOut, width + i + 1);
+                convertYUVtoRGB5551(Y, Cb, Cc, rgbOut, i);
+                convertYUVtoRGB5551(Y1, Cb, Cc, rgbOut, i + 1);
+                convertYUVtoRGB5551(Cr, Cb, Cc, rgbOut, width + i);
+                convertYUVtoRGB5551(Cd, Cb, Cc, rgbOut, width + i + 1);
 
                 if (i != 0 && ((i + 2) % width) == 0)
                 {
@@ -801,14 +802,14 @@ namespace RenriNex.Platform.Camera
             g = g > 255 ? 255 : g < 0 ? 0 : g;
             b = b > 255 ? 255 : b < 0 ? 0 : b;
 
-            // Packs 5 bits per channel with the alpha bit set. Blue occupies the high bits and red
+            // Packs 5 bits per channel with the alpha bit set. Red occupies the high bits and blue
             // the bits just above alpha.
-            rgbOut[index] = (short)(((b & 0xF8) << 8) | ((g & 0xF8) << 3) | ((r & 0xF8) >> 2) | 1);
+            rgbOut[index] = (short)(((r & 0xF8) << 8) | ((g & 0xF8) << 3) | ((b & 0xF8) >> 2) | 1);
         }
 
         private static unsafe void convertYUVtoRGB888(int y, int u, int v, uint* rgbOut, int index)
         {
-            int y1192 = 1192 * y;
+            int y1192 = 1192 * (y - 16);
             int r = (y1192 + 1634 * v);
             int g = (y1192 - 833 * v - 400 * u);
             int b = (y1192 + 2066 * u);
