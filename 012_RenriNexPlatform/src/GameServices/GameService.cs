@@ -192,6 +192,8 @@ namespace RenriNex.Platform.GameServices
             // The returned task is created unstarted and completes only when something calls
             // Start: here if sign-in cannot begin, otherwise from the signed-in or sign-in-failed
             // handler. Starting it twice throws, so each path starts it at most once.
+            if (_signInTask != null && _signInTask.Status == TaskStatus.Created)
+                return _signInTask;
             _signInTask = new Task(()=>{});
             // When the helper is not explicitly signed out, sign-in is attempted; when it is
             // signed out, only a reconnect request tries again, otherwise the task completes at
