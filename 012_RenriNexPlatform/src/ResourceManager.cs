@@ -128,6 +128,8 @@ namespace RenriNex.Platform
             // file.
             file.Seek(entry.Position);
 
+            Directory.CreateDirectory(Path.GetDirectoryName(destPath));
+
             using (var destFile = File.Create(destPath))
             {
                 var buffer = _buffer;
