@@ -216,9 +216,13 @@ namespace RenriNex.Platform.Resources
 				int pngWidth = LibPng.Png.pngex_png_decoder_get_width(decoderPointer);
 				int pngHeight = LibPng.Png.pngex_png_decoder_get_height(decoderPointer);
 
-				// The decoder writes straight into the preallocated 2048 by 2048 array, so a
-				// larger image would overrun it; nothing checks the size.
+				// The decoder writes straight into the shared pixel array, which is replaced by a
+				// larger one when it cannot hold the image.
 				uint[] pixelValues = _texturesData.Pixels;
+				if ( pixelValues.Length < pngWidth * pngHeight )
+				{
+					pixelValues = new uint[ pngWidth * pngHeight ];
+				}
 				GCHandle decodedPixelsHandle = GCHandle.Alloc(pixelValues, GCHandleType.Pinned);
 				IntPtr decodedPixelsPointer = (IntPtr)(decodedPixelsHandle.AddrOfPinnedObject().ToInt64());
 
