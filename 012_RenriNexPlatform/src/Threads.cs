@@ -39,14 +39,17 @@ namespace RenriNex.Platform
                     await _action();
                     _action = null;
 
-                    // Signals Await; if the action throws, this is skipped and Await does not
-                    // complete.
+                    // Signals Await; if the action throws, the catch below signals it instead.
                     ScriptCommandState.Finish(ref _state);
                 }
             }
             catch(Exception e)
             {
-
+                Android.Util.Log.Error(nameof(UIActionVoid), e.ToString());
+                if (_state != null)
+                {
+                    ScriptCommandState.Finish(ref _state);
+                }
             }
         }
     }
