@@ -58,7 +58,7 @@ namespace RenriNex.Platform.Downloads
 
         public static DownloadResponseSize Fail(string msg)
         {
-            return new DownloadResponseSize(true, msg,-1);
+            return new DownloadResponseSize(false, msg,-1);
         }
        
     }
@@ -85,7 +85,7 @@ namespace RenriNex.Platform.Downloads
 
         public static DownloadResponseDate Fail(string msg)
         {
-            return new DownloadResponseDate(true, msg, null);
+            return new DownloadResponseDate(false, msg, null);
         }
        
     }
@@ -146,6 +146,7 @@ namespace RenriNex.Platform.Downloads
                 _totalBytes = 0;
                 _totalDownloadBytes = 0;
                 _totalDownloadedBytes = 0;
+                if (_config.CTokenSource == null) _config.CTokenSource = new CancellationTokenSource();
                 // For an archived item the compressed size is added to both totals, and
                 // item.Length is added on top. This is because unpacking also counts toward
                 // progress. For example, a 40 MB zip with Length 100 MB adds 140 MB to
@@ -170,7 +171,7 @@ namespace RenriNex.Platform.Downloads
                                     _totalDownloadBytes += response.Size;
                                     break;
                                 }
-                                    
+                                break;
                             }
                             catch (Exception e)
                             {
@@ -376,6 +377,7 @@ namespace RenriNex.Platform.Downloads
                         var buffer = new byte[4096]; // 4K is optimum
                         var zipStream = zipFile.GetInputStream(zipEntry);
                         var name = Path.Combine(folderName, zipEntry.Name);
+                        Directory.CreateDirectory(Path.GetDirectoryName(entryPath));
 
                         using (var streamWriter = File.Create(entryPath))
                         {
@@ -579,7 +581,7 @@ namespace RenriNex.Platform.Downloads
             using (var response = await client.GetAsync(urlToDownload, HttpCompletionOption.ResponseHeadersRead, _config.CTokenSource.Token).ConfigureAwait(false))
             {
                 var size = response.Content.Headers.ContentLength;
-                if (!size.HasValue)
+                if (!response.IsSuccessStatusCode || !size.HasValue)
                 {
                     return DownloadResponseSize.Fail(string.Empty);
                 }
@@ -607,6 +609,11 @@ namespace RenriNex.Platform.Downloads
             {
                 FileInfo f = new FileInfo(target);
                 receivedBytes = f.Length;
+                if (_totalFileBytes != 0 && receivedBytes > _totalFileBytes)
+                {
+                    File.Delete(target);
+                    receivedBytes = 0;
+                }
 
             }
 
