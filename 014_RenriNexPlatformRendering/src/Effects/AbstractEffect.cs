@@ -14,8 +14,7 @@ namespace RenriNex.Platform.Rendering.Effects
         /// </summary>
         public AbstractEffect( IGraphicsDeviceHolder graphicsDeviceService, string embeddedResourceName=null ) : base( graphicsDeviceService, embeddedResourceName,typeof(T))
         {
-            // The applier field is static per T, so it caches native parameters from the first
-            // instance only; later instances of the same T reuse those.
+            // Each instance owns its applier, which caches the native parameters of this instance.
             if (_applayer==null)
             {
                 _applayer = ApplyersStorage.CreateApplyer<T>();
@@ -26,7 +25,7 @@ namespace RenriNex.Platform.Rendering.Effects
             }
         }
 
-        private static EffectParamsApplyer<T> _applayer;
+        private EffectParamsApplyer<T> _applayer;
 
         /// <summary>
         /// Falls back to the reflective comparison when no applier exists for T.
