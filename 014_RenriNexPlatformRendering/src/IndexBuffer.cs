@@ -31,11 +31,17 @@ namespace RenriNex.Platform.Rendering
         }
 
 		/// <summary>
-		/// Only releases the native buffer; NativeIndexBuffer is null afterwards.
+		/// Releases the native buffer and allocates a new one with the same count.
 		/// </summary>
 		public void AllocateBuffer()
 		{
 			ReleaseRenderResources();
+			NativeIndexBuffer = new Microsoft.Xna.Framework.Graphics.IndexBuffer(
+				_graphicsDeviceService.GraphicsDevice,
+				IndexElementSize.SixteenBits,
+				IndicesCount,
+				BufferUsage.None
+				);
 		}
 
 		public void SetIndices(ushort[] indices)
