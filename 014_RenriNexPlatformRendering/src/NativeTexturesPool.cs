@@ -3,8 +3,8 @@ using Microsoft.Xna.Framework.Graphics;
 namespace RenriNex.Platform.Rendering
 {
     /// <summary>
-    /// No pooling happens: Dequeue always allocates, and Enqueue neither stores nor disposes what
-    /// it is given.
+    /// No pooling happens: Dequeue always allocates, and Enqueue disposes what it is given
+    /// without storing it.
     /// </summary>
     public class NativeTexturesPool
     {
@@ -17,6 +17,7 @@ namespace RenriNex.Platform.Rendering
 
         public void Enqueue(Microsoft.Xna.Framework.Graphics.GraphicsDevice graphicsDevice, Microsoft.Xna.Framework.Graphics.Texture2D value)
         {
+            value?.Dispose();
         }
     }
 }
