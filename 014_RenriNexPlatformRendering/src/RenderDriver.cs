@@ -21,6 +21,13 @@ namespace RenriNex.Platform.Rendering
 
 		private readonly IGraphicsDeviceHolder _graphicsDeviceService;
 
+		private readonly DepthStencilState _lessEqualDepthState = new DepthStencilState
+		{
+			DepthBufferEnable = true,
+			DepthBufferWriteEnable = true,
+			DepthBufferFunction = CompareFunction.LessEqual
+		};
+
 		public RenderDriver(IGraphicsDeviceHolder graphicsDeviceService)
 		{
 			_graphicsDeviceService = graphicsDeviceService;
@@ -70,10 +77,7 @@ namespace RenriNex.Platform.Rendering
 			// writes on, preserved target contents and alpha blending.
 			GraphicsDevice.Clear(ClearOptions.Target | ClearOptions.DepthBuffer, new Microsoft.Xna.Framework.Color(c.R, c.G, c.B, c.A), depth, 0);
 			GraphicsDevice.RasterizerState = RasterizerState.CullNone;
-			GraphicsDevice.DepthStencilState = DepthStencilState.Default;
-            GraphicsDevice.DepthStencilState.DepthBufferEnable = true;
-            GraphicsDevice.DepthStencilState.DepthBufferWriteEnable = true;
-            GraphicsDevice.DepthStencilState.DepthBufferFunction = CompareFunction.LessEqual;
+			GraphicsDevice.DepthStencilState = _lessEqualDepthState;
             GraphicsDevice.PresentationParameters.RenderTargetUsage = RenderTargetUsage.PreserveContents;
 
 			SetAlphaBlend();
