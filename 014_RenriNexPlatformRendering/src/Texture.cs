@@ -63,7 +63,7 @@ namespace RenriNex.Platform.Rendering
             NativeTexture = NativeTexturesPool.Instance.Dequeue(graphicsDeviceService.GraphicsDevice, width, height);
 
             _surfaceFormat = SurfaceFormat.Color;
-            NativeTexture.SetData(pixels, 0, width * height * 4);
+            NativeTexture.SetData(pixels, 0, width * height);
 
             Width = width;
             Height = height;
@@ -120,7 +120,7 @@ namespace RenriNex.Platform.Rendering
         public void RecreateNative(IGraphicsDeviceHolder graphicsDeviceService, uint[] pixels, int width, int height, Vector2 scale)
         {
             NativeTexture.Recreate(_graphicsDeviceService.GraphicsDevice, (int) Width, (int) Height, false, _surfaceFormat);
-            NativeTexture.SetData(pixels, 0, (int) Width * (int) Height * 4);
+            NativeTexture.SetData(pixels, 0, (int) Width * (int) Height);
         }
 
         #endregion
@@ -133,7 +133,7 @@ namespace RenriNex.Platform.Rendering
         {
             NativeTexture.Dispose();
             NativeTexture = new Texture2D(_graphicsDeviceService.GraphicsDevice, (int) Width, (int) Height, false, _surfaceFormat);
-            NativeTexture.SetData(bytePixels, 0, (int) Width * (int) Height * 4); 
+            NativeTexture.SetData(bytePixels, 0, (int) Width * (int) Height); 
         }
 
 		public string SourceFile { get; set; }
