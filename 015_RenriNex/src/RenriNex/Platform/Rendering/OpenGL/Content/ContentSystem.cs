@@ -464,7 +464,10 @@ namespace RenriNex.Platform.Rendering.OpenGL.Content
 
                     lock (_allEnqueuedTextures)
                     {
-                        entry = _allEnqueuedTextures[nextUpdateTexture];
+                        if (!_allEnqueuedTextures.TryGetValue(nextUpdateTexture, out entry))
+                        {
+                            continue;
+                        }
                         nativeTexture = entry.ImageInstance;
                         _allEnqueuedTextures.Remove(nextUpdateTexture);
                     }
@@ -513,7 +516,10 @@ namespace RenriNex.Platform.Rendering.OpenGL.Content
 
                     lock (_allEnqueuedTextures)
                     {
-                        entry = _allEnqueuedTextures[imagePath];
+                        if (!_allEnqueuedTextures.TryGetValue(imagePath, out entry))
+                        {
+                            continue;
+                        }
                         nativeTexture = entry.ImageInstance;
                         _allEnqueuedTextures.Remove(imagePath);
                     }
