@@ -133,7 +133,8 @@ namespace RenriNex.Platform.Rendering.OpenGL.Spine
     }
 
     /// <summary>
-    /// This reports events whose time lies in (_time, _time + delta]. Example: _time 0.9, delta 0.2
+    /// This reports events whose time lies in (_time, _time + delta], continuing from the start
+    /// for looping timelines that pass Duration, and including time zero on the first step. Example: _time 0.9, delta 0.2
     /// reports events in (0.9, 1.1].
     /// </summary>
     public void Update(float delta, List<SpineAnimationEvent> eventsBuffer)
@@ -144,9 +145,13 @@ namespace RenriNex.Platform.Rendering.OpenGL.Spine
         for (int j = 0; j < Animation.CustomEvents.Length; j++)
         {
           var item = Animation.CustomEvents[j];
-          // The lower bound is exclusive. An event exactly at the previous time was already
-          // reported as the previous step's upper bound.
-          if (item.Time > _time && item.Time <= timeNext)
+          // The lower bound is exclusive except at the very start. An event exactly at the previous
+          // time was already reported as the previous step's upper bound.
+          if ((item.Time > _time || (_time == 0.0f && item.Time == 0.0f && delta > 0.0f)) && item.Time <= timeNext)
+          {
+            eventsBuffer.Add(item);
+          }
+          else if (Loop && timeNext > Animation.Duration && item.Time <= timeNext - Animation.Duration)
           {
             eventsBuffer.Add(item);
           }
