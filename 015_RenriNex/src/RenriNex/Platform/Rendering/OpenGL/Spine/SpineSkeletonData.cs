@@ -81,6 +81,8 @@ namespace RenriNex.Platform.Rendering.OpenGL.Spine
       if (!_isValid)
         return;
       _resource.UnLoad();
+      _isValid = false;
+      _defaultSkin = null;
     }
     public ISpineAnimation GetSpineAnimation(int i)
     {
