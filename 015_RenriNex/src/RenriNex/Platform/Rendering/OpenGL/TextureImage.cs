@@ -44,8 +44,7 @@ namespace RenriNex.Platform.Rendering.OpenGL
         }
 
         /// <summary>
-        /// _disposed is never set here, so IsDisposed stays false and SetImage is stopped only by
-        /// the null check.
+        /// Sets _disposed, so IsDisposed reports true and SetImage returns early afterwards.
         /// </summary>
         public void Dispose()
         {
@@ -57,6 +56,8 @@ namespace RenriNex.Platform.Rendering.OpenGL
                 NativeTexture = null;
                 BaseTexture = null;
             }
+
+            _disposed = true;
         }
 
         public int GetId()
