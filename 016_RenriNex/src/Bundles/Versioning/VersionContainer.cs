@@ -109,8 +109,8 @@ namespace RenriNex.Bundles.Versioning
 
         /// <summary>
         /// Takes the third segment of keys that have exactly four "/" parts. For example,
-        /// "a/b/1.2/x.welvevo" gives "1.2". Segments with an extension, and duplicates, are
-        /// skipped.
+        /// "a/b/1.2/x.welvevo" gives "1.2". Segments with a non-numeric extension, and duplicates,
+        /// are skipped.
         /// </summary>
         public static List<string> ParseVersions(List<string> s3objects)
         {
@@ -125,7 +125,7 @@ namespace RenriNex.Bundles.Versioning
                     {
                         var version = parts[2];
                         if (!string.IsNullOrEmpty(version)
-                            && !Path.HasExtension(version)
+                            && (!Path.HasExtension(version) || char.IsDigit(Path.GetExtension(version)[1]))
                             && !parsedVerions.Contains(version))
                         { 
                             parsedVerions.Add(parts[2]);
