@@ -128,6 +128,7 @@ namespace RenriNex.Engine.Animations
 			// zero or less never ends this loop.
 			while(timeState.Time > Frames[Frames.Length - 1].Time) {
 				timeState.Time -= Frames[Frames.Length - 1].Time;
+				timeState.KeyframeIndex = 0;
 			}
 		}
 
