@@ -142,9 +142,11 @@ namespace RenriNex.Engine.Graphics.Batch.Support
             // single call larger than the limits still overruns the arrays.
             if (nIndicesCount > IndicesLimit || nVerticesCount > VerticesLimit)
             {
-                // Finish resets the counts only when it actually draws, so if it returns early the
-                // write offsets below still use the old counts.
+                // Finish resets the counts only when it actually draws, so they are cleared here as
+                // well before the new geometry is written from the start.
                 Finish();
+                _indicesCount = 0;
+                _verticesCount = 0;
 
                 nIndicesCount = triangles * 6;
                 nVerticesCount = triangles * 4;
@@ -183,6 +185,8 @@ namespace RenriNex.Engine.Graphics.Batch.Support
             if (nIndicesCount > IndicesLimit || nVerticesCount > VerticesLimit)
             {
                 Finish();
+                _indicesCount = 0;
+                _verticesCount = 0;
 
                 nIndicesCount = indicesCount;
                 nVerticesCount = pointsCount;
