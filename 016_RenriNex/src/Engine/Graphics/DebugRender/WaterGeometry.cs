@@ -92,10 +92,10 @@ namespace RenriNex.Engine.Graphics.DebugRender
         {
             float xi = MathF.Floor(x);
             float yi = MathF.Floor(y);
-            // The remainder keeps the sign of x, so for negative coordinates xf is negative while
-            // xi is floored, and the interpolation runs outside the cell.
-            float xf = x % 1.0f;
-            float yf = y % 1.0f;
+            // The fraction is measured from the floored cell corner, so xf stays in [0, 1) for
+            // negative coordinates as well and the interpolation stays inside the cell.
+            float xf = x - xi;
+            float yf = y - yi;
 
             // Smoothstep 3t²-2t³ removes creases at cell borders.
             xf *= xf * (3.0f - 2.0f * xf);
