@@ -300,7 +300,7 @@ namespace RenriNex.Engine.Graphics.GraphicsCanvas
 
 			ActualizeBuffer(RenderType.Edges);
 
-			var firstVertex = new SolidVertex(points[0], color.Premul());
+			var firstVertex = new SolidVertex(points[0], color);
 
 			Bounds.Test(points[0]);
 
