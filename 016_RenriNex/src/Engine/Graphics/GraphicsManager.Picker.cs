@@ -39,7 +39,7 @@ namespace RenriNex.Engine.Graphics
 			float w, h, x, y;
 			try
 			{
-				if (selectionRect.GetSize().GetLength() < 10)
+				if (selectionRect.GetSize().GetLength() < 10 || selectionRect.GetSize().x == 0 || selectionRect.GetSize().y == 0)
 				{
 					selectionRect.Min -= 5;
 					selectionRect.Max += 5;
@@ -80,10 +80,10 @@ namespace RenriNex.Engine.Graphics
 			float w = bounds.GetSize().x * camera.ViewPortWidth / selectionRect.GetSize().x;
 			float h = bounds.GetSize().y * -camera.ViewPortHeight / selectionRect.GetSize().y;
 
-			bounds.Min.x += selectionRect.Min.x * w;
-			bounds.Min.y += selectionRect.Min.y * h;
 			bounds.Max.x = bounds.Min.x + selectionRect.Max.x * w;
 			bounds.Max.y = bounds.Min.y + selectionRect.Max.y * h;
+			bounds.Min.x += selectionRect.Min.x * w;
+			bounds.Min.y += selectionRect.Min.y * h;
 
 			return bounds;
 		}
@@ -94,7 +94,7 @@ namespace RenriNex.Engine.Graphics
 		/// </summary>
 		public static Matrix CreateBoundsTransform(CameraBase camera, Bounds selectionRect)
 		{
-			if (selectionRect.GetSize().GetLength() < 10)
+			if (selectionRect.GetSize().GetLength() < 10 || selectionRect.GetSize().x == 0 || selectionRect.GetSize().y == 0)
 			{
 				selectionRect.Min -= 5;
 				selectionRect.Max += 5;
