@@ -1079,7 +1079,7 @@ namespace RenriNex.Engine.Graphics
                     component.Render(_renderArgs);
                 }
                 _postRenderArgs.Width = cameras.ViewPortWidth;
-                _postRenderArgs.Height = cameras.ViewPortWidth;
+                _postRenderArgs.Height = cameras.ViewPortHeight;
 
                 if (target == null)
                 {
@@ -1288,8 +1288,8 @@ namespace RenriNex.Engine.Graphics
 
                         // GLES2 require flip on final fragment shader, so we flipping here;
                         rtCameras.Camera.FlipY = true;
-                        // Both viewport fields take the camera width.
-                        rtRenderArgs.ViewportHeight = (int)rtCameras.Camera.ViewPortWidth;
+                        // The viewport fields take the camera size.
+                        rtRenderArgs.ViewportHeight = (int)rtCameras.Camera.ViewPortHeight;
                         rtRenderArgs.ViewportWidth = (int)rtCameras.Camera.ViewPortWidth;
                         rtRenderArgs.RenderSceneCamera = rtCameras;
                         // Cross promo is rendered only in the final on-screen pass.
