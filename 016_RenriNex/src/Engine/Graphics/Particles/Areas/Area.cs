@@ -9,12 +9,12 @@ namespace RenriNex.Engine.Graphics.Particles.Areas
 	public class ShapeArea : Area
 	{
 		/// <summary>
-		/// Angles for the rectangle edges; the top and bottom values are odd multiples of pi.
+		/// Angles for the rectangle edges; each matches the direction of its edge normal.
 		/// </summary>
 		private static float LeftAngle = -MathF.Pi;
-		private static float TopAngle = -MathF.Pi*5;
+		private static float TopAngle = MathF.Pi*0.5f;
 		private static float RightAngle = 0;
-		private static float BotAngle = MathF.Pi*5;
+		private static float BotAngle = -MathF.Pi*0.5f;
 
 		public Vector Position;
 		public float Rx;
@@ -85,8 +85,8 @@ namespace RenriNex.Engine.Graphics.Particles.Areas
 				particle.Normal = new Vector(-1, 0);
 				particle.NormalAngle = LeftAngle;
 				x = Position.x - Rx;
-				// y is taken straight from dist, without Position.y added.
-				y = dist;
+				// y is offset from Position.y by dist.
+				y = Position.y + dist;
 			}
 			else if (dist < Ry + Rx)
 			{
@@ -100,8 +100,8 @@ namespace RenriNex.Engine.Graphics.Particles.Areas
 				particle.Normal = new Vector(1, 0);
 				particle.NormalAngle = RightAngle;
 				x = Position.x + Rx;
-				// y is taken straight from dist - Ry - Rx, without Position.y added.
-				y = dist - Ry - Rx;
+				// y is offset from Position.y by dist - Ry - Rx.
+				y = Position.y + dist - Ry - Rx;
 			}
 			else
 			{
