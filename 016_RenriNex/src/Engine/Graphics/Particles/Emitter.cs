@@ -37,9 +37,9 @@ namespace RenriNex.Engine.Graphics.Particles
 			new EmitterImage()
 			{
 				ImageLeftTop = new Vector(0, 0),
-				ImageRightTop = new Vector(0, 1),
-				ImageLeftBottom = new Vector(1, 1),
-				ImageRightBottom = new Vector(1, 0),
+				ImageRightTop = new Vector(1, 0),
+				ImageLeftBottom = new Vector(0, 1),
+				ImageRightBottom = new Vector(1, 1),
 			}};
 		public RandomStarter Starter = new RandomStarter();
 
