@@ -13,6 +13,10 @@ namespace RenriNex.Engine.RuntimeSerialization.Converters
     public static Func<ConvertToReflectionArgs, object, object> GetToReflectionMethod(ConvertToReflectionMethodCache cache, Type type, RuntimeConvertAttributes attributes)
     {
       var mi = GetToReflectionMethodInfo(cache, type, attributes);
+      if (mi == null)
+      {
+        return null;
+      }
       return (Func<ConvertToReflectionArgs, object, object>)mi.CreateDelegate(typeof(Func<ConvertToReflectionArgs, object, object>));
     }
     public static MethodInfo GetToReflectionMethodInfo(ConvertToReflectionMethodCache cache, Type type, RuntimeConvertAttributes attributes)
