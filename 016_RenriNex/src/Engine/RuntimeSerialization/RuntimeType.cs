@@ -37,7 +37,7 @@ namespace RenriNex.Engine.RuntimeSerialization
             {
                 var value1 = item.Value.Reflection.Getter(instance);
                 var value2 = item.Value.Converter.ToSerializer(convertArgs, value1);
-                item.Value.Serializer.Writer(writeArgs, value2);
+                item.Value.Serializer.Writer?.Invoke(writeArgs, value2);
             }
         }
 
