@@ -167,11 +167,16 @@ namespace RenriNex.Engine.Serialization.Boost
 		/// </summary>
 		public void Eat(ReinterpretContext context) {
 			foreach (var serTable in context.Tables) {
-				if (!Tables.ContainsKey(serTable.Key))
+				if (!Tables.ContainsKey(serTable.Key)) {
 					Tables.Add(serTable.Key, serTable.Value);
+					continue;
+				}
 				var ownSerTable = Tables[serTable.Key];
 				foreach (var serObject in serTable.Value.Objects) {
-					ownSerTable.AddObject(serObject);
+					if (ownSerTable.ExistsObject(serObject.Value)) continue;
+					ownSerTable.ObjectToValue.Add(serObject.Value, serObject);
+					ownSerTable.KeyToValue.Add(serObject.Key, serObject);
+					ownSerTable.Objects.Add(serObject);
 				}
 			}
 		}
