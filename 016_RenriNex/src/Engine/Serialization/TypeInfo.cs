@@ -17,7 +17,7 @@ namespace RenriNex.Engine.Serialization
 		public bool HasId;
 
 		/// <summary>
-		/// This constructor looks up Id members but never sets HasId, so HasId stays false.
+		/// This constructor looks up Id members and sets HasId when one is found.
 		/// </summary>
 		public TypeInfo(LocalPropertyInfo[] localProperties, PropertyInfo[] properties, LocalFieldInfo[] localFields, FieldInfo[] fields)
 		{
@@ -29,6 +29,8 @@ namespace RenriNex.Engine.Serialization
 			// Only a member named exactly "Id" whose type is string counts as the id.
 			Id = properties.FirstOrDefault(p => p.Name == "Id" && p.PropertyType == typeof(string));
 			IdField = fields.FirstOrDefault(p => p.Name == "Id" && p.FieldType == typeof(string));
+
+			HasId = Id != null || IdField != null;
 		}
 
 		public TypeInfo(PropertyInfo[] properties, FieldInfo[] fields, bool isValue)
