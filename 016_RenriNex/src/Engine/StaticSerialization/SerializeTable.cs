@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 
 namespace RenriNex.Engine.StaticSerialization
 {
@@ -12,7 +13,13 @@ namespace RenriNex.Engine.StaticSerialization
         public ulong LongId;
         public List<object> ExternalContainer;
         public readonly List<object> Objects = new List<object>();
-        private readonly Dictionary<object, int> _objectToIndex = new Dictionary<object, int>();
+        private readonly Dictionary<object, int> _objectToIndex = new Dictionary<object, int>(new RefComparer());
+
+        private sealed class RefComparer : IEqualityComparer<object>
+        {
+            bool IEqualityComparer<object>.Equals(object x, object y) { return ReferenceEquals(x, y); }
+            int IEqualityComparer<object>.GetHashCode(object obj) { return RuntimeHelpers.GetHashCode(obj); }
+        }
         public SerializeHeaderArgs Header = new SerializeHeaderArgs();
         public IExtensionSerializer Serializer = null;
         public Type Type = null;
@@ -23,8 +30,8 @@ namespace RenriNex.Engine.StaticSerialization
         /// </summary>
         public int GetOrAddRefId<T>(T value) where T : class
         {
-            // Dictionary lookups use the object's own equality, so two distinct but equal objects
-            // share one id.
+            // Dictionary lookups use reference identity, so two distinct but equal objects
+            // get separate ids.
             if (_objectToIndex.ContainsKey(value))
             {
                 return _objectToIndex[value];
