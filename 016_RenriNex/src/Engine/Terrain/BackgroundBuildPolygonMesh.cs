@@ -90,8 +90,8 @@ namespace RenriNex.Engine.Terrain
                 _vertices = geometry.GetVertexes();
             }
 
-            // One slot per child. Children that are not splines leave a null entry, which Execute
-            // would step into.
+            // One slot per child. Children that are not splines leave a null entry, dropped after
+            // the loop.
             _holes = new Vector[spline.Childs.Count][];
 
             for (var i = 0; i < spline.Childs.Count; i++)
@@ -112,6 +112,8 @@ namespace RenriNex.Engine.Terrain
                     }
                 }
             }
+
+            _holes = _holes.Where(h => h != null).ToArray();
         }
 
         public override void Execute(ITerrainStripeBuilder builder)
