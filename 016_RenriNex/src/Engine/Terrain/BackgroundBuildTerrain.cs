@@ -121,8 +121,7 @@ namespace RenriNex.Engine.Terrain
                 builder.SetConfig(TerrainStripeConfigType.Top, _top.InWidth, _top.OutWidth, _top.Width);
                 builder.SetConfig(TerrainStripeConfigType.Bottom, _bottom.InWidth, _bottom.OutWidth, _bottom.Width);
                 builder.SetConfig(TerrainStripeConfigType.Left, _left.InWidth, _left.OutWidth, _left.Width);
-                // Right in-width is taken from the top config, not from _right.
-                builder.SetConfig(TerrainStripeConfigType.Right, _top.InWidth, _right.OutWidth, _right.Width);
+                builder.SetConfig(TerrainStripeConfigType.Right, _right.InWidth, _right.OutWidth, _right.Width);
                 builder.SetFlipReversed(false);
                 // With platform physics, only upward-facing edges become colliders, so bodies can
                 // pass through from below.
