@@ -245,8 +245,8 @@ namespace RenriNex.Engine.Terrain
             var parameterRightReel = indexer.TileRight?.GetReel(_rightReel);
             var parameterCapLeftReel = indexer.CapLeft?.GetReel(_capLeftReel);
             var parameterCapRightReel = indexer.CapRight?.GetReel(_capRightReel);
-            var parameterCapTopReel = indexer.CapLeft?.GetReel(_capTopReel);
-            var parameterCapBottomReel = indexer.CapRight?.GetReel(_capBottomReel);
+            var parameterCapTopReel = indexer.CapTop?.GetReel(_capTopReel);
+            var parameterCapBottomReel = indexer.CapBottom?.GetReel(_capBottomReel);
             var parameterTopToRightReel = indexer.AngularTopToRight?.GetReel(_topToRightReel);
             var parameterTopToLeftReel = indexer.AngularTopToLeft?.GetReel(_topToLeftReel);
             var parameterLeftToTopReel = indexer.AngularLeftToTop?.GetReel(_leftToTopReel);
