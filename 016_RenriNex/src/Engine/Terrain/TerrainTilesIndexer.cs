@@ -30,7 +30,7 @@ namespace RenriNex.Engine.Terrain
         public TerrainTilesIndexerItem(ResourceImage[] images, string match, int quantity)
         {
             _quantity = quantity;
-            Tiles = images.Where(r => Mach(r.Name, match)).ToArray();
+            Tiles = images.Where(r => r != null && Mach(r.Name, match)).ToArray();
             Tile = Tiles.FirstOrDefault();
             // Indices point into the whole images array, so a leading fill tile shifts them by
             // one.
