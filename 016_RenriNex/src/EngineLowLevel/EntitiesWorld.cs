@@ -54,10 +54,11 @@ namespace RenriNex.EngineLowLevel
 
         public void Update()
         {
-            // Stop, read, start measures the time since the previous call; Elapsed keeps
-            // accumulating because the stopwatch is never reset.
+            // Stop, read, reset, start measures the time since the previous call; Elapsed does
+            // not accumulate because the stopwatch is reset each frame.
             _stopwatch.Stop();
             _updateArgs.DeltaTime = _stopwatch.Elapsed;
+            _stopwatch.Reset();
             _stopwatch.Start();
 
             Render();
