@@ -103,7 +103,7 @@ namespace RenriNex.Localization
 
 		/// <summary>
 		/// Reads lines in SaveCsv's format. Only the first ';' splits, so "Play;Jouer;x" gives the
-		/// translation "Jouer;x". Lines without ';' are skipped, and a key already loaded keeps its
+		/// translation "Jouer;x". Lines without ';' or with a blank translation are skipped, and a key already loaded keeps its
 		/// first translation. The stream is closed afterwards.
 		/// </summary>
 		public void LoadCsv(Stream stream)
@@ -119,7 +119,7 @@ namespace RenriNex.Localization
 						{
 							';'
 						}, 2);
-						if (array.Length == 2 && !_localized.ContainsKey(array[0]))
+						if (array.Length == 2 && array[1].Trim().Length > 0 && !_localized.ContainsKey(array[0]))
 						{
 							_localized.Add(array[0], new LoaclizationEntry
 							{
