@@ -17,7 +17,7 @@ namespace RenriNex.Mathematics.Algorithms
         private static int FindDistanceRecursive(float[] sortedDistances, float dist, int i, int count)
         {
             if (count == 1) return i;
-            if (count == 2) return i;
+            if (count == 2) return dist >= sortedDistances[i + 1] ? i + 1 : i;
             var splitPos = count/2;
             var splitPosInArray = i + splitPos;
             float thisVal = sortedDistances[splitPosInArray];
