@@ -58,10 +58,21 @@ namespace RenriNex.Mathematics.Geometry
 			int num = this._root.FillCrosses(x, values);
 			if (num % 2 != 0)
 			{
-				List<Vector> values2 = new List<Vector>();
-				num = this._root.FillCrosses(x, values2);
+				values.Clear();
+				num = this._root.FillCrosses(Math.Max(EdgesXCrosser.NextFloat(x), x + 1E-07f), values);
 			}
 			return num;
+		}
+
+		private static float NextFloat(float x)
+		{
+			if (x == 0f)
+			{
+				return float.Epsilon;
+			}
+			int bits = BitConverter.ToInt32(BitConverter.GetBytes(x), 0);
+			bits += (x > 0f) ? 1 : -1;
+			return BitConverter.ToSingle(BitConverter.GetBytes(bits), 0);
 		}
 
 		/// <summary>
