@@ -203,7 +203,7 @@ namespace RenriNex.Mathematics.Geometry
 		public static bool ContainsY2D(Vector[][] counour, Vector v, bool closed)
 		{
 			List<Vector> list = new List<Vector>();
-			PolylineHelper.GetCrossY2D(counour, v.x, closed, list);
+			PolylineHelper.GetCrossY2D(counour, v.y, closed, list);
 			list.Sort((Vector a, Vector b) => a.x.CompareTo(b.x));
 			for (int i = 1; i < list.Count; i += 2)
 			{
