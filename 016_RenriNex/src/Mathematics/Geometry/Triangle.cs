@@ -88,7 +88,7 @@ namespace RenriNex.Mathematics.Geometry
 
 		public static bool Overlap(Triangle t1, Triangle t2)
 		{
-			return TriTriOverlapTest2D(t1.A, t1.B, t1.C, t2.A, t2.B, t2.C) != 1;
+			return TriTriOverlapTest2D(t1.A, t1.B, t1.C, t2.A, t2.B, t2.C) == 1;
 		}
 
 		/// <summary>
