@@ -189,8 +189,8 @@ namespace RenriNex.Mathematics
             // Guards zero-length inputs, which would otherwise divide by zero.
             if (a < 1e-16)
                 return 0;
-            // Not clamped, so rounding slightly past 1 can make Acos return NaN.
-            a = (x * v.x + y * v.y) / a;
+            // Clamped so that rounding slightly past 1 cannot make Acos return NaN.
+            a = MathF.Clamp((x * v.x + y * v.y) / a, -1, 1);
             return MathF.Acos(a);
         }
 
@@ -305,7 +305,7 @@ namespace RenriNex.Mathematics
         {
             // The offset from startAngle and the span are both wrapped into [0, 2*pi]. Start
             // 3*pi/2 and end pi/2 gives span pi, which covers the wrap through 0.
-            float angle = GetAngleXY(v, axis) - startAngle;
+            float angle = GetAngleXY(axis, v) - startAngle;
             float d = endAngle - startAngle;
             while (angle > MathF.PI * 2)
                 angle -= MathF.PI * 2;
@@ -331,7 +331,7 @@ namespace RenriNex.Mathematics
 
         public static float GetAngle(Vector a, Vector b)
         {
-            return MathF.Acos(DotProduct(a.Normalize(), b.Normalize()));
+            return MathF.Acos(MathF.Clamp(DotProduct(a.Normalize(), b.Normalize()), -1, 1));
         }
 
         public static float DotProduct(Vector a, Vector b)
