@@ -69,22 +69,36 @@ namespace RenriNex.NativePhysics
 		/// </summary>
 		public static IContact FindContact(this IPhysicalBody body, PhysicalGroup group, bool isSensor)
 		{
-			return body.FindContact((IContact it) => (it.CollisionGroup & group) != 0 && ((isSensor && it.IsSensor) || (!isSensor && !it.IsSensor)));
+			return FindEnabledContact(body, (IContact it) => (it.CollisionGroup & group) != 0 && ((isSensor && it.IsSensor) || (!isSensor && !it.IsSensor)));
+		}
+
+		private static IContact FindEnabledContact(IPhysicalBody body, Func<IContact, bool> condition)
+		{
+			IContactIterator contactIterator = body.GetContactIterator();
+			while (!contactIterator.IsEnd)
+			{
+				if (contactIterator.IsEnabled && condition(contactIterator.Contact))
+				{
+					return contactIterator.Contact;
+				}
+				contactIterator.Next();
+			}
+			return null;
 		}
 
 		public static bool HasContact(this IPhysicalBody body, PhysicalGroup group, bool isSensor)
 		{
-			return body.HasContact((IContact it) => (it.CollisionGroup & group) != 0 && ((isSensor && it.IsSensor) || (!isSensor && !it.IsSensor)));
+			return body.FindContact(group, isSensor) != null;
 		}
 
 		public static IPhysicalBody FindContactBody(this IPhysicalBody body, PhysicalGroup group, bool isSensor)
 		{
-			return body.FindContactBody((IContact it) => (it.CollisionGroup & group) != 0 && ((isSensor && it.IsSensor) || (!isSensor && !it.IsSensor)));
+			return body.FindContact(group, isSensor)?.FindBody();
 		}
 
 		public static T FindContactData<T>(this IPhysicalBody body, PhysicalGroup group, bool isSensor) where T : class
 		{
-			return body.FindContactData<T>((IContact it) => (it.CollisionGroup & group) != 0 && ((isSensor && it.IsSensor) || (!isSensor && !it.IsSensor)));
+			return body.FindContactBody(group, isSensor)?.UserData as T;
 		}
 	}
 }
