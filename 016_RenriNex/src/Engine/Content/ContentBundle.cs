@@ -114,11 +114,12 @@ namespace RenriNex.Engine.Content
 
         public SkeletonResourceData LoadSkeletonData(ResourceSkeletonAnimation skeletonResource)
         {
-            // Keyed by ResourceFile alone, so two skeletons with different FilesName in one folder
-            // share one cache entry.
-            if (_skeletons.ContainsKey(skeletonResource.ResourceFile))
+            // Keyed by ResourceFile combined with FilesName, so each skeleton in a folder has its
+            // own cache entry.
+            var key = Path.Combine(skeletonResource.ResourceFile, skeletonResource.FilesName);
+            if (_skeletons.ContainsKey(key))
             {
-                return _skeletons[skeletonResource.ResourceFile];
+                return _skeletons[key];
             }
             SkeletonResourceData data = new SkeletonResourceData();
             Stream stream1 = PlatformFacade.ResourceBundle.OpenRead(Path.Combine(skeletonResource.ResourceFile,
@@ -158,7 +159,7 @@ namespace RenriNex.Engine.Content
             {
                 return null;
             }
-            _skeletons.Add(skeletonResource.ResourceFile, data);
+            _skeletons.Add(key, data);
             return data;
         }
 
@@ -433,7 +434,8 @@ namespace RenriNex.Engine.Content
 
         public void UnLoadSkeletonData(BasicScene scene, ResourceSkeletonAnimation skeletonResource)
         {
-            GetTexturesForScene(scene).UnLoadSkeletonData(skeletonResource.ResourceFile);
+            GetTexturesForScene(scene).UnLoadSkeletonData(System.IO.Path.Combine(skeletonResource.ResourceFile,
+                skeletonResource.FilesName));
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace RenriNex.Objects.Adapters
   public class SpineSkeletonAdater : ISkeletonModelAdapter, ISceneManagerAdapter
   {
     /// <summary>
-    /// Keyed by ResourceFile, not by FilesName, so two resources in one folder share one entry.
+    /// Keyed by ResourceFile combined with FilesName, so each resource in a folder has its own entry.
     /// Static and never pruned.
     /// </summary>
     public static Dictionary<string, SpineSkeletonCache> Cache = new Dictionary<string, SpineSkeletonCache>();
@@ -118,7 +118,7 @@ namespace RenriNex.Objects.Adapters
         return;
       }
 
-      var cache = GetCache(sceletonResource.ResourceFile);
+      var cache = GetCache(Path.Combine(sceletonResource.ResourceFile, sceletonResource.FilesName));
       if (cache.SkeletonData != null)
       {
         var skeletonData = cache.SkeletonData;
@@ -506,7 +506,7 @@ namespace RenriNex.Objects.Adapters
           }
           else
           {
-            lastAnimationAdapter._animation.Apply(_skeletonAdater.Skeleton, 0, tm, true, events);
+            lastAnimationAdapter._animation.Apply(_skeletonAdater.Skeleton, 0, tm, true, null);
             _animation.Mix(_skeletonAdater.Skeleton, prevTime, time, true, null, pt);
           }
         }
