@@ -182,7 +182,10 @@ namespace RenriNex.Objects.Behaviors.CameraController
 			// The local copy is read because MoveToTargetState may already be null or may point to
 			// a newer move.
 			var result = (scriptCommandStateOut.UserData as CameraAsyncState).Canceled;
-			this.MoveToTargetState = null;
+			if (this.MoveToTargetState == scriptCommandStateOut)
+			{
+				this.MoveToTargetState = null;
+			}
 			return result;
 		}
 		public ICameraTouchController TouchController { get; set; }
@@ -371,7 +374,11 @@ namespace RenriNex.Objects.Behaviors.CameraController
 			{
 				cameraAsyncState.Canceled = true;
 			}
-			this.MoveToTargetState = null;
+			// Completing runs the awaiting code at once, which may already have started a newer move.
+			if (this.MoveToTargetState == state)
+			{
+				this.MoveToTargetState = null;
+			}
 		}
 
 		/// <summary>
