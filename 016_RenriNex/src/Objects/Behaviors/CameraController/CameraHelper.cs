@@ -34,9 +34,9 @@ namespace RenriNex.Objects.Behaviors.CameraController
                     result = await controller.SetTargetAsync(nexTarget == null ? prevTarget : nexTarget(), false);
                 }
                 callback1?.Invoke(result);
-                // Input is always re-enabled as true, not restored from the saved value. If an
+                // Input is restored to the saved value. If an
                 // exception is thrown, it stays disabled.
-                controller.TouchController.InputEnabled = true;
+                controller.TouchController.InputEnabled = _inputEnabledFocusUntilObjectStop;
             }
             catch (Exception exception)
             {
@@ -65,7 +65,7 @@ namespace RenriNex.Objects.Behaviors.CameraController
                     result = await controller.SetTargetAsync(nexTarget == null ? prevTarget : nexTarget(), false);
                 }
                 callback1?.Invoke(result);
-                controller.TouchController.InputEnabled = true;
+                controller.TouchController.InputEnabled = _inputEnabledFocusOnObject;
             }
             catch (Exception exception)
             {
