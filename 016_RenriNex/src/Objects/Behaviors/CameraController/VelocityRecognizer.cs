@@ -70,6 +70,7 @@ namespace RenriNex.Objects.Behaviors.CameraController
             foreach (VelocityInfo velociyInfo in _velociyQueue)
             {
                 // Each sample adds its own speed: an offset of (10, 0) over 0.02 s adds (500, 0).
+                if (velociyInfo.TimeDelta <= 0) continue;
                 final += (velociyInfo.Offset / velociyInfo.TimeDelta);
                 count++;
             }
