@@ -87,7 +87,8 @@ namespace RenriNex.Objects.Behaviors
 
         public ScriptCommandState PlayAsync(Vector2 start, Vector2 end, AnimationData animnation, float duration, bool loop)
         {
-            // Each call replaces any running animation without finishing its script state.
+            // Each call replaces any running animation and finishes its script state.
+            ScriptCommandState.Finish(ref _scriptState);
             _state = new AnimationState(animnation, duration);
             _start = start.ToVector3(0);
             _end = end.ToVector3(0);
@@ -102,6 +103,7 @@ namespace RenriNex.Objects.Behaviors
 
         public ScriptCommandState PlayAsync(Vector start, Vector end, AnimationData animnation, float duration, bool loop)
         {
+            ScriptCommandState.Finish(ref _scriptState);
             _state = new AnimationState(animnation, duration);
             _start = start;
             _end = end;
