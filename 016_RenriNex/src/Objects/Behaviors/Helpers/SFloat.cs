@@ -84,12 +84,11 @@ namespace RenriNex.Objects.Behaviors.Helpers
         }
 
         /// <summary>
-        /// Snaps the value to the target, but _time and _source stay as they are. The next Update
-        /// recomputes the value from them.
+        /// Snaps the value to the target and ends the easing, so the next Update keeps the target.
         /// </summary>
         public void Terminate()
         {
-            _value = _target;
+            SetAll(_target);
         }
 
         public float GetTarget()
