@@ -87,7 +87,7 @@ namespace RenriNex.Objects.Behaviors.States
         /// </summary>
         public void Play(INamed named, bool voice, bool circled)
         {
-            var key = named == null ? string.Empty : named.Name;
+            var key = named == null ? string.Empty : named.Name ?? string.Empty;
             Play(key, voice, circled);
         }
 
