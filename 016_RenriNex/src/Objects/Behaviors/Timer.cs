@@ -53,6 +53,7 @@ namespace RenriNex.Objects.Behaviors
         public void Restart()
         {
             _time = 0;
+            _cancel = false;
             _scene.RemoveUpdateObject(this);
             _scene.AddUpdateObject(this);
         }
