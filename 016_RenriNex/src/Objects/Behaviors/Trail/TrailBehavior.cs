@@ -122,14 +122,14 @@ namespace RenriNex.Objects.Behaviors.Trail
                 
                 float w = W;
                 
-                float middleTime = _duration * 0.5f;
+                float middleTime = _time - _duration * 0.5f;
                 // Endpoints get no vertices, so a ribbon needs at least three kept points. With
                 // exactly two, IsEmpty is false but the mesh has no vertices.
                 for (int i = 1; i < DebugPoly.Count - 1; i++)
                 {
-                    // Each point after the midpoint time overwrites the pair, so the last such
-                    // interior point is kept. The time is absolute since Start, not age.
-                    if (DebugPoly[i].Time > middleTime)
+                    // The interior point whose predecessor is at least half a duration old sets
+                    // the pair, so the pair straddles the middle age of the trail.
+                    if (DebugPoly[i].Time > middleTime && DebugPoly[i - 1].Time <= middleTime)
                     {
                         if (i > 0)
                         {
