@@ -122,17 +122,20 @@ namespace RenriNex.Objects
 
             if (globalDateString != loacalDate)
             {
-                // Both the temp and live files are deleted before downloading so the move below
-                // never collides with an existing target.
+                // The temp file is deleted before downloading, and the live file only after a
+                // successful download, so the move below never collides with an existing target.
                 if (PlatformFacade.Storage.FileExists(ConfigTempFilePath))
                     PlatformFacade.Storage.Delete(ConfigTempFilePath);
 
-                if (PlatformFacade.Storage.FileExists(ConfigFilePath))
-                    PlatformFacade.Storage.Delete(ConfigFilePath);
-
-                await downloadClient.Download(new[]
+                var configResponse = await downloadClient.Download(new[]
                             {new DownloadRequest(url, ConfigTempFilePath, true)},
                             true);
+
+                if (!configResponse.IsSuccess)
+                    return false;
+
+                if (PlatformFacade.Storage.FileExists(ConfigFilePath))
+                    PlatformFacade.Storage.Delete(ConfigFilePath);
 
                 // The snapshot is written to the temp path and then moved, so the live path only
                 // ever holds a complete download.
@@ -278,6 +281,7 @@ namespace RenriNex.Objects
 
             Log.Instance.Message("done: await SceneManager.ExecuteInUpdate(() => { });");
             CancellationTokenSource?.Dispose();
+            CancellationTokenSource = null;
             return response.IsSuccess;
         }
 
@@ -382,7 +386,7 @@ namespace RenriNex.Objects
                     {
                         if (stream != null)
                         {
-                            if (IsEqual(stream, localBundle.Hash))
+                            if (localBundle != null && IsEqual(stream, localBundle.Hash))
                             {
                                 continue;
                             }
@@ -566,6 +570,7 @@ namespace RenriNex.Objects
             }
 
             CancellationTokenSource?.Dispose();
+            CancellationTokenSource = null;
             return true;
         }
 
@@ -600,6 +605,7 @@ namespace RenriNex.Objects
             if (!waitConnectionResult)
             {
                 CancellationTokenSource?.Dispose();
+                CancellationTokenSource = null;
                 return false;
             }
 
