@@ -72,7 +72,7 @@ namespace RenriNex.Objects
             driver.Clear(1);
             driver.SetBlendMode(BlendMode.Alpha);
 
-            for (int t = 0; t < _buffers.Count; t++)
+            for (int t = 0; t < _index; t++)
             {
                 _buffers[t].Render(driver);
             }
@@ -176,13 +176,13 @@ namespace RenriNex.Objects
             _parameters.ShadowMap = PlatformFacade.FillLightmap;
             if (Texture != null)
             {
-                _parameters.Texture = PlatformFacade.FillLightmap;
+                _parameters.Texture = Texture.RenderTexture;
             }
 
             // The viewport projection is rebuilt from the driver size on every draw.
             CameraViewPort viewPort = new CameraViewPort();
             viewPort.ViewPortWidth = driver.Width;
-            viewPort.ViewPortHeight = driver.Width;
+            viewPort.ViewPortHeight = driver.Height;
             viewPort.Apply();
             Transform.Value = viewPort.Transform;
             _parameters.ViewProjection = Transform;

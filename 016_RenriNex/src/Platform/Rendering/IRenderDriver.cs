@@ -26,6 +26,11 @@ namespace RenriNex.Platform.Rendering
         /// </summary>
         int Width { get; }
 
+        /// <summary>
+        /// Height of the viewport last set.
+        /// </summary>
+        int Height { get; }
+
         void SetRenderTarget(IRenderTarget renderTarget);
 
         /// <summary>

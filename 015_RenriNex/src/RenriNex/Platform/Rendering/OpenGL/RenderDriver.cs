@@ -75,6 +75,7 @@ namespace RenriNex.Platform.Rendering.OpenGL
         public void SetViewPort(int x, int y, int width, int height)
         {
             Width = width;
+            Height = height;
             Facade.Viewport(width, height);
         }
 
@@ -82,6 +83,8 @@ namespace RenriNex.Platform.Rendering.OpenGL
         /// Width of the viewport last set; 0 before the first SetViewPort.
         /// </summary>
         public int Width { get; private set; }
+
+        public int Height { get; private set; }
 
         public void SetRenderTarget(IRenderTarget renderTarget)
         {
