@@ -167,7 +167,11 @@ namespace RenriNex.Objects
             // While latched, input is ignored until the stick vector has zero length.
             if (_selected)
             {
-                var vector = CalcualteGamepadVector(PlatformFacade.Gamepad);
+                var latchedGamepad = PlatformFacade.Gamepad;
+                if (latchedGamepad == null)
+                    return;
+
+                var vector = CalcualteGamepadVector(latchedGamepad);
                 if (vector.GetLength() > 0)
                     return;
 
