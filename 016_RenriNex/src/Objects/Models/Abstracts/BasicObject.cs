@@ -225,9 +225,8 @@ namespace RenriNex.Objects.Models.Abstracts {
                 if (Resource.Renew(ref renewed, package) && renewed != res) {
                     prop.SetValue(resourcesContainer, renewed);
                 }
-                // The list gets the value read before renewal, not the renewed one, and may
-                // include nulls.
-                ls.Add(res);
+                // The list gets the renewed value, and may include nulls.
+                ls.Add(renewed);
             }
 
         

@@ -32,7 +32,7 @@ namespace RenriNex.Objects.Models.Abstracts {
                 if (renewed != res) {
                     prop.SetValue(_source, renewed);
                 }
-                ls.Add(res);
+                ls.Add(renewed);
             }
             foreach (var item in GetSubLinkers()) {
                 ls.AddRange(item.GetResources());
