@@ -668,12 +668,12 @@ namespace RenriNex.Objects.Models.Abstracts
             get { return _tags.ToArray(); }
             set
             {
+                if (_initialized) RemoveTags(null);
                 _tags = new List<string>(value);
 
                 // Before Load, only the local list is stored. Load registers the tags with the
                 // scene.
                 if (!_initialized) return;
-                RemoveTags(value);
                 AddTags(value);
             }
         }
