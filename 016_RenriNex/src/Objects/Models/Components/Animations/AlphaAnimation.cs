@@ -40,11 +40,11 @@ namespace RenriNex.Objects.Models.Components.Animations
         public override void ApplyFrame(float time, bool playsScriptsAndSounds = true)
         {
             
-            // The eased fraction scales the raw time. For example, with duration 2, time 1 and an
-            // eased value of 0.25, the time becomes 0.25.
+            // The eased fraction scales the duration. For example, with duration 2, time 1 and an
+            // eased value of 0.25, the time becomes 0.5.
             if (_interpolator != null)
             {
-                time = _interpolator.Interpolate(time / _duration) * time;
+                time = _interpolator.Interpolate(time / _duration) * _duration;
             }
             base.ApplyFrame(time, playsScriptsAndSounds);
         }
