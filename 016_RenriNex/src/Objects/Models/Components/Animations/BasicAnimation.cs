@@ -279,7 +279,7 @@ namespace RenriNex.Objects.Models.Components.Animations
                     resources.Add(frame.Sound);
                 }
             }
-            if (_selected != null)
+            if (_selected != null && _selected.Sound != null)
             {
                 Resource.Renew(ref _selected.SoundInternal, Source.Package);
                 resources.Add(_selected.Sound);
