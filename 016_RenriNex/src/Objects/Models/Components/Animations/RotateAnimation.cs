@@ -45,6 +45,8 @@ namespace RenriNex.Objects.Models.Components.Animations
             {
                 // Remaining difference divided by remaining time gives a rate; e.g. 90 degrees
                 // left with 2 of 3 seconds elapsed gives 90 per second over the next step.
+                if (time < _prevTime)
+                    _prevTime = 0;
                 var delta = (Value - Source.Rotation) / (Duration - time);
                 Source.Rotation += delta * (time - _prevTime);
                 _prevTime = time;
