@@ -56,10 +56,9 @@ namespace RenriNex.Objects.Models.Entities
 		{
 			get
 			{
-				// Forcing lazy mode actually turns laziness off: with _forceLazy set, IsLazy is
-				// false whatever the base returns.
+				// Forcing lazy mode makes IsLazy true whatever the base returns.
 				return
-					_forceLazy == false &&
+					_forceLazy ||
 						base.IsLazy;
 			}
 		}

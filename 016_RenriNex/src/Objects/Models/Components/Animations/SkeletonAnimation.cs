@@ -119,11 +119,11 @@ namespace RenriNex.Objects.Models.Components.Animations
         public override bool IsLazy
         {
             // Lazy once the skeleton's last updated frame is more than two scene frames behind,
-            // unless lazy mode is forced off.
+            // or whenever lazy mode is forced.
             get
             {
                 return
-                    !_forceLazy &&
+                    _forceLazy ||
                     Mathematics.MathF.Abs(AnimatedObject.FrameId - ActualScene.FrameId) >
                     2;
             }
