@@ -149,9 +149,9 @@ namespace RenriNex.Objects.Models.Components.Animations
 
         private void FrameForTime(float time)
         {
-            // Math.Truncate gives the number of whole cycles, and that count is subtracted from
-            // the time.
-            FrameIndex = (int)((time - Math.Truncate(time / OverrideDuration)) / FrameDuration);
+            // Math.Truncate gives the number of whole cycles, and that many cycle lengths are
+            // subtracted from the time.
+            FrameIndex = (int)((time - Math.Truncate(time / OverrideDuration) * OverrideDuration) / FrameDuration);
             // Guards against a negative time giving a negative index.
             if (FrameIndex < 0) FrameIndex = 0;
         }
