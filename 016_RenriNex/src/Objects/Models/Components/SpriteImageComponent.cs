@@ -39,10 +39,15 @@ namespace RenriNex.Objects.Models.Components
         {
             content.UnloadTexture(Image);
 
-            // Only the texture is unloaded. The cached image and holder stay, so a later GetImage
-            // returns the old wrapper without creating a new target.
+            // The render target and its cached image and holder are released, so a later GetImage
+            // creates a new target.
             if (_renderTargetTexture != null)
+            {
                 content.UnloadRenderTarget(_renderTargetTexture);
+                _renderTargetTexture = null;
+                _renderTargetHolder = null;
+                _imageRenderTartget = null;
+            }
         }
         
         public void Load(ITextureImage source)
