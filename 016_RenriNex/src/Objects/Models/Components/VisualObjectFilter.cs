@@ -71,8 +71,8 @@ namespace RenriNex.Objects.Models.Components
         public bool Test(object visualObject, bool result = true)
         {
             // For Or, the result is seeded with the first filter's outcome instead of the caller's
-            // value. This throws if the list is empty.
-            if (FilterLogic == FilterLogic.Or)
+            // value. If the list is empty, the caller's value is kept.
+            if (FilterLogic == FilterLogic.Or && _filters.Count > 0)
             {
                 result = _filters.First().Match(visualObject);
             }
