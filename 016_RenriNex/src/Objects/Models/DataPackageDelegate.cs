@@ -76,6 +76,10 @@ namespace RenriNex.Objects.Models
 			{
 				return DataPackage;
 			}
+			if (type == typeof (GraphNodeModel) || type.GetTypeInfo().IsSubclassOf(typeof (GraphNodeModel)))
+			{
+				return GraphNode;
+			}
 			// Any type not matched above, including non-BasicObject types, shares this one
 			// delegate.
 			return Others;
