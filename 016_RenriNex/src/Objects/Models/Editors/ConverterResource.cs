@@ -24,9 +24,9 @@ namespace RenriNex.Objects.Models.Editors
         {
             if (destinationType == typeof(string))
             {
-                // The cast throws if the value is not a Resource, including when it is null.
+                // The cast throws if the value is not a Resource; a null value shows as empty.
                 var res = (Resource)value;
-                return res.Name;
+                return res == null ? string.Empty : res.Name;
             }
 
             return base.ConvertTo(context, culture, value, destinationType);
