@@ -32,6 +32,7 @@ namespace RenriNex.Objects.Models.Entities
             if (_state == null)
                 return;
             // Dispose can be called more than once. The null check makes the second call a no-op.
+            _scene.RemoveUpdateObject(this);
             _state.Dispose();
             _state = null;
         }
