@@ -391,14 +391,14 @@ namespace RenriNex.Objects.Models.Entities
         public override Vector LimitPosition(Vector position)
         {
             // A root camera is clamped in world space only when draggable. A parented camera is
-            // always clamped, with the position converted to world space, limited, then mapped
-            // back into the parent space.
+            // also clamped only when draggable, with the position converted to world space, limited,
+            // then mapped back into the parent space.
             if (Parent == null)
             {
                 if (Draggable)
                     return GetDragDrop().Limit(position);
             }
-            else
+            else if (Draggable)
             {
                 var matrix = Parent.GetFullTransform();
                 var p = position * matrix;
