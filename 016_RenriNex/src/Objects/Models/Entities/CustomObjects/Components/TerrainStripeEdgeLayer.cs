@@ -156,12 +156,21 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Components
             }
 
             // The player's terrain normal is reset to zero only when no ground fixture is still
-            // touching. While some stay in contact, the old averaged normal is kept until the next
-            // collision.
+            // touching. While some stay in contact, it is recomputed from the edges still
+            // touching.
             _collidesFixtures.Remove(a);
             _collidesEdges.Remove(ground);
             if (_collidesFixtures.Count == 0)
                 fixture.Source.TerrainNormal = new Vector(0, 0);
+            else
+            {
+                Vector normal = new Vector();
+                foreach (var edge in _collidesEdges)
+                {
+                    normal += edge.Normal;
+                }
+                fixture.Source.TerrainNormal = normal.Normalize();
+            }
         }
 
         private bool OnCollision(BranoniaFixture a, BranoniaFixture b, BranoniaContact contact)
