@@ -238,7 +238,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             // Stops every camera before starting the chosen one, so switching sides never leaves
             // two previews running.
             CameraFacade.Instance.CameraControler.StopAll();
-            CurrentCamera.StartPreview();
+            if (CurrentCamera != null) CurrentCamera.StartPreview();
         }
 
         public override void Reset(bool lite)
@@ -254,7 +254,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             _preview = false;
             // Keeps the last camera frame as the photo so the rectangle still shows an image after
             // the preview ends.
-            _photo = CurrentCamera.PhotoTexture;
+            if (CurrentCamera != null) _photo = CurrentCamera.PhotoTexture;
             CameraFacade.Instance.CameraControler.StopAll();
         }
 
@@ -262,7 +262,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
         {
             // Does nothing unless a preview is running; the photo textures are read only after the
             // capture task completes.
-            if (!_preview) return;
+            if (!_preview || CurrentCamera == null) return;
             await CurrentCamera.TakePhotoAsynk();
             _photo = CurrentCamera.PhotoTexture;
             _photo1 = CurrentCamera.PhotoTexture1;
@@ -275,7 +275,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             // in so the sprite still draws, while outside play mode null is returned.
             if (_photo != null) return new Texture(_photo);
 
-            if (CurrentCamera.PreviewTexture != null)
+            if (CurrentCamera != null && CurrentCamera.PreviewTexture != null)
                 return new Texture(CurrentCamera.PreviewTexture);
 
             if (Package.PlayMode)
@@ -288,7 +288,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
         {
             if (_photo1 != null) return new Texture(_photo1);
 
-            if (CurrentCamera.PreviewTexture1 != null)
+            if (CurrentCamera != null && CurrentCamera.PreviewTexture1 != null)
                 return new Texture(CurrentCamera.PreviewTexture1);
 
             if (Package.PlayMode) return new Texture(PlatformFacade.TransparentTexture);
@@ -376,7 +376,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             var a3 = new Vector(ux1, uy1);
             // For a rotated camera each corner takes the diagonally opposite UV, turning the image
             // half a turn while the crop rectangle stays the same.
-            if (CurrentCamera.Rotate)
+            if (CurrentCamera != null && CurrentCamera.Rotate)
             {
                 a0 = new Vector(ux1, uy1);
                 a1 = new Vector(ux1, uy);
