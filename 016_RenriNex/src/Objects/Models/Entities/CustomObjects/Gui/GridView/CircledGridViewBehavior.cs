@@ -94,7 +94,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
 			List<int> result = new List<int>();
 			foreach(var m in models)
 			{
-				int id = this.Controller.GetCellIdentifier(m as string);
+				int id = this.Controller.GetCellIdentifier(m);
 				if(!result.Contains(id))
 				{
 					result.Add(id);
@@ -131,8 +131,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
 		public void SetModel(object[] models, object selected = null)
 		{
             _lastPlayedIndex = 0;
-			// Requires at least two models, since index 1 is read before any length check.
-			this.Controller.SelectedModel = models[1];
+			// Takes the model at index 1 when there is one, otherwise null.
+			this.Controller.SelectedModel = models.ElementAtOrDefault(1);
 			_mover.Reset();
 			// Reference match only; a selected value not present in models leaves no selection.
 			this.Controller.SelectedModel = models.FirstOrDefault(m => m == selected);
