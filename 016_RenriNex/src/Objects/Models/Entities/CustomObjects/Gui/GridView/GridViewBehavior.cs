@@ -136,14 +136,14 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
 
         /// <summary>
         /// Returns each distinct cell identifier once, in order of first appearance. Each model is
-        /// passed as a string, so a model that is not a string is passed as null.
+        /// passed to the controller as it is.
         /// </summary>
         private List<int> GetAllCellIdentifiers(object[] models)
         {
             var identifiers = new List<int>();
             foreach (var m in models)
             {
-                var cellId = Controller.GetCellIdentifier(m as string);
+                var cellId = Controller.GetCellIdentifier(m);
                 if (!identifiers.Contains(cellId))
                 {
                     identifiers.Add(cellId);
@@ -290,7 +290,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
                 // sits at TotalPaddingY, so its value is Max.
                 var y = Slider.Max - (r.TotalBounds.Y - TotalPaddingY);
 
-                snapPoints.Add(MathF.Clamp(0, Slider.Max, y));
+                snapPoints.Add(MathF.Clamp(y, 0, Slider.Max));
             }
 
             // An empty snap array makes Snap and SnapTo do nothing, so ScrollTo and SnapToCell
@@ -539,7 +539,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
         public void DragDropTimer(object sender, EventArgs e)
         {
             _dragDropTimer = null;
-            if (_downedCell != null && _downedCell.Cell.IsStateAnimationFinished())
+            if (_downedCell != null && _downedCell.Cell != null && _downedCell.Cell.IsStateAnimationFinished())
             {
                 StartDragDrop(_lastSceneMotionPos);
             }
