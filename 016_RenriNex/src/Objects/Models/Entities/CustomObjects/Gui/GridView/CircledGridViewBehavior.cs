@@ -510,7 +510,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
 						return GridViewMoverMotionState.HandledDragX;
 					} else
 					{
-						if(MathF.Abs(courseY) < MathF.Abs(courseX))
+						if(MathF.Abs(courseY) > MathF.Abs(courseX))
 						{
 							return GridViewMoverMotionState.HandledMoveY;
 						}

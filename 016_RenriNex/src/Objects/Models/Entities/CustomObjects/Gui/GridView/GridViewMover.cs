@@ -79,7 +79,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
                     {
                         return GridViewMoverMotionState.HandledDragX;
                     }
-                    if (MathF.Abs(motionY) < MathF.Abs(motionX))
+                    if (MathF.Abs(motionY) > MathF.Abs(motionX))
                     {
                         return GridViewMoverMotionState.HandledMoveY;
                     }
