@@ -67,6 +67,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.PageView
         public void SetPageIndex(int pageIndex)
         {
             _position = pageIndex * _pageWidth;
+            _interpolatedPosition = _position;
+            _targetPosition = _position;
             _pageIndex = -1;
             foreach (var item in _pages)
             {
@@ -134,6 +136,11 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.PageView
             UpdatePageIndex(Normalize(pageIndex), true);
 
             int p = (int)MathF.Truncate(_position / _pageWidth);
+
+            foreach (var item in _pages)
+            {
+                item.SetVisible(false);
+            }
 
             for (int i = p - 1; i <= p + 1; i++)
             {
