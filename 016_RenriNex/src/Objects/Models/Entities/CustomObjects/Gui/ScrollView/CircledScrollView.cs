@@ -353,6 +353,11 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.ScrollView
         {
             float a0 = 0;
 
+            foreach (var old in _layouts)
+            {
+                HideLayout(old);
+            }
+
             _layouts.Clear();
 
             foreach (var model in models)
@@ -379,8 +384,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.ScrollView
                 a0 += _cellPadding * .5f;
             }
 
-            // Existing cells are not released here; layouts dropped by Clear keep any cell they
-            // held out of the pool.
+            // Existing cells are released before Clear, so layouts dropped there return any cell
+            // they held to the pool.
             _totalSizeA0 = a0;
         }
 
