@@ -259,7 +259,7 @@ public override void Updated(UpdatedArgs e)
         _scroller.Indicator = this;
     }
     Matrix matrix = GetFullTransform(true);
-    RenriNex.Mathematics.Geometry.Bounds bounds = renderTexturedSpritesNode.Bounds;
+    RenriNex.Mathematics.Geometry.Bounds bounds = new RenriNex.Mathematics.Geometry.Bounds();
     var count = GetCount();
     // With a positive step, dots are packed around the widget's horizontal centre; otherwise they
     // are spread evenly across the whole width.
@@ -309,6 +309,7 @@ public override void Updated(UpdatedArgs e)
     }
     // Stores the array back, which is needed when it was reallocated above.
     _renderNode.Write().RenderSprites = sprites;
+    renderTexturedSpritesNode.Bounds = bounds;
 }
 }
 }
