@@ -229,6 +229,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                 RiseDownedToDefault();
                 RiseChanged();
                 _downed = false;
+
+                StateChanged();
             }
             return false;
         }
