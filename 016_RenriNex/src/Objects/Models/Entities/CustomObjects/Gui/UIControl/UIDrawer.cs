@@ -334,7 +334,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 
 				// The fill reaches into the right cap, so the middle is stretched to its full span
 				// and the right cap is cropped.
-				if (value > leftBounds[1].GetWidth() - calcStyle.Edges.Right)
+				if (value > bounds.GetWidth() - calcStyle.Edges.Right)
 				{
 					List<Bounds> centerBounds = DivideBounds(leftBounds[1], leftBounds[1].GetWidth() - calcStyle.Edges.Right);
 					sprite = new RenderTexturedSprite { Texture = SpritePrimitive.GetTexture(scene, resourceImage, this._content) };
