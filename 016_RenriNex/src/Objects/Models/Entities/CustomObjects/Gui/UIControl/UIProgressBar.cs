@@ -109,10 +109,10 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 
             GetFullTransform(true);
 
-            // Fill width scales Value by the range but does not subtract Min. For example, width
+            // Fill width scales Value minus Min by the range. For example, width
             // 200 with range 0 to 100 and value 25 gives 50. A range where Max equals Min divides
             // by zero.
-            var width = (float)(innerBounds.GetWidth() * Value / (Max - Min));
+            var width = (float)(innerBounds.GetWidth() * (Value - Min) / (Max - Min));
 
 
             // The first part is the filled area; the cursor is placed at the start of the second.
@@ -175,9 +175,9 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                 //Fill.
                 if (StyleResource.FillPadding == null)
                 {
-                    // This path treats Value as a percentage and ignores Min and Max: 50 fills
+                    // This path scales Value within Min and Max: with range 0 to 100, 50 fills
                     // half the width.
-                    rect = new Rect2(LeftTopX, LeftTopY - Height, Width * (Value / 100), Height);
+                    rect = new Rect2(LeftTopX, LeftTopY - Height, Width * ((Value - Min) / (Max - Min)), Height);
                 }
                 else
                 {
@@ -185,11 +185,11 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                     float fillLeftTopX = LeftTopX + StyleResource.FillPadding.Left;
                     float fillLeftTopY = LeftTopY - Height + StyleResource.FillPadding.Top;
                     float fillWidth = Width - StyleResource.FillPadding.Left - StyleResource.FillPadding.Right;
-                    // Padding shrinks the fill area from all four sides before the percentage is
+                    // Padding shrinks the fill area from all four sides before the fill fraction is
                     // applied to the width.
                     float fillHeight = Height - StyleResource.FillPadding.Top - StyleResource.FillPadding.Bottom;
 
-                    rect = new Rect2(fillLeftTopX, fillLeftTopY, fillWidth * (Value / 100), fillHeight);
+                    rect = new Rect2(fillLeftTopX, fillLeftTopY, fillWidth * ((Value - Min) / (Max - Min)), fillHeight);
                 }
 
                 ResourceStyleBackgroundRenderArgs.Default.Create(batchRenderer.RenderArgs, trans, color*StyleResource.FillColor, rect);
