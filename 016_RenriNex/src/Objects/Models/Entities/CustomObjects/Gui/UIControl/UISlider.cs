@@ -63,8 +63,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                 else
                 {
                     // Snaps the value to a multiple of Step counted from zero, not from Min. For
-                    // example, with Step 10 a value of 37 gives count 3 and stays at 30, because
-                    // the remainder 7 is compared with the constant 0.5 and not with half a step.
+                    // example, with Step 10 a value of 37 gives count 3 and becomes 40, because
+                    // the remainder 7 is more than half a step. The result never exceeds Max.
                     var count = (int)(value/Step);
                     // Values below one step snap upward once they pass half a step: with Step 10 a
                     // value of 6 gives 10/6 < 2 and becomes 10, while 4 becomes 0.
@@ -73,9 +73,9 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                         if ((Step/value) < 2)
                             count ++;
                     }
-                    else if ((value%Step) > 0.5)
+                    else if ((value%Step) > Step*0.5f)
                         count++;
-                    var newValue = count*Step;
+                    var newValue = Math.Min(count*Step, Max);
                     // An assignment that snaps to the current value raises no event.
                     if (Math.Abs(_value - newValue) > 0.0001)
                     {
@@ -224,10 +224,10 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
             }
             else
             {
-                // Maps the distance along the track to the range. This adds no Min offset, so it
-                // matches the track position only when Min is 0. For example, with a track 200
-                // long and a range of 0 to 100, a distance of 50 gives 25 before snapping.
-                Value = abs*(Max -Min)/ _width;
+                // Maps the distance along the track to the range, offset by Min. For example,
+                // with a track 200 long and a range of 0 to 100, a distance of 50 gives 25
+                // before snapping.
+                Value = Min + abs*(Max -Min)/ _width;
             }
             // Requests a refresh so the thumb is redrawn at the new value.
             RiseChanged();
@@ -408,9 +408,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                 _ab.B = clientBound.Max * transform;
                 _ab.B = new Vector(_ab.B.X - _offset, _ab.A.Y);
                 _width = (_ab.B-_ab.A).GetLengthXY();
-                // The fill length in pixels. It uses Value without subtracting Min, so it lines up
-                // only when Min is 0.
-                float x = (float)  (_width*Value/ (Max - Min));
+                // The fill length in pixels, measured from Min.
+                float x = (float)  (_width*(Value - Min)/ (Max - Min));
                 // разбить прямоугольник на части в соответвии со значением
                 var bounds = UIDrawer.DivideBounds(clientBound, x + _offset);
 
@@ -443,8 +442,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                 _ab.B = new Vector(_ab.A.X, _ab.B.Y - _offset);
                 _width = (_ab.B - _ab.A).GetLengthXY();
 
-                // The fill height in pixels, with the same Min caveat as the horizontal case.
-                float x = (float)(_width * Value / (Max - Min));
+                // The fill height in pixels, measured from Min as in the horizontal case.
+                float x = (float)(_width * (Value - Min) / (Max - Min));
                 // разбить прямоугольник на части в соответвии со значением
                 var bounds = UIDrawer.DivideBoundsV(clientBound, x + _offset);
 
@@ -482,10 +481,10 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                     color*StyleResource.EmptyColor, net);
                 StyleResource.BackgroundEmpty?.Render(ResourceStyleBackgroundRenderArgs.Default);
 
-                // Thumb is dereferenced here without a null check, unlike the Render call below.
+                // A missing Thumb gives a zero size, matching the null-safe Render call below.
                 var value = (Value - Min)/(Max - Min);
-                var hW = (StyleResource.Thumb.Width * StyleResource.Thumb.Scale) * 0.5f;
-                var hH = (StyleResource.Thumb.Height * StyleResource.Thumb.Scale) * 0.5f;
+                var hW = StyleResource.Thumb != null ? (StyleResource.Thumb.Width * StyleResource.Thumb.Scale) * 0.5f : 0;
+                var hH = StyleResource.Thumb != null ? (StyleResource.Thumb.Height * StyleResource.Thumb.Scale) * 0.5f : 0;
 
                 var anchor = new Vector( net.X+net.W*0.5f, net.Y+net.H*0.5f);
                 switch (Orientation)
