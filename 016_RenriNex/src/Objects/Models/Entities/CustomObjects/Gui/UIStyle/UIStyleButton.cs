@@ -139,7 +139,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
                         {
                             var vm3 = drawer.GetTextWidth(innerBouds, currentStyle.Font, textValue);
                             innerBouds = UIStyleShift.FromBounds(innerBouds,
-                                resourceImage.SourceWidth + vm3,
+                                resourceImage.SourceWidth + currentStyle.TextOffest + vm3,
                                 currentStyle.HorizontalAlign);
                         }
                         // The first part holds the image plus TextOffest, the second the text. For
