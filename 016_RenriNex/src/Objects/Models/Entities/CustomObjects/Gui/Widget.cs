@@ -194,7 +194,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui
                 }
                 );
                 // The collapsed branch runs from top to bottom, the normal branch from bottom to
-                // top; yTexture follows the same order, so the UVs still match.
+                // top; in the normal branch V runs from 1 at the bottom to 0 at the top, as in
+                // UIDrawer.DrawBackground.
                 float[] y = (height < heightEdge) ? (new[]
                 {
                     leftTopY,
@@ -220,8 +221,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui
                 ) : (new[]
                 {
                     1f,
-                    1f - style.UnscaledTopEdge / heightOriginal,
-                    style.UnscaledBottomEdge / heightOriginal,
+                    1f - style.UnscaledBottomEdge / heightOriginal,
+                    style.UnscaledTopEdge / heightOriginal,
                     0f
                 }
                 );
