@@ -108,7 +108,7 @@ namespace RenriNex.Objects.Models.Entities.GraphObjects.Graph
                     // Step cost is the straight-line distance times the arc weight, e.g. length 10
                     // with weight 3 adds 30.
                     nn.PathLengthFromStart = pathNode.PathLengthFromStart + GetHeuristicPathLength(pathNode, nn) * arc.Weight;
-                    nn.HeuristicEstimatePathLength = GetHeuristicPathLength(pathNode, fnode);
+                    nn.HeuristicEstimatePathLength = GetHeuristicPathLength(nn, fnode);
                     result.Add(nn);
                 }
                 return result;
@@ -244,11 +244,14 @@ namespace RenriNex.Objects.Models.Entities.GraphObjects.Graph
                         // root distances.
                         if (newDist < neigh.RootDistance)
                         {
+                            var wasOutsideLimit = neigh.RootDistance >= distanceLimit;
                             neigh.Parent.Children.Remove(neigh);
                             neigh.Parent = current;
                             current.Children.Add(neigh);
                             neigh.ParentDistance = neighDist;
                             neigh.RootDistance = newDist;
+                            if (wasOutsideLimit && newDist < distanceLimit)
+                                stack.Add(neigh);
                         }
                     }
                 }
