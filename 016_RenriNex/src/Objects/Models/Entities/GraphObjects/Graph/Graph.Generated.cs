@@ -35,7 +35,12 @@ namespace RenriNex.Objects.Models.Entities.GraphObjects.Graph {
     public void UpdateNodePosition(INode node, Vector newPosition) {
       var key = node.Position.CreateNearKey(NearMapSize);
       _nodesNearMap[key].Remove(node);
+      _nodesMap[node.Position.CreateKey()].Remove(node);
       node.Position = newPosition;
+      var exactKey = node.Position.CreateKey();
+      if (!_nodesMap.ContainsKey(exactKey))
+        _nodesMap.Add(exactKey, new List<INode>());
+      _nodesMap[exactKey].Add(node);
       key = node.Position.CreateNearKey(NearMapSize);
       if (!_nodesNearMap.ContainsKey(key))
         _nodesNearMap.Add(key, new List<INode>());
