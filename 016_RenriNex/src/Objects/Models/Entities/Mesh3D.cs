@@ -105,9 +105,9 @@ namespace RenriNex.Objects.Models.Entities
         /// </summary>
         public override void Updated(UpdatedArgs e)
         {
-            // Clears the front buffer's bounds; the new bounds are collected into the back node's
+            // Clears the back buffer's bounds; the new bounds are collected from the back node's
             // geometry below.
-            Bounds bounds = GetBounds();
+            Bounds bounds = _renderNode.Write().Bounds;
             bounds.Clear();
             Color fullColor = GetFullColor();
             Matrix frameTransform = GetFullTransform(true);
