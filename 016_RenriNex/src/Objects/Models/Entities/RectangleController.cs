@@ -136,9 +136,6 @@ namespace RenriNex.Objects.Models.Entities
 		internal void Build(bool test = true) {
 			var m = _rectangleSource.Source.GetFullTransform(true);
 
-			if (test && Matrix.Equal(_matrix, m, BranoniaMathUtils.FloatTolerance)) return;
-			_matrix = m;
-
 			// Swaps corners after a drag past the opposite edge, so Width and Height never come
 			// out negative.
 			if (_rectangleSource.LeftTopX > _rectangleSource.RightBottomX) {
@@ -154,6 +151,9 @@ namespace RenriNex.Objects.Models.Entities
 			}
 
 			_centr = (_rectangleSource.LeftTop + _rectangleSource.RightBottom) / 2f;
+
+			if (test && Matrix.Equal(_matrix, m, BranoniaMathUtils.FloatTolerance)) return;
+			_matrix = m;
 		}
 
 		public void FillCollider(CompoundCollider collider) {
@@ -192,10 +192,10 @@ namespace RenriNex.Objects.Models.Entities
 		}
 
 		public void FillBounds(Bounds bounds, Matrix transform) {
-			bounds.Test(_rectangleSource.LeftTopX, _rectangleSource.LeftTopY, 0);
-			bounds.Test(_rectangleSource.LeftTopX, _rectangleSource.RightBottomY, 0);
-			bounds.Test(_rectangleSource.RightBottomX, _rectangleSource.RightBottomY, 0);
-			bounds.Test(_rectangleSource.RightBottomX, _rectangleSource.LeftTopY, 0);
+			bounds.Test(new Vector(_rectangleSource.LeftTopX, _rectangleSource.LeftTopY) * transform);
+			bounds.Test(new Vector(_rectangleSource.LeftTopX, _rectangleSource.RightBottomY) * transform);
+			bounds.Test(new Vector(_rectangleSource.RightBottomX, _rectangleSource.RightBottomY) * transform);
+			bounds.Test(new Vector(_rectangleSource.RightBottomX, _rectangleSource.LeftTopY) * transform);
 		}
 
 
