@@ -106,12 +106,17 @@ namespace RenriNex.Objects.Models.Entities
             // Walks backwards so that RemoveAt does not shift the indices still to be checked.
             // This drops consecutive duplicate points whose XY positions are equal within the
             // tolerance.
+            var attributesAligned = PointsAttributes != null && PointsAttributes.Count == Points.Count;
             for (var i = Points.Count - 1; i > 0; i--)
             {
                 var p2 = Points[i];
                 var p1 = Points[i - 1];
                 if (Vector.EqualXY(p2, p1, 0.00000001f))
-                    Points.RemoveAt(i);   
+                {
+                    Points.RemoveAt(i);
+                    if (attributesAligned)
+                        PointsAttributes.RemoveAt(i);
+                }
             }
         }
 
@@ -160,7 +165,9 @@ namespace RenriNex.Objects.Models.Entities
             var z = AbsolutePosition.z;
             var matrix = GetFullTransform(true);
             matrix = matrix.Inverse();
-            Points = new List<Vector>(matrix.TransformVectors(value.Select(p => new Vector(p.x, p.y, z)).ToArray()));
+            var localPoints = matrix.TransformVectors(value.Select(p => new Vector(p.x, p.y, z)).ToArray());
+            Points.Clear();
+            Points.AddRange(localPoints);
             SplinePoints = new SplineGeometry(Points, GetTensions(), Settings.Default.Detail, Closed);
         }
         #endregion
