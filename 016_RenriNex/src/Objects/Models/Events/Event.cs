@@ -116,8 +116,8 @@ namespace RenriNex.Objects.Models.Events
 					Script = this.OwnerResource,
 					Parameters = new Dictionary<string, object>(parameters)
 					{
-						{ RunScriptArgs.SenderParameterKey, control },
-						{ RunScriptArgs.SceneParameterKey, control?.ActualScene },
+						[RunScriptArgs.SenderParameterKey] = control,
+						[RunScriptArgs.SceneParameterKey] = control?.ActualScene,
 					},
 					OwnerScene = control?.ActualScene,
 				};
