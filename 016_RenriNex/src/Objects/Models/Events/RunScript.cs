@@ -293,7 +293,6 @@ namespace RenriNex.Objects.Models.Events
 			{
 				return;
 			}
-			this._removeList.Clear();
 			// Each invoker gets up to four steps a frame, and stops early once it finishes. A
 			// disabled invoker's state stays executing, so it uses all four calls without running
 			// anything.
@@ -309,13 +308,9 @@ namespace RenriNex.Objects.Models.Events
 					{
 						continue;
 					}
-					this._removeList.Add(invoker);
+					Invokers.Remove(invoker);
 					break;
 				}
-			}
-			foreach (var scriptInvoker in this._removeList)
-			{
-				Invokers.Remove(scriptInvoker);
 			}
 		}
 
