@@ -46,8 +46,6 @@ namespace RenriNex.Objects.Models
         [BranoniaBrowsable(false)]
         public bool Compressed { get; set; }
 
-        private static readonly byte[] _bytesBuffer = new byte[16384];
-
 
 
         #region Render data
@@ -264,14 +262,13 @@ namespace RenriNex.Objects.Models
             mesh.Rotation = reader.ReadSingle();
 
             var length = reader.ReadInt32();
-            // Buffer is a single shared static of 16384 bytes, so each block read here must fit in
-            // it and concurrent decompressions would overwrite each other's data.
-            reader.Read(_bytesBuffer, 0, length);
-            mesh.SourceVertices = PlatformFacade.Marshall.ByteArrayToStructsArray<RenderVertexModel>(_bytesBuffer, length);
+            // Each block is read into its own buffer sized to the stored length.
+            var buffer = reader.ReadBytes(length);
+            mesh.SourceVertices = PlatformFacade.Marshall.ByteArrayToStructsArray<RenderVertexModel>(buffer, length);
 
             length = reader.ReadInt32();
-            reader.Read(_bytesBuffer, 0, length);
-            mesh.Indices = PlatformFacade.Marshall.ByteArrayToStructsArray<ushort>(_bytesBuffer, length);
+            buffer = reader.ReadBytes(length);
+            mesh.Indices = PlatformFacade.Marshall.ByteArrayToStructsArray<ushort>(buffer, length);
 
             var resImgId = reader.ReadString();
             // An id that matches no package resource leaves the image null; the component is still
@@ -292,8 +289,8 @@ namespace RenriNex.Objects.Models
                 for (int i = 0; i < verticesBlocksCount; i++)
                 {
                     length = reader.ReadInt32();
-                    reader.Read(_bytesBuffer, 0, length);
-                    var polygons = PlatformFacade.Marshall.ByteArrayToStructsArray<Vector>(_bytesBuffer, length);
+                    buffer = reader.ReadBytes(length);
+                    var polygons = PlatformFacade.Marshall.ByteArrayToStructsArray<Vector>(buffer, length);
                     physShape[i] = new PhysicsPolygon() { Points = polygons };
                 }
 
@@ -357,9 +354,9 @@ namespace RenriNex.Objects.Models
             for (int i = 0; i < layersCount; i++)
             { 
                 var sublayer = new Layer();
-                DecompressLayer(sublayer, reader, package);
                 sublayer.Parent = layer;
                 sublayer.Scene = layer.Scene;
+                DecompressLayer(sublayer, reader, package);
                 layer.Layers.Add(sublayer);
             }                   
         }
