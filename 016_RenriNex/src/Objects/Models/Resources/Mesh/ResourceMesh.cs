@@ -33,7 +33,7 @@ namespace RenriNex.Objects.Models.Resources.Mesh
 
 
         /// <summary>
-        /// Steps i by three up to the index count and tests Vertices[i..i+2] as a triangle. Returns
+        /// Steps i by three up to the index count and tests the vertices at Indices[i..i+2] as a triangle. Returns
         /// true on the first hit, and false when Indices is empty.
         /// </summary>
         public bool Contains(Vector2 p)
@@ -41,9 +41,9 @@ namespace RenriNex.Objects.Models.Resources.Mesh
             for (var i = 0; i < Indices.Length; i += 3)
             {
                 if (Triangle.PointInTriangle(p,
-                    Vertices[i].Position.ToVector2(),
-                    Vertices[i + 1].Position.ToVector2(),
-                    Vertices[i + 2].Position.ToVector2()))
+                    Vertices[Indices[i]].Position.ToVector2(),
+                    Vertices[Indices[i + 1]].Position.ToVector2(),
+                    Vertices[Indices[i + 2]].Position.ToVector2()))
                     return true;
             }
             return false;
