@@ -768,7 +768,8 @@ namespace RenriNex.Objects.Models.Resources
 			ParseHtmlNode(document.DocumentNode, args);
 			// Forces the bounds to cover x from 0 to lineWidth, so alignment in DrawOnCanvas uses
 			// the full box width rather than the text width.
-			args.result.Bounds.Test(0, args.lineWidth, 0);
+			args.result.Bounds.Test(0, 0, 0);
+			args.result.Bounds.Test(args.lineWidth, 0, 0);
 			foreach (var c in args.chars)
 			{
 				args.result.Chars.Add(c);
