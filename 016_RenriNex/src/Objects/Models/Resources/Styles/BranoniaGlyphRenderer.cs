@@ -112,8 +112,8 @@ namespace RenriNex.Objects.Models.Resources.Styles
 					// Each of the four band edges gets its own slant shift, so the bands stay
 					// joined along the italic slope.
 					var of0 = (vt0 - m0) * ex * scale;
-					var of0m = (VGradient.Offset0 - m0) * ex * scale;
-					var of1m = (VGradient.Offset1 - m0) * ex * scale;
+					var of0m = (gm.yoffset + local_y0 - m0) * ex * scale;
+					var of1m = (gm.yoffset + local_y1 - m0) * ex * scale;
 					var of1 = (vt1 - m0) * ex * scale;
 
 					_vertices[0] = new RenderVertex((offset + new Vector(x + 0f + of0, y - 0f)) * _transform, c0,
@@ -192,7 +192,7 @@ namespace RenriNex.Objects.Models.Resources.Styles
 			var height = e.Image.Height * e.Scale;
 			// Places the image relative to the baseline using its pivot, so a PivotY of zero sits
 			// the image bottom on the baseline.
-			var m0 = -e.Image.Height - e.Image.PivotY;
+			var m0 = -e.Image.PivotY;
 
 			var x = e.X;
 			var y = e.Y - (e.Font.common.basevalue - e.Image.Height - m0) * e.Scale;
