@@ -472,8 +472,8 @@ namespace RenriNex.Objects.Models.Resources.Styles
 		}
 
 		/// <summary>
-		/// Matches the text at i against each key as a prefix. Anything after the key, up to ']',
-		/// becomes Value, so "color=" catches "[color=ff0000]". On a match, i moves to the closing
+		/// Matches the text at i against each key as a prefix. Anything after a key ending in '=',
+		/// up to ']', becomes Value, so "color=" catches "[color=ff0000]". On a match, i moves to the closing
 		/// ']'. Because Value is written into a shared static TagInfo, the instance holds only the
 		/// most recent value.
 		/// </summary>
@@ -484,9 +484,8 @@ namespace RenriNex.Objects.Models.Resources.Styles
 				return TagInfo.Empty;
 			}
 
-			// Keys are checked in dictionary order and a key with a value suffix also matches
-			// longer names. For example, "b" would not match "[bx]" only because "b" requires ']'
-			// right after it... no value is allowed unless the tag has one.
+			// Keys are checked in dictionary order. Only a key ending in '=' takes a value; any
+			// other key must be followed by ']', so "b" does not match "[bx]".
 			foreach (var kv in AllTags)
 			{
 				var c = 0;
@@ -509,6 +508,12 @@ namespace RenriNex.Objects.Models.Resources.Styles
 
 					if (c >= kv.Key.Length)
 					{
+						if (!kv.Key.EndsWith("="))
+						{
+							check = false;
+							break;
+						}
+
 						value += text[j].ToString();
 						c++;
 						continue;
