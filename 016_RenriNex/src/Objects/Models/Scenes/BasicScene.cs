@@ -1034,7 +1034,7 @@ namespace RenriNex.Objects.Models.Scenes
 
             // Items are walked from the end of the ordered queue toward the front, so controls
             // drawn later are tried first.
-            for (var i = objQueue.Count - 1; i > 0; i--)
+            for (var i = objQueue.Count - 1; i >= 0; i--)
             {
                 IRenderListItem item = objQueue[i].Item;
 
@@ -1729,7 +1729,8 @@ namespace RenriNex.Objects.Models.Scenes
                                 ParametersMode = mode
                             }
                     };
-                container.Context.Parameters = container.EventContext.Parameters;
+                if (container.EventContext != null)
+                    container.Context.Parameters = container.EventContext.Parameters;
 
                 // The first step runs right away. A script that finishes in that step is not
                 // registered, and the Empty state is returned.
