@@ -111,10 +111,12 @@ namespace RenriNex.Objects.Models.Scenes
 			}
 			set
 			{
-				// The owner is set on the outgoing bus before the swap, so the incoming bus keeps
-				// whatever Scene it had until the next get.
-				this.EventBusData.Scene = this;
+				// The replacement is stored first and then given the back reference.
 				this.EventBusData = value;
+				if (this.EventBusData != null)
+				{
+					this.EventBusData.Scene = this;
+				}
 			}
 		}
 	}

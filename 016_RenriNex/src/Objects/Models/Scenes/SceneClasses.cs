@@ -471,9 +471,8 @@ namespace RenriNex.Objects.Models.Scenes
             // Each access sets the back reference on the current bus, so a bus shared through
             // AttachEvents points at whichever scene last read or wrote it.
             get { EventBusData.Scene = this; return EventBusData; }
-            // The back reference is set on the old bus before the replacement is stored; the new
-            // bus does not get it until the next read.
-            set { EventBusData.Scene = this; EventBusData = value; }
+            // The replacement is stored first and then given the back reference.
+            set { EventBusData = value; if (EventBusData != null) EventBusData.Scene = this; }
         }
 
         [BranoniaBrowsable(false)]

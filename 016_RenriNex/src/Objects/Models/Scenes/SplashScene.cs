@@ -108,9 +108,12 @@ namespace RenriNex.Objects.Models.Scenes
 			}
 			set
 			{
-				// The owner is set on the previous bus before it is replaced.
-				this.EventBusData.Scene = this;
+				// The replacement is stored first and then given the back reference.
 				this.EventBusData = value;
+				if (this.EventBusData != null)
+				{
+					this.EventBusData.Scene = this;
+				}
 			}
 		}
 
