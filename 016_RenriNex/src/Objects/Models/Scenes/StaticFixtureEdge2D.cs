@@ -58,7 +58,7 @@ namespace RenriNex.Objects.Models.Scenes
             if (Has0)
                 edgeNormal += (Points[1] - Points[0]).RotateZ90CCW();
             if (Has3)
-                clipNormal += (Points[3] - Points[1]).RotateZ90CCW();
+                clipNormal += (Points[3] - Points[2]).RotateZ90CCW();
             edgeNormal = edgeNormal.Normalize();
             clipNormal = clipNormal.Normalize();
 	        edgePoly[2] = edgePoly[1] + clipNormal * width;
