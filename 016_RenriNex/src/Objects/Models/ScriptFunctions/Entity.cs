@@ -321,7 +321,15 @@ namespace RenriNex.Objects.Models.ScriptFunctions
 		{
 			var actualObject = ScriptFacade.GetObject(objectName);
 			var newLayer = ScriptFacade.GetLayer(layerPath);
-			actualObject.Layer.RemoveObject(actualObject);
+			if (actualObject.Parent != null)
+			{
+				actualObject.Parent.RemoveObject(actualObject);
+			}
+
+			if (actualObject.Layer != null)
+			{
+				actualObject.Layer.RemoveObject(actualObject);
+			}
 			newLayer.AddObject(actualObject);
 		}
 
