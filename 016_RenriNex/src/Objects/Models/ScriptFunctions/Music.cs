@@ -48,6 +48,7 @@ namespace RenriNex.Objects.Models.ScriptFunctions
 		[BranoniaBrowsable(true)]
 		public void Stop(float fadetime)
 		{
+			_soundTrack = null;
 			ScriptFacade.Package.SoundPlayer.Stop(fadetime);
 		}
 	}
