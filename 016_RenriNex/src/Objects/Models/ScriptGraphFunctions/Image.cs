@@ -220,7 +220,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
                 // When the component already has a texture, it is updated in place from the
                 // stream; otherwise a new texture is loaded.
                 var d = image.GetDirectSource();
-                if (d != null)
+                if (d != null && d.DirectSource != null)
                 {
                     var dd = d.DirectSource;
                     var reloadable = dd as IReloadableResource;
