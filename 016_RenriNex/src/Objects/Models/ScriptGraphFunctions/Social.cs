@@ -317,8 +317,8 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 
             try
             {
-                // _vkUser keeps its previous value if this fails. The getters below dereference
-                // it, so calling them before a successful load throws NullReferenceException.
+                // _vkUser keeps its previous value if this fails. The getters below return null
+                // when they are called before a successful load.
                 _vkUser = await vkService.GetUser();
             }
             catch (Exception ex)
@@ -335,7 +335,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
         [BranoniaBrowsable(true)]
         public string VkUserPhotoUrl()
         {
-            return this._vkUser.Photo200;
+            return this._vkUser?.Photo200;
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
         [BranoniaDescription("VkUserFirstName description")]
         public string VkUserFirstName()
         {
-            return _vkUser.FirstName;
+            return _vkUser?.FirstName;
         }
 
         /// <summary>
@@ -357,7 +357,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
         [BranoniaDisplayName("VkUserLastName")]
         public string VkUserLastName()
         {
-            return _vkUser.LastName;
+            return _vkUser?.LastName;
         }
 
         /// <summary>
