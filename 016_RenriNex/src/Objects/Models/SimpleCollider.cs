@@ -26,7 +26,7 @@ namespace RenriNex.Objects.Models
                 return false;
             var simple = collider as SimpleCollider;
             if (simple != null)
-                return HasColision(simple);
+                return !simple.Empty && HasColision(simple);
             if (collider.Empty)
                 return false;
             return collider.HasColision(this);
@@ -250,7 +250,7 @@ namespace RenriNex.Objects.Models
             get
             {
                 // Also empty when the vertex array has no points.
-                return _shape == null || _vertices.Length == 0;
+                return _shape == null || _vertices == null || _vertices.Length == 0;
             }
         }
 
