@@ -127,7 +127,7 @@ namespace RenriNex.Objects.Models
                 // Keeps the overshoot instead of resetting, so the average period stays at
                 // Interval; only one event fires per update even when several intervals have
                 // passed.
-                _actualTime = _actualTime%Interval;
+                _actualTime = Interval != 0 ? _actualTime%Interval : 0;
             }
             _actualTime += time;
         }
