@@ -279,7 +279,7 @@ namespace RenriNex.Objects
 			var oldUrl = procedure.Url;
 			foreach (var scene in scenes)
 			{
-				if (scene != null)
+				if (scene?.GetEventBus() != null)
 				{
 					var sceneUrl = scene.GetSceneEventsSchema();
 					foreach (var action in scene.GetEventBus())
@@ -430,8 +430,9 @@ namespace RenriNex.Objects
 			foreach (var locale in pack.LocalesIndices)
 			{
 				var normalizedLocale = locale.Key.Split('-').FirstOrDefault();
-				// Add throws when two locales reduce to the same key, e.g. "en-US" and "en-GB".
-				dir.Add(normalizedLocale, locale.Value);
+				// When two locales reduce to the same key, e.g. "en-US" and "en-GB", the first is kept.
+				if (!dir.ContainsKey(normalizedLocale))
+					dir.Add(normalizedLocale, locale.Value);
 			}
 			pack.LocalesIndices = dir;
 			foreach (var entry in pack.Entries)
@@ -476,7 +477,7 @@ namespace RenriNex.Objects
 		public static void FixResourcesFoldersLinks(ResourceFolder folder)
 		{
 			if (folder.Resources == null)
-				folder.Resources = null;
+				folder.Resources = new List<Resource>();
 			foreach (var res in folder.Resources)
 			{
 				if (res.Parent != folder)
