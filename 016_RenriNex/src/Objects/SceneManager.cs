@@ -1250,6 +1250,7 @@ namespace RenriNex.Objects
                 // below still fires.
                 if (Scene == scene)
                 {
+                    Package?.Delegate?.SceneLoadiongFinish?.Invoke();
                     return;
                 }
                 Content.BeginLoading();
@@ -1302,6 +1303,8 @@ namespace RenriNex.Objects
             catch(Exception ex)
             {
                 Log.Instance.Exception(ex);
+                FinishSceneLoading();
+                Content.EndLoading();
             }
 
             Package?.Delegate?.SceneLoadiongFinish?.Invoke();
@@ -2190,7 +2193,10 @@ namespace RenriNex.Objects
         {
             foreach (var mp in motions)
                 if (mp.Type != MotionType.Move)
+                {
+                    _motions = null;
                     return false;
+                }
 
             // Two-finger gestures need exactly two moving pointers. Any other count, or any
             // pointer that is not a Move, drops the tracked pair.
@@ -3763,7 +3769,7 @@ namespace RenriNex.Objects
                     foreach (var s in scenes)
                     {
                         // A scene with no usage list is always examined.
-                        if (s.PrefabsUsage == null || s.PrefabsUsage.Contains(scene.Name))
+                        if (s.PrefabsUsage == null || s.PrefabsUsage.Contains(basicScene.Name))
                         {
                             // Scenes whose layers were loaded only for this pass are released
                             // again if nothing in them changed. Scenes that were already loaded
