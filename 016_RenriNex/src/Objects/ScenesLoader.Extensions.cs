@@ -63,6 +63,9 @@ namespace RenriNex.Objects
                     {
 
                         manager.IsLoading = false;
+                        manager.UpdateMode = SceneManagerUpdateMode.All;
+                        manager.AllowBeahviorsUpdate = true;
+                        manager.Content.SetContentType(ContentType.Atlas);
                         manager.Package.UnblockSave();
                         // Waiting scripts are released even when the download fails. Otherwise
                         // AwaitDownloads callers would stay pending forever.
@@ -87,6 +90,9 @@ namespace RenriNex.Objects
                     {
 
                         manager.IsLoading = false;
+                        manager.UpdateMode = SceneManagerUpdateMode.All;
+                        manager.AllowBeahviorsUpdate = true;
+                        manager.Content.SetContentType(ContentType.Atlas);
                         manager.Package.UnblockSave();
                         CallFinishDownloadAwaiters();
                         return;
