@@ -20,7 +20,7 @@ namespace RenriNex.Physics.Portable
                 bodyB.Body,
                 world.Converter.Scale(positionA),
                 world.Converter.Scale(positionB),
-                false);
+                true);
         }
 
         public void Remove()
