@@ -12,7 +12,7 @@ namespace RenriNex.Physics.Portable
         {
             _world = world;
 
-            // Anchors are converted from game units to physics units; passing false means they are
+            // Anchors are converted from game units to physics units; passing true means they are
             // world coordinates, not local to each body.
             _joint = FarseerPhysics.Factories.JointFactory.CreateRopeJoint(
                 world.World,
@@ -20,10 +20,10 @@ namespace RenriNex.Physics.Portable
                 bodyB.Body, 
                 world.Converter.Scale(positionA),
                 world.Converter.Scale(positionB),
-                false);
+                true);
 
-            // MaxLength is assigned as given, without the Scale conversion applied to the anchors.
-            _joint.MaxLength = maxLength;
+            // MaxLength is converted with the same Scale conversion applied to the anchors.
+            _joint.MaxLength = world.Converter.Scale(maxLength);
         }
 
         /// <summary>
