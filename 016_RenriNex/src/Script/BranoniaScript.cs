@@ -110,11 +110,10 @@ namespace RenriNex.Script
         /// <param name="value">Значение переменной</param>
         public void SetValue(string name, DateTime value)
         {
-            // A DateTime is taken as is relative to the UTC epoch without converting its Kind, so
-            // a local time shifts by the zone offset.
+            // A local DateTime is converted to UTC before it is measured from the UTC epoch.
             var date = new DateInstance(_jint)
             {
-                PrimitiveValue = (value - Epoch).TotalMilliseconds
+                PrimitiveValue = ((value.Kind == DateTimeKind.Local ? value.ToUniversalTime() : value) - Epoch).TotalMilliseconds
             };
             _jint.SetValue(name, date);
         }
@@ -148,11 +147,6 @@ namespace RenriNex.Script
                 this._jint = new Engine(cfg =>
                         cfg.AllowClr());
             }
-
-            // This assignment runs on every path, so the engine built above is replaced and the
-            // debug handler is not attached to the engine in use.
-            this._jint = new Engine(cfg =>
-               cfg.AllowClr());
         }
 
         /// <summary>
@@ -245,9 +239,8 @@ namespace RenriNex.Script
         /// <returns>Скомпилированный сценарий</returns>
         public BranoniaProgram DebugCompile(string scriptText, int[] breakpoints)
         {
-            // Lines are split on CRLF only; an LF-only script is one line, and an index past the
-            // end throws.
-            var lines = scriptText.Split(new[] { "\r\n" }, StringSplitOptions.None);
+            // Lines are split on CRLF or LF.
+            var lines = scriptText.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
 
             var breakpointsList = new List<BranoniaProgramBreakpoint>();
 
