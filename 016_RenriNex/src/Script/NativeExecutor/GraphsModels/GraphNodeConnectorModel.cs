@@ -278,7 +278,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels
 	public class GraphNodeConnectorProxyModel : GraphNodeConnectorModel {
 		public GraphNodeConnectorModel Parent;
         public RenriNex.Mathematics.Vector Position;
-		public override bool IsProxy { get { return false; } }
+		public override bool IsProxy { get { return true; } }
 
         /// <summary>
         /// Walks up the Parent chain, so nested proxies all resolve to the same non-proxy
