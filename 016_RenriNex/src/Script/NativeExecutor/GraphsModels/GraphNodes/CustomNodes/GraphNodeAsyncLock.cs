@@ -85,7 +85,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes {
 
             result.Body = body == null
                 ? null
-                : body.CreateScriptNode(e.Copy(new OutputInfo { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[1], OutputIndex = 0 }))
+                : body.CreateScriptNode(e.Copy(new OutputInfo { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[1], OutputIndex = 1 }))
                     as ScriptNodeExecute;
             return result;
         }

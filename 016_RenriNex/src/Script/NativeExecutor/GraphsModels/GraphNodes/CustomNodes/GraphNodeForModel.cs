@@ -85,7 +85,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes
 			var endNode = e.GraphSchema.FindOutputNode(ExecutionOutputs[0].Id);
 			var bodyNode = e.GraphSchema.FindOutputNode(ExecutionOutputs[1].Id);
 			scriptFor.End = endNode == null ? null : endNode.CreateScriptNode(e.Copy(new OutputInfo() { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[0], OutputIndex = 0 })) as ScriptNodeExecute;
-			scriptFor.Body = bodyNode == null ? null : bodyNode.CreateScriptNode(e.Copy(new OutputInfo() { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[0], OutputIndex = 0 })) as ScriptNodeExecute;
+			scriptFor.Body = bodyNode == null ? null : bodyNode.CreateScriptNode(e.Copy(new OutputInfo() { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[1], OutputIndex = 1 })) as ScriptNodeExecute;
 
 			// From and To prefer a wired calculation and fall back to the typed constant. A null
 			// constant throws GraphNodeArgumetException.
