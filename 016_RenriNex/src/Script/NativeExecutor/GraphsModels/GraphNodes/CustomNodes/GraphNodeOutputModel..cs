@@ -41,10 +41,10 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes {
         /// </summary>
         /// <param name="e"></param>
         public override void OnCreate(CreateNodeArgs e) {
-            var array = e.GraphSchema.Nodes.OfType<GraphNodeInputModel>().ToArray();
+            var array = e.GraphSchema.Nodes.OfType<GraphNodeOutputModel>().ToArray();
 
             var name = string.Empty;
-            // Tries suffixes 0..n, where n is the number of input nodes. One more candidate than
+            // Tries suffixes 0..n, where n is the number of output nodes. One more candidate than
             // existing names means at least one is free; for example, with suffixes 0 and 1 taken
             // the loop stops at 2.
             for (var i = 0; i <= array.Length; i++) {
