@@ -95,7 +95,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes.CustomNodes
 			var bodyNode = schema.FindOutputNode(ExecutionOutputs[1].Id);
 			
 			scriptWhile.End = endNode == null ? null : endNode.CreateScriptNode(e.Copy(new OutputInfo() { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[0], OutputIndex = 0 })) as ScriptNodeExecute;
-			scriptWhile.Body = bodyNode == null ? null : bodyNode.CreateScriptNode(e.Copy(new OutputInfo() { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[0], OutputIndex = 0 })) as ScriptNodeExecute;
+			scriptWhile.Body = bodyNode == null ? null : bodyNode.CreateScriptNode(e.Copy(new OutputInfo() { Node = this, Outputs = ExecutionOutputs, Output = ExecutionOutputs[1], OutputIndex = 1 })) as ScriptNodeExecute;
 			
 			//Conditional
 			var outputInfoInput = schema.FindInputNode(Inputs[0].Id);
