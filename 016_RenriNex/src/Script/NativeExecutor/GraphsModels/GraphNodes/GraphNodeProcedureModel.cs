@@ -57,15 +57,14 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes {
         }
 
         /// <summary>
-        /// GraphSchemaModel is read before the null check below, so a container without a schema
-        /// throws here rather than yielding zero inputs.
+        /// A container without a schema yields zero inputs.
         /// </summary>
         public GraphNodeProcedureModel( string name, IGraphSchemaContainer graphSchemaContainer)
                 : base(name) {
             this.GraphSchemaSources = new[] { graphSchemaContainer };
             this.GraphSchema = graphSchemaContainer.GraphSchemaModel;
-            ActionName = GraphSchema.Name;
-            BuildSource = GraphSchema.BuildSource;
+            ActionName = GraphSchema?.Name;
+            BuildSource = GraphSchema?.BuildSource;
             var inputs = GraphSchema == null ?
                 new GraphNodeInputModel[0] : GraphSchema.Nodes.OfType<GraphNodeInputModel>().ToArray();
 
@@ -192,6 +191,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes {
 
             // Each output becomes a parameter source read from this call's result by name; Index
             // -1 marks lookup by name.
+            OutputScriptNodes = new ScriptNode[0];
             if (Outputs?.Length > 0) {
                 OutputScriptNodes = new ScriptNode[Outputs.Length];
                 for (int i = 0; i < OutputScriptNodes.Length; i++) {
@@ -235,8 +235,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes {
                     procedureNode.ParametersNames[i] = input.Name;
                 }
             }
-            // OutputScriptNodes must be set here; when there are no outputs this relies on the
-            // value left from an earlier build.
+            // OutputScriptNodes is set above; it is empty when there are no outputs.
             procedureNode.OutputParameters =
                 OutputScriptNodes.Select(n => n as ScriptNodeParameterSource).ToArray();
 
