@@ -281,8 +281,8 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels {
                 e.GraphSchema = a.Owner;
                 var label=a.Node.GetOutputScriptNode(0) as ScriptNodeLabel;
                 GraphSchemaBuild.Labels.Add(name,label);
-                // Every label is also an entry point under the same name; the later Add for a
-                // graph entry point with the same key would throw rather than be skipped.
+                // Every label is also an entry point under the same name; a graph entry point
+                // with the same key added later is skipped.
                 GraphSchemaBuild.EntryPoints.Add(name,label);
             }
             e.GraphSchema = this;
@@ -303,7 +303,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels {
             {
               // Entry-point nodes that produced no executable script node are skipped.
               var label=entryPoint.Value?.ExecutionScriptNodes?.FirstOrDefault() as ScriptNodeExecute;
-                if(label!=null)
+                if(label!=null && !GraphSchemaBuild.EntryPoints.ContainsKey(entryPoint.Key))
                 GraphSchemaBuild.EntryPoints.Add(entryPoint.Key,label);
             }
 
