@@ -66,9 +66,9 @@ namespace RenriNex.Script.NativeExecutor
             var args = context.GetCache(NodeId).UserData as RunScriptArgs;
             var result = ScriptsInvoker.Default.Invoke(args);
 
-            // Without Await the sub-script still runs, but Empty is returned so the caller
-            // continues right away.
-            if (!Await)
+            // Without Await, and with no NextNodes to pick from, the sub-script still runs, but
+            // Empty is returned so the caller continues right away.
+            if (!Await && NextNodes == null)
                 return ScriptCommandState.Empty;
             return result;
         }
@@ -87,8 +87,8 @@ namespace RenriNex.Script.NativeExecutor
         }
 
         /// <summary>
-        /// While an awaited sub-script is still executing, this node keeps yielding itself every
-        /// step. After that, with NextNodes set, the sub-script's OutputIndex picks the next node;
+        /// While an awaited sub-script, or one whose output picks among NextNodes, is still executing,
+        /// this node keeps yielding itself every step. After that, with NextNodes set, the sub-script's OutputIndex picks the next node;
         /// otherwise Next is used.
         /// </summary>
         protected override IEnumerable<ScriptNodeExecute> Execute(ScriptContext context)
