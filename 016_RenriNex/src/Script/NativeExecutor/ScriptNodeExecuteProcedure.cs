@@ -40,6 +40,10 @@ namespace RenriNex.Script.NativeExecutor
                 if (parameter == null)
                 {
                     /// setup default values
+                    if (machine == null)
+                    {
+                        throw new ArgumentException($"script {Url} not found for parameter {ParametersNames[i]}");
+                    }
                     var parameterNode = machine.GraphSchema.FindInputNodeByName(ParametersNames[i]);
                     if (parameterNode == null)
                     {
@@ -80,9 +84,9 @@ namespace RenriNex.Script.NativeExecutor
         protected override IEnumerable<ScriptNodeExecute> Execute(ScriptContext context)
         {
             yield return this;
-            // The registered script's built entry point wins. The embedded GraphSchemaBuild is
-            // used only when that script or its build is missing.
-            ScriptNodeExecute entryPoint = NativeScript.Instance.GetScript(Url)?.FullBuild?.EntryPoint ?? GraphSchemaBuild.EntryPoint;
+            // The embedded GraphSchemaBuild's entry point wins, matching its labels and shortcuts.
+            // The registered script's build is used only when the embedded build is missing.
+            ScriptNodeExecute entryPoint = GraphSchemaBuild?.EntryPoint ?? NativeScript.Instance.GetScript(Url)?.FullBuild?.EntryPoint;
             if (entryPoint != null)
             {
                 SceneContext prevContext = context.SceneContext;
