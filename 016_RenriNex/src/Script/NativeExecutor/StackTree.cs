@@ -19,7 +19,7 @@ namespace RenriNex.Script.NativeExecutor
 		public void PushNodeTree(ScriptNodeExecute node)
 		{
 			Current = new StackTree();
-			Current.Childs.Enqueue(Current);
+			Childs.Enqueue(Current);
 			Current.Nodes.Enqueue(node);
 		}
 
