@@ -32,8 +32,8 @@ namespace RenriNex.Script
 		{
 			get
 			{
-				// This returns IsExecuting, the opposite of the base IsCompleted.
-				return IsExecuting;
+				// This returns the inverse of IsExecuting, matching the base IsCompleted.
+				return !IsExecuting;
 			}
 		}
 
