@@ -109,9 +109,11 @@ namespace RenriNex.Script
 				}
 				catch (Exception e)
 				{
-					// If creation fails, ActualStep stays null and true is still returned, so the
-					// next call tries again.
+					// If creation fails, ActualStep stays null and the run ends, clearing the
+					// sender and receiver.
 					Log.Instance.Exception(e, "package://" + context.SceneName + "/" + context.EventName + "/unknown_node");
+					Reset();
+					return false;
 				}
 			}
 			else
