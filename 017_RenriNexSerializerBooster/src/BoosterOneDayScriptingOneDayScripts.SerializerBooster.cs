@@ -245,13 +245,11 @@ namespace RenriNex.SerializerBooster
         }
 
         /// <summary>
-        /// The method's result is discarded and the adapter returns null, so a script gets nothing
-        /// back from this call.
+        /// The method's result is returned to the script as the result of this call.
         /// </summary>
         private object GetFailedMessage(object instance, object[] p)
         {
-            (instance as OneDay.Scripting.OneDayScripts).GetFailedMessage();
-            return null;
+            return (instance as OneDay.Scripting.OneDayScripts).GetFailedMessage();
         }
 
         /// <summary>
