@@ -54,6 +54,9 @@ namespace RenriNex.Social.Android.Services
 
 			Action<Account> completedHanlder = delegate(Account a) {
 				authAccount = a;
+				if (a != null) {
+					SaveAccountToSharedPreferences (_activity, a);
+				}
 
 				// Starting a task twice throws, so this relies on the handler being invoked once
 				// per sign-in UI.
@@ -61,8 +64,8 @@ namespace RenriNex.Social.Android.Services
 			};
 
 			var intent = _service.GetAuthenticateUI (_activity, completedHanlder);
-			// Nothing here saves the returned account, so HasToken stays false after signing in
-			// through this path.
+			// The completion handler saves the returned account, so HasToken turns true after
+			// signing in through this path.
 			_activity.StartActivity (intent);
 
 			return taskResult;
