@@ -49,6 +49,8 @@ namespace RenriNex.Social.Android.Services
 		    //auth failed
 		    if (result == null)
 		    {
+		        _account = null;
+		        if (_authenticateNativeClientAwaiter != null) _authenticateNativeClientAwaiter.Start();
 		        return;
 		    }
 		    if (resultCode == Result.Canceled)
@@ -90,9 +92,8 @@ namespace RenriNex.Social.Android.Services
 		        }
 		    }
 		    // Resumes the awaiter created in AuthenticateNativeClient so the awaiting sign-in
-		    // returns _account. This runs for canceled, successful and other result codes, but not
-		    // when the result intent is null, in which case the awaiting call does not resume from
-		    // here.
+		    // returns _account. This runs for canceled, successful and other result codes; a null
+		    // result intent resumes it earlier with no account.
 		    if (_authenticateNativeClientAwaiter != null) _authenticateNativeClientAwaiter.Start();
 		}
 
@@ -177,8 +178,8 @@ namespace RenriNex.Social.Android.Services
 				itemToPost.Links.Add(item.Link);
 			}
 			// Allows exactly one retry. Only an authorization-failed or permission-denied error
-			// triggers a fresh sign-in; any other exception from the first attempt is swallowed
-			// and Success is still returned.
+			// triggers a fresh sign-in; any other exception from the first attempt reports
+			// Failed.
 			bool isTryAuth = false;
 			try
 			{
@@ -194,6 +195,10 @@ namespace RenriNex.Social.Android.Services
 				if(exception is VkAuthorizationFailed || exception is VkPermissionDenied)
 				{
 					isTryAuth = true;
+				}
+				else
+				{
+					return PostResult.Failed;
 				}
 			}
 
