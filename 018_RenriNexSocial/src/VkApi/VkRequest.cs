@@ -120,7 +120,10 @@ namespace RenriNex.Social.VkApi
 
 				foreach (Part part in Parts)
 				{
-					form.Add(new ByteArrayContent(part.Data), part.Name, part.Filename);
+					if (string.IsNullOrWhiteSpace(part.Filename))
+						form.Add(new ByteArrayContent(part.Data), part.Name);
+					else
+						form.Add(new ByteArrayContent(part.Data), part.Name, part.Filename);
 				}
 
 				HttpResponseMessage response = await httpClient.PostAsync(_url, form);
@@ -180,7 +183,7 @@ namespace RenriNex.Social.VkApi
 
 				// Must be set before GetRequestStreamAsync, or the default form content type is
 				// sent.
-				request.ContentType = "multipart/form-data; boundary=" + boundary;
+				request.ContentType = "multipart/form-data; boundary=\"" + boundary + "\"";
 
 				System.IO.Stream s = await request.GetRequestStreamAsync();
 				WriteMultipartFormData(boundary, s);
