@@ -291,10 +291,10 @@ namespace RenriNex.Social.VkApi
 				return false;
 			}
 
-			// Throws on any other error; reaching the return means no error and still reports
-			// false.
+			// Throws on any other error; reaching the return means no error and reports
+			// success.
 			response.ThrowIfError(responseText);
-			return false;
+			return true;
 		}
 
 		public async Task<bool> Join(string groupId, bool revoke = true)
