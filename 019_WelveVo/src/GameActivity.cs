@@ -255,6 +255,8 @@ namespace WelveVo
             // The game view must be inside _frame before SetContentView; _frame also serves as
             // ViewForPopups.
             _frame.AddView((_game.Window as AndroidGameWindow).GameView);
+            _splash.Visibility = ViewStates.Gone;
+            _frame.AddView(_splash, new RelativeLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
             _frame.SystemUiVisibility = StatusBarVisibility.Hidden;
             SetContentView(_frame);
 
@@ -471,6 +473,7 @@ namespace WelveVo
             UnregisterReceiver(_screenReceiver);
             foreach (var container in _adViews)
             {
+                WindowManagerHideBanner(container.Value);
                 container.Value.AdView.Destroy();
             }
             FMODAudioDevice.Close();

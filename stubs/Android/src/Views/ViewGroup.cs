@@ -47,6 +47,12 @@ namespace Android.Views
             LayoutChild(child);
         }
 
+        public void AddView(View child, LayoutParams @params)
+        {
+            child.LayoutParameters = @params;
+            AddView(child);
+        }
+
         protected override void OnLayout(bool changed, int left, int top, int right, int bottom)
         {
             foreach (var child in _children)
