@@ -46,7 +46,7 @@ namespace RenriNex.AnalyticsAWS
         {
             var e = new MonetizationEvent
             {
-                Quantity = 0,
+                Quantity = 1,
                 ItemPrice = 0.99,
                 ProductId = productId,
                 ItemPriceFormatted = "$0.99",

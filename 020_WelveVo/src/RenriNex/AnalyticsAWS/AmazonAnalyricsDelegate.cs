@@ -60,7 +60,7 @@ namespace RenriNex.AnalyticsAWS
 	        // Every purchase is recorded at a fixed 0.99 USD, whatever the product costs; only the
 	        // product id varies.
 	        MonetizationEvent component = new MonetizationEvent();
-            component.Quantity = 0;
+            component.Quantity = 1;
             component.ItemPrice = 0.99D;
             component.ProductId = (productId);
             component.ItemPriceFormatted = "$0.99";
