@@ -123,9 +123,10 @@ namespace RenriNex.Platform.PushNotifications
                 if (!string.IsNullOrEmpty(oldToken))
                     await UnSubscribe(oldToken);
 
-                await Subscribe(token);
+                if (!await Subscribe(token))
+                    return;
 
-                // The token is saved only after Subscribe completes without throwing, so a failed
+                // The token is saved only after Subscribe succeeds, so a failed
                 // call leaves the old value and the next registration tries again.
                 prefs.Edit().PutString("PushToken", token).Apply();
             }
