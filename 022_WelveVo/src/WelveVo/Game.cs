@@ -192,7 +192,7 @@ namespace WelveVo
             // never overlap UpdateAction.
             lock (_doUpdateLocker)
             {
-                while(_doUpdate)
+                while(_doUpdate && !_stopUpdate)
                     Monitor.Wait(_doUpdateLocker);
             }
 
@@ -247,6 +247,10 @@ namespace WelveVo
 
             // Releases exactly one scene update for this frame, which then runs while render
             // commands execute below.
+            lock (_doUpdateLocker)
+            {
+                _doUpdate = true;
+            }
             lock (_startUpdateLocker)
             {
                 _startUpdate = true;
@@ -347,13 +351,19 @@ namespace WelveVo
                     Monitor.Pulse(_doUpdateLocker);
                 }
             }
+
+            lock (_doUpdateLocker)
+            {
+                _doUpdate = false;
+                Monitor.PulseAll(_doUpdateLocker);
+            }
         }
 
         public void RunSceneUpdate(float time)
         {
             lock (_context.SceneManager)
             {
-                _context.SceneManager.UpdateScene(_time);
+                _context.SceneManager.UpdateScene(time);
             }
         }
 
