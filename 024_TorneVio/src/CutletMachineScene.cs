@@ -727,7 +727,7 @@ namespace TorneVio
 				Recharge();
 			}
 
-			targetFly = null;
+			Skeleton targetFly = null;
 			float flyBaseY = gun.AbsolutePosition.y;
 			for (int i = 0; i < Flies.Count; i++)
 			{
