@@ -326,6 +326,12 @@ namespace TorneVio
 
             List<Point2D> path = new List<Point2D>(Corners);
 
+            // A target within 0.2 units of the start needs no move.
+            if (Math.Abs(p0.x - p1.x) < 0.2 && Math.Abs(p0.y - p1.y) < 0.2)
+            {
+                return new XPath { path = new List<Point2D>(), dist = 0 };
+            }
+
             path = insertPointToPath(path, p0);
             path = insertPointToPath(path, p1);
 
