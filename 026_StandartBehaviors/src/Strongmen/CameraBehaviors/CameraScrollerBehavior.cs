@@ -489,6 +489,7 @@ namespace StandartBehaviors.Strongmen.CameraBehaviors
         public void LoadProgressItems()
         {
             _layerWithProgress = Scene.FindLayerByPath(_options.LayerWithProgress);
+            _progressObjects.Clear();
             if (_layerWithProgress != null&& _options.Path!=null)
             {
                 _spline = _options.Path;
