@@ -39,7 +39,7 @@ namespace StandartBehaviors.Strongmen.Enemies
             if (skeletonOptions == null)
             {
                 // Without the skeleton options the sound, animation and particles are never set
-                // up, so HandleDamage would fail on the null sound or animation.
+                // up, so HandleDamage skips the null sound and animation.
                 return;
             }
             _animation = _animator.Components.OfType<BasicAnimation>().FirstOrDefault(s => s.Name == skeletonOptions.AnimationNameDestroy);
@@ -71,8 +71,8 @@ namespace StandartBehaviors.Strongmen.Enemies
             }
 
             _destroyed = true;
-            SoundDestroy.Play();
-            _animation.StartAsync();
+            SoundDestroy?.Play();
+            _animation?.StartAsync();
             if (Options.DamagesOnDestroy)
             {
                 // A damaging barricade hurts the player instead of counting toward the destroyed
