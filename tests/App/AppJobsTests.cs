@@ -126,6 +126,22 @@ namespace WelveVo.Tests.App
         }
 
         [Fact]
+        public async Task ABundleWithNoZipOnTheCdnDownloadsFromItsOwnUrl()
+        {
+            var data = Encoding.UTF8.GetBytes("bundle bytes " + Guid.NewGuid());
+            var target = Path.Combine(_prefs, "downloads", "game-mp3-pkm-common.welvevo");
+            Directory.CreateDirectory(Path.GetDirectoryName(target));
+            // The CDN holds the bundle itself and no zip of it (404).
+            using (var server = new TinyHttpServer(request => request.Url.AbsolutePath == "/cdn/game-mp3-pkm-common.welvevo" ? data : null))
+            {
+                var client = new PortableDownloadClientFactory().CreateDownloadClient(new DownloadConfig {CTokenSource = new CancellationTokenSource()});
+                var response = await client.Download(new IDownloadRequest[] {new DownloadRequest(server.Url + "cdn/game-mp3-pkm-common.welvevo", target, true, SHA1.HashData(data), data.Length, 0)}, false);
+                Assert.True(response.IsSuccess, response.Message);
+            }
+            Assert.Equal(data, File.ReadAllBytes(target));
+        }
+
+        [Fact]
         public async Task VkLogInIsCancelledWithoutAUser()
         {
             var vk = new SocialFactory(_activity, "vk-app", "wall", "fb-app", "email").CreateSeviceVk();
