@@ -51,6 +51,24 @@ namespace WelveVo.Tests.Games
         }
 
         [Fact]
+        public void AStepAtTheStartOfTheRunFiresAsTheRunnerRuns()
+        {
+            using (var app = GameLevel.Play())
+            {
+                var player = (PlayerArcadeBehavior) app.SceneManager.Scene.FindObjectByName("hero").BehaviorInstance;
+                // The run's step is named at its first key, as the editor marks it.
+                var run = player.PlayerSkeleton.FindComponent<SkeletonAnimation>("run");
+                run.Frames.Add(new SkeletonAnimationFrame {Name = "shag_lev", Time = 0});
+                run.InvlidateCustomEvents();
+                var steps = 0;
+                player.PlayerSkeleton.AnimationEventFired += (sender, e) => steps += e.EventName == "shag_lev" ? 1 : 0;
+
+                GameLevel.Until(app, () => run.Executing);
+                GameLevel.Until(app, () => steps > 0);
+            }
+        }
+
+        [Fact]
         public void AnEnemyHitTakesALife()
         {
             using (var app = GameLevel.Play())
