@@ -15,6 +15,7 @@ using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
 using RenriNex.Script;
 using RenriNex.Script.NativeExecutor.GraphsModels;
+using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Utilities;
 using WelveVo.Tests.App;
 using Xunit;
@@ -134,6 +135,25 @@ namespace WelveVo.Tests.Engine
 
                 Assert.NotNull(ev.Script.FullBuild);
                 Assert.Equal("high", package.GetVariable("result"));
+            }
+        }
+
+        [Fact]
+        public void AGraphScriptThatFailsToBuildEnds()
+        {
+            using (var app = new RunningApp())
+            {
+                // A shortcut with nothing wired to it: building the graph throws.
+                var schema = new GraphSchemaModel();
+                schema.AddNode(GraphNodeModel.CreateExecutionStart(Vector.Empty));
+                schema.AddNode(new GraphNodeCreateShortcut { ShortcutName = "shortcut0" });
+                var ev = new Event { Name = "OnBroken" };
+                ev.Script.GraphSchema = schema;
+
+                var state = ev.Rise(app.SceneManager.Scene);
+                app.Frames(3);
+
+                Assert.False(state.IsExecuting, "the script whose graph did not build still runs");
             }
         }
 
