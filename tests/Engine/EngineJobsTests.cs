@@ -185,5 +185,43 @@ namespace WelveVo.Tests.Engine
                 Assert.False(billing.IsLicensed());
             }
         }
+
+        /// <summary>A start scene whose gui holds one slider from -100 to 100 in steps of 10, at 0, in the middle of the screen.</summary>
+        private static GameScene SliderMenu()
+        {
+            var scene = Menu();
+            var layer = new Layer(scene.Gui, "controls");
+            scene.Gui.Layers.Add(layer);
+            layer.Objects.Add(new UISlider { Name = "volume", Layer = layer, Transform = new ObjectTransform { Position = new Vector(512, -384, 0) }, UserInteractions = true, Width = 400, Min = -100, Max = 100, Value = 0 });
+            return scene;
+        }
+
+        [Fact]
+        public void DraggingASlidersThumbMovesItsValueWithTheFinger()
+        {
+            using (var app = new RunningApp(new ResourceFolder(), SliderMenu()))
+            {
+                var slider = (UISlider) ((GameScene) app.SceneManager.Scene).Gui.FindObjectByName("volume");
+                // The thumb of 0 sits at the middle of the track, the middle of the screen.
+                app.Touch(MotionEventActions.Down, 640, 360);
+                app.Touch(MotionEventActions.Move, 700, 360);
+                app.Touch(MotionEventActions.Up, 700, 360);
+
+                Assert.InRange(slider.Value, 10, 90);
+            }
+        }
+
+        [Fact]
+        public void ASliderSnapsItsValueToTheNearestStep()
+        {
+            using (var app = new RunningApp(new ResourceFolder(), SliderMenu()))
+            {
+                var slider = (UISlider) ((GameScene) app.SceneManager.Scene).Gui.FindObjectByName("volume");
+
+                slider.Value = 32;
+
+                Assert.Equal(30, slider.Value);
+            }
+        }
     }
 }
