@@ -92,6 +92,73 @@ namespace WelveVo.Tests.Engine
         }
 
         [Fact]
+        public void ATimerWithNoIntervalFiresEveryFrame()
+        {
+            var scene = Menu();
+            var layer = new Layer(scene, "timers");
+            scene.Layers.Add(layer);
+            var tick = new Event { Name = "OnTick", Sync = true };
+            tick.Script.Commands.Add(new ScriptCommand { ScriptText = "variable.SetValue('ticks', variable.GetValue('ticks', 0) + 1)" });
+            scene.EventBusData.Add(new BusEvent { ActionName = "OnTick", EventHandler = tick });
+            layer.Objects.Add(new Timer(layer, "clock") { Interval = 0, Time = tick });
+
+            using (var app = new RunningApp(new ResourceFolder(), scene))
+            {
+                var package = app.SceneManager.Package;
+                app.Frames(5);
+                var before = Convert.ToInt32(package.GetVariable("ticks") ?? 0);
+                app.Frames(10);
+
+                Assert.True(Convert.ToInt32(package.GetVariable("ticks") ?? 0) > before, "the timer fired " + before + " times, then stopped");
+            }
+        }
+
+        [Fact]
+        public void MusicStoppedByAScriptPlaysAgainWhenAskedAgain()
+        {
+            var track = new ResourceSoundTrack("theme");
+            var resources = new ResourceFolder();
+            resources.Resources.Add(track);
+            var scene = Menu();
+            scene.Components.Add(new MusicComponent { Name = "theme", SoundTrack = track, Object = scene });
+            // A second of 16-bit mono silence at 8 kHz, as a PCM WAV.
+            var wave = new MemoryStream();
+            var writer = new BinaryWriter(wave);
+            writer.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
+            writer.Write(36 + 16000);
+            writer.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
+            writer.Write(16);
+            writer.Write((short)1);
+            writer.Write((short)1);
+            writer.Write(8000);
+            writer.Write(16000);
+            writer.Write((short)2);
+            writer.Write((short)16);
+            writer.Write(System.Text.Encoding.ASCII.GetBytes("data"));
+            writer.Write(16000);
+            writer.Write(new byte[16000]);
+
+            using (var app = new RunningApp(content => File.WriteAllBytes(Path.Combine(content, track.ResourceFile + ".wav"), wave.ToArray()), resources, scene))
+            {
+                Action<string> run = text =>
+                {
+                    var ev = new Event { Name = "OnMusic", Sync = true };
+                    ev.Script.Commands.Add(new ScriptCommand { ScriptText = text });
+                    ev.Rise(app.SceneManager.Scene);
+                    app.Frames(3);
+                };
+                run("music.Play('theme', 0)");
+                Assert.NotNull(app.SceneManager.Track);
+                run("music.Stop(0)");
+                Assert.Null(app.SceneManager.Track);
+
+                run("music.Play('theme', 0)");
+
+                Assert.NotNull(app.SceneManager.Track);
+            }
+        }
+
+        [Fact]
         public void ATouchDragsTheScenesCamera()
         {
             var scene = Menu();
