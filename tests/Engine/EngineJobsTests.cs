@@ -7,6 +7,7 @@ using RenriNex.Mathematics;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Components;
+using RenriNex.Objects.Models.Components.Animations;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl;
 using RenriNex.Objects.Models.Events;
@@ -288,6 +289,40 @@ namespace WelveVo.Tests.Engine
                 slider.Value = 32;
 
                 Assert.Equal(30, slider.Value);
+            }
+        }
+
+        [Fact]
+        public void TwoSkeletonsInOneFolderEachLoadTheirOwnAnimations()
+        {
+            var hero = new ResourceSkeletonAnimation("hero");
+            var pirate = new ResourceSkeletonAnimation("pirate") { ResourceFile = hero.ResourceFile };
+            var resources = new ResourceFolder();
+            resources.Resources.Add(hero);
+            resources.Resources.Add(pirate);
+            var scene = Menu();
+            var layer = new Layer(scene, "skeletons");
+            scene.Layers.Add(layer);
+            foreach (var resource in new[] { hero, pirate })
+            {
+                layer.Objects.Add(new Skeleton { Name = resource.FilesName, SkeletonResource = resource, Layer = layer });
+            }
+            Action<string> files = content =>
+            {
+                Directory.CreateDirectory(Path.Combine(content, hero.ResourceFile));
+                foreach (var (name, animation) in new[] { ("hero", "run"), ("pirate", "fire") })
+                {
+                    File.WriteAllText(Path.Combine(content, hero.ResourceFile, name + ".json"),
+                        "{\"skeleton\":{},\"bones\":[{\"name\":\"root\"}],\"animations\":{\"" + animation + "\":{\"bones\":{\"root\":{\"rotate\":[{\"time\":0,\"angle\":0},{\"time\":1,\"angle\":10}]}}}}}");
+                    File.WriteAllText(Path.Combine(content, hero.ResourceFile, name + ".atlas"), "");
+                }
+            };
+            using (var app = new RunningApp(files, resources, scene))
+            {
+                var loaded = (Skeleton) app.SceneManager.Scene.FindObjectByName("pirate");
+
+                Assert.NotNull(loaded.FindComponent<SkeletonAnimation>("fire"));
+                Assert.Null(loaded.FindComponent<SkeletonAnimation>("run"));
             }
         }
     }
