@@ -15,13 +15,10 @@ namespace RenriNex.Platform.Rendering.Effects
         public AbstractEffect( IGraphicsDeviceHolder graphicsDeviceService, string embeddedResourceName=null ) : base( graphicsDeviceService, embeddedResourceName,typeof(T))
         {
             // Each instance owns its applier, which caches the native parameters of this instance.
-            if (_applayer==null)
+            _applayer = ApplyersStorage.CreateApplyer<T>();
+            if (_applayer!=null)
             {
-                _applayer = ApplyersStorage.CreateApplyer<T>();
-                if (_applayer!=null)
-                {
-                    _applayer.CacheParameters(this);
-                }
+                _applayer.CacheParameters(this);
             }
         }
 

@@ -10,16 +10,7 @@ namespace RenriNex.NativePhysics
 		/// </summary>
 		public static IContact FindContact(this IPhysicalBody body, Func<IContact, bool> condition)
 		{
-			IContactIterator contactIterator = body.GetContactIterator();
-			while (!contactIterator.IsEnd)
-			{
-				if (contactIterator.IsEnabled && !contactIterator.Contact.IsSensor && condition(contactIterator.Contact))
-				{
-					return contactIterator.Contact;
-				}
-				contactIterator.Next();
-			}
-			return null;
+			return FindEnabledContact(body, (IContact it) => !it.IsSensor && condition(it));
 		}
 
 		public static bool HasContact(this IPhysicalBody body, Func<IContact, bool> condition)

@@ -59,20 +59,9 @@ namespace RenriNex.Mathematics.Geometry
 			if (num % 2 != 0)
 			{
 				values.Clear();
-				num = this._root.FillCrosses(Math.Max(EdgesXCrosser.NextFloat(x), x + 1E-07f), values);
+				num = this._root.FillCrosses(Math.Max(System.MathF.BitIncrement(x), x + 1E-07f), values);
 			}
 			return num;
-		}
-
-		private static float NextFloat(float x)
-		{
-			if (x == 0f)
-			{
-				return float.Epsilon;
-			}
-			int bits = BitConverter.ToInt32(BitConverter.GetBytes(x), 0);
-			bits += (x > 0f) ? 1 : -1;
-			return BitConverter.ToSingle(BitConverter.GetBytes(bits), 0);
 		}
 
 		/// <summary>

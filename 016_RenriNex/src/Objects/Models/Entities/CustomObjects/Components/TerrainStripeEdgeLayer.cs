@@ -160,17 +160,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Components
             // touching.
             _collidesFixtures.Remove(a);
             _collidesEdges.Remove(ground);
-            if (_collidesFixtures.Count == 0)
-                fixture.Source.TerrainNormal = new Vector(0, 0);
-            else
-            {
-                Vector normal = new Vector();
-                foreach (var edge in _collidesEdges)
-                {
-                    normal += edge.Normal;
-                }
-                fixture.Source.TerrainNormal = normal.Normalize();
-            }
+            fixture.Source.TerrainNormal = _collidesFixtures.Count == 0 ? new Vector(0, 0) : CollidesEdgesNormal();
         }
 
         private bool OnCollision(BranoniaFixture a, BranoniaFixture b, BranoniaContact contact)
@@ -206,19 +196,25 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Components
             {
                 _collidesEdges.Add(ground);
             }
-            // The player's normal is the normalized sum of all touching edge normals. For example,
-            // touching a flat edge (0,1) and a wall (1,0) gives about (0.71,0.71).
+            fixture.Source.TerrainNormal = CollidesEdgesNormal();
+
+            // Returning true always keeps the contact solid; these handlers only track ground
+            // contact and never filter it.
+            return true;
+        }
+
+        /// <summary>
+        /// The player's normal is the normalized sum of all touching edge normals. For example,
+        /// touching a flat edge (0,1) and a wall (1,0) gives about (0.71,0.71).
+        /// </summary>
+        private Vector CollidesEdgesNormal()
+        {
             Vector normal = new Vector();
             foreach (var edge in _collidesEdges)
             {
                 normal += edge.Normal;
             }
-            normal = normal.Normalize();
-            fixture.Source.TerrainNormal = normal;
-
-            // Returning true always keeps the contact solid; these handlers only track ground
-            // contact and never filter it.
-            return true;
+            return normal.Normalize();
         }
 
         public override Type[] GetSupportedClasses()
