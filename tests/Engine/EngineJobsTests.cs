@@ -19,6 +19,7 @@ using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Utilities;
 using WelveVo.Tests.App;
+using WelveVo.Tests.Platform;
 using Xunit;
 
 namespace WelveVo.Tests.Engine
@@ -122,24 +123,7 @@ namespace WelveVo.Tests.Engine
             resources.Resources.Add(track);
             var scene = Menu();
             scene.Components.Add(new MusicComponent { Name = "theme", SoundTrack = track, Object = scene });
-            // A second of 16-bit mono silence at 8 kHz, as a PCM WAV.
-            var wave = new MemoryStream();
-            var writer = new BinaryWriter(wave);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
-            writer.Write(36 + 16000);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes("WAVEfmt "));
-            writer.Write(16);
-            writer.Write((short)1);
-            writer.Write((short)1);
-            writer.Write(8000);
-            writer.Write(16000);
-            writer.Write((short)2);
-            writer.Write((short)16);
-            writer.Write(System.Text.Encoding.ASCII.GetBytes("data"));
-            writer.Write(16000);
-            writer.Write(new byte[16000]);
-
-            using (var app = new RunningApp(content => File.WriteAllBytes(Path.Combine(content, track.ResourceFile + ".wav"), wave.ToArray()), resources, scene))
+            using (var app = new RunningApp(content => File.WriteAllBytes(Path.Combine(content, track.ResourceFile + ".wav"), PlatformServicesTests.Wave(8000, 8000)), resources, scene))
             {
                 Action<string> run = text =>
                 {

@@ -115,7 +115,7 @@ namespace WelveVo.Tests.Platform
         }
 
         // A PCM WAV of silence: 16-bit mono at the rate, samples long.
-        static byte[] Wave(int rate, int samples)
+        internal static byte[] Wave(int rate, int samples)
         {
             using (var stream = new MemoryStream())
             using (var writer = new BinaryWriter(stream))
