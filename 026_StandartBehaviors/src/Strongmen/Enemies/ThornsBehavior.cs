@@ -20,6 +20,7 @@ namespace StandartBehaviors.Strongmen.Enemies
 		public ThornsSkeletonOptions AnimatorOptions;
 
 		private bool _enabled;
+		private bool _contactHandled;
 
 		private ThornsController _controller;
 		private Sensor _top;
@@ -76,20 +77,34 @@ namespace StandartBehaviors.Strongmen.Enemies
 			{
 				if(_top.IsActive)
 				{
-					Scene.BehaviorEventsManager.RiseEvent(new EventDataPlayerDamageContact() { Throns = true });
-					_controller.SoundController.PlaySound(InternalOptions.SoundSourceDamage);
-					// The sensor is switched off after the hit so that a contact lasting several
+					if(!_contactHandled)
+					{
+						Scene.BehaviorEventsManager.RiseEvent(new EventDataPlayerDamageContact() { Throns = true });
+						_controller.SoundController.PlaySound(InternalOptions.SoundSourceDamage);
+					}
+					// Damage is raised only when a contact begins, so that a contact lasting several
 					// frames does not raise damage and play the sound on every frame.
-					_top.Enabled = false;
+					_contactHandled = true;
+				}
+				else
+				{
+					_contactHandled = false;
 				}
 			}
 			else
 			{
 				if(_bottom.IsActive)
 				{
-					Scene.BehaviorEventsManager.RiseEvent(new EventDataPlayerDamageContact() { Throns = true });
-					_controller.SoundController.PlaySound(InternalOptions.SoundSourceDamage);
-					_bottom.Enabled = false;
+					if(!_contactHandled)
+					{
+						Scene.BehaviorEventsManager.RiseEvent(new EventDataPlayerDamageContact() { Throns = true });
+						_controller.SoundController.PlaySound(InternalOptions.SoundSourceDamage);
+					}
+					_contactHandled = true;
+				}
+				else
+				{
+					_contactHandled = false;
 				}
 			}
 
@@ -107,6 +122,7 @@ namespace StandartBehaviors.Strongmen.Enemies
 			set
 			{
 				_enabled = value;
+				_contactHandled = false;
 
 				if (value)
 				{
