@@ -55,7 +55,8 @@ namespace StandartBehaviors.Strongmen.Enemies
 
 		private void Contact(object sender, ContactArgs contactArgs)
         {
-        	Execute();
+        	if(!_executed)
+        		Execute();
         }
 
 		/// <summary>
@@ -86,7 +87,7 @@ namespace StandartBehaviors.Strongmen.Enemies
 
 		public override void OnUpdateFrame()
 		{
-            if(_executed)return;
+            if(_executed || _animationIdle == null)return;
 
             // In sensor mode the sensor contact springs the trap; here the idle animation is only
             // kept running.
