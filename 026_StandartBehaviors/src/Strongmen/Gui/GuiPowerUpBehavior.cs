@@ -44,8 +44,10 @@ namespace StandartBehaviors.Strongmen.Gui {
 		}
 
 		public void Update(UpdateArgs e) {
-			// Slots[ActualSlot] is indexed unguarded; ActivateSlot lets ActualSlot reach
-			// PowerUpsGuiSlots, so a full bar leaves no slot at this index.
+			// ActivateSlot lets ActualSlot reach PowerUpsGuiSlots, so a full bar leaves no slot
+			// at this index and no position is sent.
+			if (ActualSlot >= Slots.Length)
+				return;
 			_eventDataPowerUpSlotPosition.Position = Slots[ActualSlot].AbsolutePosition;
 			Package.CurrentScene.BehaviorEventsManager.RiseEvent(_eventDataPowerUpSlotPosition);
             
