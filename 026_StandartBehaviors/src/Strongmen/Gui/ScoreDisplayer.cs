@@ -70,7 +70,7 @@ namespace StandartBehaviors.Strongmen.Gui
                 // frame.
                 this._actual = this.To + 0.01f;
             }
-            if (this._actual > this.To)
+            if (this._actual >= this.To)
             {
                 this._actual = this.To;
                 this.Display(this._actual);
