@@ -22,8 +22,8 @@ namespace StandartBehaviors.Strongmen.Gui
         {
             // 75.5 seconds is shown as "01:15.50". Minutes wrap past an hour, because the hours
             // are not part of the format.
-            this._textItem.Text = TimeSpan.FromSeconds((double)value)
-                .ToString(string.Concat("mm\\:ss\\.ff", this._units));
+            this._textItem.Text = string.Concat(TimeSpan.FromSeconds((double)value)
+                .ToString("mm\\:ss\\.ff"), this._units);
             this._textItem.RiseChanged();
         }
     }
