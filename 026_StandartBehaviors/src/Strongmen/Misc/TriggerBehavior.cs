@@ -181,6 +181,11 @@ namespace StandartBehaviors.Strongmen.Misc
                 // whenever an activation animation exists.
                 _activatedSound.Play(false);
             }
+            else
+            {
+                _isActivatedIdle = true;
+                _sensor.Enabled = true;
+            }
             if (this.Options.ActivationObject != null)
             {
                 // The linked object is switched only if its behaviour implements ITriggerBehavior;
@@ -216,6 +221,11 @@ namespace StandartBehaviors.Strongmen.Misc
                     };
                 }
                 _activatedSound.Play(false);
+            }
+            else
+            {
+                _isActivatedIdle = false;
+                _sensor.Enabled = true;
             }
             if (this.Options.ActivationObject != null)
             {
