@@ -57,8 +57,8 @@ namespace StandartBehaviors.Strongmen.Npc.Bird
                 throw new Exception("Bird options are inavaliable");
             }
             Sound = SoundSourceFactory.CreateSoundSource(Options.InternalOptions.SoundSource);
-            // Detects Enemy-category objects only.
-            PlayerSensor = Sender.AddCircleSensor("player_sensor", Vector.Empty, Options.InternalOptions.PlayerSensorRadius, ObjectCategory.Enemy);
+            // Detects Player-category objects only.
+            PlayerSensor = Sender.AddCircleSensor("player_sensor", Vector.Empty, Options.InternalOptions.PlayerSensorRadius, ObjectCategory.Player);
             Sender.CreateCollider();
             _controller = new BirdController(this);
             // Flips the initial eating direction and the fixed facing used outside Eat.
