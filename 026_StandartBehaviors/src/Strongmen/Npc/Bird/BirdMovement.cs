@@ -44,7 +44,7 @@ namespace StandartBehaviors.Strongmen.Npc.Bird
 
         public override void Update(float time)
         {
-            float vx = -Behavior.LinearVelocityX * time / 0.01f;
+            float vx = Behavior.LinearVelocityX * time / 0.01f;
             float y0 = 0;
             // At zero speed both axes pause, so the wave resumes where it stopped.
             if (MathF.Equal(vx, 0, 0.00000001f))
