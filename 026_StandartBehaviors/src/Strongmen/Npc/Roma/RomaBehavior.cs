@@ -232,7 +232,7 @@ namespace StandartBehaviors.Strongmen.Npc.Roma
                 var d = PositionData[i];
                 if (_time < d.Time)
                 {
-                    L = i - 1;
+                    L = Math.Max(i - 1, 0);
                     break;
                 }
             }
@@ -416,6 +416,7 @@ namespace StandartBehaviors.Strongmen.Npc.Roma
             Len = 0;
             _lastIndex = 0;
             _time = 0;
+            _timeout = Options.InternalOptions.Timeout;
             // ProgressPath is optional; without it no progress events are raised and the
             // end-of-path slowdown never applies.
             if (Options.ProgressPath != null)
