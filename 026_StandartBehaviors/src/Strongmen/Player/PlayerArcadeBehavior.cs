@@ -1274,7 +1274,6 @@ namespace StandartBehaviors.Strongmen.Player
         /// </summary>
         public void RecieveDamage()
         {
-            _receivedDamage = false;
             if (base.Options.Immortal)
             {
                 return;
