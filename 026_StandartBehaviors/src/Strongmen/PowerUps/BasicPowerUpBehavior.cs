@@ -184,6 +184,12 @@ namespace StandartBehaviors.Strongmen.PowerUps
 
 		public void UpdateFrame()
 		{
+			// Without animation options Load made no sensor, and the hooks are not called.
+			if (Sensor == null)
+			{
+				return;
+			}
+
 			OnUpdateFrame();
 
 			// Once the sensor is off, only OnUpdateFrame keeps running.
