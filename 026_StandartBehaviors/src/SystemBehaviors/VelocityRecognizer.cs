@@ -17,7 +17,7 @@ namespace StandartBehaviors.SystemBehaviors
         /// <summary>
         /// Collects movement for the current frame. Every Update replaces it with a fresh instance.
         /// </summary>
-        private VelocityInfo _actuInfo;
+        private VelocityInfo _actuInfo = new VelocityInfo();
 
         private Vector _velocity;
 
