@@ -34,8 +34,8 @@ namespace WelveVo.Tests.Games
         /// <summary>The blank 1x1 image the sprites show.</summary>
         private static readonly byte[] Png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8/5+hHgAHggJ/PchI7wAAAABJRU5ErkJggg==");
 
-        /// <summary>The app started over the level, which it then plays.</summary>
-        public static RunningApp Play()
+        /// <summary>The app started over the level, under another name if given, which it then plays; more, when given, adds to its main layer.</summary>
+        public static RunningApp Play(Action<Layer, ResourceImage> more = null, string name = Name)
         {
             var resources = new ResourceFolder();
             var hero = new ResourceSkeletonAnimation("hero");
@@ -45,7 +45,7 @@ namespace WelveVo.Tests.Games
             resources.Resources.Add(pirate);
             resources.Resources.Add(image);
 
-            var scene = new GameScene {Name = Name, Gui = new GuiScene {Name = Name + "_gui"}};
+            var scene = new GameScene {Name = name, Gui = new GuiScene {Name = name + "_gui"}};
             // The camera follows the runner within the level's bounds.
             scene.Camera.MinX = -1000;
             scene.Camera.MaxX = 10000;
@@ -81,13 +81,7 @@ namespace WelveVo.Tests.Games
             var coin = Prefab(layer, "coin", "StandartBehaviors.Strongmen.PowerUps.CoinBehavior", new CoinBehaviorSharedOptions(), 300, -60);
             var look = Sprite(layer, coin, "look", image, 0, 0);
             look.NativeDataModel = new BasicPowerUpAnimationOptions {AnimationNameIdle = "idle", AnimationNameActivated = "activated", AnimationNameDeactivated = "deactivated"};
-            foreach (var name in new[] {"idle", "activated", "deactivated"})
-            {
-                var animation = new ScaleAnimation {Name = name, Object = look};
-                animation.Frames.Add(new ScaleAnimationFrame {Time = 0, Scale = new Vector(1, 1, 1)});
-                animation.Frames.Add(new ScaleAnimationFrame {Time = 0.3f, Scale = new Vector(1.2f, 1.2f, 1)});
-                look.Components.Add(animation);
-            }
+            Animate(look, "idle", "activated", "deactivated");
             Options<CoinBehaviorInternalOptions>(coin).AnimationsContatainerObject = look;
 
             var enemy = Prefab(layer, "pirate", "StandartBehaviors.Strongmen.StaticEnemyBehavior", new StaticEnemyBehaviorSharedOptions(), 900, -100);
@@ -118,6 +112,7 @@ namespace WelveVo.Tests.Games
             scoreOptions.CoinText = Add(gui, score, new TextItem {Name = "score_coins"}, 0, -100);
             scoreOptions.Button1 = Sprite(gui, score, "next", image, 0, -200);
             scoreOptions.StarsAnimationTime = 0.2f;
+            more?.Invoke(layer, image);
 
             var app = new RunningApp(content =>
             {
@@ -126,7 +121,7 @@ namespace WelveVo.Tests.Games
                 WriteSkeleton(content, pirate, ("idle", 1f), ("ready", 0.5f), ("to_idle", 0.3f), ("prepare", 0.3f), ("fire", 0.3f), ("attack", 0.8f), ("defeat", 0.5f));
                 File.WriteAllBytes(Path.Combine(content, image.ResourceFile + ".png"), Png);
             }, resources, scene);
-            app.PlayScene(Name);
+            app.PlayScene(name);
             return app;
         }
 
@@ -140,6 +135,18 @@ namespace WelveVo.Tests.Games
             Assert.True(done());
         }
 
+        /// <summary>Short scale animations by these names on the sprite.</summary>
+        public static void Animate(SpriteItem look, params string[] names)
+        {
+            foreach (var name in names)
+            {
+                var animation = new ScaleAnimation {Name = name, Object = look};
+                animation.Frames.Add(new ScaleAnimationFrame {Time = 0, Scale = new Vector(1, 1, 1)});
+                animation.Frames.Add(new ScaleAnimationFrame {Time = 0.3f, Scale = new Vector(1.2f, 1.2f, 1)});
+                look.Components.Add(animation);
+            }
+        }
+
         /// <summary>A skeleton JSON: its animations by name, each as long as its last key.</summary>
         private static void WriteSkeleton(string content, ResourceSkeletonAnimation resource, params (string Name, float Duration)[] animations)
         {
@@ -150,7 +157,7 @@ namespace WelveVo.Tests.Games
             File.WriteAllText(Path.Combine(content, resource.ResourceFile, resource.FilesName + ".atlas"), "");
         }
 
-        private static T Add<T>(Layer layer, VisualObject parent, T obj, float x, float y) where T : VisualObject
+        public static T Add<T>(Layer layer, VisualObject parent, T obj, float x, float y) where T : VisualObject
         {
             obj.Transform.Position = new Vector(x, y, 0);
             if (parent == null)
@@ -166,7 +173,7 @@ namespace WelveVo.Tests.Games
             return obj;
         }
 
-        private static SpriteItem Sprite(Layer layer, VisualObject parent, string name, ResourceImage image, float x, float y)
+        public static SpriteItem Sprite(Layer layer, VisualObject parent, string name, ResourceImage image, float x, float y)
         {
             var sprite = Add(layer, parent, new SpriteItem(layer, name, new ObjectTransform()), x, y);
             sprite.SpriteImage = "image";
@@ -174,7 +181,7 @@ namespace WelveVo.Tests.Games
             return sprite;
         }
 
-        private static Prefab Prefab(Layer layer, string name, string behavior, BehaviorOptions options, float x, float y)
+        public static Prefab Prefab(Layer layer, string name, string behavior, BehaviorOptions options, float x, float y)
         {
             var prefab = Add(layer, null, new Prefab(layer, name), x, y);
             prefab.Behavior = behavior;
@@ -182,7 +189,7 @@ namespace WelveVo.Tests.Games
             return prefab;
         }
 
-        private static TInternal Options<TInternal>(BasicSceneObject obj) where TInternal : class
+        public static TInternal Options<TInternal>(BasicSceneObject obj) where TInternal : class
         {
             return ((IPrefabBehaviorInternalOptionsContainer) obj.BehaviorOptions).InternalOptions as TInternal;
         }

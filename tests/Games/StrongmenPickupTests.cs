@@ -57,6 +57,20 @@ namespace WelveVo.Tests.Games
             }
         }
 
+        [Fact]
+        public void ALevelEndedWithNoCoinsCountsToZeroAndOffersItsButtons()
+        {
+            // Another level than pir5, whose end unlocks an achievement that the test above expects to find locked.
+            using (var app = GameLevel.Play(name: "pir4"))
+            {
+                var scene = (GameScene) app.SceneManager.Scene;
+                // The level ends before the runner reaches its coin.
+                app.Run(InUpdate(() => scene.Gui.FindObjectByName("score").Visible = true));
+                var coins = (TextItem) scene.Gui.FindObjectByName("score_coins");
+                GameLevel.Until(app, () => coins.Text == "0" && scene.Gui.FindObjectByName("next").Visible);
+            }
+        }
+
         /// <summary>A change made on the engine's update thread, as the level's own scripts make it.</summary>
         private static async Task InUpdate(Action action)
         {
