@@ -73,39 +73,20 @@ namespace StandartBehaviors.Strongmen.Enemies
 			_controller.Update();
 
 			// Only the zone that matches the current pose can deal damage.
-			if(!Enabled)
+			if((Enabled ? _bottom : _top).IsActive)
 			{
-				if(_top.IsActive)
+				if(!_contactHandled)
 				{
-					if(!_contactHandled)
-					{
-						Scene.BehaviorEventsManager.RiseEvent(new EventDataPlayerDamageContact() { Throns = true });
-						_controller.SoundController.PlaySound(InternalOptions.SoundSourceDamage);
-					}
-					// Damage is raised only when a contact begins, so that a contact lasting several
-					// frames does not raise damage and play the sound on every frame.
-					_contactHandled = true;
+					Scene.BehaviorEventsManager.RiseEvent(new EventDataPlayerDamageContact() { Throns = true });
+					_controller.SoundController.PlaySound(InternalOptions.SoundSourceDamage);
 				}
-				else
-				{
-					_contactHandled = false;
-				}
+				// Damage is raised only when a contact begins, so that a contact lasting several
+				// frames does not raise damage and play the sound on every frame.
+				_contactHandled = true;
 			}
 			else
 			{
-				if(_bottom.IsActive)
-				{
-					if(!_contactHandled)
-					{
-						Scene.BehaviorEventsManager.RiseEvent(new EventDataPlayerDamageContact() { Throns = true });
-						_controller.SoundController.PlaySound(InternalOptions.SoundSourceDamage);
-					}
-					_contactHandled = true;
-				}
-				else
-				{
-					_contactHandled = false;
-				}
+				_contactHandled = false;
 			}
 
 		}
