@@ -46,10 +46,7 @@ namespace RenriNex.Platform
             catch(Exception e)
             {
                 Android.Util.Log.Error(nameof(UIActionVoid), e.ToString());
-                if (_state != null)
-                {
-                    ScriptCommandState.Finish(ref _state);
-                }
+                ScriptCommandState.Finish(ref _state);
             }
         }
     }

@@ -169,7 +169,6 @@ namespace RenriNex.Platform.Downloads
                                 {
                                     _totalBytes += response.Size;
                                     _totalDownloadBytes += response.Size;
-                                    break;
                                 }
                                 break;
                             }
@@ -200,7 +199,6 @@ namespace RenriNex.Platform.Downloads
                 _totalReceivedBytes = 0;
                 long successBytes = 0;
                 _current = 0;
-                if (_config.CTokenSource == null) _config.CTokenSource = new CancellationTokenSource();
                 foreach (var item in downloadRequests)
                 {
                     if (_config.CTokenSource.IsCancellationRequested)

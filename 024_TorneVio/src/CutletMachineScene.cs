@@ -39,7 +39,6 @@ namespace TorneVio
 		private VisualControl gunGuide;
 		private VisualObject peasSample;
 		private VisualObject scoreBoard;
-		private Skeleton targetFly;
 		public int chargeNumber;
 		private float leftX;
 		public int numberOfLostCutlets;
@@ -758,11 +757,8 @@ namespace TorneVio
 				float flyX = targetFly.AbsolutePosition.x;
 				peas.TranslateAnimation.SetTranslate(new Vector(flyX, peas.PositionY, peas.PositionZ), time);
 				await peas.TranslateAnimation.StartAsync();
-				if (targetFly != null)
-				{
-					targetFly.FindComponent<SoundComponent>("punch")?.Play(false);
-					fly?.SetState(fly.Killed);
-				}
+				targetFly.FindComponent<SoundComponent>("punch")?.Play(false);
+				fly?.SetState(fly.Killed);
 				time = (peas.PositionX - leftX) * 0.0005f;
 				peas.TranslateAnimation.SetTranslate(new Vector(leftX - 50, peas.PositionY, peas.PositionZ), time);
 				await peas.TranslateAnimation.StartAsync();

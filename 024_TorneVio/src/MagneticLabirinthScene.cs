@@ -307,6 +307,12 @@ namespace TorneVio
             // magnet state
             Point2D pmag = new Point2D { x = Magnet.PositionX, y = Magnet.PositionY };
 
+            // A target within 0.2 units of the magnet needs no move.
+            if (Math.Abs(pmag.x - pa.x) < 0.2 && Math.Abs(pmag.y - pa.y) < 0.2)
+            {
+                return new List<Point2D>();
+            }
+
             XPath Path1 = getTrack(pmag, pa, false);
             XPath Path2 = getTrack(pmag, pa, true);
 
@@ -325,12 +331,6 @@ namespace TorneVio
             float dist = 0;
 
             List<Point2D> path = new List<Point2D>(Corners);
-
-            // A target within 0.2 units of the start needs no move.
-            if (Math.Abs(p0.x - p1.x) < 0.2 && Math.Abs(p0.y - p1.y) < 0.2)
-            {
-                return new XPath { path = new List<Point2D>(), dist = 0 };
-            }
 
             path = insertPointToPath(path, p0);
             path = insertPointToPath(path, p1);

@@ -193,8 +193,6 @@ namespace RenriNex.Platform.Camera
             // The textures are disposed and the references dropped, so the next preview builds
             // textures at the new size.
             CleanTextures();
-            _previewTexture = null;
-            _previewTexture1 = null;
         }
 
         /// <summary>

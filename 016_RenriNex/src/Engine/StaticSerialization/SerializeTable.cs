@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 
 namespace RenriNex.Engine.StaticSerialization
 {
@@ -13,13 +12,7 @@ namespace RenriNex.Engine.StaticSerialization
         public ulong LongId;
         public List<object> ExternalContainer;
         public readonly List<object> Objects = new List<object>();
-        private readonly Dictionary<object, int> _objectToIndex = new Dictionary<object, int>(new RefComparer());
-
-        private sealed class RefComparer : IEqualityComparer<object>
-        {
-            bool IEqualityComparer<object>.Equals(object x, object y) { return ReferenceEquals(x, y); }
-            int IEqualityComparer<object>.GetHashCode(object obj) { return RuntimeHelpers.GetHashCode(obj); }
-        }
+        private readonly Dictionary<object, int> _objectToIndex = new Dictionary<object, int>(ReferenceEqualityComparer.Instance);
         public SerializeHeaderArgs Header = new SerializeHeaderArgs();
         public IExtensionSerializer Serializer = null;
         public Type Type = null;

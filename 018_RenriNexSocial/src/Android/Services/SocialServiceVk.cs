@@ -47,13 +47,7 @@ namespace RenriNex.Social.Android.Services
 		    if (requestCode != VkAuthorizeRequestCode)
 		        return;
 		    //auth failed
-		    if (result == null)
-		    {
-		        _account = null;
-		        if (_authenticateNativeClientAwaiter != null) _authenticateNativeClientAwaiter.Start();
-		        return;
-		    }
-		    if (resultCode == Result.Canceled)
+		    if (result == null || resultCode == Result.Canceled)
 		    {
 		        _account = null;
 		    }
@@ -92,8 +86,8 @@ namespace RenriNex.Social.Android.Services
 		        }
 		    }
 		    // Resumes the awaiter created in AuthenticateNativeClient so the awaiting sign-in
-		    // returns _account. This runs for canceled, successful and other result codes; a null
-		    // result intent resumes it earlier with no account.
+		    // returns _account. This runs for canceled, successful and other result codes, and for a
+		    // null result intent, which gives no account.
 		    if (_authenticateNativeClientAwaiter != null) _authenticateNativeClientAwaiter.Start();
 		}
 

@@ -319,18 +319,8 @@ namespace RenriNex.Objects.Models.ScriptFunctions
 		[BranoniaBrowsable(true)]
 		public void SetLayer(string objectName, string layerPath)
 		{
-			var actualObject = ScriptFacade.GetObject(objectName);
-			var newLayer = ScriptFacade.GetLayer(layerPath);
-			if (actualObject.Parent != null)
-			{
-				actualObject.Parent.RemoveObject(actualObject);
-			}
-
-			if (actualObject.Layer != null)
-			{
-				actualObject.Layer.RemoveObject(actualObject);
-			}
-			newLayer.AddObject(actualObject);
+			// A parent here is a layer too, so moving to a layer is SetParent's move.
+			SetParent(objectName, layerPath);
 		}
 
 		[BranoniaBrowsable(true)]
