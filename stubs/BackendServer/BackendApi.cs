@@ -726,18 +726,6 @@ namespace BackendServer
             return ApiResult.Code(404);
         }
 
-        private Dictionary<string, JObject> EntitySet(string entity)
-        {
-            Dictionary<string, JObject> set;
-            if (!_store.Entities.TryGetValue(entity, out set))
-            {
-                set = new Dictionary<string, JObject>(StringComparer.OrdinalIgnoreCase);
-                _store.Entities[entity] = set;
-            }
-
-            return set;
-        }
-
         private ApiResult Retrieve(ApiRequest request, string[] s)
         {
             if (s.Length < 2)
@@ -765,7 +753,7 @@ namespace BackendServer
             }
 
             JObject item;
-            return EntitySet(s[0]).TryGetValue(s[1], out item) ? ApiResult.Ok(item) : ApiResult.Fail(ErrorCodes.RequiredDataNotFilledException);
+            return _store.EntitySet(s[0]).TryGetValue(s[1], out item) ? ApiResult.Ok(item) : ApiResult.Fail(ErrorCodes.RequiredDataNotFilledException);
         }
 
         /// <summary>
@@ -779,7 +767,7 @@ namespace BackendServer
                 return ApiResult.Code(404);
             }
 
-            var items = EntitySet(s[0]).Values.ToList();
+            var items = _store.EntitySet(s[0]).Values.ToList();
             if (s.Length > 1)
             {
                 return Paged(s.Skip(1).ToArray(), items);
@@ -1247,7 +1235,7 @@ namespace BackendServer
                         return ApiResult.Code(404);
                     }
 
-                    EntitySet(s[1])[s[2]] = JObject.Parse(request.Body);
+                    _store.EntitySet(s[1])[s[2]] = JObject.Parse(request.Body);
                     return ApiResult.Ok(true);
                 case "sessions":
                     if (s.Length > 1 && Is(s[1], "expire"))

@@ -135,6 +135,19 @@ namespace BackendServer
         /// <summary>Entity name to id to the stored object.</summary>
         public Dictionary<string, Dictionary<string, JObject>> Entities { get; } = new Dictionary<string, Dictionary<string, JObject>>(StringComparer.OrdinalIgnoreCase);
 
+        /// <summary>The stored objects of one entity by id; an entity not seen before starts empty.</summary>
+        public Dictionary<string, JObject> EntitySet(string entity)
+        {
+            Dictionary<string, JObject> set;
+            if (!Entities.TryGetValue(entity, out set))
+            {
+                set = new Dictionary<string, JObject>(StringComparer.OrdinalIgnoreCase);
+                Entities[entity] = set;
+            }
+
+            return set;
+        }
+
         public Dictionary<string, int> CrossPromoCounters { get; } = new Dictionary<string, int>();
 
         public List<VkAppEvent> VkEvents { get; } = new List<VkAppEvent>();

@@ -33,9 +33,9 @@ namespace WelveVo.Tests.Backend
             await using (var backend = await BackendStandIn.StartAsync())
             using (var app = new RunningApp())
             {
-                Put(backend.Store, "CrossPromoAppEnviroment", "1", new { Name = "PromocodeUIAvaliable", Value = "True", VarId = 5, ApplicationKey = ApplicationConfig.PackageName });
-                Put(backend.Store, "CrossPromoAppEnviroment", "2", new { Name = "Greeting", Value = "hello", VarId = 0, ApplicationKey = ApplicationConfig.PackageName });
-                Put(backend.Store, "CrossPromoAppEnviroment", "3", new { Name = "Greeting", Value = "another app's", VarId = 0, ApplicationKey = "com.other" });
+                backend.Store.EntitySet("CrossPromoAppEnviroment")["1"] = JObject.FromObject(new { Name = "PromocodeUIAvaliable", Value = "True", VarId = 5, ApplicationKey = ApplicationConfig.PackageName });
+                backend.Store.EntitySet("CrossPromoAppEnviroment")["2"] = JObject.FromObject(new { Name = "Greeting", Value = "hello", VarId = 0, ApplicationKey = ApplicationConfig.PackageName });
+                backend.Store.EntitySet("CrossPromoAppEnviroment")["3"] = JObject.FromObject(new { Name = "Greeting", Value = "another app's", VarId = 0, ApplicationKey = "com.other" });
 
                 // The package as the content writer writes it names no backend application.
                 var billing = LoadBackend(app, false);
@@ -92,7 +92,7 @@ namespace WelveVo.Tests.Backend
             await using (var backend = await BackendStandIn.StartAsync())
             using (var app = new RunningApp())
             {
-                Put(backend.Store, "CrossPromoArea", "main", new
+                backend.Store.EntitySet("CrossPromoArea")["main"] = JObject.FromObject(new
                 {
                     CrossPromoAreaName = "main",
                     Width = 640,
@@ -150,15 +150,6 @@ namespace WelveVo.Tests.Backend
             }
             app.Run(package.ScriptFacade.Billing.LoadBackend());
             return package.ScriptFacade.Billing;
-        }
-
-        private static void Put(BackendStore store, string entity, string id, object value)
-        {
-            if (!store.Entities.ContainsKey(entity))
-            {
-                store.Entities[entity] = new Dictionary<string, JObject>();
-            }
-            store.Entities[entity][id] = JObject.FromObject(value);
         }
     }
 }

@@ -19,6 +19,7 @@ using RenriNex.Script.NativeExecutor.GraphsModels;
 using RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes;
 using RenriNex.Utilities;
 using WelveVo.Tests.App;
+using WelveVo.Tests.Games;
 using WelveVo.Tests.Platform;
 using Xunit;
 
@@ -27,7 +28,7 @@ namespace WelveVo.Tests.Engine
     /// <summary>
     /// Each engine job once, in the running app (see RunningApp): the start scene's sprites drawn
     /// frame by frame, a touch pressing a GUI button and dragging the camera, graph scripts,
-    /// variables kept in the app's storage, billing left unpaid.
+    /// variables kept in the app's storage (billing left unpaid: AppServicesTests).
     /// </summary>
     [Collection("PlatformFacade")]
     public class EngineJobsTests
@@ -49,9 +50,7 @@ namespace WelveVo.Tests.Engine
             scene.Layers.Add(layer);
             for (var i = 0; i < sprites; i++)
             {
-                var sprite = new SpriteItem(layer, "sprite" + i, new ObjectTransform { Position = new Vector(100 + 120 * i, -300, 0) }) { SpriteImage = "image" };
-                sprite.Components.Add(new SpriteImage { Name = "image", Image = image, Object = sprite });
-                layer.Objects.Add(sprite);
+                GameLevel.Sprite(layer, null, "sprite" + i, image, 100 + 120 * i, -300);
             }
             using (var app = new RunningApp(resources, scene))
             {
@@ -226,18 +225,6 @@ namespace WelveVo.Tests.Engine
             }
         }
 
-        [Fact]
-        public void BillingAnswersUnpaidAndTheLicenceCheckStaysFailed()
-        {
-            using (var app = new RunningApp())
-            {
-                var billing = app.SceneManager.Package.ScriptFacade.Billing;
-
-                Assert.False(billing.IsProductPurchased("hk_remove_ads"));
-                Assert.False(billing.IsLicensed());
-            }
-        }
-
         /// <summary>A start scene whose gui holds one slider from -100 to 100 in steps of 10, at 0, in the middle of the screen.</summary>
         private static GameScene SliderMenu()
         {
@@ -293,13 +280,8 @@ namespace WelveVo.Tests.Engine
             }
             Action<string> files = content =>
             {
-                Directory.CreateDirectory(Path.Combine(content, hero.ResourceFile));
-                foreach (var (name, animation) in new[] { ("hero", "run"), ("pirate", "fire") })
-                {
-                    File.WriteAllText(Path.Combine(content, hero.ResourceFile, name + ".json"),
-                        "{\"skeleton\":{},\"bones\":[{\"name\":\"root\"}],\"animations\":{\"" + animation + "\":{\"bones\":{\"root\":{\"rotate\":[{\"time\":0,\"angle\":0},{\"time\":1,\"angle\":10}]}}}}}");
-                    File.WriteAllText(Path.Combine(content, hero.ResourceFile, name + ".atlas"), "");
-                }
+                GameLevel.WriteSkeleton(content, hero, ("run", 1f));
+                GameLevel.WriteSkeleton(content, pirate, ("fire", 1f));
             };
             using (var app = new RunningApp(files, resources, scene))
             {

@@ -148,7 +148,7 @@ namespace WelveVo.Tests.Games
         }
 
         /// <summary>A skeleton JSON: its animations by name, each as long as its last key.</summary>
-        private static void WriteSkeleton(string content, ResourceSkeletonAnimation resource, params (string Name, float Duration)[] animations)
+        public static void WriteSkeleton(string content, ResourceSkeletonAnimation resource, params (string Name, float Duration)[] animations)
         {
             var json = "{\"skeleton\":{},\"bones\":[{\"name\":\"root\"}],\"animations\":{" + string.Join(",", animations.Select(a =>
                 "\"" + a.Name + "\":{\"bones\":{\"root\":{\"rotate\":[{\"time\":0,\"angle\":0},{\"time\":" + a.Duration.ToString(CultureInfo.InvariantCulture) + ",\"angle\":10}]}}}")) + "}}";
