@@ -1,6 +1,6 @@
 /* Stands in for the native library "llge" (the engine's OpenGL renderer, content loader, spine
  * runtime, Box2D physics, terrain and triangulation): the shared handle and buffer helpers of
- * the plain C stand-in that the wrappers in 015_RenriNex/src/llge bind through [DllImport("llge")].
+ * the plain C stand-in that the wrappers in RenriNexOpenGL/src/llge bind through [DllImport("llge")].
  *
  * Marshalling as the wrappers declare it: handles are pointers; a C# bool parameter without
  * MarshalAs is a 4-byte int; a bool return marked [return: MarshalAs(UnmanagedType.I1)] is one
