@@ -31,7 +31,7 @@ namespace WelveVo
 {
     /// <summary>
     /// The app's platform on Android: rendering, content, physics, terrain and spine through the
-    /// native renderer (015), services from the platform library (012), downloads from 013, the
+    /// native renderer (RenriNexOpenGL), services from the platform library (RenriNexPlatform), downloads from RenriNexPlatformDownloads, the
     /// rest over the activity. A phone has no gamepad, mouse or keyboard, so those are null.
     /// </summary>
     public class AndroidPlatformFactory : IPlatformFactory
