@@ -67,7 +67,7 @@ namespace BackendServer
 
     public class BackendApi
     {
-        // Header names of the two client generations: 001 uses prefix "x-dratania", 003 "x-1capps".
+        // Header names of the two client generations: ObnorixMobileBackendClient uses prefix "x-dratania", ObnorixMobileBackendGamesClient "x-1capps".
         private const string OldPrefix = "x-dratania";
         private const string GamesPrefix = "x-1capps";
         private const string StandInAdminHeader = "X-StandIn-Admin";
@@ -197,8 +197,8 @@ namespace BackendServer
         }
 
         /// <summary>
-        /// 001 signs every request (method, path, timestamp and body) with its application's
-        /// secret; 003 signs its form fields. A request of either kind that comes without a valid
+        /// ObnorixMobileBackendClient signs every request (method, path, timestamp and body) with its application's
+        /// secret; ObnorixMobileBackendGamesClient signs its form fields. A request of either kind that comes without a valid
         /// signature is refused.
         /// </summary>
         private bool SignatureIsValid(ApiRequest request, HttpContext context)
@@ -757,7 +757,7 @@ namespace BackendServer
         }
 
         /// <summary>
-        /// 003 asks RetrieveList/{entity}/ with page, rows and a search in the query; 001 asks
+        /// ObnorixMobileBackendGamesClient asks RetrieveList/{entity}/ with page, rows and a search in the query; ObnorixMobileBackendClient asks
         /// RetrieveList/{entity}/PagesCount/ and RetrieveList/{entity}/Page/{i}/.
         /// </summary>
         private ApiResult RetrieveList(ApiRequest request, string[] s)
@@ -836,7 +836,7 @@ namespace BackendServer
         #region v3 lite
 
         /// <summary>
-        /// The v3 "lite" API of 008's BackendClientLite, under /lite/. A device registers a game
+        /// The v3 "lite" API of RenriNexBackend's BackendClientLite, under /lite/. A device registers a game
         /// session (POST sessions/), opens it for a bearer token (POST sessions/use/, 404 for an
         /// unknown session) and refreshes that (POST sessions/refresh/); user/... needs the token
         /// (401 without a valid one). Answers are plain JSON, single values as {"result": ...}.

@@ -1,5 +1,5 @@
-// Stand-in for the game's backend server (PLAN.md decision 8): an ASP.NET Core service on
-// 127.0.0.1 that answers the routes the backend clients 001/003/008/011 call from what it stores.
+// Stand-in for the game's backend server: an ASP.NET Core service on
+// 127.0.0.1 that answers the routes the backend clients (ObnorixMobileBackendClient, ObnorixMobileBackendGamesClient, RenriNexBackend, RenriNexCrossPromo) call from what it stores.
 using System;
 using System.Linq;
 using System.Threading.Tasks;

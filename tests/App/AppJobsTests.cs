@@ -28,8 +28,8 @@ using app::WelveVo;
 namespace WelveVo.Tests.App
 {
     /// <summary>
-    /// The app's jobs, each through the part that does it: ads (007), analytics (021), the
-    /// expansion and CDN downloads (013), VK log-in and sharing (018), push messages (022/023).
+    /// The app's jobs, each through the part that does it: ads (RenriNexAd), analytics (RenriNexAnalyticsAWS), the
+    /// expansion and CDN downloads (RenriNexPlatformDownloads), VK log-in and sharing (RenriNexSocial), push messages (WelveVo).
     /// </summary>
     [Collection("PlatformFacade")]
     public class AppJobsTests : IDisposable

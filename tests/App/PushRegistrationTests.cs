@@ -22,7 +22,7 @@ using GameConfiguration = app::WelveVo.Properties.GameConfiguration;
 namespace WelveVo.Tests.App
 {
     /// <summary>
-    /// Push registration (022/023): GCM's REGISTRATION broadcast reaches the app's receiver, whose
+    /// Push registration (WelveVo): GCM's REGISTRATION broadcast reaches the app's receiver, whose
     /// service signs the device in at the backend the configuration names and subscribes the token.
     /// </summary>
     [Collection("PlatformFacade")]

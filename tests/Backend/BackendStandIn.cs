@@ -15,7 +15,7 @@ namespace WelveVo.Tests.Backend
     internal static class BackendStandIn
     {
         /// <summary>
-        /// The package's backend application. 020's ApplicationConfig leaves BackendApplicationName and
+        /// The package's backend application. The app's ApplicationConfig leaves BackendApplicationName and
         /// BackendApplicationKey empty and the package the content writer writes has no backend options,
         /// so a new user names one for the package and registers its secret.
         /// </summary>
@@ -23,7 +23,7 @@ namespace WelveVo.Tests.Backend
         public const string AppSecret = "hodkonem-backend-secret";
 
         /// <summary>
-        /// 011's cross-promo client (on 001) signs as this application with this secret. 008's
+        /// RenriNexCrossPromo's cross-promo client (on ObnorixMobileBackendClient) signs as this application with this secret. RenriNexBackend's
         /// cross-promo client names the same application with the secret "YOUR_APP_SECRET"; it signs form
         /// fields only, which its GETs never carry.
         /// </summary>

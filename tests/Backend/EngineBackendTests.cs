@@ -21,7 +21,7 @@ namespace WelveVo.Tests.Backend
 {
     /// <summary>
     /// The engine's backend jobs in the running app against the stand-in: the package's script
-    /// functions (Billing.LoadBackend and the rest) reach it through 008, which the start put in
+    /// functions (Billing.LoadBackend and the rest) reach it through RenriNexBackend, which the start put in
     /// PlatformFacade with the app's crypto provider and device key.
     /// </summary>
     [Collection("PlatformFacade")]

@@ -11,8 +11,8 @@ using app::WelveVo;
 namespace WelveVo.Tests.Backend
 {
     /// <summary>
-    /// The older client (001), whose requests are HMAC-signed with the application secret by the
-    /// app's crypto provider (012's HmacHelper), as 011's cross-promo client signs them.
+    /// The older client (ObnorixMobileBackendClient), whose requests are HMAC-signed with the application secret by the
+    /// app's crypto provider (RenriNexPlatform's HmacHelper), as RenriNexCrossPromo's cross-promo client signs them.
     /// </summary>
     [Collection("PlatformFacade")]
     public class OldClientTests
@@ -34,7 +34,7 @@ namespace WelveVo.Tests.Backend
             }
         }
 
-        /// <summary>001's signer interface over the app's crypto provider.</summary>
+        /// <summary>ObnorixMobileBackendClient's signer interface over the app's crypto provider.</summary>
         private class AppSigner : IHMACSignProvider
         {
             private readonly ICryptoProvider _provider = new CryptoProvider();

@@ -15,7 +15,7 @@ namespace WelveVo.Tests.Booster
 {
     public class GeneratedSerializerTests
     {
-        // The registry the engine consults, over 017's generated SerializerBooster; it notes which types
+        // The registry the engine consults, over RenriNexSerializerBooster's generated SerializerBooster; it notes which types
         // the generated code saved, loaded and cloned. A type missing from it would be written as null and
         // cloned through the reflection fallback.
         class RecordingBooster : ISerializerBooster

@@ -23,7 +23,7 @@ namespace WelveVo.Tests.Games
 {
     /// <summary>
     /// The runner level "pir5" as the editor saves it, written into the app's content and played:
-    /// the runner (026's player prefab over a spine skeleton) dropped above the ground, a coin on
+    /// the runner (StandartBehaviors' player prefab over a spine skeleton) dropped above the ground, a coin on
     /// its path at x 300, a pirate (static enemy, its own skeleton) at x 900, and in the gui the
     /// coins counter and the level-end score screen, hidden until the level ends.
     /// </summary>

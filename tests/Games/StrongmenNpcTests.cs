@@ -10,7 +10,7 @@ using Xunit;
 namespace WelveVo.Tests.Games
 {
     /// <summary>
-    /// 026's non-player characters in the level the app plays (GameLevel): the bird on the
+    /// StandartBehaviors' non-player characters in the level the app plays (GameLevel): the bird on the
     /// runner's path and Roma, who replays a recorded run behind the runner.
     /// </summary>
     public class StrongmenNpcTests

@@ -11,7 +11,7 @@ using Xunit;
 namespace WelveVo.Tests.Games
 {
     /// <summary>
-    /// 026's pick-ups and level end in the level the app plays (GameLevel).
+    /// StandartBehaviors' pick-ups and level end in the level the app plays (GameLevel).
     /// </summary>
     public class StrongmenPickupTests
     {

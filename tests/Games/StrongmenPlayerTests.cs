@@ -10,7 +10,7 @@ using Xunit;
 namespace WelveVo.Tests.Games
 {
     /// <summary>
-    /// 026's runner in the level the app plays (GameLevel): its states over its skeleton's
+    /// StandartBehaviors' runner in the level the app plays (GameLevel): its states over its skeleton's
     /// animations, steered by touch as on the device, and an enemy's blow.
     /// </summary>
     public class StrongmenPlayerTests

@@ -18,7 +18,7 @@ using Xunit;
 namespace WelveVo.Tests.Games
 {
     /// <summary>
-    /// 024's script functions as the registrator hands them to the engine, and 025's day rules.
+    /// TorneVio's script functions as the registrator hands them to the engine, and OneDay's day rules.
     /// </summary>
     public class TorneVioAndOneDayTests
     {
@@ -30,7 +30,7 @@ namespace WelveVo.Tests.Games
             using (var app = new RunningApp(new ResourceFolder(), kitchen))
             {
                 app.PlayScene("kitchen");
-                // The running package handed itself to the executor 022's Game registered.
+                // The running package handed itself to the executor the app's Game registered.
                 var executor = app.SceneManager.Package.ScriptExecutors.OfType<TorneVioScripts>().Last();
 
                 Assert.True(executor.ValidateScriptName("ejectSandwich"));

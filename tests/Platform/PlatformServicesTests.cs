@@ -14,7 +14,7 @@ using Xunit;
 
 namespace WelveVo.Tests.Platform
 {
-    // 012's Android services on the Android, Play billing and FMOD stand-ins. The stand-ins
+    // RenriNexPlatform's Android services on the Android, Play billing and FMOD stand-ins. The stand-ins
     // answer on the main looper, which these tests turn as the host does.
     [Collection("PlatformFacade")]
     public class PlatformServicesTests

@@ -16,7 +16,7 @@ using Vector2 = RenriNex.Mathematics.Vector2;
 
 namespace WelveVo.Tests.PlatformRendering
 {
-    // 014's MonoGame renderer on the MonoGame stand-in: a game view of 480x800 gives the device; the
+    // RenriNexPlatformRendering's MonoGame renderer on the MonoGame stand-in: a game view of 480x800 gives the device; the
     // driver clears, binds targets and blends on it, and every draw goes through an effect of its
     // EffectsFactory. The .mgfx shaders are not in the repository, so those effects report that.
     [Collection("PlatformFacade")]

@@ -11,7 +11,7 @@ using Xunit;
 namespace WelveVo.Tests.Renderer
 {
     /// <summary>
-    /// The rules of the renderer 015 over the llge stand-in that the app's start and its scenes
+    /// The rules of the renderer RenriNexOpenGL over the llge stand-in that the app's start and its scenes
     /// do not reach on their own: a texture loaded through the app's resource bundle, and a
     /// physics world stepped. A scene's sprites reaching the batcher is in EngineJobsTests.
     /// </summary>
