@@ -218,7 +218,7 @@ namespace RenriNex.Objects
         {
             if (_context.Package == null)
                 return;
-            Settings.LastUpdateTime = (float) time;
+            Settings.LastUpdateTime = time;
             if (time > 0.03f)
                 time = 0.03f; // min fps = 30
 

@@ -29,7 +29,7 @@ namespace RenriNex.Objects.Behaviors.CameraController
 			var boundsHeight = bounds.GetSize ().y;
 			
 			var ratio = width / height;
-			var tan = (float)MathF.Tan (camera.Fov / 2);
+			var tan = MathF.Tan (camera.Fov / 2);
 			
 			var verticalScale = 0.9f;
 			var zWidth = -boundsHeight * verticalScale / tan; 

@@ -112,7 +112,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
             // Fill width scales Value minus Min by the range. For example, width
             // 200 with range 0 to 100 and value 25 gives 50. A range where Max equals Min divides
             // by zero.
-            var width = (float)(innerBounds.GetWidth() * (Value - Min) / (Max - Min));
+            var width = innerBounds.GetWidth() * (Value - Min) / (Max - Min);
 
 
             // The first part is the filled area; the cursor is placed at the start of the second.

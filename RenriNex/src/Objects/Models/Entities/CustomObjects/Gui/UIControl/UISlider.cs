@@ -443,7 +443,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
                 _width = (_ab.B - _ab.A).GetLengthXY();
 
                 // The fill height in pixels, measured from Min as in the horizontal case.
-                float x = (float)(_width * (Value - Min) / (Max - Min));
+                float x = _width * (Value - Min) / (Max - Min);
                 // разбить прямоугольник на части в соответвии со значением
                 var bounds = UIDrawer.DivideBoundsV(clientBound, x + _offset);
 

@@ -223,7 +223,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
                                 // Centres the combined icon, offset and text block. For example
                                 // height 100, icon 40, text 20, offset 10 gives 15 units of space
                                 // above and below.
-                                var pad = (float) (height1 - (resourceImage.GetSizeY() + vm4 + textOffest)) / 2;
+                                var pad = (height1 - (resourceImage.GetSizeY() + vm4 + textOffest)) / 2;
                                 var vs = UIDrawer.DivideBoundsV(innerBouds, height1 - pad);
 
                                 vs = UIDrawer.DivideBoundsV(vs[0], vs[0].GetHeight() - resourceImage.GetSizeY());
