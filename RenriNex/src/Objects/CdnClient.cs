@@ -639,8 +639,7 @@ namespace RenriNex.Objects
                 });
             });
 
-            var ret = await LoadFiles(bundlesToDownload, progress, true);
-            return ret;
+            return await LoadFiles(bundlesToDownload, progress, true);
         }
 
         public static async Task<List<string>> Update(SceneManager manager)

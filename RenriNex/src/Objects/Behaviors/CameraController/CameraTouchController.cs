@@ -122,8 +122,7 @@ public class FreeMoveTouchConroller : StateController, ICameraTouchController
 	public Vector TransformTouch(Vector touch)
 	{
 		var v0  = Vector.Empty*this.PerspectiveCamera.Transform;
-		var res = new Vector (-touch.x, touch.y, v0.z)*this.PerspectiveCamera.UnTransform;
-		return res;
+		return new Vector (-touch.x, touch.y, v0.z)*this.PerspectiveCamera.UnTransform;
 	}
 
 }

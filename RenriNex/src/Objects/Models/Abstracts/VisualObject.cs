@@ -694,8 +694,7 @@ namespace RenriNex.Objects.Models.Abstracts
         {
             get
             {
-                var e = Scene;
-                return e;
+                return Scene;
             }
         }
 

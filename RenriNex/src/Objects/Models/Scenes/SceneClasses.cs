@@ -658,8 +658,7 @@ namespace RenriNex.Objects.Models.Scenes
             {
                 if (Splash != null)
                 {
-                    var ret = Splash.GetCamera(queues, viewPortWidth, viewPortHeight);
-                    return ret;
+                    return Splash.GetCamera(queues, viewPortWidth, viewPortHeight);
                 }
             }
             return base.GetCamera(queues, viewPortWidth, viewPortHeight);

@@ -32,8 +32,7 @@ namespace RenriNex.Objects.Models.ScriptFunctions
 			sprite.ActualFrameAnimation = frameAnimation;
 
 			// The returned state lets the script wait until the animation finishes.
-			var stateController = frameAnimation.StartAsync();
-			return stateController;
+			return frameAnimation.StartAsync();
 		}
 
 		[BranoniaBrowsable(true)]

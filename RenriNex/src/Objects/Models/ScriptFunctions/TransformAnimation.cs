@@ -26,8 +26,7 @@ namespace RenriNex.Objects.Models.ScriptFunctions
 			// moves the object it was looked up on.
 			anim.Object = obj;
 
-			var stateController = anim.StartAsync();
-			return stateController;
+			return anim.StartAsync();
 		}
 		[BranoniaBrowsable(true)]
 		public ScriptCommandState PlayFromTime(string objectName, string animationName, bool reversed, bool loop, float time)
@@ -41,8 +40,7 @@ namespace RenriNex.Objects.Models.ScriptFunctions
 
 			// Starts at the given time offset instead of from the beginning; the other settings
 			// match Play.
-			var stateController = anim.StartAsync(time);
-			return stateController;
+			return anim.StartAsync(time);
 		}
 
 		[BranoniaBrowsable(true)]
