@@ -183,12 +183,11 @@ namespace RenriNex.Objects
             var _assemby = PlatformFacade.Reflector.AssemblyFromType(GetType());
 
 
-            var rName = resourceName;
-            using (var stream = _assemby.GetManifestResourceStream(path + rName + ".png"))
+            using (var stream = _assemby.GetManifestResourceStream(path + resourceName + ".png"))
             {
                 if( stream == null )
                 {
-                    Log.Instance.Error("Не найден ресурс " + path + rName + ".png");
+                    Log.Instance.Error("Не найден ресурс " + path + resourceName + ".png");
                     return;
                 }
 
@@ -197,13 +196,13 @@ namespace RenriNex.Objects
                     // The 1 MiB buffer is reused for each read, and only the bytes actually read
                     // are copied.
                     byte[] buffer = new byte[1048576];
-                    int num = 0;
-                    while ((num = stream.Read(buffer, 0, buffer.Length)) > 0)
+                    int read = 0;
+                    while ((read = stream.Read(buffer, 0, buffer.Length)) > 0)
                     {
-                        ms.Write(buffer, 0, num);
+                        ms.Write(buffer, 0, read);
                     }
 
-                    SceneManager.Content.AddBuilInData(rName, ms.ToArray());
+                    SceneManager.Content.AddBuilInData(resourceName, ms.ToArray());
                     
                 }
                 

@@ -48,16 +48,14 @@ namespace RenriNex.Objects.Behaviors.States
             {
                 return null;
             }
-            var soundSource1 = soundSource;
-            _sounds.Add(soundSource1.Name, soundSource1);
-            return soundSource1;
+            _sounds.Add(soundSource.Name, soundSource);
+            return soundSource;
         }
 
         public ISoundSource AddSound(string key, ISoundSource soundSource, SoundType soundType)
         {
-            var soundSource1 = soundSource;
-            _sounds.Add(key, soundSource1);
-            return soundSource1;
+            _sounds.Add(key, soundSource);
+            return soundSource;
         }
 
         public void PlaySound(INamed named, bool circled = false)

@@ -942,11 +942,10 @@ namespace RenriNex.Objects.Models.Abstracts
             // components directly and raises no change event; see SetAbsolutePosition.
             set
             {
-                var obj = this;
                 var matrix = Matrix.Identity;
-                if (obj.Parent != null)
+                if (Parent != null)
                 {
-                    matrix = obj.Parent.GetFullTransform();
+                    matrix = Parent.GetFullTransform();
                 }
                 var inv = matrix.Inverse();
 
@@ -957,9 +956,9 @@ namespace RenriNex.Objects.Models.Abstracts
                     newv = Vector.Empty;
                 }
 
-                obj.PositionX = newv.x;
-                obj.PositionY = newv.y;
-                obj.PositionZ = newv.z;
+                PositionX = newv.x;
+                PositionY = newv.y;
+                PositionZ = newv.z;
             }
         }
 

@@ -509,20 +509,18 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 			if(entity == null) { throw new ArgumentException("Parameter \"entity\" is invalid"); }
 			if(parent == null) { throw new ArgumentException("Parameter \"parent\" is invalid"); }
 			
-			var obj = entity;
-			VisualObject visualObject = parent;
 			// The object is detached from both its old parent and its layer before being added, so
 			// it never sits in two containers.
-			if(obj.Parent != null)
+			if(entity.Parent != null)
 			{
-				obj.Parent.Childs.Remove(obj);
+				entity.Parent.Childs.Remove(entity);
 			}
-			if(obj.Layer != null)
-				obj.Layer.Objects.Remove(obj);
-			visualObject.AddObject(obj);
+			if(entity.Layer != null)
+				entity.Layer.Objects.Remove(entity);
+			parent.AddObject(entity);
 			// Raised immediately so the absolute transform is worked out again under the new
 			// parent.
-			obj.ImmediateRiseTransformChanged();
+			entity.ImmediateRiseTransformChanged();
 		}
 		
 		[BranoniaBrowsable(true)]
@@ -1238,8 +1236,7 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 		public Vector GetColor(VisualObject entity)
 		{
 			if(entity == null) { throw new ArgumentException("Parameter \"entity\" is invalid"); }
-			VisualObject visualObject = entity;
-			return new Vector(visualObject.Color.R / 255f, visualObject.Color.G / 255f, visualObject.Color.B / 255f);
+			return new Vector(entity.Color.R / 255f, entity.Color.G / 255f, entity.Color.B / 255f);
 		}
 
 		[BranoniaBrowsable(true)]
@@ -1365,13 +1362,11 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 			if(entity1 == null) { throw new ArgumentException("Parameter \"entity\" is invalid"); }
 			if(entity2 == null) { throw new ArgumentException("Parameter \"entity\" is invalid"); }
 			
-			var obj1 = entity1;
-			VisualObject visualObject = entity2;
 			// Colliders are refreshed first, so the test uses current transforms rather than those
 			// of the last update.
-			obj1.DoUpdateCollider();
-			visualObject.DoUpdateCollider();
-			return obj1.Collider.HasColision(visualObject.Collider);
+			entity1.DoUpdateCollider();
+			entity2.DoUpdateCollider();
+			return entity1.Collider.HasColision(entity2.Collider);
 		}
 
 		[BranoniaDisplayName("Contains")]
@@ -1380,9 +1375,8 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
 		public bool Contains(VisualObject entity, [BranoniaTypeConverter("Vector")][BranoniaBrowsable(true)]Vector position)
 		{
 			if(entity == null) { throw new ArgumentException("Parameter \"entity\" is invalid"); }
-			var obj = entity;
-			obj.DoUpdateCollider();
-			return obj.Collider.Include(position);
+			entity.DoUpdateCollider();
+			return entity.Collider.Include(position);
 		}
 
 		[BranoniaDescription("SetScrollerPages description")]

@@ -30,22 +30,21 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             {
                 throw new System.ArgumentException("Parameter \"music\" is invalid");
             }
-            var m = music;
             // Music with no track is ignored, and the track that was playing keeps going.
-            if (m.SoundTrack == null)
+            if (music.SoundTrack == null)
             {
                 return;
             }
 
             // Asking for the track that is already playing does nothing, so the fade is not
             // restarted.
-            if (_soundTrack == m.SoundTrack.Id)
+            if (_soundTrack == music.SoundTrack.Id)
             {
                 return;
             }
-            _soundTrack = m.SoundTrack.Id;
+            _soundTrack = music.SoundTrack.Id;
 
-            _scriptFacade.Package.SoundPlayer.Play(m.SoundTrack, fadetime);
+            _scriptFacade.Package.SoundPlayer.Play(music.SoundTrack, fadetime);
         }
 
         [BranoniaDisplayName("Music.Stop")]

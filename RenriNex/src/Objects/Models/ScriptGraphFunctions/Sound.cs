@@ -91,13 +91,12 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
         {
             if (entity == null) throw new ArgumentException(@"Parameter ""entity"" is invalid");
 
-            VisualObject obj = entity;
             // Clearing ActualSoundComponent after the fade stop means a second Stop call does
             // nothing instead of stopping the sound again.
-            if (obj.ActualSoundComponent != null)
+            if (entity.ActualSoundComponent != null)
             {
-                obj.ActualSoundComponent.Stop(fadetime);
-                obj.ActualSoundComponent = null;
+                entity.ActualSoundComponent.Stop(fadetime);
+                entity.ActualSoundComponent = null;
             }
         }
 

@@ -181,13 +181,12 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             if (entity == null)
                 throw new ArgumentException("Parameter \"entity\" is invalid");
 
-            var entityAbsolute = entity;
             // Limits are applied in world space, before converting to the parent's local space.
             position = entity.LimitAbsolutePosition(position);
             var transform = Matrix.Identity;
-            if (entityAbsolute.Parent != null)
+            if (entity.Parent != null)
             {
-                transform = entityAbsolute.Parent.GetFullTransform(true);
+                transform = entity.Parent.GetFullTransform(true);
             }
 
             // Multiplying by the inverse of the parent's full transform turns the world target
@@ -199,17 +198,17 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             {
                 entity.ChangeIndex = 0;
                 entity.FrameId = -1;
-                entityAbsolute.PositionX = normalized.x;
-                entityAbsolute.PositionY = normalized.y;
-                entityAbsolute.PositionZ = normalized.z;
-                entityAbsolute.RiseChanged();
+                entity.PositionX = normalized.x;
+                entity.PositionY = normalized.y;
+                entity.PositionZ = normalized.z;
+                entity.RiseChanged();
 
                 return ScriptCommandState.Empty;
             }
             else
             {
-                entityAbsolute.TranslateAnimation.SetTranslate(normalized, time);
-                return entityAbsolute.TranslateAnimation.Executing ? entityAbsolute.TranslateAnimation.GetState() : entityAbsolute.TranslateAnimation.StartAsync();
+                entity.TranslateAnimation.SetTranslate(normalized, time);
+                return entity.TranslateAnimation.Executing ? entity.TranslateAnimation.GetState() : entity.TranslateAnimation.StartAsync();
             }
         }
 
