@@ -280,10 +280,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 
             UIStyleLabel style = this.Style == null ? UIStyleLabel.GetDefaultStyle() : this.Style;
 
-            UIStyleHorizontalAling hAlign = this.HorizontalAlign == UIStyleHorizontalAlingNoneble.None ? (UIStyleHorizontalAling)style.HorizontalAlign : (UIStyleHorizontalAling)HorizontalAlign;
-            hAlign = (UIStyleHorizontalAling)hAlign;
-            UIStyleVerticalAling vAlign = this.VerticalAlign == UIStyleVerticalAlingNoneble.None ? (UIStyleVerticalAling)style.VerticalAlign : (UIStyleVerticalAling)VerticalAlign;
-            vAlign = (UIStyleVerticalAling)vAlign;
+            UIStyleHorizontalAling hAlign = this.HorizontalAlign == UIStyleHorizontalAlingNoneble.None ? style.HorizontalAlign : (UIStyleHorizontalAling)HorizontalAlign;
+            UIStyleVerticalAling vAlign = this.VerticalAlign == UIStyleVerticalAlingNoneble.None ? style.VerticalAlign : (UIStyleVerticalAling)VerticalAlign;
 
             Bounds bounds = GetBounds();
             // Total horizontal inset from four sources: control margin and padding plus style
@@ -580,10 +578,8 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
             Bounds padding = style.Padding.FromBounds(margin, Padding);
 
 
-            UIStyleHorizontalAling hAlign = this.HorizontalAlign == UIStyleHorizontalAlingNoneble.None ? (UIStyleHorizontalAling)style.HorizontalAlign : (UIStyleHorizontalAling)HorizontalAlign;
-            hAlign = (UIStyleHorizontalAling)hAlign;
-            UIStyleVerticalAling vAlign = this.VerticalAlign == UIStyleVerticalAlingNoneble.None ? (UIStyleVerticalAling)style.VerticalAlign : (UIStyleVerticalAling)VerticalAlign;
-            vAlign = (UIStyleVerticalAling)vAlign;
+            UIStyleHorizontalAling hAlign = this.HorizontalAlign == UIStyleHorizontalAlingNoneble.None ? style.HorizontalAlign : (UIStyleHorizontalAling)HorizontalAlign;
+            UIStyleVerticalAling vAlign = this.VerticalAlign == UIStyleVerticalAlingNoneble.None ? style.VerticalAlign : (UIStyleVerticalAling)VerticalAlign;
 
 
 
