@@ -162,27 +162,27 @@ namespace RenriNex.Objects.Models.Entities.GraphObjects.Graph
         public static IEnumerable<TNode> FindPath<TNode>(TNode start, TNode end, Func<IArc, bool> enabled = null, bool ignoreEnables = false) where TNode : class, INode
         {
             // The returned path holds the original nodes; entries not of type TNode are dropped.
-            var we = new AStarNode(start).WayTo(new AStarNode(end), enabled,ignoreEnables);
-            if (we == null)
+            var way = new AStarNode(start).WayTo(new AStarNode(end), enabled,ignoreEnables);
+            if (way == null)
                 return null;
-            var bn = new List<TNode>();
-            foreach (var n in we)
+            var path = new List<TNode>();
+            foreach (var n in way)
             {
-                var nn = n as TNode;
-                if (nn != null)
-                    bn.Add(nn);
+                var node = n as TNode;
+                if (node != null)
+                    path.Add(node);
                 else
                 {
-                    var nnn = n as AStarNode;
-                    if (nnn != null)
+                    var aStarNode = n as AStarNode;
+                    if (aStarNode != null)
                     {
-                        var nnnn = nnn.Parent as TNode;
-                        if (nnnn != null)
-                            bn.Add(nnnn);
+                        var wrappedNode = aStarNode.Parent as TNode;
+                        if (wrappedNode != null)
+                            path.Add(wrappedNode);
                     }
                 }
             }
-            return bn;
+            return path;
         }
 
         public static List<INode> FindPath(INode start, INode end)
