@@ -3944,9 +3944,7 @@ namespace RenriNex.Objects
 
         public IGraphicsManagerPostEffects GetGraphicsPostEffects()
         {
-            var postEffects = Scene as IGraphicsManagerPostEffects;
-
-            return postEffects;
+            return Scene as IGraphicsManagerPostEffects;
         }
 
         public void SetLastUpdate(float t)

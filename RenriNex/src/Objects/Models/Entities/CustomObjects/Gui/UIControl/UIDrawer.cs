@@ -573,9 +573,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIControl
 					break;
 			}
 
-			string s = "<p align = \"" + strAlign + "\">" + text + "</p>";
-
-			return s;
+			return "<p align = \"" + strAlign + "\">" + text + "</p>";
 		}
 
 		public float GetTextWidth(Bounds bounds, UIStyleFont style, string text, IFontOverride fontOverride)
