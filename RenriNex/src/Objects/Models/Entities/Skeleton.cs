@@ -820,7 +820,7 @@ namespace RenriNex.Objects.Models.Entities
 		{
 			if (_spineSkeleton == null)
 			{
-				return; ;
+				return;
 			}
 			// Uses static 1024-entry buffers shared by all skeletons, so only one selection render
 			// can use them at a time.

@@ -581,7 +581,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
 			float v = p / h;
 			// True when the position is within half a row of the next boundary above; the ceiling
 			// rule is the same as in GetRowPath.
-			return MathF.Abs((float)Math.Ceiling(v)) - MathF.Abs(v) < SoundError; ;
+			return MathF.Abs((float)Math.Ceiling(v)) - MathF.Abs(v) < SoundError;
 		}
 		public int GetCurrentRowPath()
 		{

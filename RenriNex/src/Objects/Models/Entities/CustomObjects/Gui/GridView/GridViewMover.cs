@@ -174,7 +174,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.GridView
                     break;
             }
 
-            var v = Limit(GridView.Slider.Value); ;
+            var v = Limit(GridView.Slider.Value);
 
             GridView.Slider.Value = v;
             GridView.Slider.ImmediateRiseTransformChanged();
