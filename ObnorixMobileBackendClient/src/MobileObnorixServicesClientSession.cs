@@ -10,7 +10,7 @@ using Obnorix.Mobile.Backend.Domain;
 namespace Obnorix.Mobile.Backend.Client
 {
 	/// <summary>
-	/// An HTTP session with the service, the 001 form of the games client's session: every request
+	/// An HTTP session with the service, the ObnorixMobileBackendClient form of the games client's session: every request
 	/// carries the application id, the API key and a timestamp, and is signed with the application
 	/// secret (HMAC over method, path, timestamp and body).
 	/// </summary>
