@@ -489,9 +489,7 @@ namespace Obnorix.Mobile.Backend.Client
 			using (var session = OpenSession ()) {
 				var ref_ = NavigationRoutes.BuildModuleRefPath (NavigationRoutes.AdminLabel, NavigationRoutes.ProductsLabel, "New");
 
-				var response = await session.Post<object> (ref_, ToJsonBytes (product)).WithHandleException<MobileObnorixServiceResponse<object>> ();
-
-				return response;
+				return await session.Post<object> (ref_, ToJsonBytes (product)).WithHandleException<MobileObnorixServiceResponse<object>> ();
 			}
 		}
 
@@ -513,9 +511,7 @@ namespace Obnorix.Mobile.Backend.Client
 				password = pwdBytes.Take (passwordLength).ToArray ();
 			}
 
-			var password_ = new Guid (password).ToString ("N");
-
-			return password_;
+			return new Guid (password).ToString ("N");
 		}
 
 		private static byte[] ToJsonBytes<T> (T value)
@@ -592,13 +588,11 @@ namespace Obnorix.Mobile.Backend.Client
 				postData.Add ("password", password);
 				postData.Add ("DeviceId", DeviceId);
 
-				var response = await
+				return await
 					session
 						.Invoke<LogonResponse> (
 							HttpMethod.POST
 						, NavigationRoutes.BuildAuthPath, loginMethodPath, data : postData);
-
-				return response;
 			}
 		}
 		#endregion

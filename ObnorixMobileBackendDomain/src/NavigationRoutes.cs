@@ -43,21 +43,18 @@ namespace Obnorix.Mobile.Backend.Domain
 		{
 			// Each step is trimmed and gets a trailing slash; blank steps add nothing, so
 			// ("Products", " ", "My") gives "Products/My/". A null step throws.
-			string path = String.Join(string.Empty, step.Select(t =>
+			return String.Join(string.Empty, step.Select(t =>
 			{
 				var tt = t.Trim();
 				return string.IsNullOrEmpty(tt) ? tt : tt + "/";
 			}));
-
-			return path;
 		}
 
 		public static string BuildMethodPath(params string[] step)
 		{
 			// Steps are joined with "/" untrimmed, and only the joined result is trimmed, so
 			// ("a","b") gives "a/b" with no trailing slash.
-			string path = String.Join("/", step).Trim();
-			return path;
+			return String.Join("/", step).Trim();
 		}
 
 		#region key lables
