@@ -73,8 +73,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
         /// <returns></returns>
         public async Task<bool> TryRegisterNewLogin(string login, string password, string email)
         {
-            var success = await RegisterNewLogin(login, password, email, false);
-            return success;
+            return await RegisterNewLogin(login, password, email, false);
         }
         #endregion
 
@@ -373,7 +372,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
                 var nfo = response.Data;
                 if (nfo != null && externalProvider != OAuthProviderType.Core)
                 {
-                    var path = NavigationRoutes.BuildModuleRefPath(NavigationRoutes.MyLabel, NavigationRoutes.AccountLabel, "UserExternaInfo", "From", externalProvider.ToString()); ;
+                    var path = NavigationRoutes.BuildModuleRefPath(NavigationRoutes.MyLabel, NavigationRoutes.AccountLabel, "UserExternaInfo", "From", externalProvider.ToString());
                     var responseExternalInfo = await client.Get<UserWrapExternalData>(path);
                     nfo.LoggedAs = responseExternalInfo.Data;
                 }
@@ -766,9 +765,8 @@ namespace Obnorix.Mobile.Backend.Games.Client
         {
             using (var client = await OpenSession())
             {
-                var response = await client.Post<bool>(NavigationRoutes.BuildModuleRefPath(NavigationRoutes.MyLabel, NavigationRoutes.ProposalsLabel, "Use"),
+                return await client.Post<bool>(NavigationRoutes.BuildModuleRefPath(NavigationRoutes.MyLabel, NavigationRoutes.ProposalsLabel, "Use"),
                     new Dictionary<string, string>() { { "ProductKey", productKey }, { "Proposal", proposalId.ToString() } });
-                return response;
             }
         }
         #endregion
@@ -830,8 +828,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
         async Task<MobileObnorixServiceResponse<LogonResponse>> RefreshApiKey(string login, string password)
         {
             string loginMethodPath = SelectBuildModuleRefPathMethod()?.Invoke(new[] { "Login" });
-            var result = await PerformLogin(login, password, loginMethodPath);
-            return result;
+            return await PerformLogin(login, password, loginMethodPath);
         }
 
         /// <summary>
@@ -870,10 +867,8 @@ namespace Obnorix.Mobile.Backend.Games.Client
             using (var client = new MobileObnorixServicesClientSession(_defaultApiKey, AppContext)) //integrated
             {
                 var bodyValues = new Dictionary<string, string>() { { "login", login }, { "password", password }, { "DeviceId", DeviceId } };
-                var response = await client.Invoke<LogonResponse>(HttpMethod.POST, NavigationRoutes.BuildAuthPath,
+                return await client.Invoke<LogonResponse>(HttpMethod.POST, NavigationRoutes.BuildAuthPath,
                                     loginMethodPath, null, bodyValues, "application/x-www-form-urlencoded");
-
-                return response;
             }
         }
         #endregion
@@ -1029,8 +1024,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
         {
             using (var client = await OpenSession())
             {
-                var result = await RunPagedRequest<T>(entityName, request, request.page, client);
-                return result;
+                return await RunPagedRequest<T>(entityName, request, request.page, client);
             }
         }
 

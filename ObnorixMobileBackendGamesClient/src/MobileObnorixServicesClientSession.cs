@@ -108,11 +108,7 @@ namespace Obnorix.Mobile.Backend.Games.Client
             {
                 Stream streamResponse = response.GetResponseStream();
 
-                var serializer = this.AppContext.Serializer;
-
-                var result = serializer.Deserialize<TResult>(streamResponse);
-
-                return result;
+                return this.AppContext.Serializer.Deserialize<TResult>(streamResponse);
             }
         }
 
@@ -131,16 +127,14 @@ namespace Obnorix.Mobile.Backend.Games.Client
             string formContentType = ApplicationXWwwFormUrlencoded,
             byte[] formOject = null)
         {
-            var errorCorrectingResult = await this.InnerInvoke<MobileObnorixServiceResponse<T>>(
-                                            method,
-                                            pathBuidler,
-                                            path,
-                                            queryStringParams,
-                                            formParameters,
-                                            formContentType,
-                                            formOject);
-
-            return errorCorrectingResult;
+            return await this.InnerInvoke<MobileObnorixServiceResponse<T>>(
+                       method,
+                       pathBuidler,
+                       path,
+                       queryStringParams,
+                       formParameters,
+                       formContentType,
+                       formOject);
         }
 
         private string Sign(string publicKey, string secretKey)
@@ -168,28 +162,24 @@ namespace Obnorix.Mobile.Backend.Games.Client
 
         public async Task<MobileObnorixServiceResponse<T>> Get<T>(string refPath)
         {
-            var result = await this.Invoke<T>(
-                             HttpMethod.GET,
-                             this.BuildRootPath,
-                             refPath,
-                             null,
-                             null,
-                             ApplicationXWwwFormUrlencoded);
-
-            return result;
+            return await this.Invoke<T>(
+                       HttpMethod.GET,
+                       this.BuildRootPath,
+                       refPath,
+                       null,
+                       null,
+                       ApplicationXWwwFormUrlencoded);
         }
 
         public async Task<MobileObnorixServiceResponse<T>> Get<T>(string refPath, Dictionary<string, string> queryString)
         {
-            var result = await this.Invoke<T>(
-                             HttpMethod.GET,
-                             this.BuildRootPath,
-                             refPath,
-                             queryString,
-                             null,
-                             ApplicationXWwwFormUrlencoded);
-
-            return result;
+            return await this.Invoke<T>(
+                       HttpMethod.GET,
+                       this.BuildRootPath,
+                       refPath,
+                       queryString,
+                       null,
+                       ApplicationXWwwFormUrlencoded);
         }
 
         public async Task<MobileObnorixServiceResponse<T>> Put<T>(string refPath, string json)
@@ -199,30 +189,26 @@ namespace Obnorix.Mobile.Backend.Games.Client
 
         public async Task<MobileObnorixServiceResponse<T>> Put<T>(string refPath, byte[] json)
         {
-            var response = await this.Invoke<T>(
-                               HttpMethod.PUT,
-                               this.BuildRootPath,
-                               refPath,
-                               null,
-                               null,
-                               ApplicationJson,
-                               json);
-
-            return response;
+            return await this.Invoke<T>(
+                       HttpMethod.PUT,
+                       this.BuildRootPath,
+                       refPath,
+                       null,
+                       null,
+                       ApplicationJson,
+                       json);
         }
 
 
         public async Task<MobileObnorixServiceResponse<T>> Put<T>(string refPath, Dictionary<string, string> formData)
         {
-            var response = await this.Invoke<T>(
-                               HttpMethod.PUT,
-                               this.BuildRootPath,
-                               refPath,
-                               null,
-                               formData,
-                               ApplicationXWwwFormUrlencoded);
-
-            return response;
+            return await this.Invoke<T>(
+                       HttpMethod.PUT,
+                       this.BuildRootPath,
+                       refPath,
+                       null,
+                       formData,
+                       ApplicationXWwwFormUrlencoded);
         }
 
         public async Task<MobileObnorixServiceResponse<T>> Post<T>(string refPath, string json)
@@ -232,30 +218,26 @@ namespace Obnorix.Mobile.Backend.Games.Client
 
         public async Task<MobileObnorixServiceResponse<T>> Post<T>(string refPath, byte[] json)
         {
-            var response = await this.Invoke<T>(
-                               HttpMethod.POST,
-                               this.BuildRootPath,
-                               refPath,
-                               null,
-                               null,
-                               ApplicationJson,
-                               json);
-
-            return response;
+            return await this.Invoke<T>(
+                       HttpMethod.POST,
+                       this.BuildRootPath,
+                       refPath,
+                       null,
+                       null,
+                       ApplicationJson,
+                       json);
         }
 
 
         public async Task<MobileObnorixServiceResponse<T>> Post<T>(string refPath, Dictionary<string, string> formData)
         {
-            var response = await this.Invoke<T>(
-                               HttpMethod.POST,
-                               this.BuildRootPath,
-                               refPath,
-                               null,
-                               formData,
-                               ApplicationXWwwFormUrlencoded);
-
-            return response;
+            return await this.Invoke<T>(
+                       HttpMethod.POST,
+                       this.BuildRootPath,
+                       refPath,
+                       null,
+                       formData,
+                       ApplicationXWwwFormUrlencoded);
         }
 
         public async Task<T> ExecAdminMethod<T>(
