@@ -781,18 +781,18 @@ namespace Obnorix.Mobile.Backend.Games.Client
             var passwordLength = 16;
             var bytes = new byte[passwordLength];
             var original = $"{DeviceId}-{"audiobookApp"}-{AppContext.Platform}-{"DEVICE_PASSWORD_SALT"}";
-            var tmp = Encoding.UTF8.GetBytes(original);
-            if (tmp.Length < passwordLength)
+            var originalBytes = Encoding.UTF8.GetBytes(original);
+            if (originalBytes.Length < passwordLength)
             {
-                var flag = "!@#$%^&*()";
-                var misc = Encoding.UTF8.GetBytes(Convert.ToBase64String(Encoding.UTF8.GetBytes(flag)));
+                var padding = "!@#$%^&*()";
+                var paddingBytes = Encoding.UTF8.GetBytes(Convert.ToBase64String(Encoding.UTF8.GetBytes(padding)));
 
-                tmp.CopyTo(bytes, 0);
-                misc.Take(passwordLength - tmp.Length).ToArray().CopyTo(bytes, tmp.Length);
+                originalBytes.CopyTo(bytes, 0);
+                paddingBytes.Take(passwordLength - originalBytes.Length).ToArray().CopyTo(bytes, originalBytes.Length);
             }
             else
             {
-                bytes = tmp.Take(passwordLength).ToArray();
+                bytes = originalBytes.Take(passwordLength).ToArray();
             }
             return new Guid(bytes).ToString("N");
         }
