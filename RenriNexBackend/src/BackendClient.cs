@@ -130,13 +130,12 @@ namespace RenriNex.Backend
             var enviroments = await client.DoWithForceLogin(x => x.GetAppEnvironmentVarWrap());
             // Select is deferred, so each enumeration of the returned sequence re-runs the
             // projection over the fetched list. VarType is exposed as its underlying int value.
-            var converted = enviroments.Select(v => new BackendEnvironmentVariable()
+            return enviroments.Select(v => new BackendEnvironmentVariable()
             {
                 Name = v.Name,
                 Value = v.Value,
                 VariableType = (int)v.VarType,
             });
-            return converted;
         }
 
         public static async Task<List<BackendLocalProduct>> QueryPurchasedItems(MobileObnorixServicesClient client)
@@ -163,7 +162,7 @@ namespace RenriNex.Backend
         {
             // RunAsync runs inside DoWithForceLogin, so the raw GET to the alias route is sent
             // only after a forced login has been attempted.
-            var ret = await client.DoWithForceLogin(async c => await c.RunAsync(async s =>
+            return await client.DoWithForceLogin(async c => await c.RunAsync(async s =>
             {
                 var path = NavigationRoutes.BuildModuleRefPath("Retrieve", "UserAlias", "my");
                 var response = await s.Get<JObject>(path).WithHandleException();
@@ -171,22 +170,18 @@ namespace RenriNex.Backend
                 // current user.
                 return response.Data.GetValue("UserAlias").Value<string>();
             }));
-
-            return ret;
         }
 
         public static async Task<bool> SubscribeToPush(MobileObnorixServicesClient client, string token)
         {
             // The result is whatever TrySubscribeToPushNotification reports, passed through after
             // a forced login.
-            var result = await client.DoWithForceLogin(t => t.TrySubscribeToPushNotification(token));
-            return result;
+            return await client.DoWithForceLogin(t => t.TrySubscribeToPushNotification(token));
         }
 
         public static async Task<bool> UnSubscribeToPush(MobileObnorixServicesClient client, string token)
         {
-            var result = await client.DoWithForceLogin(t => t.TryUnsubscribeToPushNotification(token));
-            return result;
+            return await client.DoWithForceLogin(t => t.TryUnsubscribeToPushNotification(token));
         }
     }
 }

@@ -274,7 +274,7 @@ namespace RenriNex.Backend
             BackendLocalDataBase.Save();
 
             // Результат
-            var response = new UserLootUpdateResponse
+            return new UserLootUpdateResponse
             {
                 Result = "OK",
                 Data = new UserLootUpdateResponseData
@@ -282,8 +282,6 @@ namespace RenriNex.Backend
                     UserLoots = list.ToArray()
                 }
             };
-
-            return response;
         }
 
         public async Task<String> GetUserConfig()

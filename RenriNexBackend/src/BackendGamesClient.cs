@@ -364,12 +364,10 @@ namespace RenriNex.Backend
 
             var newUser = await _backendClientLite.RegisterNewSession();
 
-            var result = new RegisterNewUserResponse
+            return new RegisterNewUserResponse
             {
                 SessionId = newUser
             };
-
-            return result;
         }
 
         public bool HasSession()

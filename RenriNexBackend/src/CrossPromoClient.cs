@@ -51,9 +51,9 @@ namespace RenriNex.Backend
         {
             // Throws for a platform that ConvertPlatform does not map, so Create fails on such
             // platforms.
-            var edPlatform = ConvertPlatform(BranoniaContext.Platform.Platform);
+            var servicePlatform = ConvertPlatform(BranoniaContext.Platform.Platform);
 
-            var instance = new CrossPromoClient
+            return new CrossPromoClient
             {
                 _apiKeys = new LogonResponse
                 {
@@ -64,13 +64,11 @@ namespace RenriNex.Backend
                     "YOUR_APP_SECRET", "v2",
                     cryptoProvider)
                 {
-                    Platform = (int)edPlatform,
+                    Platform = (int)servicePlatform,
                     Host = Settings.Default.BackendServer,
                     Protocol = Settings.Default.BackendProtocol
                 },
             };
-
-            return instance;
         }
 
         public async Task<CrossPromoConfig> GetConfig(string prodHost, string prodProtocol, IWebLoader loader)
