@@ -12,13 +12,11 @@ namespace RenriNex.CrossPromo
 		{
 			// Every client made here is anonymous: fixed "anonymous" API key and device id, with
 			// the given signer for requests.
-			MobileObnorixServicesClientCrossPromo mobileObnorixServicesClient = new MobileObnorixServicesClientCrossPromo() {
+			return new MobileObnorixServicesClientCrossPromo() {
 				_apiKeys = new LogonResponse() { ApiKey = "anonymous" },
 				DeviceId = "anonymous",
 				AppContext = new Obnorix.Mobile.Backend.Client.MobileObnorixServicesAppContext("crossPromoApp", "YOUR_APP_KEY", cryptoProvider) { Platform = 63, Host = host, Protocol = protocol }
 			};
-
-			return mobileObnorixServicesClient;
 		}
 
         public class Config
@@ -50,8 +48,7 @@ namespace RenriNex.CrossPromo
 				// The config URL is always built from the production host and protocol, even when
 				// the result selects non-production. A JSON body of "null" deserializes to null,
 				// so callers can receive null here despite the fallback above.
-				var jso = JsonConvert.DeserializeObject<Config>(config);
-				return jso;
+				return JsonConvert.DeserializeObject<Config>(config);
 			}
         }
    
