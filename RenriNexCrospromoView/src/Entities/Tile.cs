@@ -67,9 +67,7 @@ namespace RenriNex.CrospromoView.Entities
             var bg = Component<Background>();
             bg.Id = Block.ImageUrl;
 
-            var loaded = bg.ImageBytes;
-            loaded = await e.Content.LoadBytesFromUrl(Block.ImageUrl);
-            bg.ImageBytes = loaded;
+            bg.ImageBytes = await e.Content.LoadBytesFromUrl(Block.ImageUrl);
         }
 
         public bool HandleTouch(CrossPromoTouch t)

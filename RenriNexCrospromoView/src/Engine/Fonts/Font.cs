@@ -161,11 +161,11 @@ namespace RenriNex.CrospromoView.Engine.Fonts
 							s.Y = cy + glyph.yoffset * text.Scale;
 							s.W = glyph.width * text.Scale;
 							s.H = glyph.height * text.Scale;
-							s.Tx = (float)glyph.x / (float)_font.common.scaleW;
-							s.Ty = (float)glyph.y / (float)_font.common.scaleH;
+							s.Tx = (float)glyph.x / _font.common.scaleW;
+							s.Ty = (float)glyph.y / _font.common.scaleH;
 							// The half texel is added to the size so glyph edges are not clipped.
-							s.Tw = (float)(glyph.width + 0.5f) / (_font.common.scaleW);
-							s.Th = (float)(glyph.height + 0.5f) / (_font.common.scaleH);
+							s.Tw = (glyph.width + 0.5f) / _font.common.scaleW;
+							s.Th = (glyph.height + 0.5f) / _font.common.scaleH;
 
 							cx += adv;
 
