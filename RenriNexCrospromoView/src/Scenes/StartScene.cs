@@ -62,10 +62,10 @@ namespace RenriNex.CrospromoView.Scenes
                 {
                     // The stored counter rotates the shown block across launches, e.g. counter 7
                     // with 3 blocks shows block 1 and saves 8.
-                    var userData = e.Preferences.Provider.Get("crosspromo_start_scene_user_data", new StartSceneUserData { CrossPromoIndex = 0 });
+                    var userData = e.Preferences.Provider.Get(StartSceneUserData.PreferencesKey, new StartSceneUserData { CrossPromoIndex = 0 });
                     _areaIndex = userData.CrossPromoIndex % area.Blocks.Length;
                     userData.CrossPromoIndex += 1;
-                    e.Preferences.Provider.Set("crosspromo_start_scene_user_data", userData);
+                    e.Preferences.Provider.Set(StartSceneUserData.PreferencesKey, userData);
                 }
                 var block = area.Blocks[_areaIndex];
 
