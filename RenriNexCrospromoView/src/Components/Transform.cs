@@ -61,21 +61,21 @@ public class Transform : Component
 	/// </summary>
 	public Rect GetScaledBounds()
 	{
-		var unscaled = new Rect();
+		var scaled = new Rect();
 		var cx = Bounds.X + (Bounds.Width * 0.5f);
 		var cy = Bounds.Y + (Bounds.Height * 0.5f);
-		unscaled.X = cx - Bounds.Width * 0.5f * Scale;
-		unscaled.Y = cy - Bounds.Height * 0.5f * Scale;
-		unscaled.Width = Bounds.Width * Scale;
-		unscaled.Height = Bounds.Height * Scale;
+		scaled.X = cx - Bounds.Width * 0.5f * Scale;
+		scaled.Y = cy - Bounds.Height * 0.5f * Scale;
+		scaled.Width = Bounds.Width * Scale;
+		scaled.Height = Bounds.Height * Scale;
 		// Only the parent's position is added, not its scale or its own parent.
 		if (Parent != null)
 		{
-			unscaled.X += Parent.Bounds.X;
-			unscaled.Y += Parent.Bounds.Y;
+			scaled.X += Parent.Bounds.X;
+			scaled.Y += Parent.Bounds.Y;
 		}
 
-		return unscaled;
+		return scaled;
 	}
 
 	public void SetTargetY(float y)

@@ -326,12 +326,12 @@ namespace RenriNex.CrospromoView.Scenes {
                 return this._handledInput;
             }
 
-            var transform = this.Parent.Bounds;
-            if (touch.X < transform.X) {
+            var bounds = this.Parent.Bounds;
+            if (touch.X < bounds.X) {
                 return this._handledInput;
             }
 
-            if (touch.X > transform.X + transform.Width) {
+            if (touch.X > bounds.X + bounds.Width) {
                 return this._handledInput;
             }
             

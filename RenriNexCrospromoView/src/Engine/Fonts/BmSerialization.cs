@@ -40,14 +40,14 @@ namespace RenriNex.CrospromoView.Engine.Fonts
 		/// </summary>
 		public string FormatName()
 		{
-			var italicStr = string.Empty;
+			var style = string.Empty;
 			if(this.bold)
-				italicStr += "_bold";
+				style += "_bold";
 			
 			if (this.italic)
-				italicStr += "_italic";
+				style += "_italic";
 			
-			return string.Format("{0}{1}_{2}px", this.face, italicStr, this.size);
+			return string.Format("{0}{1}_{2}px", this.face, style, this.size);
 		}
 	}
 
