@@ -365,7 +365,6 @@ namespace RenriNex.Social.VkApi
 		public async Task<UploadImageResponse> UploadImage(string uploadUrl, byte[] imageData)
 		{
 			var request = VkRequest.Url(uploadUrl);
-			VkRequest requestParts = request;
 
 			var parts = new List<Part>
 			{
@@ -378,11 +377,9 @@ namespace RenriNex.Social.VkApi
 				}
 			};
 
-			requestParts.Parts = parts;
+			request.Parts = parts;
 			string responseText = await request.ExecutePostWithPartsAsync();
-			UploadImageResponse response = JsonConvert.DeserializeObject<UploadImageResponse>(responseText);
-
-			return response;
+			return JsonConvert.DeserializeObject<UploadImageResponse>(responseText);
 		}
 
 		/// <summary>

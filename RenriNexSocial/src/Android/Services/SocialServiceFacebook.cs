@@ -79,7 +79,7 @@ namespace RenriNex.Social.Android.Services
 				var imageData = item.Image as ImageData;
 				if (imageData != null)
 				{
-					shareItem.Images.Add(new Xamarin.Social.ImageData(((ImageData)item.Image).Bitmap));
+					shareItem.Images.Add(new Xamarin.Social.ImageData(imageData.Bitmap));
 				}
 			}
 			if (item.Link != null) {

@@ -254,8 +254,7 @@ namespace RenriNex.Social.Android.Services
 				return null;
 			try {
 				// Stored data that can't be deserialized is treated the same as no account.
-				Account account = Account.Deserialize (data);
-				return account;
+				return Account.Deserialize (data);
 			} catch (Exception) {
 			}
 			return null;
