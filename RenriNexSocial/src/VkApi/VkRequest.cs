@@ -72,23 +72,23 @@ namespace RenriNex.Social.VkApi
 				s.Write(bBoundary, 0, bBoundary.Length);
 				s.Write(CrLf, 0, CrLf.Length);
 
-				string s1 = "Content-Disposition: form-data; name=\"" + part.Name + "\"";
+				string header = "Content-Disposition: form-data; name=\"" + part.Name + "\"";
 
 				if (!string.IsNullOrEmpty(part.Filename))
 				{
-					s1 += "; filename=\"" + part.Filename + "\"";
+					header += "; filename=\"" + part.Filename + "\"";
 				}
 
-				byte[] b1 = Encoding.ASCII.GetBytes(s1);
-				s.Write(b1, 0, b1.Length);
+				byte[] headerBytes = Encoding.ASCII.GetBytes(header);
+				s.Write(headerBytes, 0, headerBytes.Length);
 
 				s.Write(CrLf, 0, CrLf.Length);
 
 				if (!string.IsNullOrEmpty(part.MimeType))
 				{
-					s1 = "Content-Type: " + part.MimeType;
-					b1 = Encoding.ASCII.GetBytes(s1);
-					s.Write(b1, 0, b1.Length);
+					header = "Content-Type: " + part.MimeType;
+					headerBytes = Encoding.ASCII.GetBytes(header);
+					s.Write(headerBytes, 0, headerBytes.Length);
 
 					s.Write(CrLf, 0, CrLf.Length);
 				}
@@ -168,7 +168,7 @@ namespace RenriNex.Social.VkApi
 				// https://tools.ietf.org/html/rfc7578 - форма заполнения
 
 				// вроде бы тот же дефис - однако есть в форме
-				const string qqq =
+				const string boundaryChars =
 					"abcdefghijklmnopqrstuvwxyz" +
 					"ABCDEFGHIJKLMNOPQRSTUVWXYZ" +
 					"1234567890" +
@@ -176,7 +176,7 @@ namespace RenriNex.Social.VkApi
 
 				for (int i = 0; i < randomLength; i++)
 				{
-					str.Append(qqq[rnd.Next(qqq.Length)]);
+					str.Append(boundaryChars[rnd.Next(boundaryChars.Length)]);
 				}
 
 				var boundary = str.ToString();
