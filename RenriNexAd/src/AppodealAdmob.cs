@@ -131,23 +131,23 @@ namespace RenriNex.Ad
 
             Appodeal.SetRewardedVideoCallbacks(this);
 
-            // The same value 128 is used for the check, the show and the cache. When nothing is
+            // The same type RewardedVideo (128) is used for the check, the show and the cache. When nothing is
             // loaded, a load is requested for next time and the call returns at once without
             // waiting.
-            if (!Appodeal.IsLoaded(128))
+            if (!Appodeal.IsLoaded(Appodeal.RewardedVideo))
             {
-                Appodeal.Cache(_activity, 128);
+                Appodeal.Cache(_activity, Appodeal.RewardedVideo);
 
                 return RewardedAdResult.Fail;
             }
 
-            Appodeal.Show(_activity, 128);
+            Appodeal.Show(_activity, Appodeal.RewardedVideo);
 
             var result = await _resultTask;
 
             // Requests the next ad once this one has finished, so a later call finds it already
             // loaded.
-            Appodeal.Cache(_activity, 128);
+            Appodeal.Cache(_activity, Appodeal.RewardedVideo);
 
             return result;
         }
