@@ -26,9 +26,9 @@ namespace RenriNex.AnalyticsAWS
         /// </summary>
         public void LoadScene(String name)
         {
-            CustomEvent component = new CustomEvent("start load scene");
-            component.AddAttribute("sceneName", name);
-            _manager.RecordEvent(component);
+            CustomEvent customEvent = new CustomEvent("start load scene");
+            customEvent.AddAttribute("sceneName", name);
+            _manager.RecordEvent(customEvent);
         }
 
         /// <summary>
@@ -37,37 +37,37 @@ namespace RenriNex.AnalyticsAWS
         /// </summary>
         public void Event(String name, Dictionary<String, String> attributes = null, Dictionary<String, Single> metrics = null)
         {
-            CustomEvent component = new CustomEvent(name);
+            CustomEvent customEvent = new CustomEvent(name);
             if (attributes != null)
             {
                 foreach (KeyValuePair<String, String> pair in attributes)
                 {
-                    component.AddAttribute(pair.Key, pair.Value);
+                    customEvent.AddAttribute(pair.Key, pair.Value);
                 }
             }
             if (metrics != null)
             {
                 foreach (KeyValuePair<string, Single> pair in metrics)
                 {
-                    component.AddMetric(pair.Key, pair.Value);
+                    customEvent.AddMetric(pair.Key, pair.Value);
                 }
             }
-            _manager.RecordEvent(component);
+            _manager.RecordEvent(customEvent);
         }
 
         public void Purchase(String productId)
         {
 	        // Every purchase is recorded at a fixed 0.99 USD, whatever the product costs; only the
 	        // product id varies.
-	        MonetizationEvent component = new MonetizationEvent();
-            component.Quantity = 1;
-            component.ItemPrice = 0.99D;
-            component.ProductId = (productId);
-            component.ItemPriceFormatted = "$0.99";
-            component.Store = "";
-            component.TransactionId = "";
-            component.Currency = "USD";
-            _manager.RecordEvent(component);
+	        MonetizationEvent monetizationEvent = new MonetizationEvent();
+            monetizationEvent.Quantity = 1;
+            monetizationEvent.ItemPrice = 0.99D;
+            monetizationEvent.ProductId = productId;
+            monetizationEvent.ItemPriceFormatted = "$0.99";
+            monetizationEvent.Store = "";
+            monetizationEvent.TransactionId = "";
+            monetizationEvent.Currency = "USD";
+            _manager.RecordEvent(monetizationEvent);
         }
     }
 
