@@ -165,7 +165,7 @@ namespace RenriNex.Ad
             _resultTask = null;
         }
 
-        public void OnRewardedVideoClosed(bool p0)
+        public void OnRewardedVideoClosed(bool finished)
         {
             CompeateReward();
         }
@@ -178,7 +178,7 @@ namespace RenriNex.Ad
             CompeateReward();
         }
 
-        public void OnRewardedVideoFinished(int p0, string p1)
+        public void OnRewardedVideoFinished(int amount, string name)
         {
             _result = RewardedAdResult.Ok;
         }
