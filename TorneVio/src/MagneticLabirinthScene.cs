@@ -223,10 +223,10 @@ namespace TorneVio
 
                 // Keeps the coordinate along the side that is nearer, and snaps the other one onto
                 // that side.
-                bool x_y = Math.Abs(inverseX - x) > Math.Abs(inverseY - y);
+                bool keepX = Math.Abs(inverseX - x) > Math.Abs(inverseY - y);
 
-                x = x_y ? inverseX : x;
-                y = x_y ? y : inverseY;
+                x = keepX ? inverseX : x;
+                y = keepX ? y : inverseY;
 
                 await SlideToPosition(new Point2D { x = x, y = y });
             }
@@ -297,10 +297,10 @@ namespace TorneVio
             // The axis that is farther from its nearest side is kept, and the other axis is
             // snapped to its side. With x sides 0/100, y sides 0/100 and p = (40, 95): x is 40
             // from side 0 and y is 5 from side 100, so the result is (40, 100).
-            bool amx = Math.Abs(x - mx) > Math.Abs(y - my);
+            bool keepX = Math.Abs(x - mx) > Math.Abs(y - my);
 
-            x = amx ? x : mx;
-            y = amx ? my : y;
+            x = keepX ? x : mx;
+            y = keepX ? my : y;
 
             Point2D pa = new Point2D { x = x, y = y };
 
@@ -885,16 +885,16 @@ namespace TorneVio
             SnarePath[] snares = CurrentConfig.Snares.Snares;
             for (int i = 0; i < snares.Count(); i++)
             {
-                Skeleton _e = (Anchors[snares[i].Snare.Substring(snares[i].Snare.LastIndexOf("\\") + 1)] as Skeleton);
-                string _s = _e.GetVariable("snareStatus") as string;
-                RenriNex.Objects.Models.Components.Animations.SkeletonAnimation _st = _e.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen");
+                Skeleton snare = (Anchors[snares[i].Snare.Substring(snares[i].Snare.LastIndexOf("\\") + 1)] as Skeleton);
+                string status = snare.GetVariable("snareStatus") as string;
+                RenriNex.Objects.Models.Components.Animations.SkeletonAnimation mouthOpen = snare.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen");
 
-                float _d = Distance(_e, Ball);
+                float distance = Distance(snare, Ball);
 
-                if (_s == LOOKING_OUT && _d < 100)
-                { _e.SetVariable("snareStatus", READY); _st?.Start(); }
-                else if (_s == READY && _d >= 100)
-                { _e.SetVariable("snareStatus", LOOKING_OUT); _st?.Stop(); _e.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start(); }
+                if (status == LOOKING_OUT && distance < 100)
+                { snare.SetVariable("snareStatus", READY); mouthOpen?.Start(); }
+                else if (status == READY && distance >= 100)
+                { snare.SetVariable("snareStatus", LOOKING_OUT); mouthOpen?.Stop(); snare.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start(); }
             }
         }
         #endregion
