@@ -591,13 +591,13 @@ namespace TorneVio
 			}
 		}
 
-		public async Task HighlightEjector(string name, bool flag)
+		public async Task HighlightEjector(string name, bool highlight)
 		{
 			VisualObject ejector = ejectors[name];
-			TransformAnimation anim = ejector?.FindObjectByName("highlight0")?.FindComponent<TransformAnimation>(flag ? "in" : "out");
+			TransformAnimation anim = ejector?.FindObjectByName("highlight0")?.FindComponent<TransformAnimation>(highlight ? "in" : "out");
 			Animation.SetTime(anim, 0);
 			anim?.Start();
-			anim = ejector?.FindObjectByName("highlight1")?.FindComponent<TransformAnimation>(flag ? "in" : "out");
+			anim = ejector?.FindObjectByName("highlight1")?.FindComponent<TransformAnimation>(highlight ? "in" : "out");
 			if (anim != null)
 			{
 				Animation.SetTime(anim, 0);
