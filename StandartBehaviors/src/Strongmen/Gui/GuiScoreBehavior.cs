@@ -49,19 +49,19 @@ namespace StandartBehaviors.Strongmen.Gui
         public void UpdateVariable(string name, int value)
         {
             object variable = base.Package.GetVariable(name);
-            int num = 0;
+            int storedValue = 0;
             if (variable != null)
             {
                 try
                 {
-                    num = (int)variable;
+                    storedValue = (int)variable;
                 }
                 catch (Exception)
                 {
-                    num = 0;
+                    storedValue = 0;
                 }
             }
-            if (value > num)
+            if (value > storedValue)
             {
                 base.Package.SetVariable(name, value);
             }
@@ -100,7 +100,7 @@ namespace StandartBehaviors.Strongmen.Gui
                     Variable current = enumerator.Current;
                     if (current.Name.StartsWith("score_coins_"))
                     {
-                        totalCoins = totalCoins + (int)(object)current.Value;
+                        totalCoins = totalCoins + (int)current.Value;
                     }
                 }
             }
