@@ -131,8 +131,7 @@ namespace StandartBehaviors.CustomBehaviors
             {
                 // A comma decimal separator is accepted by changing it to a dot, for example
                 // "12,5" becomes 12.5.
-                float angle = Convert.ToSingle(angleVariable.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
-                return angle;
+                return Convert.ToSingle(angleVariable.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
             }
             return 0f;
         }
