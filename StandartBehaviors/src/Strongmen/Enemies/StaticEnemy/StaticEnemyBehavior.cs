@@ -84,7 +84,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemy
                 // The sensor fixture with radius 30 and no collision category lets the knife pass
                 // through without being pushed until it is released.
                 Fixture fixture = Knife.AddCircleFixture("knifeFixture", Vector.Empty, 30, ObjectCategory.Player, ObjectCategory.None);
-                fixture.Bonce = (float)0.5;
+                fixture.Bonce = 0.5f;
                 Knife.CreateCollider();
                 KnifeRotation = -Knife.Rotation;
                 // The strong fixed joint pins the hidden knife at its start position until the

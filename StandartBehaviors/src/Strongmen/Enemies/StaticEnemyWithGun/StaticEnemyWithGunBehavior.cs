@@ -86,7 +86,7 @@ namespace StandartBehaviors.Strongmen.Enemies.StaticEnemyWithGun
 				CannonballPosition = Cannonball.AbsolutePosition;
 
                 Fixture fixture = Cannonball.AddCircleFixture("cannonballFixture", Vector.Empty, 30, ObjectCategory.Player, ObjectCategory.None);
-                fixture.Bonce = (float)0.5;
+                fixture.Bonce = 0.5f;
                 Cannonball.CreateCollider();
                 CannonballJoint = Cannonball.PhisicalBody.AddFixedJoint(100000);
                 CannonballJoint.SetPosition(Cannonball.AbsolutePosition);
