@@ -530,11 +530,11 @@ namespace StandartBehaviors.Strongmen.CameraBehaviors
             _compleatePath = _options.CompleatePath;
             // Narrows horizontal bounds when the screen is wider than OriginViewPortWidth; e.g.
             // OriginViewPortWidth 800 and Width 1000 gives 1 - 0.2*1.3 = 0.74.
-            float koof = 1f - (1 - (Sender.OriginViewPortWidth / Sender.Width)) * 1.3f;
+            float widthFactor = 1f - (1 - (Sender.OriginViewPortWidth / Sender.Width)) * 1.3f;
             // Bounds are offsets from the camera's start position, so Load must run before the
             // camera is moved.
-            _bounds.Min = Sender.AbsolutePosition + new Vector(_options.DistanceLeft * koof, _options.DistanceBottom );
-            _bounds.Max = Sender.AbsolutePosition + new Vector(_options.DistanceRight * koof, _options.DistanceTop );
+            _bounds.Min = Sender.AbsolutePosition + new Vector(_options.DistanceLeft * widthFactor, _options.DistanceBottom );
+            _bounds.Max = Sender.AbsolutePosition + new Vector(_options.DistanceRight * widthFactor, _options.DistanceTop );
             GetLevels();
             FindHero();
             FindCurrentLevel();

@@ -1249,23 +1249,23 @@ namespace StandartBehaviors.Strongmen.Player
                 return;
             }
 
-            Vector vtorPoint1 = Position + Options.InternalOptions.FixtureOffset;
+            Vector samplePoint = Position + Options.InternalOptions.FixtureOffset;
             // A sample is skipped if it lies within 1 unit of the last one on both axes. Otherwise
             // the travelled XY length is added up.
             if (Statistics.Instance.Player.LastPath.Count > 0)
             {
-                if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().x, vtorPoint1.x, 1f))
+                if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().x, samplePoint.x, 1f))
                 {
-                    if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().y, vtorPoint1.y, 1f))
+                    if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().y, samplePoint.y, 1f))
                     {
                         return;
                     }
                 }
             }
             if (Statistics.Instance.Player.LastPath.Count > 0)
-                _len += (vtorPoint1 - Statistics.Instance.Player.LastPath.Last()).GetLengthXY();
-            Statistics.Instance.Player.LastPath.Add(vtorPoint1);
-            Statistics.Instance.Player.AddPositionData(vtorPoint1, new Vector(ActualLinearVelocityX, LinearVelocityY), _len, _time);
+                _len += (samplePoint - Statistics.Instance.Player.LastPath.Last()).GetLengthXY();
+            Statistics.Instance.Player.LastPath.Add(samplePoint);
+            Statistics.Instance.Player.AddPositionData(samplePoint, new Vector(ActualLinearVelocityX, LinearVelocityY), _len, _time);
         }
 
         /// <summary>
