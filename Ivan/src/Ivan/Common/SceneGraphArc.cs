@@ -31,14 +31,14 @@ namespace Ivan.Common
 			_b.Arcs.Add(this);
 			
 			INode an = _a;
-			INode _bn = _b;
+			INode bn = _b;
 			
 			// Each half is outgoing at its start node and incoming at its end node; Remove takes
 			// back exactly these four entries.
 			an.OutcomingArcs.Add(_ab);
 			an.IncomingArcs.Add(_ba);
-			_bn.OutcomingArcs.Add(_ba);
-			_bn.IncomingArcs.Add(_ab);
+			bn.OutcomingArcs.Add(_ba);
+			bn.IncomingArcs.Add(_ab);
 			
 			// Goes through the property so both halves get the same weight as this arc.
 			Weight = 1;
@@ -134,11 +134,11 @@ namespace Ivan.Common
 		public void Remove()
 		{
 			INode an = _a;
-			INode _bn = _b;
+			INode bn = _b;
 			an.OutcomingArcs.Remove(_ab);
 			an.IncomingArcs.Remove(_ba);
-			_bn.OutcomingArcs.Remove(_ba);
-			_bn.IncomingArcs.Remove(_ab);
+			bn.OutcomingArcs.Remove(_ba);
+			bn.IncomingArcs.Remove(_ab);
 			
 			_a.Arcs.Remove(this);
 			_b.Arcs.Remove(this);
