@@ -21,7 +21,7 @@ namespace OneDay.Container
         /// </summary>
         public int Step { get; set; } = 1;
 
-        ConfigDataModel cj;
+        ConfigDataModel _dataModel;
 
         bool _invertYesNo;
         bool _isSchool = true;
@@ -59,7 +59,7 @@ namespace OneDay.Container
         {
             get
             {
-                return cj;
+                return _dataModel;
             }
         }
 
