@@ -196,27 +196,27 @@ namespace TorneVio
 			public void Reset ()
 			{
 				if (Sandwich != null) {
-					var csa = Sandwich.FindObjectByName ("cutlet")?.FindComponent<SkeletonAnimation> ("cutlet");
-					Animation.SetTime (csa, 0f);
+					var cutletAnimation = Sandwich.FindObjectByName ("cutlet")?.FindComponent<SkeletonAnimation> ("cutlet");
+					Animation.SetTime (cutletAnimation, 0f);
 
-					var ta = Sandwich.FindComponent<TransformAnimation> ("unload");
-					Animation.SetTime (ta, 0f);
+					var unloadAnimation = Sandwich.FindComponent<TransformAnimation> ("unload");
+					Animation.SetTime (unloadAnimation, 0f);
 
 					Sandwich.Visible = false;
-					GarnishDefault srv = GarnishProps [Sandwich];
-					Sandwich.PositionX = srv.x;
-					Sandwich.PositionY = srv.y;
-					Sandwich.ScaleX = srv.scaleX;
-					Sandwich.ScaleY = srv.scaleY;
+					GarnishDefault defaults = GarnishProps [Sandwich];
+					Sandwich.PositionX = defaults.x;
+					Sandwich.PositionY = defaults.y;
+					Sandwich.ScaleX = defaults.scaleX;
+					Sandwich.ScaleY = defaults.scaleY;
 
 					List<VisualObject> garnish = Sandwich.Childs;
 					for (int i = 0; i < garnish.Count; i++) {
-						srv = GarnishProps [garnish [i]];
+						defaults = GarnishProps [garnish [i]];
 						garnish [i].Visible = false;
-						garnish [i].PositionX = srv.x;
-						garnish [i].PositionY = srv.y;
-						garnish [i].ScaleX = srv.scaleX;
-						garnish [i].ScaleY = srv.scaleY;
+						garnish [i].PositionX = defaults.x;
+						garnish [i].PositionY = defaults.y;
+						garnish [i].ScaleX = defaults.scaleX;
+						garnish [i].ScaleY = defaults.scaleY;
 					}
 					(( VisualObject) Sender).ImmediateRiseTransformChanged ();
 

@@ -810,34 +810,34 @@ namespace TorneVio
 		/// </summary>
 		public List<ReboundPoint> Rebound(float leftLimit, float gunpointY, float chargeStartX, float z)
 		{
-			List<ReboundPoint> J = new List<ReboundPoint>();
+			List<ReboundPoint> path = new List<ReboundPoint>();
 			// Random.Next excludes the upper bound, so this X ranges from 1300 to 1539.
 			int randomFlyY = new Random().Next(1300, 1540);
 			if (gunpointY > -240)
 			{
-				J.Add(new ReboundPoint { x = 240, y = gunpointY, z = z, time = Math.Abs(240 - chargeStartX) * 0.0005f});
-				J.Add(new ReboundPoint { x = randomFlyY, y = -100, z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = 240, y = gunpointY, z = z, time = Math.Abs(240 - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = randomFlyY, y = -100, z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
 			}
 			else if (gunpointY > -330)
 			{
-				J.Add(new ReboundPoint { x = 260, y = gunpointY, z = z, time = Math.Abs(260 - chargeStartX) * 0.0005f});
-				J.Add(new ReboundPoint { x = randomFlyY, y = new Random().Next(300, 500), z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = 260, y = gunpointY, z = z, time = Math.Abs(260 - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = randomFlyY, y = new Random().Next(300, 500), z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
 			}
 			else if (gunpointY > -365)
 			{
-				J.Add(new ReboundPoint { x = 280, y = gunpointY, z = z, time = Math.Abs(280 - chargeStartX) * 0.0005f});
-				J.Add(new ReboundPoint { x = randomFlyY, y = gunpointY - 50, z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = 280, y = gunpointY, z = z, time = Math.Abs(280 - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = randomFlyY, y = gunpointY - 50, z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
 			}
 			else if (gunpointY > -445)
 			{
-				J.Add(new ReboundPoint { x = 260, y = gunpointY, z = z, time = Math.Abs(260 - chargeStartX) * 0.0005f});
-				J.Add(new ReboundPoint { x = randomFlyY, y = -new Random().Next(900, 1200), z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = 260, y = gunpointY, z = z, time = Math.Abs(260 - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = randomFlyY, y = -new Random().Next(900, 1200), z = -0.5f, time = Math.Abs(randomFlyY - chargeStartX) * 0.0005f});
 			}
 			else
 			{
-				J.Add(new ReboundPoint { x = leftLimit - 50, y = gunpointY, z = z, time = Math.Abs((leftLimit - 50) - chargeStartX) * 0.0005f});
+				path.Add(new ReboundPoint { x = leftLimit - 50, y = gunpointY, z = z, time = Math.Abs((leftLimit - 50) - chargeStartX) * 0.0005f});
 			}
-			return J;
+			return path;
 		}
 
 		/// <summary>
