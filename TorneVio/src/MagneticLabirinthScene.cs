@@ -758,16 +758,16 @@ namespace TorneVio
 
             // A snare that is not a Skeleton gives null here, and its animations and sound are
             // skipped.
-            Skeleton _snare = (Anchors[id] as Skeleton);
+            Skeleton snare = (Anchors[id] as Skeleton);
 
             Ball.ScaleAnimation.SetScale(new Vector(.05f, .05f, 1), .2f);
             Ball.ScaleAnimation.UpdateInvisible = true;
             await Ball.ScaleAnimation.StartAsync();
 
-            _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
-            _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
+            snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
+            snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
 
-            _snare?.FindComponent<RenriNex.Objects.Models.Components.SoundComponent>("gulp")?.Play();
+            snare?.FindComponent<RenriNex.Objects.Models.Components.SoundComponent>("gulp")?.Play();
 
             Options.onLoseBall?.Rise(gameScene);
 
@@ -798,11 +798,11 @@ namespace TorneVio
 
             foreach (SnarePath sp in (CurrentConfig.Snares.Snares))
             {
-                Skeleton _snare = (Anchors[sp.Snare.Substring(sp.Snare.LastIndexOf("\\") + 1)] as Skeleton);;
+                Skeleton snare = (Anchors[sp.Snare.Substring(sp.Snare.LastIndexOf("\\") + 1)] as Skeleton);
 
-                _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
+                snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
 
-                _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
+                snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
             }
             // then execute an event
             Options.OnFinishTask?.Rise(gameScene, new Dictionary<string, object> { { "currentLabirinth", CurrentLabirinth } });
