@@ -139,7 +139,7 @@ namespace StandartBehaviors.Strongmen.Player
 
         private EventDataPlayerChangePosition _changePosition = new EventDataPlayerChangePosition();
         
-        private UpdateArgs _e = new UpdateArgs();
+        private UpdateArgs _stepArgs = new UpdateArgs();
 
         private List<ISoundSource> _sounds = new List<ISoundSource>();
 
@@ -872,16 +872,16 @@ namespace StandartBehaviors.Strongmen.Player
             // more than twice.
             if (e.Time > 0.03)
             {
-                _e.Time = e.Time / 2f;
+                _stepArgs.Time = e.Time / 2f;
                 for (int i = 0; i < 2; i++)
                 {
-                    DoUpdate(_e);
+                    DoUpdate(_stepArgs);
                 }
             }
             else
             {
-                _e.Time = e.Time;
-                DoUpdate(_e);
+                _stepArgs.Time = e.Time;
+                DoUpdate(_stepArgs);
             }
         }
 
