@@ -100,16 +100,16 @@ namespace StandartBehaviors.Realsense
 
                 // A finger counts as bent when its proximal and metacarpal markers are within 0.1
                 // in XY; bent closes the claw to -PI/8, otherwise it opens to PI/2.
-                bool leftv = (leftL1 - leftL2).GetLengthXY() < 0.1f;
-                bool right1 = (rightR1 - rightR2).GetLengthXY() < 0.1f;
+                bool leftBent = (leftL1 - leftL2).GetLengthXY() < 0.1f;
+                bool rightBent = (rightR1 - rightR2).GetLengthXY() < 0.1f;
 
-                float angl1 = leftv ? -MathF.PI / 8 : MathF.PI / 2;
-                float angl2 = right1 ? -MathF.PI / 8 : MathF.PI / 2;
+                float leftAngle = leftBent ? -MathF.PI / 8 : MathF.PI / 2;
+                float rightAngle = rightBent ? -MathF.PI / 8 : MathF.PI / 2;
 
                 // Hand markers are scaled by viewport width and height before conversion to scene
                 // coordinates.
-                this._left.SetPosition(this.TransformToSceneCoords(left * new Vector(perspective.ViewPortWidth, perspective.ViewPortHeight, 1)), Vector.Empty, Vector.Empty, angl1);
-                this._right.SetPosition(this.TransformToSceneCoords(right * new Vector(perspective.ViewPortWidth, perspective.ViewPortHeight, 1)), Vector.Empty, Vector.Empty, angl2);
+                this._left.SetPosition(this.TransformToSceneCoords(left * new Vector(perspective.ViewPortWidth, perspective.ViewPortHeight, 1)), Vector.Empty, Vector.Empty, leftAngle);
+                this._right.SetPosition(this.TransformToSceneCoords(right * new Vector(perspective.ViewPortWidth, perspective.ViewPortHeight, 1)), Vector.Empty, Vector.Empty, rightAngle);
             }
             else if (PlatformFacade.Gamepad != null)
             {
