@@ -206,8 +206,7 @@ namespace StandartBehaviors.CustomBehaviors
                     scalarProduct = -20f;
                 }
                 Vector closePoint = targetPos + lookDir * scalarProduct;
-                Vector posValue = closePoint;
-                SetAbsolutePosition(posValue);
+                SetAbsolutePosition(closePoint);
             };
 
         }
