@@ -183,7 +183,7 @@ namespace StandartBehaviors.Realsense
             if (Vector.Equal(direction1, Vector.Empty, 1e-8f)) direction1 = Vector.Rotate(Vector.AxisY, -_bindBody.Rotation + angle * 0.5f);
             // Each finger target lies at its own length from the tip target, along its direction.
             Finger0.Joint.SetPosition(position + direction0 * Finger0.Length);
-            Finger1.Joint.SetPosition(position + direction1 * Finger1.Length); ;
+            Finger1.Joint.SetPosition(position + direction1 * Finger1.Length);
         }
 
         public void Update() { 
