@@ -36,11 +36,9 @@ namespace StandartBehaviors.Strongmen.Common.States
             if (name == null) 
                 return null;
 
-            var s = soundSource;
+            _sounds.Add(soundSource.Name, soundSource);
 
-            _sounds.Add(s.Name, s);
-
-            return s;
+            return soundSource;
         }
 
         /// <summary>
@@ -49,11 +47,9 @@ namespace StandartBehaviors.Strongmen.Common.States
         /// </summary>
         public ISoundSource AddSound(string key, ISoundSource soundSource, SoundType soundType)
         {
-            var s = soundSource;
+            _sounds.Add(key, soundSource);
 
-            _sounds.Add(key, s);
-
-            return s;
+            return soundSource;
         }
 
         public void PlaySound(INamed named, bool circled)
