@@ -156,7 +156,7 @@ namespace StandartBehaviors.Strongmen.Gui
                 if (levelVariable != null)
                 {
                     base.Options.InternalOptions.LevelName.Text = string.Concat("<p align=\"center\">", levelVariable.Value, "</p>");
-                    ((BasicObject)base.Options.InternalOptions.LevelName).RiseChanged();
+                    base.Options.InternalOptions.LevelName.RiseChanged();
                 }
             }
             if (this._scoreSound != null)
@@ -261,12 +261,12 @@ namespace StandartBehaviors.Strongmen.Gui
         {
             this._started = false;
             base.Options.InternalOptions.CoinText.Text = string.Empty;
-            ((BasicObject)base.Options.InternalOptions.CoinText).RiseChanged();
-            this._originalScale = ((VisualObject)base.Options.InternalOptions.Star0).ScaleX;
+            base.Options.InternalOptions.CoinText.RiseChanged();
+            this._originalScale = base.Options.InternalOptions.Star0.ScaleX;
             this._scoreSound = SoundSourceFactory.
-                CreateSoundSource((VisualObject)base.Options.InternalOptions.SoundFillScore);
+                CreateSoundSource(base.Options.InternalOptions.SoundFillScore);
             this._starSound = SoundSourceFactory.
-                CreateSoundSource((VisualObject)base.Options.InternalOptions.SoundStar);
+                CreateSoundSource(base.Options.InternalOptions.SoundStar);
             this._coinsDisplayer = new ScoreDisplayerInt(
                 base.Options.InternalOptions.CoinText,
                 string.Empty);
