@@ -1097,15 +1097,15 @@ namespace StandartBehaviors.Strongmen.Player
             // example, a 100 unit step at 0.02 s would be 5000/s, so it moves only 50 this step.
             // Physics uses Position, while rendering and the camera use _actualPosition.
             float ySpeed = (Position.Y - _actualPosition.Y) / e.Time;
-            if(MathF.Abs(ySpeed) > 2500f)
+            if(MathF.Abs(ySpeed) > Constants.PlayerMaxVelocityY)
             {
                 if (ySpeed > 0f)
                 {
-                    _actualPosition.Y += 2500f * e.Time;
+                    _actualPosition.Y += Constants.PlayerMaxVelocityY * e.Time;
                 }
                 else
                 {
-                    _actualPosition.Y -= 2500f * e.Time;
+                    _actualPosition.Y -= Constants.PlayerMaxVelocityY * e.Time;
                 }
             }
             else
