@@ -251,19 +251,19 @@ namespace StandartBehaviors.Strongmen.Misc
                 {
                     // One attack is reported across many frames under the same AttackIndex;
                     // remembering the last index makes each swing toggle the switch at most once.
-                    var dt = this.Scene.BehaviorEventsManager.ListenEvent<EventDataPlayerCirlceAttack>(this);
-                    if (dt != null)
+                    var attack = this.Scene.BehaviorEventsManager.ListenEvent<EventDataPlayerCirlceAttack>(this);
+                    if (attack != null)
                     {
-                        if (dt.AttackIndex<0)
+                        if (attack.AttackIndex<0)
                         {
                             return;
                         }
-                        if (_attakIndex == dt.AttackIndex)
+                        if (_attakIndex == attack.AttackIndex)
                         {
                             return;
                         }
-                        _attakIndex = dt.AttackIndex;
-                        if (dt.HasCollistion(this.Sender.AbsolutePosition, this.Options.InternalOptions.Radius))
+                        _attakIndex = attack.AttackIndex;
+                        if (attack.HasCollistion(this.Sender.AbsolutePosition, this.Options.InternalOptions.Radius))
                         {
                             // Direction comes from _isActivatedIdle, not _isActivated, so the
                             // toggle follows the last animation that finished.
