@@ -124,7 +124,7 @@ namespace StandartBehaviors.Strongmen.Npc.Rat
             Run = _ratObject.Components.OfType<BasicAnimation>().FirstOrDefault(a=>a.Name==RatOptions.AnimationRunName);
             Sound = SoundSourceFactory.CreateSoundSource(Options.InternalOptions.SoundSource);
             Run.Circled = true;
-            Sender.AddCircleFixture("fixture", Vector.Empty, Options.InternalOptions.FixtureRadius, (ObjectCategory)32, (ObjectCategory)65);
+            Sender.AddCircleFixture("fixture", Vector.Empty, Options.InternalOptions.FixtureRadius, ObjectCategory.Npc, ObjectCategory.Ground | ObjectCategory.Platform);
             Sender.DynamicBody = true;
             Sender.FixedRotation = true;
             Sender.CreateCollider();
