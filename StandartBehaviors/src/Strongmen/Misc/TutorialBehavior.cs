@@ -275,20 +275,20 @@ namespace StandartBehaviors.Strongmen.Misc
         }
         public override void Update(float time)
         {
-            var dt = this.Scene.BehaviorEventsManager.ListenEvent<EventDataPlayerChangePosition>(this);
-            if (dt == null)
+            var playerPosition = this.Scene.BehaviorEventsManager.ListenEvent<EventDataPlayerChangePosition>(this);
+            if (playerPosition == null)
             {
                 return;
             }
             // Taking damage ends the tutorial whatever action was asked for.
-            if (dt.ReceivedDamage)
+            if (playerPosition.ReceivedDamage)
             {
                 this.Finish();
                 return;
             }
             if (UserAction==UserAction.LeftTap)
             {
-                if (dt.LeftTap)
+                if (playerPosition.LeftTap)
                 {
                     Finish();
                     return;
@@ -297,7 +297,7 @@ namespace StandartBehaviors.Strongmen.Misc
             else if (UserAction== UserAction.RightTap)
             {
                 // For RightTap, leaving the ground also counts as doing the action.
-                if(dt.RightTap||!dt.IsOnGround)
+                if(playerPosition.RightTap||!playerPosition.IsOnGround)
                 {
                     Finish();
                     return;
@@ -305,16 +305,16 @@ namespace StandartBehaviors.Strongmen.Misc
             }
             // Moving past the zone's X in the facing direction also ends the tutorial; Reverse
             // means the player is moving toward decreasing X.
-            if (dt.Reverse)
+            if (playerPosition.Reverse)
             {
-                if(dt.PlayerPositionX<PositionX)
+                if(playerPosition.PlayerPositionX<PositionX)
                 {
                     Finish();
                 }
             }
             else
             {
-                if(dt.PlayerPositionX>PositionX)
+                if(playerPosition.PlayerPositionX>PositionX)
                 {
                     Finish();
                 }
