@@ -123,7 +123,7 @@ namespace StandartBehaviors.Strongmen.PowerUps
 
 		public virtual void Picked()
 		{
-			Mover.Init(Scene, Sender, MoveToGuiConfiguration, ScreenPosition, 0.5f, MovedToGui); ;
+			Mover.Init(Scene, Sender, MoveToGuiConfiguration, ScreenPosition, 0.5f, MovedToGui);
 			Mover.MovedObjectAnimation = _animationIdle;
 
 
