@@ -82,14 +82,14 @@ namespace StandartBehaviors.Strongmen.PowerUps
 		{
             DoIdle();
 
-			var config = Scene.BehaviorEventsManager.ListenEvent<EventDataPlayerChangePosition>(this);
-			if ( config != null && _joint != null )
+			var playerPosition = Scene.BehaviorEventsManager.ListenEvent<EventDataPlayerChangePosition>(this);
+			if ( playerPosition != null && _joint != null )
 			{
 				// Sits 100 units above the player and 100 units behind the facing direction, on
 				// the depth captured at load.
 				_joint.SetPosition(new Vector(
-					config.PlayerFixturePositionX + ( config.Reverse ? 100 : -100 ),
-					config.PlayerFixturePositionY + 100,
+					playerPosition.PlayerFixturePositionX + ( playerPosition.Reverse ? 100 : -100 ),
+					playerPosition.PlayerFixturePositionY + 100,
 					_z));
 			}
 
