@@ -1023,8 +1023,7 @@ namespace StandartBehaviors.Strongmen.Player
             // A second ground probe looks 150 units behind the facing direction. Motile mode skips
             // it and reuses the first result. If that probe hits nothing, it falls back to the
             // first probe's value, so the difference is zero.
-            float bottomTop = Options.InternalOptions.Motile ? bottom : GetBottomCollisions(Vector.AxisX * -offsetAdditional * 150f, false, bottom);
-            float bottomAddional = bottomTop;
+            float bottomAddional = Options.InternalOptions.Motile ? bottom : GetBottomCollisions(Vector.AxisX * -offsetAdditional * 150f, false, bottom);
             // The higher of the two ground heights is used only when they differ by more than 200.
             // This keeps the runner from dropping into a gap just under the fixture.
             if (MathF.Abs(bottomAddional - bottom) > 200f)
