@@ -224,23 +224,22 @@ namespace StandartBehaviors.Strongmen.Npc.Roma
             {
                 return;
             }
-            var L = _lastIndex;
+            var leftIndex = _lastIndex;
             // The search resumes at _lastIndex and only moves forward, so sample times must ascend
-            // and _time should not go back. With no later sample found, L stays at _lastIndex.
+            // and _time should not go back. With no later sample found, leftIndex stays at _lastIndex.
             for (var i = _lastIndex; i < PositionData.Length - 1; i++)
             {
                 var d = PositionData[i];
                 if (_time < d.Time)
                 {
-                    L = Math.Max(i - 1, 0);
+                    leftIndex = Math.Max(i - 1, 0);
                     break;
                 }
             }
-            _lastIndex = L;
+            _lastIndex = leftIndex;
 
-            var leftIndex = L;
-            var time1 = PositionData[L].Time;
-            var leftPos = PositionData[L].Position;
+            var time1 = PositionData[leftIndex].Time;
+            var leftPos = PositionData[leftIndex].Position;
 
             var rightIndex = leftIndex + 1;
 
