@@ -25,12 +25,11 @@ namespace StandartBehaviors.Strongmen.Npc.Squirrel {
 			var from = moveObject.AbsolutePosition;
 			// Keeps the current depth; only X and Y are interpolated in effect.
 			target.z = from.z;
-			var to = target;
 
 			mover.From = from;
-			mover.To = to;
+			mover.To = target;
 			// Example: 200 units at velocity 100 gives a duration of 2 seconds.
-			mover.Duration = (from -to).GetLengthXY() / velocity;
+			mover.Duration = (from -target).GetLengthXY() / velocity;
 			mover.Time = 0;
 
 			mover.MoveObject = moveObject;
