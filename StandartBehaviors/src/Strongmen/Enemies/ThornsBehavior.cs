@@ -40,7 +40,7 @@ namespace StandartBehaviors.Strongmen.Enemies
 			#region AnimatorOptions
 			// This must run before the controller is built, because the ThornsController
 			// constructor reads AnimatorOptions for every state's animation name.
-			AnimatorOptions = ((InternalOptions.Skeleton as BasicSceneObject).NativeDataModel as ThornsSkeletonOptions);
+			AnimatorOptions = (InternalOptions.Skeleton.NativeDataModel as ThornsSkeletonOptions);
 			#endregion
 
 			_controller = new ThornsController(this);
@@ -121,7 +121,7 @@ namespace StandartBehaviors.Strongmen.Enemies
 
 		public BasicAnimation FindAnimation(string name)
 		{
-			return (InternalOptions.Skeleton as BasicSceneObject).FindComponent<BasicAnimation>(name);
+			return InternalOptions.Skeleton.FindComponent<BasicAnimation>(name);
 		}
 
 		#endregion
@@ -148,11 +148,11 @@ namespace StandartBehaviors.Strongmen.Enemies
 		{
 			if (InternalOptions != null && InternalOptions.Skeleton != null)
 			{
-				var animatorOptions = ((InternalOptions.Skeleton as BasicSceneObject).NativeDataModel as ThornsSkeletonOptions);
+				var animatorOptions = (InternalOptions.Skeleton.NativeDataModel as ThornsSkeletonOptions);
 
 				if (animatorOptions != null)
 				{
-					var animation = (InternalOptions.Skeleton as BasicSceneObject).FindComponent<BasicAnimation>(Enabled ? animatorOptions.AnimationNameBottomIdle : animatorOptions.AnimationNameTopIdle);
+					var animation = InternalOptions.Skeleton.FindComponent<BasicAnimation>(Enabled ? animatorOptions.AnimationNameBottomIdle : animatorOptions.AnimationNameTopIdle);
 
 					if(animation != null)
 					{
