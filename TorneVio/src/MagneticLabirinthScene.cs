@@ -619,7 +619,7 @@ namespace TorneVio
         {
             GraphSegmentOptions[] paths = CurrentConfig.Graph.graph;
 
-            VisualObject magnet = (Magnet as VisualObject);
+            VisualObject magnet = Magnet;
             VisualObject fromPoint = Anchors[fromID];
             VisualObject currentPoint = Anchors[currentID];
 
@@ -701,7 +701,7 @@ namespace TorneVio
             {
                 if (Math.Abs(GetAngle(currentPoint, opposite.vertexTo, magnet)) < 15)
                 {
-                    string id = (opposite.vertexTo as BasicObject).Name;
+                    string id = opposite.vertexTo.Name;
                     // The segment is matched by substring on both end paths, so an id contained
                     // inside another id can match the wrong segment.
                     cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
@@ -717,7 +717,7 @@ namespace TorneVio
                 // the first points away from the magnet and there are exactly two.
                 if (Vector2D.ScalarProduct(vecMag, fvector[0]) > 0)
                 {
-                    string id = (fvector[0].vertexTo as BasicObject).Name;
+                    string id = fvector[0].vertexTo.Name;
                     cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
                     return new XDirection { id = id, segment = cur };
                 }
@@ -725,7 +725,7 @@ namespace TorneVio
                 {
                     if (fvector.Count == 2)
                     {
-                        string id = (fvector[1].vertexTo as BasicObject).Name;
+                        string id = fvector[1].vertexTo.Name;
                         cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
                         return new XDirection { id = id, segment = cur };
                     }
@@ -735,7 +735,7 @@ namespace TorneVio
             if (opposite != null)
             {
                 {
-                    string id = (opposite.vertexTo as BasicObject).Name;
+                    string id = opposite.vertexTo.Name;
                     cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
                     return new XDirection { id = id, segment = cur };
                 }
