@@ -93,15 +93,11 @@ namespace StandartBehaviors.Strongmen.Gui
             // Adds up the best coin score across every level, including the one just saved above,
             // for the "rich" achievement and the leaderboard.
             int totalCoins = 0;
-            using (List<Variable>.Enumerator enumerator = base.Package.Variables.Items.GetEnumerator())
+            foreach (Variable current in base.Package.Variables.Items)
             {
-                while (enumerator.MoveNext())
+                if (current.Name.StartsWith("score_coins_"))
                 {
-                    Variable current = enumerator.Current;
-                    if (current.Name.StartsWith("score_coins_"))
-                    {
-                        totalCoins = totalCoins + (int)current.Value;
-                    }
+                    totalCoins = totalCoins + (int)current.Value;
                 }
             }
             if (this._coinScore == 100)
