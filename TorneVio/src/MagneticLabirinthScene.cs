@@ -513,7 +513,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
                 else if (Ball.PositionX > Math.Max(p0.PositionX, p1.PositionX))
                 {
@@ -534,7 +534,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
             }
             if (Math.Abs(p0.PositionY - p1.PositionY) > 2)
@@ -566,7 +566,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
                 else if (Ball.PositionY > Math.Max(p0.PositionY, p1.PositionY))
                 {
@@ -586,7 +586,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
             }
 
