@@ -148,10 +148,10 @@ namespace Ivan.Common
 		{
 			// Compares references, not values, so only the exact node objects match; any other
 			// node gives null.
-			if ((object)_a == (object)node)
+			if (_a == node)
 				return _b;
 			
-			if ((object)_b == (object)node)
+			if (_b == node)
 				return _a;
 			
 			return null;
