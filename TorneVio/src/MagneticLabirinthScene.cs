@@ -223,10 +223,10 @@ namespace TorneVio
 
                 // Keeps the coordinate along the side that is nearer, and snaps the other one onto
                 // that side.
-                bool x_y = Math.Abs(inverseX - x) > Math.Abs(inverseY - y);
+                bool keepX = Math.Abs(inverseX - x) > Math.Abs(inverseY - y);
 
-                x = x_y ? inverseX : x;
-                y = x_y ? y : inverseY;
+                x = keepX ? inverseX : x;
+                y = keepX ? y : inverseY;
 
                 await SlideToPosition(new Point2D { x = x, y = y });
             }
@@ -297,10 +297,10 @@ namespace TorneVio
             // The axis that is farther from its nearest side is kept, and the other axis is
             // snapped to its side. With x sides 0/100, y sides 0/100 and p = (40, 95): x is 40
             // from side 0 and y is 5 from side 100, so the result is (40, 100).
-            bool amx = Math.Abs(x - mx) > Math.Abs(y - my);
+            bool keepX = Math.Abs(x - mx) > Math.Abs(y - my);
 
-            x = amx ? x : mx;
-            y = amx ? my : y;
+            x = keepX ? x : mx;
+            y = keepX ? my : y;
 
             Point2D pa = new Point2D { x = x, y = y };
 
@@ -513,7 +513,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
                 else if (Ball.PositionX > Math.Max(p0.PositionX, p1.PositionX))
                 {
@@ -534,7 +534,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
             }
             if (Math.Abs(p0.PositionY - p1.PositionY) > 2)
@@ -566,7 +566,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
                 else if (Ball.PositionY > Math.Max(p0.PositionY, p1.PositionY))
                 {
@@ -586,7 +586,7 @@ namespace TorneVio
                     }
 
                     NextComingPoint = ChooseDirection(idFrom, idComing);
-                    Ball.SetVariable("segment", (object)NextComingPoint.segment);
+                    Ball.SetVariable("segment", NextComingPoint.segment);
                 }
             }
 
@@ -619,7 +619,7 @@ namespace TorneVio
         {
             GraphSegmentOptions[] paths = CurrentConfig.Graph.graph;
 
-            VisualObject magnet = (Magnet as VisualObject);
+            VisualObject magnet = Magnet;
             VisualObject fromPoint = Anchors[fromID];
             VisualObject currentPoint = Anchors[currentID];
 
@@ -701,7 +701,7 @@ namespace TorneVio
             {
                 if (Math.Abs(GetAngle(currentPoint, opposite.vertexTo, magnet)) < 15)
                 {
-                    string id = (opposite.vertexTo as BasicObject).Name;
+                    string id = opposite.vertexTo.Name;
                     // The segment is matched by substring on both end paths, so an id contained
                     // inside another id can match the wrong segment.
                     cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
@@ -717,7 +717,7 @@ namespace TorneVio
                 // the first points away from the magnet and there are exactly two.
                 if (Vector2D.ScalarProduct(vecMag, fvector[0]) > 0)
                 {
-                    string id = (fvector[0].vertexTo as BasicObject).Name;
+                    string id = fvector[0].vertexTo.Name;
                     cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
                     return new XDirection { id = id, segment = cur };
                 }
@@ -725,7 +725,7 @@ namespace TorneVio
                 {
                     if (fvector.Count == 2)
                     {
-                        string id = (fvector[1].vertexTo as BasicObject).Name;
+                        string id = fvector[1].vertexTo.Name;
                         cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
                         return new XDirection { id = id, segment = cur };
                     }
@@ -735,7 +735,7 @@ namespace TorneVio
             if (opposite != null)
             {
                 {
-                    string id = (opposite.vertexTo as BasicObject).Name;
+                    string id = opposite.vertexTo.Name;
                     cur = Crossing.Find((x) => { return (((x.EndPoint0.IndexOf(currentID) >= 0) && (x.EndPoint1.IndexOf(id)) >= 0) || ((x.EndPoint1.IndexOf(currentID) >= 0) && (x.EndPoint0.IndexOf(id)) >= 0)); });
                     return new XDirection { id = id, segment = cur };
                 }
@@ -758,16 +758,16 @@ namespace TorneVio
 
             // A snare that is not a Skeleton gives null here, and its animations and sound are
             // skipped.
-            Skeleton _snare = (Anchors[id] as Skeleton);
+            Skeleton snare = (Anchors[id] as Skeleton);
 
             Ball.ScaleAnimation.SetScale(new Vector(.05f, .05f, 1), .2f);
             Ball.ScaleAnimation.UpdateInvisible = true;
             await Ball.ScaleAnimation.StartAsync();
 
-            _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
-            _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
+            snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
+            snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
 
-            _snare?.FindComponent<RenriNex.Objects.Models.Components.SoundComponent>("gulp")?.Play();
+            snare?.FindComponent<RenriNex.Objects.Models.Components.SoundComponent>("gulp")?.Play();
 
             Options.onLoseBall?.Rise(gameScene);
 
@@ -798,11 +798,11 @@ namespace TorneVio
 
             foreach (SnarePath sp in (CurrentConfig.Snares.Snares))
             {
-                Skeleton _snare = (Anchors[sp.Snare.Substring(sp.Snare.LastIndexOf("\\") + 1)] as Skeleton);;
+                Skeleton snare = (Anchors[sp.Snare.Substring(sp.Snare.LastIndexOf("\\") + 1)] as Skeleton);
 
-                _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
+                snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen")?.Stop();
 
-                _snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
+                snare?.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start();
             }
             // then execute an event
             Options.OnFinishTask?.Rise(gameScene, new Dictionary<string, object> { { "currentLabirinth", CurrentLabirinth } });
@@ -885,16 +885,16 @@ namespace TorneVio
             SnarePath[] snares = CurrentConfig.Snares.Snares;
             for (int i = 0; i < snares.Count(); i++)
             {
-                Skeleton _e = (Anchors[snares[i].Snare.Substring(snares[i].Snare.LastIndexOf("\\") + 1)] as Skeleton);
-                string _s = _e.GetVariable("snareStatus") as string;
-                RenriNex.Objects.Models.Components.Animations.SkeletonAnimation _st = _e.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen");
+                Skeleton snare = (Anchors[snares[i].Snare.Substring(snares[i].Snare.LastIndexOf("\\") + 1)] as Skeleton);
+                string status = snare.GetVariable("snareStatus") as string;
+                RenriNex.Objects.Models.Components.Animations.SkeletonAnimation mouthOpen = snare.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("MouthOpen");
 
-                float _d = Distance(_e, Ball);
+                float distance = Distance(snare, Ball);
 
-                if (_s == LOOKING_OUT && _d < 100)
-                { _e.SetVariable("snareStatus", READY); _st?.Start(); }
-                else if (_s == READY && _d >= 100)
-                { _e.SetVariable("snareStatus", LOOKING_OUT); _st?.Stop(); _e.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start(); }
+                if (status == LOOKING_OUT && distance < 100)
+                { snare.SetVariable("snareStatus", READY); mouthOpen?.Start(); }
+                else if (status == READY && distance >= 100)
+                { snare.SetVariable("snareStatus", LOOKING_OUT); mouthOpen?.Stop(); snare.FindComponent<RenriNex.Objects.Models.Components.Animations.SkeletonAnimation>("Idle")?.Start(); }
             }
         }
         #endregion

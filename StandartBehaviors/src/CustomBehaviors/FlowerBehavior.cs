@@ -131,8 +131,7 @@ namespace StandartBehaviors.CustomBehaviors
             {
                 // A comma decimal separator is accepted by changing it to a dot, for example
                 // "12,5" becomes 12.5.
-                float angle = Convert.ToSingle(angleVariable.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
-                return angle;
+                return Convert.ToSingle(angleVariable.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
             }
             return 0f;
         }
@@ -207,8 +206,7 @@ namespace StandartBehaviors.CustomBehaviors
                     scalarProduct = -20f;
                 }
                 Vector closePoint = targetPos + lookDir * scalarProduct;
-                Vector posValue = closePoint;
-                SetAbsolutePosition(posValue);
+                SetAbsolutePosition(closePoint);
             };
 
         }

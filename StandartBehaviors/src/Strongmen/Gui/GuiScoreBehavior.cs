@@ -49,19 +49,19 @@ namespace StandartBehaviors.Strongmen.Gui
         public void UpdateVariable(string name, int value)
         {
             object variable = base.Package.GetVariable(name);
-            int num = 0;
+            int storedValue = 0;
             if (variable != null)
             {
                 try
                 {
-                    num = (int)variable;
+                    storedValue = (int)variable;
                 }
                 catch (Exception)
                 {
-                    num = 0;
+                    storedValue = 0;
                 }
             }
-            if (value > num)
+            if (value > storedValue)
             {
                 base.Package.SetVariable(name, value);
             }
@@ -93,15 +93,11 @@ namespace StandartBehaviors.Strongmen.Gui
             // Adds up the best coin score across every level, including the one just saved above,
             // for the "rich" achievement and the leaderboard.
             int totalCoins = 0;
-            using (List<Variable>.Enumerator enumerator = base.Package.Variables.Items.GetEnumerator())
+            foreach (Variable current in base.Package.Variables.Items)
             {
-                while (enumerator.MoveNext())
+                if (current.Name.StartsWith("score_coins_"))
                 {
-                    Variable current = enumerator.Current;
-                    if (current.Name.StartsWith("score_coins_"))
-                    {
-                        totalCoins = totalCoins + (int)(object)current.Value;
-                    }
+                    totalCoins = totalCoins + (int)current.Value;
                 }
             }
             if (this._coinScore == 100)
@@ -156,7 +152,7 @@ namespace StandartBehaviors.Strongmen.Gui
                 if (levelVariable != null)
                 {
                     base.Options.InternalOptions.LevelName.Text = string.Concat("<p align=\"center\">", levelVariable.Value, "</p>");
-                    ((BasicObject)base.Options.InternalOptions.LevelName).RiseChanged();
+                    base.Options.InternalOptions.LevelName.RiseChanged();
                 }
             }
             if (this._scoreSound != null)
@@ -261,12 +257,12 @@ namespace StandartBehaviors.Strongmen.Gui
         {
             this._started = false;
             base.Options.InternalOptions.CoinText.Text = string.Empty;
-            ((BasicObject)base.Options.InternalOptions.CoinText).RiseChanged();
-            this._originalScale = ((VisualObject)base.Options.InternalOptions.Star0).ScaleX;
+            base.Options.InternalOptions.CoinText.RiseChanged();
+            this._originalScale = base.Options.InternalOptions.Star0.ScaleX;
             this._scoreSound = SoundSourceFactory.
-                CreateSoundSource((VisualObject)base.Options.InternalOptions.SoundFillScore);
+                CreateSoundSource(base.Options.InternalOptions.SoundFillScore);
             this._starSound = SoundSourceFactory.
-                CreateSoundSource((VisualObject)base.Options.InternalOptions.SoundStar);
+                CreateSoundSource(base.Options.InternalOptions.SoundStar);
             this._coinsDisplayer = new ScoreDisplayerInt(
                 base.Options.InternalOptions.CoinText,
                 string.Empty);

@@ -139,7 +139,7 @@ namespace StandartBehaviors.Strongmen.Player
 
         private EventDataPlayerChangePosition _changePosition = new EventDataPlayerChangePosition();
         
-        private UpdateArgs _e = new UpdateArgs();
+        private UpdateArgs _stepArgs = new UpdateArgs();
 
         private List<ISoundSource> _sounds = new List<ISoundSource>();
 
@@ -872,16 +872,16 @@ namespace StandartBehaviors.Strongmen.Player
             // more than twice.
             if (e.Time > 0.03)
             {
-                _e.Time = e.Time / 2f;
+                _stepArgs.Time = e.Time / 2f;
                 for (int i = 0; i < 2; i++)
                 {
-                    DoUpdate(_e);
+                    DoUpdate(_stepArgs);
                 }
             }
             else
             {
-                _e.Time = e.Time;
-                DoUpdate(_e);
+                _stepArgs.Time = e.Time;
+                DoUpdate(_stepArgs);
             }
         }
 
@@ -1023,8 +1023,7 @@ namespace StandartBehaviors.Strongmen.Player
             // A second ground probe looks 150 units behind the facing direction. Motile mode skips
             // it and reuses the first result. If that probe hits nothing, it falls back to the
             // first probe's value, so the difference is zero.
-            float bottomTop = Options.InternalOptions.Motile ? bottom : GetBottomCollisions(Vector.AxisX * -offsetAdditional * 150f, false, bottom);
-            float bottomAddional = bottomTop;
+            float bottomAddional = Options.InternalOptions.Motile ? bottom : GetBottomCollisions(Vector.AxisX * -offsetAdditional * 150f, false, bottom);
             // The higher of the two ground heights is used only when they differ by more than 200.
             // This keeps the runner from dropping into a gap just under the fixture.
             if (MathF.Abs(bottomAddional - bottom) > 200f)
@@ -1097,15 +1096,15 @@ namespace StandartBehaviors.Strongmen.Player
             // example, a 100 unit step at 0.02 s would be 5000/s, so it moves only 50 this step.
             // Physics uses Position, while rendering and the camera use _actualPosition.
             float ySpeed = (Position.Y - _actualPosition.Y) / e.Time;
-            if(MathF.Abs(ySpeed) > 2500f)
+            if(MathF.Abs(ySpeed) > Constants.PlayerMaxVelocityY)
             {
                 if (ySpeed > 0f)
                 {
-                    _actualPosition.Y += 2500f * e.Time;
+                    _actualPosition.Y += Constants.PlayerMaxVelocityY * e.Time;
                 }
                 else
                 {
-                    _actualPosition.Y -= 2500f * e.Time;
+                    _actualPosition.Y -= Constants.PlayerMaxVelocityY * e.Time;
                 }
             }
             else
@@ -1249,23 +1248,23 @@ namespace StandartBehaviors.Strongmen.Player
                 return;
             }
 
-            Vector vtorPoint1 = Position + Options.InternalOptions.FixtureOffset;
+            Vector samplePoint = Position + Options.InternalOptions.FixtureOffset;
             // A sample is skipped if it lies within 1 unit of the last one on both axes. Otherwise
             // the travelled XY length is added up.
             if (Statistics.Instance.Player.LastPath.Count > 0)
             {
-                if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().x, vtorPoint1.x, 1f))
+                if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().x, samplePoint.x, 1f))
                 {
-                    if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().y, vtorPoint1.y, 1f))
+                    if (MathF.Equal(Statistics.Instance.Player.LastPath.Last().y, samplePoint.y, 1f))
                     {
                         return;
                     }
                 }
             }
             if (Statistics.Instance.Player.LastPath.Count > 0)
-                _len += (vtorPoint1 - Statistics.Instance.Player.LastPath.Last()).GetLengthXY();
-            Statistics.Instance.Player.LastPath.Add(vtorPoint1);
-            Statistics.Instance.Player.AddPositionData(vtorPoint1, new Vector(ActualLinearVelocityX, LinearVelocityY), _len, _time);
+                _len += (samplePoint - Statistics.Instance.Player.LastPath.Last()).GetLengthXY();
+            Statistics.Instance.Player.LastPath.Add(samplePoint);
+            Statistics.Instance.Player.AddPositionData(samplePoint, new Vector(ActualLinearVelocityX, LinearVelocityY), _len, _time);
         }
 
         /// <summary>
