@@ -17,12 +17,12 @@ namespace RenriNex.Platform.Ads
 
     public void ShowInterstitialAd(string id)
     {
-      Log.Instance.Message((object) string.Format("AdMob: display interstitial {0}", (object) id));
+      Log.Instance.Message(string.Format("AdMob: display interstitial {0}", id));
     }
 
     public void ShowVideoAd(string id)
     {
-      Log.Instance.Message((object) string.Format("AdMob: display video {0}", (object) id));
+      Log.Instance.Message(string.Format("AdMob: display video {0}", id));
     }
 
     /// <summary>
@@ -30,28 +30,28 @@ namespace RenriNex.Platform.Ads
     /// </summary>
     public Task<RewardedAdResult> ShowRewardedAd(string id)
     {
-      Log.Instance.Message((object) string.Format("AdMob: display rewarded {0}", (object) id));
+      Log.Instance.Message(string.Format("AdMob: display rewarded {0}", id));
       return Task.FromResult(RewardedAdResult.Fail);
     }
 
     public void ShowTopBannerAd(string id)
     {
-      Log.Instance.Message((object) string.Format("AdMob: show top banner {0}", (object) id));
+      Log.Instance.Message(string.Format("AdMob: show top banner {0}", id));
     }
 
     public void HideTopBannerAd(string id)
     {
-      Log.Instance.Message((object) string.Format("AdMob: hide top banner {0}", (object) id));
+      Log.Instance.Message(string.Format("AdMob: hide top banner {0}", id));
     }
 
     public void ShowBottomBannerAd(string id)
     {
-      Log.Instance.Message((object) string.Format("AdMob: show bottom banner {0}", (object) id));
+      Log.Instance.Message(string.Format("AdMob: show bottom banner {0}", id));
     }
 
     public void HideBottomBannerAd(string id)
     {
-      Log.Instance.Message((object) string.Format("AdMob: hide bottom banner {0}", (object) id));
+      Log.Instance.Message(string.Format("AdMob: hide bottom banner {0}", id));
     }
   }
 }

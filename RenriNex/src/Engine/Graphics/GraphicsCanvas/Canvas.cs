@@ -85,21 +85,21 @@ namespace RenriNex.Engine.Graphics.GraphicsCanvas
 				int k = i * 3 + 1;
 				int l = i * 3 + 2;
 
-				_actualBuffer.AddVertex(points[(int)indices[j]], color);
-				_actualBuffer.AddVertex(points[(int)indices[k]], color);
-				Edges.Add(new Edge(points[(int)indices[j]], points[(int)indices[k]]));
+				_actualBuffer.AddVertex(points[indices[j]], color);
+				_actualBuffer.AddVertex(points[indices[k]], color);
+				Edges.Add(new Edge(points[indices[j]], points[indices[k]]));
 
-				_actualBuffer.AddVertex(points[(int)indices[k]], color);
-				_actualBuffer.AddVertex(points[(int)indices[l]], color);
-				Edges.Add(new Edge(points[(int)indices[k]], points[(int)indices[l]]));
+				_actualBuffer.AddVertex(points[indices[k]], color);
+				_actualBuffer.AddVertex(points[indices[l]], color);
+				Edges.Add(new Edge(points[indices[k]], points[indices[l]]));
 
-				_actualBuffer.AddVertex(points[(int)indices[l]], color);
-				_actualBuffer.AddVertex(points[(int)indices[j]], color);
-				Edges.Add(new Edge(points[(int)indices[l]], points[(int)indices[j]]));
+				_actualBuffer.AddVertex(points[indices[l]], color);
+				_actualBuffer.AddVertex(points[indices[j]], color);
+				Edges.Add(new Edge(points[indices[l]], points[indices[j]]));
 
-				Bounds.Test(points[(int)indices[j]]);
-				Bounds.Test(points[(int)indices[k]]);
-				Bounds.Test(points[(int)indices[l]]);
+				Bounds.Test(points[indices[j]]);
+				Bounds.Test(points[indices[k]]);
+				Bounds.Test(points[indices[l]]);
 			}
 		}
 
@@ -188,16 +188,16 @@ namespace RenriNex.Engine.Graphics.GraphicsCanvas
             {
                 int j = i*3;
 
-                _actualBuffer.AddVertex(points[(ushort) indices[j + 0]]);
-                _actualBuffer.AddVertex(points[(ushort) indices[j + 1]]);
-                _actualBuffer.AddVertex(points[(ushort) indices[j + 2]]);
+                _actualBuffer.AddVertex(points[indices[j + 0]]);
+                _actualBuffer.AddVertex(points[indices[j + 1]]);
+                _actualBuffer.AddVertex(points[indices[j + 2]]);
                 
-                Bounds.Test(points[(int) indices[j + 0]].Position);
-                Bounds.Test(points[(int)indices[j + 1]].Position);
-                Bounds.Test(points[(int)indices[j + 2]].Position);
+                Bounds.Test(points[indices[j + 0]].Position);
+                Bounds.Test(points[indices[j + 1]].Position);
+                Bounds.Test(points[indices[j + 2]].Position);
                 
-                Triangles.Add(new Triangle(points[(int) indices[j + 0]].Position, points[(int) indices[j + 1]].Position,
-                    points[(int) indices[j + 2]].Position));
+                Triangles.Add(new Triangle(points[indices[j + 0]].Position, points[indices[j + 1]].Position,
+                    points[indices[j + 2]].Position));
             }
         }
 
