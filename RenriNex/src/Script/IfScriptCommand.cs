@@ -47,7 +47,7 @@ namespace RenriNex.Script
                 ScriptText = ScriptText
             };
 
-            var wire1 = new GraphWireModel()
+            var conditionWire = new GraphWireModel()
             {
                 Type = GraphWireType.Calculation,
                 Input = nodeIf.Inputs[0],
@@ -59,7 +59,7 @@ namespace RenriNex.Script
 
             model.AddNode(nodeIf);
             model.AddNode(calcJS);
-            model.Wires.Add(wire1);
+            model.Wires.Add(conditionWire);
 
             // A branch that produced no node is skipped; both null gives null.
             if (ifTrue == null)

@@ -101,19 +101,19 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
 
         public override ScriptNode OnCreateScriptNode(BuildArgs e)
         {
-            var scriptNodeCalculation1 = new ScriptNodeCalculation()
+            var scriptNodeCalculation = new ScriptNodeCalculation()
             {
                 ScriptMethod = new ScriptMethod()
             };
             // Registered under output 0 so other connectors reaching this node share the same
             // calculation node.
-            this.SetScriptNode(scriptNodeCalculation1, new OutputInfo(this, 0));
+            this.SetScriptNode(scriptNodeCalculation, new OutputInfo(this, 0));
 
             // Unlike CreateScriptMethod, this indexes both parts directly and throws when the name
             // has no dot.
             var strs = (this.Name ?? this.Title).Split(new char[] { '.' });
-            scriptNodeCalculation1.ScriptMethod.InstanceTypeName = strs[0];
-            scriptNodeCalculation1.ScriptMethod.MethodName = strs[1];
+            scriptNodeCalculation.ScriptMethod.InstanceTypeName = strs[0];
+            scriptNodeCalculation.ScriptMethod.MethodName = strs[1];
 
             var input = this.Inputs;
             var inputCount = input == null ? 0 : input.Length;
@@ -167,27 +167,27 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
             ScriptNodeCalculation item = null;
             if (output != null)
             {
-                // num counts only outputs that have an index, so OutputIndex is the position among
+                // valueOutputIndex counts only outputs that have an index, so OutputIndex is the position among
                 // value outputs, not among all outputs.
-                int num = 0;
+                int valueOutputIndex = 0;
                 for (int j = 0; j < output.Length; j++)
                 {
-                    GraphNodeConnectorModel graphNodeConnectorModel1 = output[j];
-                    if (graphNodeConnectorModel1.ParameterIndex >= 0)
+                    GraphNodeConnectorModel graphNodeConnectorModel = output[j];
+                    if (graphNodeConnectorModel.ParameterIndex >= 0)
                     {
-                        nodes[graphNodeConnectorModel1.ParameterIndex] = new ScriptNodeOutputValue()
+                        nodes[graphNodeConnectorModel.ParameterIndex] = new ScriptNodeOutputValue()
                         {
-                            Owner = scriptNodeCalculation1,
-                            OutputIndex = num
+                            Owner = scriptNodeCalculation,
+                            OutputIndex = valueOutputIndex
                         };
-                        this.SetScriptNode(nodes[graphNodeConnectorModel1.ParameterIndex], new OutputInfo(this, j));
-                        num++;
+                        this.SetScriptNode(nodes[graphNodeConnectorModel.ParameterIndex], new OutputInfo(this, j));
+                        valueOutputIndex++;
                         count++;
                         // When the caller came in through a value output, that output's node is
                         // returned instead of the calculation itself.
                         if (j == e.OutputInfo.OutputIndex)
                         {
-                            item = nodes[graphNodeConnectorModel1.ParameterIndex];
+                            item = nodes[graphNodeConnectorModel.ParameterIndex];
                         }
                     }
                 }
@@ -195,8 +195,8 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
             // Trims the unused tail; this assumes filled slots are the lowest indexes, since a gap
             // in front would stay as a null entry.
             Array.Resize<ScriptNodeCalculation>(ref nodes, count);
-            scriptNodeCalculation1.ScriptMethod.Parameters.AddRange(nodes);
-            return item ?? scriptNodeCalculation1;
+            scriptNodeCalculation.ScriptMethod.Parameters.AddRange(nodes);
+            return item ?? scriptNodeCalculation;
         }
     }
 }

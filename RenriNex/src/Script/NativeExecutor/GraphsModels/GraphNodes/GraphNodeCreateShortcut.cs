@@ -88,12 +88,10 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                 throw new GraphNodeArgumetException(this, graphNodeConnectorModel);
             }
 
-            var scriptNodeCreateShortcut1 = new ScriptNodeCreateShortcut()
+            return new ScriptNodeCreateShortcut()
             {
                 Shortcut = outputInfo.Node.CreateScriptNode(e.Copy(outputInfo)) as ScriptNodeCalculation
             };
-
-            return scriptNodeCreateShortcut1;
         }
 
         public override string GetTitleText()

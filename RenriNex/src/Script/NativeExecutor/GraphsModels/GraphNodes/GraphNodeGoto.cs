@@ -123,13 +123,11 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                 }
             }
 
-            var scriptNodeGoto1 = new ScriptNodeGoto()
+            return new ScriptNodeGoto()
             {
                 LabelNameSource = labelNameSource,
                 LabelName = this.LabelName,
             };
-
-            return scriptNodeGoto1;
         }
 
         public override string GetFindTitleText()

@@ -146,7 +146,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                     }
 
                     if ((this.DynamicParmetersType != null)
-                        && (!(this.StaticParmeters != null) || (i >= (int)this.StaticParmeters.Length)))
+                        && (!(this.StaticParmeters != null) || (i >= this.StaticParmeters.Length)))
                     {
                         var parameterType = this.DynamicParmetersType;
                         input.SetPropertyType(parameterType);
@@ -322,8 +322,8 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
             {
                 // Resizing keeps existing connectors and their links for cases that still exist;
                 // extra ones are dropped.
-                Array.Resize<GraphNodeConnectorModel>(ref this.ExecutionOutputs, (int)switchNodeAttribute.Cases.Length);
-                for (int i = 0; i < (int)switchNodeAttribute.Cases.Length; i++)
+                Array.Resize<GraphNodeConnectorModel>(ref this.ExecutionOutputs, switchNodeAttribute.Cases.Length);
+                for (int i = 0; i < switchNodeAttribute.Cases.Length; i++)
                 {
                     if (this.ExecutionOutputs[i] == null)
                     {
@@ -351,16 +351,16 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
 
         public override ScriptNode OnCreateScriptNode(BuildArgs e)
         {
-            var scriptNodeOperation1 = new ScriptNodeOperation()
+            var scriptNodeOperation = new ScriptNodeOperation()
             {
                 ScriptMethod = new ScriptMethod()
             };
             // Registered before the inputs are built, so a cycle back into this node finds it.
-            this.SetScriptNode(scriptNodeOperation1, e.OutputInfo);
+            this.SetScriptNode(scriptNodeOperation, e.OutputInfo);
 
             var strs = (this.Name ?? this.Title).Split(new char[] { '.' });
-            scriptNodeOperation1.ScriptMethod.InstanceTypeName = strs[0];
-            scriptNodeOperation1.ScriptMethod.MethodName = strs[1];
+            scriptNodeOperation.ScriptMethod.InstanceTypeName = strs[0];
+            scriptNodeOperation.ScriptMethod.MethodName = strs[1];
 
             if (this.Inputs != null)
             {
@@ -372,7 +372,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                     // method's parameter order.
                     if (outputInfo != null)
                     {                       
-                        scriptNodeOperation1.ScriptMethod.Parameters.Add(outputInfo.Node.CreateScriptNode(e.Copy(outputInfo)) as ScriptNodeCalculation);
+                        scriptNodeOperation.ScriptMethod.Parameters.Add(outputInfo.Node.CreateScriptNode(e.Copy(outputInfo)) as ScriptNodeCalculation);
                     }
                     else
                     {
@@ -381,7 +381,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                             throw new GraphNodeArgumetException(this, input);
                         }
 
-                        scriptNodeOperation1.ScriptMethod.Parameters.Add(new ScriptNodeConstant()
+                        scriptNodeOperation.ScriptMethod.Parameters.Add(new ScriptNodeConstant()
                         {
                             Value = input.Value
                         });
@@ -393,10 +393,10 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
             {
                 // One execution output sets Next; several set Branches by index, and an
                 // unconnected branch stays null.
-                if ((int)this.ExecutionOutputs.Length == 1)
+                if (this.ExecutionOutputs.Length == 1)
                 {
-                    GraphNodeModel graphNodeModel2 = e.GraphSchema.FindOutputNode(this.ExecutionOutputs[0].Id);
-                    scriptNodeOperation1.Next = (graphNodeModel2 == null ? null : graphNodeModel2.CreateScriptNode(e.Copy(new OutputInfo()
+                    GraphNodeModel nextNode = e.GraphSchema.FindOutputNode(this.ExecutionOutputs[0].Id);
+                    scriptNodeOperation.Next = (nextNode == null ? null : nextNode.CreateScriptNode(e.Copy(new OutputInfo()
                     {
                         Node = this,
                         Outputs = this.ExecutionOutputs,
@@ -406,13 +406,13 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                 }
                 else if (this.ExecutionOutputs.Length > 1)
                 {
-                    scriptNodeOperation1.Branches = new ScriptNodeExecute[(int)this.ExecutionOutputs.Length];
-                    for (int i = 0; i < (int)this.ExecutionOutputs.Length; i++)
+                    scriptNodeOperation.Branches = new ScriptNodeExecute[this.ExecutionOutputs.Length];
+                    for (int i = 0; i < this.ExecutionOutputs.Length; i++)
                     {
-                        GraphNodeModel graphNodeModel3 = e.GraphSchema.FindOutputNode(this.ExecutionOutputs[i].Id);
-                        if (graphNodeModel3 != null)
+                        GraphNodeModel branchNode = e.GraphSchema.FindOutputNode(this.ExecutionOutputs[i].Id);
+                        if (branchNode != null)
                         {
-                            scriptNodeOperation1.Branches[i] = (graphNodeModel3.CreateScriptNode(e.Copy(new OutputInfo()
+                            scriptNodeOperation.Branches[i] = (branchNode.CreateScriptNode(e.Copy(new OutputInfo()
                             {
                                 Node = this,
                                 Outputs = this.ExecutionOutputs,
@@ -424,8 +424,8 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                 }
             }
 
-            scriptNodeOperation1.Await = this.AwaitValue;
-            return scriptNodeOperation1;
+            scriptNodeOperation.Await = this.AwaitValue;
+            return scriptNodeOperation;
         }
     }
 }
