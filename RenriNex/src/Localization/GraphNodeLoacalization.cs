@@ -13,28 +13,28 @@ namespace RenriNex.Localization
 		/// </summary>
 		public override string ToString()
 		{
-			string text = "";
+			string name = "";
 			if (DisplayName != null)
 			{
-				text += DisplayName.GetName();
+				name += DisplayName.GetName();
 			}
-			string text2 = "";
+			string parameterNames = "";
 			foreach (var parameter in Parameters)
 			{
 				if (parameter.DisplayName != null)
 				{
-					text2 += parameter.DisplayName.GetName();
+					parameterNames += parameter.DisplayName.GetName();
 				}
 				if (parameter != Parameters.Last())
 				{
-					text2 += ", ";
+					parameterNames += ", ";
 				}
 			}
-			if (string.IsNullOrEmpty(text) && string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(name) && string.IsNullOrEmpty(parameterNames))
 			{
 				return base.ToString();
 			}
-			return text + "(" + text2 + ")";
+			return name + "(" + parameterNames + ")";
 		}
 	}
 }

@@ -65,13 +65,13 @@ namespace RenriNex.Localization
 				return loaclizationEntry;
 			}
 			// May be null here because Localize registered the key first.
-			LoaclizationEntry loaclizationEntry2 = _nonLocalized[value];
-			if (loaclizationEntry2 == null)
-				_nonLocalized[value] = loaclizationEntry2 = new LoaclizationEntry();
-			loaclizationEntry2.SourceName = value;
-			loaclizationEntry2.LoaclizationType = loaclizationType;
-			loaclizationEntry2.ObjectType = objectType;
-			return loaclizationEntry2;
+			LoaclizationEntry entry = _nonLocalized[value];
+			if (entry == null)
+				_nonLocalized[value] = entry = new LoaclizationEntry();
+			entry.SourceName = value;
+			entry.LoaclizationType = loaclizationType;
+			entry.ObjectType = objectType;
+			return entry;
 		}
 
 		/// <summary>
@@ -94,9 +94,9 @@ namespace RenriNex.Localization
 				{
 					streamWriter.WriteLine(item.Key + "; ");
 				}
-				foreach (KeyValuePair<string, LoaclizationEntry> item2 in _localized)
+				foreach (KeyValuePair<string, LoaclizationEntry> item in _localized)
 				{
-					streamWriter.WriteLine(item2.Key + ";" + item2.Value.LocalizedName);
+					streamWriter.WriteLine(item.Key + ";" + item.Value.LocalizedName);
 				}
 			}
 		}
@@ -112,19 +112,19 @@ namespace RenriNex.Localization
 			{
 				while (!streamReader.EndOfStream)
 				{
-					string text = streamReader.ReadLine();
-					if (text != null)
+					string line = streamReader.ReadLine();
+					if (line != null)
 					{
-						string[] array = text.Split(new char[]
+						string[] parts = line.Split(new char[]
 						{
 							';'
 						}, 2);
-						if (array.Length == 2 && array[1].Trim().Length > 0 && !_localized.ContainsKey(array[0]))
+						if (parts.Length == 2 && parts[1].Trim().Length > 0 && !_localized.ContainsKey(parts[0]))
 						{
-							_localized.Add(array[0], new LoaclizationEntry
+							_localized.Add(parts[0], new LoaclizationEntry
 							{
-								SourceName = array[0],
-								LocalizedName = array[1]
+								SourceName = parts[0],
+								LocalizedName = parts[1]
 							});
 						}
 					}
@@ -156,11 +156,11 @@ namespace RenriNex.Localization
 			{
 				dictionary.Add(item.Key, item.Value);
 			}
-			foreach (KeyValuePair<string, LoaclizationEntry> item2 in _nonLocalized)
+			foreach (KeyValuePair<string, LoaclizationEntry> item in _nonLocalized)
 			{
-				if (!dictionary.ContainsKey(item2.Key))
+				if (!dictionary.ContainsKey(item.Key))
 				{
-					dictionary.Add(item2.Key, item2.Value);
+					dictionary.Add(item.Key, item.Value);
 				}
 			}
 			return dictionary;
@@ -231,33 +231,33 @@ namespace RenriNex.Localization
 			}
 			GraphNodeLoacalization graphNodeLoacalization = new GraphNodeLoacalization();
 			string displayName = ReflectionHelper.GetDisplayName(method);
-			bool flag = false;
+			bool hasText = false;
 			if (displayName != null)
 			{
-				flag = true;
+				hasText = true;
 				graphNodeLoacalization.DisplayName = FillLocalizeData(displayName, LoaclizationObjectType.GraphNode, LoaclizationType.DisplayName);
 			}
 			string category = ReflectionHelper.GetCategory(method);
 			if (category != null)
 			{
-				flag = true;
+				hasText = true;
 				graphNodeLoacalization.Category = FillLocalizeData(category, LoaclizationObjectType.GraphNode, LoaclizationType.Category);
 			}
 			else
 			{
 				// A method without its own category is grouped under the display name of the type
 				// passed in.
-				string displayName2 = ReflectionHelper.GetDisplayName(type);
-				if (displayName2 != null)
+				string typeDisplayName = ReflectionHelper.GetDisplayName(type);
+				if (typeDisplayName != null)
 				{
-					flag = true;
-					graphNodeLoacalization.Category = FillLocalizeData(displayName2, LoaclizationObjectType.GraphNode, LoaclizationType.Category);
+					hasText = true;
+					graphNodeLoacalization.Category = FillLocalizeData(typeDisplayName, LoaclizationObjectType.GraphNode, LoaclizationType.Category);
 				}
 			}
 			string description = ReflectionHelper.GetDescription(method);
 			if (description != null)
 			{
-				flag = true;
+				hasText = true;
 				graphNodeLoacalization.Description = FillLocalizeData(description, LoaclizationObjectType.GraphNode, LoaclizationType.Description);
 			}
 			ParameterInfo[] parameters = method.GetParameters();
@@ -285,13 +285,13 @@ namespace RenriNex.Localization
 					// A parameter is kept only if it has at least one of the three texts.
 					if (displayName != null || category != null || description != null)
 					{
-						flag = true;
+						hasText = true;
 						graphNodeLoacalization.Parameters.Add(loacalizationProperty);
 					}
 				}
 			}
 			// The node is added only if the method or one of its parameters had any text.
-			if (flag)
+			if (hasText)
 				_graphNodeLoacalizations.Add(graphNodeLoacalization);
 		}
 
@@ -321,7 +321,7 @@ namespace RenriNex.Localization
 			{
 				graphNodeLoacalization.Description = FillLocalizeData(description, LoaclizationObjectType.GraphNode, LoaclizationType.Description);
 			}
-			bool flag = displayName != null || category != null || description != null;
+			bool hasText = displayName != null || category != null || description != null;
 			// GetRuntimeProperties also returns inherited and non-public properties.
 			IEnumerable<PropertyInfo> runtimeProperties = type.GetRuntimeProperties();
 			foreach (PropertyInfo propertyInfo in runtimeProperties)
@@ -346,12 +346,12 @@ namespace RenriNex.Localization
 					}
 					if (displayName != null || category != null || description != null)
 					{
-						flag = true;
+						hasText = true;
 						graphNodeLoacalization.Parameters.Add(loacalizationProperty);
 					}
 				}
 			}
-			if (flag)
+			if (hasText)
 			{
 				_graphNodeLoacalizations.Add(graphNodeLoacalization);
 			}
@@ -395,7 +395,7 @@ namespace RenriNex.Localization
 			{
 				objectLoacalization.Description = FillLocalizeData(description, LoaclizationObjectType.Object, LoaclizationType.Description);
 			}
-			bool flag = displayName != null || category != null || description != null;
+			bool hasText = displayName != null || category != null || description != null;
 			IEnumerable<PropertyInfo> runtimeProperties = type.GetRuntimeProperties();
 			foreach (PropertyInfo propertyInfo in runtimeProperties)
 			{
@@ -419,12 +419,12 @@ namespace RenriNex.Localization
 					}
 					if (displayName != null || category != null || description != null)
 					{
-						flag = true;
+						hasText = true;
 						objectLoacalization.Properties.Add(loacalizationProperty);
 					}
 				}
 			}
-			if (flag)
+			if (hasText)
 				list.Add(objectLoacalization);
 		}
 	}

@@ -14,28 +14,28 @@ namespace RenriNex.Localization
 		/// </summary>
 		public override string ToString()
 		{
-			string text = "";
+			string name = "";
 			if (DisplayName != null)
 			{
-				text += DisplayName.GetName();
+				name += DisplayName.GetName();
 			}
-			string text2 = "";
+			string propertyNames = "";
 			foreach (var property in Properties)
 			{
 				if (property.DisplayName != null)
 				{
-					text2 += property.DisplayName.GetName();
+					propertyNames += property.DisplayName.GetName();
 				}
 				if (property != Properties.Last())
 				{
-					text2 += ", ";
+					propertyNames += ", ";
 				}
 			}
-			if (string.IsNullOrEmpty(text) && string.IsNullOrEmpty(text2))
+			if (string.IsNullOrEmpty(name) && string.IsNullOrEmpty(propertyNames))
 			{
 				return base.ToString();
 			}
-			return text + " {" + text2 + "}";
+			return name + " {" + propertyNames + "}";
 		}
 	}
 }
