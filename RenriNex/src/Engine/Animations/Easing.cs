@@ -175,7 +175,7 @@ namespace RenriNex.Engine.Animations
 			if (k == 0f) return 0f;
 			if (k == 1f) return 1f;
 			// Period 0.4 with phase 0.1 gives an oscillation that is zero at the segment end.
-			return -MathF.Pow(2f, 10f * (k -= 1f)) * MathF.Sin((k - 0.1f) * 6.2831855f / 0.4f);
+			return -MathF.Pow(2f, 10f * (k -= 1f)) * MathF.Sin((k - 0.1f) * MathF.TwoPi / 0.4f);
 		}
 
 		/// <summary>
@@ -185,7 +185,7 @@ namespace RenriNex.Engine.Animations
 		{
 			if (k == 0f) return 0f;
 			if (k == 1f) return 1f;
-			return MathF.Pow(2f, -10f * k) * MathF.Sin((k - 0.1f) * 6.2831855f / 0.4f) + 1f;
+			return MathF.Pow(2f, -10f * k) * MathF.Sin((k - 0.1f) * MathF.TwoPi / 0.4f) + 1f;
 		}
 
 		/// <summary>
@@ -193,8 +193,8 @@ namespace RenriNex.Engine.Animations
 		/// </summary>
 		public static float ElasticInOut(float k)
 		{
-			if ((k *= 2.0f) < 1f) return -0.5f * MathF.Pow(2f, 10f * (k -= 1f)) * MathF.Sin((k - 0.1f) * 6.2831855f / 0.4f);
-			return MathF.Pow(2f, -10f * (k -= 1f)) * MathF.Sin((k - 0.1f) * 6.2831855f / 0.4f) * 0.5f + 1f;
+			if ((k *= 2.0f) < 1f) return -0.5f * MathF.Pow(2f, 10f * (k -= 1f)) * MathF.Sin((k - 0.1f) * MathF.TwoPi / 0.4f);
+			return MathF.Pow(2f, -10f * (k -= 1f)) * MathF.Sin((k - 0.1f) * MathF.TwoPi / 0.4f) * 0.5f + 1f;
 		}
 
 		/// <summary>

@@ -125,7 +125,7 @@ namespace RenriNex.Engine.Graphics
 
 			uint vs = 64;
 			float angle = 0.0f;
-			float angleStep = 6.2831855f / vs;
+			float angleStep = MathF.TwoPi / vs;
 
 			float x0 = OutSize.x;
 			float y0 = OutSize.y;

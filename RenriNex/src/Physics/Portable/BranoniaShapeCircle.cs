@@ -41,7 +41,7 @@ namespace RenriNex.Physics.Portable
         {
             var vertices = new List<Vector>();
             // Draws the outline as 32 segments over a full turn of 2π radians.
-            for (float a = 0; a < 6.2831855f; a += 6.2831855f / 32)
+            for (float a = 0; a < MathF.TwoPi; a += MathF.TwoPi / 32)
                 vertices.Add(_center + new Vector(MathF.Cos(a), MathF.Sin(a)) * _r);
             renderer.DrawPolyline(vertices.ToArray(), true);
         }
