@@ -6,7 +6,7 @@ namespace RenriNex.NativePhysics
 	{
 		public static bool RayCastFirst(IPhysicalWorld world, Vector2 p0, Vector2 p1, PhysicalGroup mask, out RayCastResultData result)
 		{
-			return world.RayCastFirst(p0, p1, 65535, mask, true, out result);
+			return world.RayCastFirst(p0, p1, ushort.MaxValue, mask, true, out result);
 		}
 
 		/// <summary>
@@ -16,9 +16,9 @@ namespace RenriNex.NativePhysics
 		public static bool RayCastFirst(IPhysicalWorld world, Vector2 p0, Vector2 p1, PhysicalGroup mask, out Vector2 point)
 		{
 			RayCastResultData result;
-			bool result2 = world.RayCastFirst(p0, p1, 65535, mask, true, out result);
+			bool hit = world.RayCastFirst(p0, p1, ushort.MaxValue, mask, true, out result);
 			point = result.Position;
-			return result2;
+			return hit;
 		}
 
 		/// <summary>
@@ -28,7 +28,7 @@ namespace RenriNex.NativePhysics
 		/// </summary>
 		public static IPhysicalFixture[] CreateCapsule(IPhysicalBody body, float rx, float minY, float maxY, PhysicsFixtureConfig config, object userData)
 		{
-			float num = (maxY + minY) * 0.5f;
+			float midY = (maxY + minY) * 0.5f;
 			// Half the distance between the circle centres; negative unless maxY - minY >= 2 * rx.
 			float ry = (maxY - minY - rx - rx) * 0.5f;
 			float y = maxY - rx;
@@ -37,7 +37,7 @@ namespace RenriNex.NativePhysics
 			{
 				body.CreateCircleFixture(0f, y, rx, config, userData),
 				body.CreateCircleFixture(0f, y2, rx, config, userData),
-				body.CreateBoxFixture(0f, num, rx, ry, 0f, config, userData)
+				body.CreateBoxFixture(0f, midY, rx, ry, 0f, config, userData)
 			};
 		}
 
@@ -47,33 +47,33 @@ namespace RenriNex.NativePhysics
 		/// </summary>
 		public static Vector2[] CreatePolygonCapsuleVertices(float rx, float minY, float maxY)
 		{
-			float num = (maxY + minY) * 0.5f;
-			float num2 = maxY - rx;
-			float num3 = minY + rx;
-			uint num4 = 32u;
-			Vector2[] array = new Vector2[num4];
-			for (uint num5 = 0u; num5 < num4; num5++)
+			float midY = (maxY + minY) * 0.5f;
+			float topY = maxY - rx;
+			float bottomY = minY + rx;
+			uint pointCount = 32u;
+			Vector2[] vertices = new Vector2[pointCount];
+			for (uint i = 0u; i < pointCount; i++)
 			{
-				float d = (float)num5 * 6.2831855f / (float)num4;
-				float num6 = MathF.Cos(d);
-				float num7 = MathF.Sin(d);
+				float d = i * MathF.TwoPi / pointCount;
+				float cos = MathF.Cos(d);
+				float sin = MathF.Sin(d);
 				// The 0.001 band catches angles 0 and pi, where float sine is not exactly zero,
 				// and keeps those two side points at mid height. With rx = 0.5, minY = 0 and maxY
 				// = 2: point 0 is (0.5, 1), point 8 is (0, 2) and point 24 is (0, 0).
-				if (num7 < -0.001f)
+				if (sin < -0.001f)
 				{
-					array[num5] = new Vector2(num6 * rx, num3 + num7 * rx);
+					vertices[i] = new Vector2(cos * rx, bottomY + sin * rx);
 				}
-				else if (num7 > 0.001f)
+				else if (sin > 0.001f)
 				{
-					array[num5] = new Vector2(num6 * rx, num2 + num7 * rx);
+					vertices[i] = new Vector2(cos * rx, topY + sin * rx);
 				}
 				else
 				{
-					array[num5] = new Vector2(num6 * rx, num + num7 * rx);
+					vertices[i] = new Vector2(cos * rx, midY + sin * rx);
 				}
 			}
-			return array;
+			return vertices;
 		}
 
 		public static IPhysicalFixture[] CreatePolygonCapsule(IPhysicalBody body, float rx, float minY, float maxY, PhysicsFixtureConfig config, object userData)

@@ -122,31 +122,31 @@ namespace RenriNex.Engine.Content
                 return _skeletons[key];
             }
             SkeletonResourceData data = new SkeletonResourceData();
-            Stream stream1 = PlatformFacade.ResourceBundle.OpenRead(Path.Combine(skeletonResource.ResourceFile,
+            Stream atlasStream = PlatformFacade.ResourceBundle.OpenRead(Path.Combine(skeletonResource.ResourceFile,
                 skeletonResource.FilesName + ".atlas"));
 
-            if (stream1 == null)
+            if (atlasStream == null)
             {
                 return null;
             }
 
             string atlasText;
 
-            using (StreamReader sr = new StreamReader(stream1))
+            using (StreamReader sr = new StreamReader(atlasStream))
             {
                 atlasText = sr.ReadToEnd();
             }
 
-            Stream stream2 = PlatformFacade.ResourceBundle.OpenRead(Path.Combine(skeletonResource.ResourceFile,
+            Stream jsonStream = PlatformFacade.ResourceBundle.OpenRead(Path.Combine(skeletonResource.ResourceFile,
                 skeletonResource.FilesName + ".json"));
 
-            if (stream2 == null)
+            if (jsonStream == null)
             {
                 return null;
             }
 
             string jsonText;
-            using (StreamReader sr = new StreamReader(stream2))
+            using (StreamReader sr = new StreamReader(jsonStream))
             {
                 jsonText = sr.ReadToEnd();
             }
@@ -446,31 +446,31 @@ namespace RenriNex.Engine.Content
             ResourceSkeletonAnimation skeletonResource)
         {
             SkeletonResourceData data = new SkeletonResourceData();
-            Stream stream1 = OpenStream(System.IO.Path.Combine(skeletonResource.ResourceFile,
+            Stream atlasStream = OpenStream(System.IO.Path.Combine(skeletonResource.ResourceFile,
                 skeletonResource.FilesName + ".atlas"));
 
-            if (stream1 == null)
+            if (atlasStream == null)
             {
                 return null;
             }
 
             string atlasText;
 
-            using (StreamReader sr = new StreamReader(stream1))
+            using (StreamReader sr = new StreamReader(atlasStream))
             {
                 atlasText = sr.ReadToEnd();
             }
 
-            Stream stream2 = OpenStream(System.IO.Path.Combine(skeletonResource.ResourceFile,
+            Stream jsonStream = OpenStream(System.IO.Path.Combine(skeletonResource.ResourceFile,
                 skeletonResource.FilesName + ".json"));
 
-            if (stream2 == null)
+            if (jsonStream == null)
             {
                 return null;
             }
 
             string jsonText;
-            using (StreamReader sr = new StreamReader(stream2))
+            using (StreamReader sr = new StreamReader(jsonStream))
             {
                 jsonText = sr.ReadToEnd();
             }
