@@ -110,17 +110,17 @@ namespace RenriNex.Engine.Animations
 		/// <summary>
 		/// Sinusoidal easing from http://wiki.unity3d.com/index.php/Tween
 		/// </summary>
-		public static float SinusoidalIn(float k) { return 1f - MathF.Cos(k * 3.1415927f / 2f); }
+		public static float SinusoidalIn(float k) { return 1f - MathF.Cos(k * MathF.PI / 2f); }
 
 		/// <summary>
 		/// Sinusoidal easing from http://wiki.unity3d.com/index.php/Tween
 		/// </summary>
-		public static float SinusoidalOut(float k) { return MathF.Sin(k * 3.1415927f / 2f); }
+		public static float SinusoidalOut(float k) { return MathF.Sin(k * MathF.PI / 2f); }
 
 		/// <summary>
 		/// Sinusoidal easing from http://wiki.unity3d.com/index.php/Tween
 		/// </summary>
-		public static float SinusoidalInOut(float k) { return 0.5f * (1f - MathF.Cos(3.1415927f * k)); }
+		public static float SinusoidalInOut(float k) { return 0.5f * (1f - MathF.Cos(MathF.PI * k)); }
 
 		/// <summary>
 		/// Exponential easing from http://wiki.unity3d.com/index.php/Tween
