@@ -72,8 +72,8 @@ namespace RenriNex.Engine.StaticSerialization
 		{
 			// Structs are stored as an Int32 byte count followed by that many raw bytes, handed to
 			// Marshall for conversion.
-			int num = Reader.ReadInt32();
-			byte[] bytes = Reader.ReadBytes(num);
+			int length = Reader.ReadInt32();
+			byte[] bytes = Reader.ReadBytes(length);
 			return Marshall.BytesToStruct(bytes, type);
 		}
 		public override T ReadValue<T>()
@@ -149,13 +149,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<TKey, TValue> ReadRefRefDictionary<TKey, TValue>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<TKey, TValue> dictionary = new Dictionary<TKey, TValue>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				TKey key = this.ReadRef<TKey>();
 				TValue value = this.ReadRef<TValue>();
@@ -167,13 +167,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<TKey, TValue> ReadValueRefDictionary<TKey, TValue>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<TKey, TValue> dictionary = new Dictionary<TKey, TValue>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				TKey key = this.ReadValue<TKey>();
 				TValue value = this.ReadRef<TValue>();
@@ -183,13 +183,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<TKey, TValue> ReadRefValueDictionary<TKey, TValue>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<TKey, TValue> dictionary = new Dictionary<TKey, TValue>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				TKey key = this.ReadRef<TKey>();
 				TValue value = this.ReadValue<TValue>();
@@ -199,13 +199,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<TKey, TValue> ReadValueValueDictionary<TKey, TValue>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<TKey, TValue> dictionary = new Dictionary<TKey, TValue>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				TKey key = this.ReadValue<TKey>();
 				TValue value = this.ReadValue<TValue>();
@@ -224,13 +224,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<string, string> ReadStringStringDictionary()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<string, string> dictionary = new Dictionary<string, string>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				string key = this.ReadString();
 				string value = this.ReadString();
@@ -241,13 +241,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<string, T> ReadStringRefDictionary<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<string, T> dictionary = new Dictionary<string, T>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				string key = this.ReadString();
 				T value = this.ReadRef<T>();
@@ -257,13 +257,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<T, string> ReadRefStringDictionary<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<T, string> dictionary = new Dictionary<T, string>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				T key = this.ReadRef<T>();
 				string value = this.ReadString();
@@ -273,13 +273,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<string, T> ReadStringValueDictionary<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<string, T> dictionary = new Dictionary<string, T>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				string key = this.ReadString();
 				T value = this.ReadValue<T>();
@@ -289,13 +289,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override Dictionary<T, string> ReadValueStringDictionary<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			Dictionary<T, string> dictionary = new Dictionary<T, string>();
-			for (int i = 0; i < num; i++)
+			for (int i = 0; i < length; i++)
 			{
 				T key = this.ReadValue<T>();
 				string value = this.ReadString();
@@ -305,13 +305,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override string[] ReadStringArray1()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			string[] result = new string[num];
-			for (int i = 0; i < num; i++)
+			string[] result = new string[length];
+			for (int i = 0; i < length; i++)
 			{
 				result[i] = this.ReadString();
 			}
@@ -319,13 +319,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override string[][] ReadStringArray2()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			string[][] array = new string[num][];
-			for (int i = 0; i < num; i++)
+			string[][] array = new string[length][];
+			for (int i = 0; i < length; i++)
 			{
 				array[i] = this.ReadStringArray1();
 			}
@@ -333,13 +333,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override string[][][] ReadStringArray3()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			string[][][] array = new string[num][][];
-			for (int i = 0; i < num; i++)
+			string[][][] array = new string[length][][];
+			for (int i = 0; i < length; i++)
 			{
 				array[i] = this.ReadStringArray2();
 			}
@@ -347,13 +347,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override T[] ReadRefArray1<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			T[] array = new T[num];
-			for (int i = 0; i < num; i++)
+			T[] array = new T[length];
+			for (int i = 0; i < length; i++)
 			{
 				array[i] = this.ReadRef<T>();
 			}
@@ -361,13 +361,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override T[][] ReadRefArray2<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			T[][] array = new T[num][];
-			for (int i = 0; i < num; i++)
+			T[][] array = new T[length][];
+			for (int i = 0; i < length; i++)
 			{
 				array[i] = this.ReadRefArray1<T>();
 			}
@@ -375,13 +375,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override T[][][] ReadRefArray3<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			T[][][] array = new T[num][][];
-			for (int i = 0; i < num; i++)
+			T[][][] array = new T[length][][];
+			for (int i = 0; i < length; i++)
 			{
 				array[i] = this.ReadRefArray2<T>();
 			}
@@ -389,25 +389,25 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override T[] ReadValuesArray1<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
 			// Here the count is a byte count, not an element count; the same number is also passed
 			// to Marshall as its second argument.
-			byte[] bytes = this.Reader.ReadBytes(num);
-			return Marshall.ByteArrayToStructsArray<T>(bytes, num);
+			byte[] bytes = this.Reader.ReadBytes(length);
+			return Marshall.ByteArrayToStructsArray<T>(bytes, length);
 		}
 		public override T[][] ReadValuesArray2<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			T[][] array = new T[num][];
-			for (int i = 0; i < num; i++)
+			T[][] array = new T[length][];
+			for (int i = 0; i < length; i++)
 			{
 				array[i] = this.ReadValuesArray1<T>();
 			}
@@ -415,13 +415,13 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override T[][][] ReadValuesArray3<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
-			T[][][] array = new T[num][][];
-			for (int i = 0; i < num; i++)
+			T[][][] array = new T[length][][];
+			for (int i = 0; i < length; i++)
 			{
 				array[i] = this.ReadValuesArray2<T>();
 			}
@@ -429,8 +429,8 @@ namespace RenriNex.Engine.StaticSerialization
 		}
 		public override List<T> ReadValuesList<T>()
 		{
-			int num = this.Reader.ReadInt32();
-			if (num < 0)
+			int length = this.Reader.ReadInt32();
+			if (length < 0)
 			{
 				return null;
 			}
@@ -438,24 +438,24 @@ namespace RenriNex.Engine.StaticSerialization
 			// through the size-plus-three-floats path of ReadValue<Vector>.
 			if (typeof(T) == typeof(RenriNex.Mathematics.Vector))
 			{
-				List<Vector> list = new List<Vector>(num);
-				for (int i = 0; i < num; i++)
+				List<Vector> list = new List<Vector>(length);
+				for (int i = 0; i < length; i++)
 				{
-					int num2 = this.Reader.ReadInt32();
-					byte[] bytes = this.Reader.ReadBytes(num2);
+					int size = this.Reader.ReadInt32();
+					byte[] bytes = this.Reader.ReadBytes(size);
 					Vector vec = (Vector)Marshall.BytesToStruct(bytes, typeof(Vector));
 					list.Add(vec);
 				}
 				// T is Vector on this path, so the cast through object always succeeds.
 				return (object)list as List<T>;
 			}
-			List<T> list2 = new List<T>(num);
-			for (int j = 0; j < num; j++)
+			List<T> values = new List<T>(length);
+			for (int j = 0; j < length; j++)
 			{
 				T t = this.ReadValue<T>();
-				list2.Add(t);
+				values.Add(t);
 			}
-			return list2;
+			return values;
 		}
 		public override List<string> ReadStringList()
 		{
