@@ -22,32 +22,32 @@ namespace RenriNex.Mathematics.Geometry
 				})).ToArray<EdgesXCrosser>();
 			}
 			this._contour = contour;
-			float num = 1E+10f;
-			float num2 = -1E+10f;
+			float minX = 1E+10f;
+			float maxX = -1E+10f;
 			for (int i = 0; i < contour.Length; i++)
 			{
 				for (int j = 0; j < contour[i].Length; j++)
 				{
 					float x = contour[i][j].x;
-					if (x < num)
+					if (x < minX)
 					{
-						num = x;
+						minX = x;
 					}
-					if (x > num2)
+					if (x > maxX)
 					{
-						num2 = x;
+						maxX = x;
 					}
 				}
 			}
 			// Root range is the x span padded by 10% on each side; 0..100 becomes -10..110.
-			this._root.SetRange(num - (num2 - num) * 0.1f, num2 + (num2 - num) * 0.1f);
+			this._root.SetRange(minX - (maxX - minX) * 0.1f, maxX + (maxX - minX) * 0.1f);
 			for (int k = 0; k < contour.Length; k++)
 			{
-				Vector[] array = contour[k];
-				for (int l = 0; l < array.Length; l++)
+				Vector[] points = contour[k];
+				for (int l = 0; l < points.Length; l++)
 				{
-					Vector a = (l == 0) ? array[array.Length - 1] : array[l - 1];
-					Vector b = array[l];
+					Vector a = (l == 0) ? points[points.Length - 1] : points[l - 1];
+					Vector b = points[l];
 					this._root.AddEdge(new Edge(a, b));
 				}
 			}
@@ -55,13 +55,13 @@ namespace RenriNex.Mathematics.Geometry
 
 		public int FillCrosses(float x, List<Vector> values)
 		{
-			int num = this._root.FillCrosses(x, values);
-			if (num % 2 != 0)
+			int count = this._root.FillCrosses(x, values);
+			if (count % 2 != 0)
 			{
 				values.Clear();
-				num = this._root.FillCrosses(Math.Max(System.MathF.BitIncrement(x), x + 1E-07f), values);
+				count = this._root.FillCrosses(Math.Max(System.MathF.BitIncrement(x), x + 1E-07f), values);
 			}
-			return num;
+			return count;
 		}
 
 		/// <summary>
@@ -70,38 +70,38 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public NormalData2D[][] CreateNormals()
 		{
-			NormalData2D[][] array = new NormalData2D[this._contour.Length][];
+			NormalData2D[][] normals = new NormalData2D[this._contour.Length][];
 			for (int i = 0; i < this._contour.Length; i++)
 			{
-				Vector[] array2 = this._contour[i];
-				array[i] = new NormalData2D[array2.Length];
-				int num = array2.Length;
-				if (Vector.Equal(array2[0], array2.Last<Vector>(), 0.01f))
+				Vector[] points = this._contour[i];
+				normals[i] = new NormalData2D[points.Length];
+				int pointCount = points.Length;
+				if (Vector.Equal(points[0], points.Last<Vector>(), 0.01f))
 				{
-					num--;
+					pointCount--;
 				}
-				for (int j = 0; j < num; j++)
+				for (int j = 0; j < pointCount; j++)
 				{
-					int num2 = (j == 0) ? (num - 1) : (j - 1);
-					int num3 = (j == num - 1) ? 0 : (j + 1);
-					Vector vector = array2[num3] - array2[j];
-					Vector vector2 = array2[j] - array2[num2];
-					array[i][j].PrevNormal = vector2.RotateZ90CCW().Normalize();
-					array[i][j].NextNormal = vector.RotateZ90CCW().Normalize();
-					array[i][j].Normal = (array[i][j].NextNormal + array[i][j].PrevNormal).Normalize();
-					if (this.Contains(array2[j] + array[i][j].Normal * 0.1f))
+					int prev = (j == 0) ? (pointCount - 1) : (j - 1);
+					int next = (j == pointCount - 1) ? 0 : (j + 1);
+					Vector toNext = points[next] - points[j];
+					Vector fromPrev = points[j] - points[prev];
+					normals[i][j].PrevNormal = fromPrev.RotateZ90CCW().Normalize();
+					normals[i][j].NextNormal = toNext.RotateZ90CCW().Normalize();
+					normals[i][j].Normal = (normals[i][j].NextNormal + normals[i][j].PrevNormal).Normalize();
+					if (this.Contains(points[j] + normals[i][j].Normal * 0.1f))
 					{
-						array[i][j].PrevNormal *= -1f;
-						array[i][j].NextNormal *= -1f;
-						array[i][j].Normal *= -1f;
+						normals[i][j].PrevNormal *= -1f;
+						normals[i][j].NextNormal *= -1f;
+						normals[i][j].Normal *= -1f;
 					}
 				}
-				if (Vector.Equal(array2[0], array2.Last<Vector>(), 0.01f))
+				if (Vector.Equal(points[0], points.Last<Vector>(), 0.01f))
 				{
-					array[i][array2.Length - 1] = array[i][0];
+					normals[i][points.Length - 1] = normals[i][0];
 				}
 			}
-			return array;
+			return normals;
 		}
 
 		/// <summary>
@@ -128,23 +128,23 @@ namespace RenriNex.Mathematics.Geometry
 
 		public bool Contains(Vector v)
 		{
-			List<Vector> list = new List<Vector>();
-			this.FillCrosses(v.x, list);
-			list.Sort((Vector a, Vector b) => a.y.CompareTo(b.y));
-			for (int i = list.Count - 1; i > 0; i--)
+			List<Vector> crosses = new List<Vector>();
+			this.FillCrosses(v.x, crosses);
+			crosses.Sort((Vector a, Vector b) => a.y.CompareTo(b.y));
+			for (int i = crosses.Count - 1; i > 0; i--)
 			{
-				Vector a2 = list[i - 1];
-				Vector b2 = list[i];
+				Vector a2 = crosses[i - 1];
+				Vector b2 = crosses[i];
 				if (Vector.Equal(a2, b2, 1E-08f))
 				{
-					list.RemoveAt(i);
+					crosses.RemoveAt(i);
 				}
 			}
-			for (int j = 1; j < list.Count; j += 2)
+			for (int j = 1; j < crosses.Count; j += 2)
 			{
-				Vector vector = list[j - 1];
-				Vector vector2 = list[j];
-				if (v.y >= vector.y && v.y <= vector2.y)
+				Vector bottom = crosses[j - 1];
+				Vector top = crosses[j];
+				if (v.y >= bottom.y && v.y <= top.y)
 				{
 					return true;
 				}
