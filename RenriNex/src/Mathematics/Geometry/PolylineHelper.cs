@@ -41,14 +41,14 @@ namespace RenriNex.Mathematics.Geometry
 
 		public static Vector GetNormal(Vector left, Vector point, Vector right)
 		{
-			Vector vector = (point - left).Normalize();
-			Vector vector2 = (right - point).Normalize();
-			float num = Vector.DotProduct(vector * -1f, vector2);
+			Vector inDirection = (point - left).Normalize();
+			Vector outDirection = (right - point).Normalize();
+			float cos = Vector.DotProduct(inDirection * -1f, outDirection);
 			// Scale is 1/sin(θ/2) for the angle θ between the two edges: 1 on a straight run (cos
 			// θ = -1), about 1.414 at a right angle, and unbounded as the path doubles back.
-			float num2 = 1f / MathF.Sqrt((1f - num) / 2f);
-			Vector vector3 = (vector + vector2) * 0.5f;
-			return vector3.RotateZ90CCW().Normalize() * num2;
+			float scale = 1f / MathF.Sqrt((1f - cos) / 2f);
+			Vector direction = (inDirection + outDirection) * 0.5f;
+			return direction.RotateZ90CCW().Normalize() * scale;
 		}
 
 		/// <summary>
@@ -63,10 +63,10 @@ namespace RenriNex.Mathematics.Geometry
 			{
 				Vector a = contour[i] - contour[i - 1];
 				a = a.RotateZ90CW();
-				Vector vector = a.Normalize();
+				Vector prevNormal = a.Normalize();
 				a = contour[i + 1] - contour[i];
 				a = a.RotateZ90CW();
-				a = vector + a.Normalize();
+				a = prevNormal + a.Normalize();
 				Vector v = (a.Normalize() * 0.01f) + contour[i];
 				if (PolylineHelper.Contains2D(surface, v, true))
 				{
@@ -117,62 +117,62 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static NormalData2D[][] CreateNormals2D(Vector[][] contours, bool closed = true)
 		{
-			NormalData2D[][] array = new NormalData2D[contours.Length][];
+			NormalData2D[][] normals = new NormalData2D[contours.Length][];
 			for (int i = 0; i < contours.Length; i++)
 			{
-				Vector[] array2 = contours[i];
-				array[i] = new NormalData2D[array2.Length];
-				int num = array2.Length;
-				if (Vector.Equal(array2[0], array2.Last<Vector>(), 0.01f))
+				Vector[] points = contours[i];
+				normals[i] = new NormalData2D[points.Length];
+				int pointCount = points.Length;
+				if (Vector.Equal(points[0], points.Last<Vector>(), 0.01f))
 				{
-					num--;
+					pointCount--;
 				}
-				for (int j = 0; j < num; j++)
+				for (int j = 0; j < pointCount; j++)
 				{
-					int num2 = (j == 0) ? (num - 1) : (j - 1);
-					int num3 = (j == num - 1) ? 0 : (j + 1);
+					int prev = (j == 0) ? (pointCount - 1) : (j - 1);
+					int next = (j == pointCount - 1) ? 0 : (j + 1);
 					// Open ends have one adjacent segment, so all three normals are that segment's
 					// normal.
 					if (!closed && j == 0)
 					{
-						Vector vector = array2[num3] - array2[j];
-						array[i][j].NextNormal = (array[i][j].PrevNormal = (array[i][j].Normal = vector.RotateZ90CCW().Normalize()));
+						Vector segment = points[next] - points[j];
+						normals[i][j].NextNormal = (normals[i][j].PrevNormal = (normals[i][j].Normal = segment.RotateZ90CCW().Normalize()));
 					}
-					else if (!closed && j == array2.Length - 1)
+					else if (!closed && j == points.Length - 1)
 					{
-						Vector vector = array2[j] - array2[num2];
-						array[i][j].NextNormal = (array[i][j].PrevNormal = (array[i][j].Normal = vector.RotateZ90CCW().Normalize()));
+						Vector segment = points[j] - points[prev];
+						normals[i][j].NextNormal = (normals[i][j].PrevNormal = (normals[i][j].Normal = segment.RotateZ90CCW().Normalize()));
 					}
 					else
 					{
-						Vector vector = array2[num3] - array2[j];
-						Vector vector2 = array2[j] - array2[num2];
-						array[i][j].PrevNormal = vector2.RotateZ90CCW().Normalize();
-						array[i][j].NextNormal = vector.RotateZ90CCW().Normalize();
+						Vector toNext = points[next] - points[j];
+						Vector fromPrev = points[j] - points[prev];
+						normals[i][j].PrevNormal = fromPrev.RotateZ90CCW().Normalize();
+						normals[i][j].NextNormal = toNext.RotateZ90CCW().Normalize();
 						if (closed)
 						{
-							array[i][j].Normal = (array[i][j].NextNormal + array[i][j].PrevNormal).Normalize();
+							normals[i][j].Normal = (normals[i][j].NextNormal + normals[i][j].PrevNormal).Normalize();
 							// Flips all three normals when a probe 1 unit out lands inside any
 							// contour, so closed normals point out of the filled area.
-							if (PolylineHelper.Contains2D(contours, array2[j] + array[i][j].Normal * 1f, true))
+							if (PolylineHelper.Contains2D(contours, points[j] + normals[i][j].Normal * 1f, true))
 							{
-								array[i][j].PrevNormal *= -1f;
-								array[i][j].NextNormal *= -1f;
-								array[i][j].Normal *= -1f;
+								normals[i][j].PrevNormal *= -1f;
+								normals[i][j].NextNormal *= -1f;
+								normals[i][j].Normal *= -1f;
 							}
 						}
 						else
 						{
-							array[i][j].Normal = (array[i][j].NextNormal + array[i][j].PrevNormal).Normalize();
+							normals[i][j].Normal = (normals[i][j].NextNormal + normals[i][j].PrevNormal).Normalize();
 						}
 					}
 				}
-				if (Vector.Equal(array2[0], array2.Last<Vector>(), 0.01f))
+				if (Vector.Equal(points[0], points.Last<Vector>(), 0.01f))
 				{
-					array[i][array2.Length - 1] = array[i][0];
+					normals[i][points.Length - 1] = normals[i][0];
 				}
 			}
-			return array;
+			return normals;
 		}
 
 		public static bool Contains2D(Vector[][] counour, Vector v, bool closed)
@@ -186,13 +186,13 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static bool ContainsSolid2D(Vector[][] counour, Vector v, bool closed)
 		{
-			foreach (Vector[][] array in from c in counour
+			foreach (Vector[][] contour in from c in counour
 			select new Vector[][]
 			{
 				c
 			})
 			{
-				if (PolylineHelper.ContainsX2D(array, v, closed))
+				if (PolylineHelper.ContainsX2D(contour, v, closed))
 				{
 					return true;
 				}
@@ -202,14 +202,14 @@ namespace RenriNex.Mathematics.Geometry
 
 		public static bool ContainsY2D(Vector[][] counour, Vector v, bool closed)
 		{
-			List<Vector> list = new List<Vector>();
-			PolylineHelper.GetCrossY2D(counour, v.y, closed, list);
-			list.Sort((Vector a, Vector b) => a.x.CompareTo(b.x));
-			for (int i = 1; i < list.Count; i += 2)
+			List<Vector> crosses = new List<Vector>();
+			PolylineHelper.GetCrossY2D(counour, v.y, closed, crosses);
+			crosses.Sort((Vector a, Vector b) => a.x.CompareTo(b.x));
+			for (int i = 1; i < crosses.Count; i += 2)
 			{
-				Vector vector = list[i - 1];
-				Vector vector2 = list[i];
-				if (v.x >= vector.x && v.x <= vector2.x)
+				Vector left = crosses[i - 1];
+				Vector right = crosses[i];
+				if (v.x >= left.x && v.x <= right.x)
 				{
 					return true;
 				}
@@ -224,28 +224,28 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static bool ContainsX2D(Vector[][] counour, Vector v, bool closed)
 		{
-			List<Vector> list = new List<Vector>();
-			PolylineHelper.GetCrossX2D(counour, v.x, closed, list);
-			list.Sort((Vector a, Vector b) => a.y.CompareTo(b.y));
+			List<Vector> crosses = new List<Vector>();
+			PolylineHelper.GetCrossX2D(counour, v.x, closed, crosses);
+			crosses.Sort((Vector a, Vector b) => a.y.CompareTo(b.y));
 			// Walks backwards so RemoveAt never shifts an unvisited item.
-			for (int i = list.Count - 1; i > 0; i--)
+			for (int i = crosses.Count - 1; i > 0; i--)
 			{
-				Vector a2 = list[i - 1];
-				Vector b2 = list[i];
+				Vector a2 = crosses[i - 1];
+				Vector b2 = crosses[i];
 				if (Vector.Equal(a2, b2, 1E-08f))
 				{
-					list.RemoveAt(i);
+					crosses.RemoveAt(i);
 				}
 			}
-			for (int j = 1; j < list.Count; j += 2)
+			for (int j = 1; j < crosses.Count; j += 2)
 			{
-				Vector vector = list[j - 1];
-				Vector vector2 = list[j];
-				if (Vector.Equal(vector, vector2, 1E-08f))
+				Vector bottom = crosses[j - 1];
+				Vector top = crosses[j];
+				if (Vector.Equal(bottom, top, 1E-08f))
 				{
 					j--;
 				}
-				else if (v.y >= vector.y && v.y <= vector2.y)
+				else if (v.y >= bottom.y && v.y <= top.y)
 				{
 					return true;
 				}
@@ -260,18 +260,18 @@ namespace RenriNex.Mathematics.Geometry
 		public static bool GetCrossX2D(Vector[][] contours, float x, bool closed, List<Vector> results)
 		{
 			bool result = false;
-			foreach (Vector[] array in contours)
+			foreach (Vector[] contour in contours)
 			{
-				for (int j = 0; j < array.Length; j++)
+				for (int j = 0; j < contour.Length; j++)
 				{
-					Vector vector = array[j];
+					Vector point = contour[j];
 					if (closed || j != 0)
 					{
-						Vector a = (j == 0) ? array.Last<Vector>() : array[j - 1];
-						Vector item;
-						if (Edge.GetCrossX2D(vector, a, x, out item))
+						Vector a = (j == 0) ? contour.Last<Vector>() : contour[j - 1];
+						Vector cross;
+						if (Edge.GetCrossX2D(point, a, x, out cross))
 						{
-							results.Add(item);
+							results.Add(cross);
 							result = true;
 						}
 					}
@@ -283,18 +283,18 @@ namespace RenriNex.Mathematics.Geometry
 		public static bool GetCrossY2D(Vector[][] contours, float y, bool closed, List<Vector> results)
 		{
 			bool result = false;
-			foreach (Vector[] array in contours)
+			foreach (Vector[] contour in contours)
 			{
-				for (int j = 0; j < array.Length; j++)
+				for (int j = 0; j < contour.Length; j++)
 				{
-					Vector vector = array[j];
+					Vector point = contour[j];
 					if (closed || j != 0)
 					{
-						Vector a = (j == 0) ? array.Last<Vector>() : array[j - 1];
-						Vector item;
-						if (Edge.GetCrossY2D(vector, a, y, out item))
+						Vector a = (j == 0) ? contour.Last<Vector>() : contour[j - 1];
+						Vector cross;
+						if (Edge.GetCrossY2D(point, a, y, out cross))
 						{
-							results.Add(item);
+							results.Add(cross);
 							result = true;
 						}
 					}
@@ -320,14 +320,14 @@ namespace RenriNex.Mathematics.Geometry
 				return 0f;
 			}
 			Vector a = points[0];
-			float num = 0f;
+			float sum = 0f;
 			for (int i = 2; i < points.Count; i++)
 			{
 				Vector b = points[i];
-				Vector vector = points[i - 1] - a;
-				num += Vector.CrossProduct(b - a, vector).z;
+				Vector previous = points[i - 1] - a;
+				sum += Vector.CrossProduct(b - a, previous).z;
 			}
-			return num;
+			return sum;
 		}
 
 		/// <summary>
@@ -338,34 +338,34 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static List<List<Vector>> CreateDotGroups(Vector[] points, float dotFactor, Vector baseDirection, bool closed = false)
 		{
-			List<List<Vector>> list = new List<List<Vector>>();
-			List<Vector> list2 = new List<Vector>
+			List<List<Vector>> groups = new List<List<Vector>>();
+			List<Vector> group = new List<Vector>
 			{
 				points[closed ? (points.Length - 1) : 0]
 			};
-			list.Add(list2);
-			bool? flag = null;
+			groups.Add(group);
+			bool? alongBase = null;
 			for (int i = closed ? 0 : 1; i < points.Length; i++)
 			{
-				Vector vector = list2[list2.Count - 1];
-				Vector a = points[i] - vector;
-				bool flag2 = MathF.Abs(Vector.DotProduct(a.Normalize(), baseDirection)) > dotFactor;
-				if (flag == null)
+				Vector last = group[group.Count - 1];
+				Vector a = points[i] - last;
+				bool segmentAlongBase = MathF.Abs(Vector.DotProduct(a.Normalize(), baseDirection)) > dotFactor;
+				if (alongBase == null)
 				{
-					flag = new bool?(flag2);
+					alongBase = new bool?(segmentAlongBase);
 				}
-				if (flag2 != flag.Value)
+				if (segmentAlongBase != alongBase.Value)
 				{
-					list2 = new List<Vector>
+					group = new List<Vector>
 					{
-						vector
+						last
 					};
-					list.Add(list2);
-					flag = new bool?(flag2);
+					groups.Add(group);
+					alongBase = new bool?(segmentAlongBase);
 				}
-				list2.Add(points[i]);
+				group.Add(points[i]);
 			}
-			return list;
+			return groups;
 		}
 
 		/// <summary>
@@ -379,37 +379,37 @@ namespace RenriNex.Mathematics.Geometry
 			{
 				return new Vector[0];
 			}
-			int num = (closed ? points.Count : points.Count - 1) * 4;
-			Vector[] array = new Vector[num];
-			Vector[] array2 = new Vector[points.Count];
-			float num2 = (PolylineHelper.GetOrientationFactor(points) > 0f) ? thickness : (-thickness);
+			int vertexCount = (closed ? points.Count : points.Count - 1) * 4;
+			Vector[] quads = new Vector[vertexCount];
+			Vector[] offsets = new Vector[points.Count];
+			float signedThickness = (PolylineHelper.GetOrientationFactor(points) > 0f) ? thickness : (-thickness);
 			for (int i = 0; i < points.Count; i++)
 			{
-				Vector vector = points[(i > 0) ? (i - 1) : (closed ? (points.Count - 1) : i)];
-				Vector vector2 = points[i];
-				Vector vector3 = points[(i < points.Count - 1) ? (i + 1) : (closed ? 0 : i)];
-				Vector vector4 = vector2 - vector;
-				vector4 = vector4.RotateZ90CW();
-				Vector vector5 = vector4.Normalize();
-				vector4 = vector3 - vector2;
-				vector4 = vector4.RotateZ90CW();
-				Vector vector6 = vector4.Normalize();
-				array2[i] = (vector5 + vector6).Normalize() * num2;
+				Vector prev = points[(i > 0) ? (i - 1) : (closed ? (points.Count - 1) : i)];
+				Vector point = points[i];
+				Vector next = points[(i < points.Count - 1) ? (i + 1) : (closed ? 0 : i)];
+				Vector edgeNormal = point - prev;
+				edgeNormal = edgeNormal.RotateZ90CW();
+				Vector prevNormal = edgeNormal.Normalize();
+				edgeNormal = next - point;
+				edgeNormal = edgeNormal.RotateZ90CW();
+				Vector nextNormal = edgeNormal.Normalize();
+				offsets[i] = (prevNormal + nextNormal).Normalize() * signedThickness;
 			}
-			for (int j = 0; j < num; j += 4)
+			for (int j = 0; j < vertexCount; j += 4)
 			{
-				Vector vector7 = points[j / 4];
-				Vector vector8 = points[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
-				Vector vector9 = array2[j / 4];
-				Vector vector10 = array2[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
-				Vector vector11 = vector7 + vector9;
-				Vector vector12 = vector8 + vector10;
-				array[j] = vector7;
-				array[j + 1] = vector8;
-				array[j + 2] = vector12;
-				array[j + 3] = vector11;
+				Vector start = points[j / 4];
+				Vector end = points[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
+				Vector startOffset = offsets[j / 4];
+				Vector endOffset = offsets[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
+				Vector startInner = start + startOffset;
+				Vector endInner = end + endOffset;
+				quads[j] = start;
+				quads[j + 1] = end;
+				quads[j + 2] = endInner;
+				quads[j + 3] = startInner;
 			}
-			return array;
+			return quads;
 		}
 
 		/// <summary>
@@ -422,68 +422,68 @@ namespace RenriNex.Mathematics.Geometry
 			{
 				return new Vector[0];
 			}
-			int num = (closed ? points.Count : points.Count - 1) * 4;
-			Vector[] array = new Vector[num];
-			Vector[] array2 = new Vector[points.Count];
-			Vector[] array3 = new Vector[points.Count];
-			bool flag = PolylineHelper.GetOrientationFactor(points) < 0f;
-			float num2 = (flag && closed) ? (-innerThickness) : innerThickness;
-			float num3 = (flag && closed) ? (-outerThickness) : outerThickness;
-			float num4 = MathF.Sqrt(2f);
+			int vertexCount = (closed ? points.Count : points.Count - 1) * 4;
+			Vector[] quads = new Vector[vertexCount];
+			Vector[] innerOffsets = new Vector[points.Count];
+			Vector[] outerOffsets = new Vector[points.Count];
+			bool negative = PolylineHelper.GetOrientationFactor(points) < 0f;
+			float inner = (negative && closed) ? (-innerThickness) : innerThickness;
+			float outer = (negative && closed) ? (-outerThickness) : outerThickness;
+			float sqrt2 = MathF.Sqrt(2f);
 			for (int i = 0; i < points.Count; i++)
 			{
-				Vector vector = points[(i > 0) ? (i - 1) : (closed ? (points.Count - 1) : i)];
-				Vector vector2 = points[i];
-				Vector vector3 = points[(i < points.Count - 1) ? (i + 1) : (closed ? 0 : i)];
-				Vector vector4 = vector2 - vector;
-				vector4 = vector4.RotateZ90CW();
-				Vector vector5 = vector4.Normalize();
-				vector4 = vector3 - vector2;
-				vector4 = vector4.RotateZ90CW();
-				Vector vector6 = vector4.Normalize();
-				vector4 = vector5 + vector6;
-				Vector vector7 = vector4.Normalize();
-				float num5 = Vector.DotProduct(vector5, vector6);
+				Vector prev = points[(i > 0) ? (i - 1) : (closed ? (points.Count - 1) : i)];
+				Vector point = points[i];
+				Vector next = points[(i < points.Count - 1) ? (i + 1) : (closed ? 0 : i)];
+				Vector edgeNormal = point - prev;
+				edgeNormal = edgeNormal.RotateZ90CW();
+				Vector prevNormal = edgeNormal.Normalize();
+				edgeNormal = next - point;
+				edgeNormal = edgeNormal.RotateZ90CW();
+				Vector nextNormal = edgeNormal.Normalize();
+				edgeNormal = prevNormal + nextNormal;
+				Vector normal = edgeNormal.Normalize();
+				float cos = Vector.DotProduct(prevNormal, nextNormal);
 				// √2/√(1+cos) is 1/cos of half the turn, so offset edges stay thickness away from
 				// both segments. Straight: 1; right angle: about 1.414.
-				float num6 = num4 / MathF.Sqrt(1f + num5);
+				float scale = sqrt2 / MathF.Sqrt(1f + cos);
 				// At open ends the neighbour is the point itself, so one segment normal is
 				// degenerate; the scale is then held at 1, as for repeated points.
-				if (Vector.Equal(vector2, vector, 1E-08f) || Vector.Equal(vector2, vector3, 1E-08f))
+				if (Vector.Equal(point, prev, 1E-08f) || Vector.Equal(point, next, 1E-08f))
 				{
-					num6 = 1f;
+					scale = 1f;
 				}
-				array2[i] = vector7 * num2 * num6;
-				array3[i] = vector7 * num3 * num6;
+				innerOffsets[i] = normal * inner * scale;
+				outerOffsets[i] = normal * outer * scale;
 			}
-			for (int j = 0; j < num; j += 4)
+			for (int j = 0; j < vertexCount; j += 4)
 			{
-				Vector vector8 = points[j / 4];
-				Vector vector9 = points[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
-				Vector vector10 = array2[j / 4];
-				Vector vector11 = array3[j / 4];
-				Vector vector12 = array2[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
-				Vector vector13 = array3[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
-				Vector vector14 = vector8 + vector10;
-				Vector vector15 = vector9 + vector12;
-				array[j] = vector8 + vector11;
-				array[j + 1] = vector9 + vector13;
-				array[j + 2] = vector15;
-				array[j + 3] = vector14;
+				Vector start = points[j / 4];
+				Vector end = points[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
+				Vector startInner = innerOffsets[j / 4];
+				Vector startOuter = outerOffsets[j / 4];
+				Vector endInner = innerOffsets[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
+				Vector endOuter = outerOffsets[((j / 4 < points.Count - 1) ? (j / 4 + 1) : (closed ? 0 : (j / 4))) % points.Count];
+				Vector startInnerPoint = start + startInner;
+				Vector endInnerPoint = end + endInner;
+				quads[j] = start + startOuter;
+				quads[j + 1] = end + endOuter;
+				quads[j + 2] = endInnerPoint;
+				quads[j + 3] = startInnerPoint;
 			}
-			return array;
+			return quads;
 		}
 
 		public static float GetProjectionPercent(Vector[] path, Vector v)
 		{
-			float num;
-			return PolylineHelper.GetProjectionPercent(path, v, out num);
+			float length;
+			return PolylineHelper.GetProjectionPercent(path, v, out length);
 		}
 
 		public static float GetProjectionPercent(Vector[] path, Vector v, out float length)
 		{
-			int num;
-			return PolylineHelper.GetProjectionPercent(path, v, out length, out num);
+			int edgeIndex;
+			return PolylineHelper.GetProjectionPercent(path, v, out length, out edgeIndex);
 		}
 
 		/// <summary>
@@ -493,53 +493,53 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static float GetProjectionPercent(Vector[] path, Vector v, out float length, out int edgeIndex)
 		{
-			float num = 1E+10f;
-			float num2 = 0f;
-			int num3 = 0;
+			float nearestDistanceSqr = 1E+10f;
+			float totalLength = 0f;
+			int nearestEdge = 0;
 			Vector a = Vector.Empty;
-			float num4 = 0f;
+			float lengthBefore = 0f;
 			for (int i = 1; i < path.Length; i++)
 			{
-				float num5 = (path[i - 1] - path[i]).GetLength();
+				float segmentLength = (path[i - 1] - path[i]).GetLength();
 				Vector projection = Edge.GetProjection(path[i - 1], path[i], v);
-				float num6 = (projection - v).LengthSqr();
-				if (num6 < num)
+				float distanceSqr = (projection - v).LengthSqr();
+				if (distanceSqr < nearestDistanceSqr)
 				{
-					num = num6;
-					num3 = i - 1;
+					nearestDistanceSqr = distanceSqr;
+					nearestEdge = i - 1;
 					a = projection;
-					num4 = num2;
+					lengthBefore = totalLength;
 				}
-				num2 += num5;
+				totalLength += segmentLength;
 			}
-			length = num2;
-			edgeIndex = num3;
-			return ((a - path[num3]).GetLength() + num4) / num2;
+			length = totalLength;
+			edgeIndex = nearestEdge;
+			return ((a - path[nearestEdge]).GetLength() + lengthBefore) / totalLength;
 		}
 
 		public static float GetProjectionPercent(Vector[] path, Vector v, out Vector projPoint)
 		{
-			float num = 1E+10f;
-			float num2 = 0f;
-			int num3 = 0;
+			float nearestDistanceSqr = 1E+10f;
+			float totalLength = 0f;
+			int nearestEdge = 0;
 			Vector a = Vector.Empty;
-			float num4 = 0f;
+			float lengthBefore = 0f;
 			for (int i = 1; i < path.Length; i++)
 			{
-				float num5 = (path[i - 1] - path[i]).GetLength();
+				float segmentLength = (path[i - 1] - path[i]).GetLength();
 				Vector projection = Edge.GetProjection(path[i - 1], path[i], v);
-				float num6 = (projection - v).LengthSqr();
-				if (num6 < num)
+				float distanceSqr = (projection - v).LengthSqr();
+				if (distanceSqr < nearestDistanceSqr)
 				{
-					num = num6;
-					num3 = i - 1;
+					nearestDistanceSqr = distanceSqr;
+					nearestEdge = i - 1;
 					a = projection;
-					num4 = num2;
+					lengthBefore = totalLength;
 				}
-				num2 += num5;
+				totalLength += segmentLength;
 			}
 			projPoint = a;
-			return ((a - path[num3]).GetLength() + num4) / num2;
+			return ((a - path[nearestEdge]).GetLength() + lengthBefore) / totalLength;
 		}
 
 		/// <summary>
@@ -549,47 +549,47 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static Vector[] Clamp(Vector[] path, float r)
 		{
-			int num = 0;
-			int num2 = path.Length - 1;
-			float num3 = r;
-			float num4 = r;
-			Vector a = path[num];
-			Vector a2 = path[num2];
+			int first = 0;
+			int last = path.Length - 1;
+			float restStart = r;
+			float restEnd = r;
+			Vector a = path[first];
+			Vector a2 = path[last];
 			for (int i = 1; i < path.Length; i++)
 			{
-				Vector vector = path[i] - path[i - 1];
-				float length = vector.GetLength();
-				float num5 = num3 - length;
-				if (num5 < 0f)
+				Vector segment = path[i] - path[i - 1];
+				float length = segment.GetLength();
+				float rest = restStart - length;
+				if (rest < 0f)
 				{
-					num = i - 1;
-					a = path[num] + vector.Normalize() * num3;
+					first = i - 1;
+					a = path[first] + segment.Normalize() * restStart;
 					break;
 				}
-				num3 = num5;
+				restStart = rest;
 			}
 			for (int j = path.Length - 2; j >= 0; j--)
 			{
-				Vector vector2 = path[j] - path[j + 1];
-				float length2 = vector2.GetLength();
-				float num5 = num4 - length2;
-				if (num5 < 0f)
+				Vector segment = path[j] - path[j + 1];
+				float length = segment.GetLength();
+				float rest = restEnd - length;
+				if (rest < 0f)
 				{
-					num2 = j + 1;
-					a2 = path[num2] + vector2.Normalize() * num4;
+					last = j + 1;
+					a2 = path[last] + segment.Normalize() * restEnd;
 					break;
 				}
-				num4 = num5;
+				restEnd = rest;
 			}
-			Vector[] array = new Vector[num2 - num + 1];
-			array[0] = a;
+			Vector[] clamped = new Vector[last - first + 1];
+			clamped[0] = a;
 			int k = 1;
-			for (int l = num + 1; l < num2; l++)
+			for (int l = first + 1; l < last; l++)
 			{
-				array[k++] = path[l];
+				clamped[k++] = path[l];
 			}
-			array[array.Length - 1] = a2;
-			return array;
+			clamped[clamped.Length - 1] = a2;
+			return clamped;
 		}
 
 		/// <summary>
@@ -599,29 +599,29 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static int GetProjectionY(Vector[] path, Vector v, float equalEpsilon, ref Vector proj)
 		{
-			float num = 1E+10f;
-			bool flag = false;
+			float nearestDistanceSqr = 1E+10f;
+			bool found = false;
 			for (int i = 1; i < path.Length; i++)
 			{
-				Vector vector;
-				if (Edge.GetCrossX2D(path[i - 1], path[i], v.x, out vector))
+				Vector cross;
+				if (Edge.GetCrossX2D(path[i - 1], path[i], v.x, out cross))
 				{
-					float num2 = (vector - v).LengthSqr();
-					if (num2 < num)
+					float distanceSqr = (cross - v).LengthSqr();
+					if (distanceSqr < nearestDistanceSqr)
 					{
-						num = num2;
-						proj = vector;
-						flag = true;
+						nearestDistanceSqr = distanceSqr;
+						proj = cross;
+						found = true;
 					}
 				}
 			}
 			if (path.Length != 0)
 			{
-				if (!flag)
+				if (!found)
 				{
-					float num2 = (path.First<Vector>() - v).LengthSqr();
-					float num3 = (path.Last<Vector>() - v).LengthSqr();
-					if (num2 < num3)
+					float firstDistanceSqr = (path.First<Vector>() - v).LengthSqr();
+					float lastDistanceSqr = (path.Last<Vector>() - v).LengthSqr();
+					if (firstDistanceSqr < lastDistanceSqr)
 					{
 						proj = path.First<Vector>();
 					}
@@ -658,8 +658,8 @@ namespace RenriNex.Mathematics.Geometry
 
 		public static Vector GetProjection(Vector[] path, Vector v)
 		{
-			int num;
-			return PolylineHelper.GetProjection(path, v, out num);
+			int index;
+			return PolylineHelper.GetProjection(path, v, out index);
 		}
 
 		/// <summary>
@@ -668,22 +668,22 @@ namespace RenriNex.Mathematics.Geometry
 		/// </summary>
 		public static Vector GetProjection(Vector[] path, Vector v, out int index)
 		{
-			float num = 1E+10f;
-			float num2 = 0f;
+			float nearestDistanceSqr = 1E+10f;
+			float totalLength = 0f;
 			Vector result = Vector.Empty;
 			index = -1;
 			for (int i = 1; i < path.Length; i++)
 			{
-				float num3 = (path[i - 1] - path[i]).GetLength();
+				float segmentLength = (path[i - 1] - path[i]).GetLength();
 				Vector projection = Edge.GetProjection(path[i - 1], path[i], v);
-				float num4 = (projection - v).LengthSqr();
-				if (num4 < num)
+				float distanceSqr = (projection - v).LengthSqr();
+				if (distanceSqr < nearestDistanceSqr)
 				{
-					num = num4;
+					nearestDistanceSqr = distanceSqr;
 					result = projection;
 					index = i;
 				}
-				num2 += num3;
+				totalLength += segmentLength;
 			}
 			return result;
 		}
@@ -697,12 +697,12 @@ namespace RenriNex.Mathematics.Geometry
 			{
 				return 0f;
 			}
-			float num = 0f;
+			float length = 0f;
 			for (int i = 1; i < path.Count; i++)
 			{
-				num += (path[i - 1] - path[i]).GetLengthXY();
+				length += (path[i - 1] - path[i]).GetLengthXY();
 			}
-			return num;
+			return length;
 		}
 
 		public static float CalcLengthXY(Vector[] path)
@@ -711,12 +711,12 @@ namespace RenriNex.Mathematics.Geometry
 			{
 				return 0f;
 			}
-			float num = 0f;
+			float length = 0f;
 			for (int i = 1; i < path.Length; i++)
 			{
-				num += (path[i - 1] - path[i]).GetLengthXY();
+				length += (path[i - 1] - path[i]).GetLengthXY();
 			}
-			return num;
+			return length;
 		}
 
 		public static float CalcLength(Vector[] path)
@@ -725,12 +725,12 @@ namespace RenriNex.Mathematics.Geometry
 			{
 				return 0f;
 			}
-			float num = 0f;
+			float length = 0f;
 			for (int i = 1; i < path.Length; i++)
 			{
-				num += (path[i - 1] - path[i]).GetLength();
+				length += (path[i - 1] - path[i]).GetLength();
 			}
-			return num;
+			return length;
 		}
 	}
 }
