@@ -106,14 +106,14 @@ namespace RenriNex.Mathematics.Geometry
 
 		public int FillCrosses(float x, List<Vector> values)
 		{
-			int num = 0;
+			int count = 0;
 			foreach (Edge edge in this.Edges)
 			{
 				Vector item;
 				if (Edge.GetCrossX2D(edge.A, edge.B, x, out item))
 				{
 					values.Add(item);
-					num++;
+					count++;
 				}
 			}
 			// Only the child on x's side is visited; x == Mid goes right, matching the half-open
@@ -122,14 +122,14 @@ namespace RenriNex.Mathematics.Geometry
 			{
 				if (this.Left != null)
 				{
-					num += this.Left.FillCrosses(x, values);
+					count += this.Left.FillCrosses(x, values);
 				}
 			}
 			else if (this.Right != null)
 			{
-				num += this.Right.FillCrosses(x, values);
+				count += this.Right.FillCrosses(x, values);
 			}
-			return num;
+			return count;
 		}
 
 		public const int MaxLevel = 8;
