@@ -48,8 +48,8 @@ namespace RenriNex.DeviceCamera.Emulator
 					uint[] data = new uint[_size * _size];
 					for (int i = 0; i < data.Length; i++)
 					{
-						int num = MathF.Random(0, 255);
-						data[i] = new Color(num, num, num, num).Value;
+						int shade = MathF.Random(0, 255);
+						data[i] = new Color(shade, shade, shade, shade).Value;
 						// Sets the top 8 bits of every pixel, whatever the random value was.
 						data[i] |= 4278190080u;
 					}

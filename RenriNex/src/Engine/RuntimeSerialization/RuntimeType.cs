@@ -35,9 +35,9 @@ namespace RenriNex.Engine.RuntimeSerialization
         {
             foreach (var item in _properties)
             {
-                var value1 = item.Value.Reflection.Getter(instance);
-                var value2 = item.Value.Converter.ToSerializer(convertArgs, value1);
-                item.Value.Serializer.Writer?.Invoke(writeArgs, value2);
+                var value = item.Value.Reflection.Getter(instance);
+                var serialized = item.Value.Converter.ToSerializer(convertArgs, value);
+                item.Value.Serializer.Writer?.Invoke(writeArgs, serialized);
             }
         }
 
@@ -66,8 +66,8 @@ namespace RenriNex.Engine.RuntimeSerialization
 
                 if (item.Property != null)
                 {
-                    var value2 = item.Property.Converter.ToReflection(convertArgs, value);
-                    item.Property.Reflection.Setter(instance, value2);
+                    var converted = item.Property.Converter.ToReflection(convertArgs, value);
+                    item.Property.Reflection.Setter(instance, converted);
                 }
             }
         }

@@ -186,9 +186,9 @@ namespace RenriNex.Script.NativeExecutor
                 var text = value as string;
                 if (text != null)
                 {
-                    bool flag;
-                    if (bool.TryParse(text, out flag))
-                        return flag;
+                    bool parsed;
+                    if (bool.TryParse(text, out parsed))
+                        return parsed;
                     double number;
                     if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out number))
                         return number != 0;
