@@ -23,7 +23,7 @@ namespace RenriNex.Platform.Spine
         /// <summary>
         /// Returns the count written; ushort indices limit a mesh to 65536 vertices.
         /// </summary>
-        int GetGeometry(RenderVertex[] vertices, ushort[] indicesб, bool useBounds);
+        int GetGeometry(RenderVertex[] vertices, ushort[] indices, bool useBounds);
 
         /// <summary>
         /// Call after posing and before reading bones or geometry.
