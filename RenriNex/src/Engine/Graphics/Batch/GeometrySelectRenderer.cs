@@ -119,10 +119,8 @@ namespace RenriNex.Engine.Graphics.Batch
 		/// </summary>
 		public bool ArePrimitivesInFrustum<T>(ushort[] indices, int indicesCount, T[] vertices, Matrix transform) where T : IPositionGetter
 		{
-			var indicesLen = (int)indicesCount;
-
 			var i = 0;
-			while (i < indicesLen)
+			while (i < indicesCount)
 			{
 				_triangle.A = vertices[indices[i++]].Position * transform;
 				_triangle.B = vertices[indices[i++]].Position * transform;

@@ -78,7 +78,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                     // element type and have no ParameterInfo of their own.
                     if ((this.DynamicParmetersType != null) 
                         && (!(this.StaticParmeters != null) 
-                        || (i >= (int)this.StaticParmeters.Length)))
+                        || (i >= this.StaticParmeters.Length)))
                     {
                         var parameterType = this.DynamicParmetersType;
                         input.SetPropertyType(parameterType);
