@@ -189,10 +189,10 @@ namespace RenriNex.Engine.Graphics
             double q = ZNear;
             double Q = ZFar;
             return new Matrix(
-                (float)(sX), (float)(0), (float)(0), (float)(0)
-                , (float)(0), FlipY ? -(float)(sY) : (float)(sY), (float)(0), (float)(0)
-                , (float)(0), (float)(0), (float)(Q / (Q - q)), (float)(1)
-                , (float)(0), (float)(0), (float)(-q * Q / (Q - q)), (float)(0));
+                (float)(sX), 0f, 0f, 0f
+                , 0f, FlipY ? -(float)(sY) : (float)(sY), 0f, 0f
+                , 0f, 0f, (float)(Q / (Q - q)), 1f
+                , 0f, 0f, (float)(-q * Q / (Q - q)), 0f);
         }
     }
 }
