@@ -60,7 +60,7 @@ namespace RenriNex.Engine.StaticSerialization
 			ulong id = Reader.ReadUInt64();
 			// Ids at or above 0xFFFFFFFF00000000 carry an encoded url rather than a table id, so
 			// they go to DecodeUrl; lower ids are looked up in the object table.
-			if (id >= 0xFFFFFFFF00000000UL)
+			if (id >= StaticSerializer.StringsMask)
 			{
 				return this.DecodeUrl<T>(id);
 			}
