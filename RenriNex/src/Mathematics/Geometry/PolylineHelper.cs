@@ -352,7 +352,7 @@ namespace RenriNex.Mathematics.Geometry
 				bool segmentAlongBase = MathF.Abs(Vector.DotProduct(a.Normalize(), baseDirection)) > dotFactor;
 				if (alongBase == null)
 				{
-					alongBase = new bool?(segmentAlongBase);
+					alongBase = segmentAlongBase;
 				}
 				if (segmentAlongBase != alongBase.Value)
 				{
@@ -361,7 +361,7 @@ namespace RenriNex.Mathematics.Geometry
 						last
 					};
 					groups.Add(group);
-					alongBase = new bool?(segmentAlongBase);
+					alongBase = segmentAlongBase;
 				}
 				group.Add(points[i]);
 			}

@@ -24,7 +24,7 @@ namespace RenriNex.Script.NativeExecutor
         {
             SetNext(context, Body ?? End);
             yield return this;
-            int @from = (int) NativeScript.Instance.ConvertValue(From.DoExecute(context), typeof (int));
+            int from = (int)NativeScript.Instance.ConvertValue(From.DoExecute(context), typeof (int));
             int to = (int)NativeScript.Instance.ConvertValue(To.DoExecute(context), typeof (int));
             context.Push(this);
             SetNext(context, Body ?? End);
