@@ -12,14 +12,14 @@ namespace RenriNex.Platform.Downloads
 
 		public static AmazonTarget FromUrl(string baseUrl)
 		{
-			var atg = new AmazonTarget();
-			var e = baseUrl.Replace(Https, "").Split('/');
-			atg.Bucket = $"{e[1]}";
+			var target = new AmazonTarget();
+			var segments = baseUrl.Replace(Https, "").Split('/');
+			target.Bucket = $"{segments[1]}";
 			// Everything after the bucket segment is rejoined as the prefix, and it is empty when
 			// the URL ends at the bucket.
-			var s = e.Skip(2);
-			atg.Prefix = string.Join("/", s);
-			return atg;
+			var prefixSegments = segments.Skip(2);
+			target.Prefix = string.Join("/", prefixSegments);
+			return target;
 		}
 	}
 }
