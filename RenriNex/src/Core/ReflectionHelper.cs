@@ -174,8 +174,7 @@ namespace RenriNex.Core
         /// </summary>
         public static T GetAttribute<T>(ParameterInfo parameter) where T : Attribute
 		{
-			var attribute = parameter.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
-			return attribute;
+			return parameter.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
 		}
 
 		/// <summary>
@@ -186,8 +185,7 @@ namespace RenriNex.Core
 		{
 		    if (type != null)
 		    {
-		        var attribute = type.GetTypeInfo().GetCustomAttributes(typeof (T), true).FirstOrDefault() as T;
-                return attribute;
+		        return type.GetTypeInfo().GetCustomAttributes(typeof (T), true).FirstOrDefault() as T;
 
             }
             return null;
@@ -195,20 +193,17 @@ namespace RenriNex.Core
 
 		public static T GetAttribute<T>(PropertyInfo property) where T : Attribute
 		{
-			var attribute = property.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
-			return attribute;
+			return property.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
 		}
 
 		public static T GetAttribute<T>(FieldInfo field) where T : Attribute
 		{
-			var attribute = field.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
-			return attribute;
+			return field.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
 		}
 
         public static T GetAttribute<T>(MemberInfo member) where T : Attribute
         {
-            var attribute = member.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
-            return attribute;
+            return member.GetCustomAttributes(typeof(T), true).FirstOrDefault() as T;
         }
     }
 }

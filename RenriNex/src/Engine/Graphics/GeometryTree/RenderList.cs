@@ -65,8 +65,7 @@ namespace RenriNex.Engine.Graphics.GeometryTree
 		/// </summary>
 		public IRenderQueue GetRenderQueue(int i)
 		{
-			var rq = _renderQueue[i];
-			return rq;
+			return _renderQueue[i];
 		}
 
 		public void ReleaseRenderResources()
