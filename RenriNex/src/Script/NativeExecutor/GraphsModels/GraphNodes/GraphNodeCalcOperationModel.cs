@@ -80,8 +80,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                         && (!(this.StaticParmeters != null) 
                         || (i >= this.StaticParmeters.Length)))
                     {
-                        var parameterType = this.DynamicParmetersType;
-                        input.SetPropertyType(parameterType);
+                        input.SetPropertyType(this.DynamicParmetersType);
                     }
                     else
                     {

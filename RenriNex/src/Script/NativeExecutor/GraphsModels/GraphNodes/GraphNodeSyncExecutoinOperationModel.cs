@@ -148,8 +148,7 @@ namespace RenriNex.Script.NativeExecutor.GraphsModels.GraphNodes
                     if ((this.DynamicParmetersType != null)
                         && (!(this.StaticParmeters != null) || (i >= this.StaticParmeters.Length)))
                     {
-                        var parameterType = this.DynamicParmetersType;
-                        input.SetPropertyType(parameterType);
+                        input.SetPropertyType(this.DynamicParmetersType);
                     }
                     else
                     {
