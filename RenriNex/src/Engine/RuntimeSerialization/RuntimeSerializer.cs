@@ -132,7 +132,7 @@ namespace RenriNex.Engine.RuntimeSerialization
                     }
                 }
 
-                if (fileHeader.BranoniaSerializerVersion > (RuntimeSerializerVersion)BranoniaSerializerVersion)
+                if (fileHeader.BranoniaSerializerVersion > BranoniaSerializerVersion)
                 {
                     Utilities.Log.Instance.Error($"unable Deserialize higher version {fileHeader.BranoniaSerializerVersion}");
                     return null;
@@ -163,7 +163,7 @@ namespace RenriNex.Engine.RuntimeSerialization
                     }
                 }
 
-                if (fileHeader.BranoniaSerializerVersion > (RuntimeSerializerVersion)BranoniaSerializerVersion)
+                if (fileHeader.BranoniaSerializerVersion > BranoniaSerializerVersion)
                 {
                     Utilities.Log.Instance.Error($"unable Deserialize higher version {fileHeader.BranoniaSerializerVersion}");
                     return null;
