@@ -720,7 +720,7 @@ namespace RenriNex.Engine.Graphics
                     _standartRenderParameters.SetProjection(camera.Transform);
                     // The GUI camera is kept so that CallCrossPromoRender can build its pixel
                     // projection and then restore the camera transform afterwards.
-                    _c = camera;
+                    _queueCamera = camera;
 
                     #region cross promo render z
 
@@ -781,7 +781,7 @@ namespace RenriNex.Engine.Graphics
             item.ImmediateRender(camera, _batchRenderer);
         }
 
-        private CameraBase _c;
+        private CameraBase _queueCamera;
         private static System.Lazy<Platform.Rendering.IRenderTarget> _lightsTarget = new Lazy<Platform.Rendering.IRenderTarget>(() => PlatformFacade.RenderFactory.CreateRenderTarget(LightMapSize, LightMapSize));
 
         public void CallCrossPromoRender()
@@ -790,7 +790,7 @@ namespace RenriNex.Engine.Graphics
             // The projection maps a virtual screen 768 units high. For a 1920x1080 viewport,
             // aspect = 1920 * 768 / 1080 ≈ 1365.3, so X spans 0..1365 and Y spans 0..768, with the
             // top-left corner at (-1, 1).
-            var aspect = _c.ViewPortWidth * 768f / _c.ViewPortHeight;
+            var aspect = _queueCamera.ViewPortWidth * 768f / _queueCamera.ViewPortHeight;
             var matrix = Matrix.CreateScaling(2 / aspect, -pixelSize, 1f) * Matrix.CreateTranslate(-1, 1, .0f);
             _standartRenderParameters.SetProjection(matrix);
             _standartRenderParameters.SetBlendMode(Platform.Rendering.BlendMode.Alpha);
@@ -798,7 +798,7 @@ namespace RenriNex.Engine.Graphics
 
             // The camera projection is restored so that GUI items rendered after the cross promo
             // in the same queue keep their transform.
-            _standartRenderParameters.SetProjection(_c.Transform);
+            _standartRenderParameters.SetProjection(_queueCamera.Transform);
         }
 
         public CrossPromoRenderer CrossPromoRenderer = new CrossPromoRenderer();
