@@ -9,7 +9,7 @@
 enum { BODY_STATIC = 1, BODY_DYNAMIC = 2, BODY_KINEMATIC = 3 };
 enum { SHAPE_CIRCLE = 1, SHAPE_BOX, SHAPE_POLYGON, SHAPE_EDGE };
 
-/* The fixture config as PhysicsFixtureConfig in llge.2.cs lays it out. */
+/* The fixture config as PhysicsFixtureConfig in llge.EnumsAndStructs.cs lays it out. */
 typedef struct
 {
 	float density;
