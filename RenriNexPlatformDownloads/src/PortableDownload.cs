@@ -245,15 +245,15 @@ namespace RenriNex.Platform.Downloads
                             if (zipUrl != null)
                             {
                                 
-                                var response2 = await DownloadFileSize(zipUrl).ConfigureAwait(false);
-                                if (response2.IsSuccess)
+                                var zipSizeResponse = await DownloadFileSize(zipUrl).ConfigureAwait(false);
+                                if (zipSizeResponse.IsSuccess)
                                 {
 
                                     // The archive is saved beside the target and unpacked into the
                                     // target's folder. It is then deleted, so only the unpacked
                                     // content remains.
                                     var zipTarget = item.Target + ".zip";
-                                    response = await DownloadFile(zipUrl, zipTarget, response2.Size ,retry)
+                                    response = await DownloadFile(zipUrl, zipTarget, zipSizeResponse.Size ,retry)
                                         .ConfigureAwait(false);
                                     await UnZip(zipTarget);
                                     File.Delete(zipTarget);
@@ -670,30 +670,30 @@ namespace RenriNex.Platform.Downloads
                         .ConfigureAwait(false))
                     {
 
-                        var rr = $"{urlToDownload}\n";
+                        var debugStatus = $"{urlToDownload}\n";
                         foreach (var httpHeader in response.Headers)
                         {
-                            rr += httpHeader.Key+":";
+                            debugStatus += httpHeader.Key+":";
                             foreach (var value in httpHeader.Value)
                             {
-                                rr += value + ";";
+                                debugStatus += value + ";";
                             }
 
-                            rr += "\n";
+                            debugStatus += "\n";
                         }
 
                         foreach (var httpHeader in response.Content.Headers)
                         {
-                            rr += httpHeader.Key+":";
+                            debugStatus += httpHeader.Key+":";
                             foreach (var value in httpHeader.Value)
                             {
-                                rr += value + ";";
+                                debugStatus += value + ";";
                             }
 
-                            rr += "\n";
+                            debugStatus += "\n";
                         }
 
-                        CdnClient.DebugStatus = rr;
+                        CdnClient.DebugStatus = debugStatus;
                         if (!response.IsSuccessStatusCode)
                         {
                             throw new Exception(Messages.NetworkError);
