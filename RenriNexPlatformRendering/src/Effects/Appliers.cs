@@ -15,16 +15,14 @@ namespace RenriNex.Platform.Rendering.Effects
         
         public unsafe void ApplyMatrixLink( Microsoft.Xna.Framework.Graphics.EffectParameter nativeParameter,  MatrixLink value )
         {
-            var linkedMatrix = value;
-            
             // A missing link sets the identity matrix rather than leaving the previous value.
-            if ( linkedMatrix == null )
+            if ( value == null )
             {
                 nativeParameter.SetValue( Microsoft.Xna.Framework.Matrix.Identity );                
                 return;
             }
             
-            var val = linkedMatrix.Value;
+            var val = value.Value;
 
             // Reinterprets the matrix memory as the MonoGame matrix, which relies on both having
             // the same layout and size.
@@ -70,13 +68,13 @@ namespace RenriNex.Platform.Rendering.Effects
                         {
                             // The texture must implement INativeTexture wrapping a MonoGame
                             // texture.
-                            Texture.SetValue( ( ( Microsoft.Xna.Framework.Graphics.Texture ) (parameters.Texture as INativeTexture).NativeTexture ) );
+                            Texture.SetValue( (parameters.Texture as INativeTexture).NativeTexture );
                         }
                         // ShadowMap is optional in the shader, so the cached native parameter may
                         // be null.
                         if ( ShadowMap != null && parameters.ShadowMap != null )
                         {
-                            ShadowMap.SetValue( ( ( Microsoft.Xna.Framework.Graphics.Texture ) ( parameters.ShadowMap as INativeTexture ).NativeTexture ) );
+                            ShadowMap.SetValue( ( parameters.ShadowMap as INativeTexture ).NativeTexture );
                         }
         }        
     }
@@ -111,11 +109,11 @@ namespace RenriNex.Platform.Rendering.Effects
     
                 if (parameters.Texture != null)
                 {
-                    Texture.SetValue(((Microsoft.Xna.Framework.Graphics.Texture)(parameters.Texture as INativeTexture).NativeTexture));
+                    Texture.SetValue((parameters.Texture as INativeTexture).NativeTexture);
                 }
                 if (ShadowMap != null && parameters.ShadowMap != null)
                 {
-                    ShadowMap.SetValue(((Microsoft.Xna.Framework.Graphics.Texture)(parameters.ShadowMap as INativeTexture).NativeTexture));
+                    ShadowMap.SetValue((parameters.ShadowMap as INativeTexture).NativeTexture);
                 }
             }
         }
@@ -172,11 +170,11 @@ namespace RenriNex.Platform.Rendering.Effects
                 
                 if (parameters.Texture != null)
                 {
-                    Texture.SetValue(((Microsoft.Xna.Framework.Graphics.Texture)(parameters.Texture as INativeTexture).NativeTexture));
+                    Texture.SetValue((parameters.Texture as INativeTexture).NativeTexture);
                 }
                 if (ShadowMap != null && parameters.ShadowMap != null)
                 {
-                    ShadowMap.SetValue(((Microsoft.Xna.Framework.Graphics.Texture)(parameters.ShadowMap as INativeTexture).NativeTexture));
+                    ShadowMap.SetValue((parameters.ShadowMap as INativeTexture).NativeTexture);
                 }
             }
         }
