@@ -56,9 +56,7 @@ namespace RenriNex.Platform.Rendering.Effects.ParameterMapping
 				NativeParameter.SetValue(Microsoft.Xna.Framework.Matrix.Identity);
 				return;
 			}
-			var val = value.Value;
-
-			ApplyNative(val);
+			ApplyNative(value.Value);
 		}
 
 

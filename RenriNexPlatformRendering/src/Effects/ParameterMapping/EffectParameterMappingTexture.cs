@@ -19,10 +19,10 @@ namespace RenriNex.Platform.Rendering.Effects.ParameterMapping
 				{
 					if (renderTarget.NativeTexture == texture.NativeTexture || texture == renderTarget)
 					{
-                        var texturee = PlatformFacade.TransparentTexture as INativeTexture;
-						if (texturee != null)
+                        var transparent = PlatformFacade.TransparentTexture as INativeTexture;
+						if (transparent != null)
 						{
-							NativeParameter.SetValue(texturee.NativeTexture);
+							NativeParameter.SetValue(transparent.NativeTexture);
 							return;
 						}
 					}
@@ -43,10 +43,10 @@ namespace RenriNex.Platform.Rendering.Effects.ParameterMapping
 				{
 					if (renderTarget.NativeTexture == tex.NativeTexture || tex == renderTarget)
 					{
-						var tex2 = PlatformFacade.TransparentTexture as INativeTexture;
-						if (tex2 != null)
+						var transparent = PlatformFacade.TransparentTexture as INativeTexture;
+						if (transparent != null)
 						{
-							NativeParameter.SetValue(tex2.NativeTexture);
+							NativeParameter.SetValue(transparent.NativeTexture);
 							return;
 						}
 					}
