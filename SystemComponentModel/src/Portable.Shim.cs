@@ -12,10 +12,9 @@ using System.Threading;
 namespace System.ComponentModel
 {
     /// <summary>
-    /// The cast value covers every AttributeTargets member, so the attribute may be placed on any
-    /// target. It may also be repeated.
+    /// The attribute may be placed on any target. It may also be repeated.
     /// </summary>
-    [AttributeUsage((AttributeTargets)32767, AllowMultiple = true, Inherited = true)]
+    [AttributeUsage(AttributeTargets.All, AllowMultiple = true, Inherited = true)]
     public sealed class EditorAttribute : Attribute
     {
         public EditorAttribute(Type type, Type baseType)
