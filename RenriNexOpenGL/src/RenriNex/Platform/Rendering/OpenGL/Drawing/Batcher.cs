@@ -169,7 +169,7 @@ namespace RenriNex.Platform.Rendering.OpenGL.Drawing
       else if (_effect == RenderEffects.Highlight)
       {
         // Highlight keeps the caller's colorScale and adds the highlight color.
-        _batcherConfig.effect = 7;
+        _batcherConfig.effect = (int)global::llge.GraphicsEffects.EffectTextureColorHighlight;
         _highlightConfig.texture = texture.GetId();
         _highlightConfig.highlightColor = highlightColor.Value;
         fixed (global::llge.HighlightConfig* highlightConfigPtr = &_highlightConfig)
@@ -182,7 +182,7 @@ namespace RenriNex.Platform.Rendering.OpenGL.Drawing
       }
       else if (RenderFactory.UseLighting&&RenderDriver.Lighting)
       {
-        _batcherConfig.effect = 1;
+        _batcherConfig.effect = (int)global::llge.GraphicsEffects.EffectTextureLightmapColor;
         _lightConfig.texture = texture.GetId();
         // With no lightmap set, 0 is passed as its id.
         if (_lightmap != null)
@@ -204,7 +204,7 @@ namespace RenriNex.Platform.Rendering.OpenGL.Drawing
       else
       {
         // The default branch also passes the texture's alpha id.
-        _batcherConfig.effect = 0;
+        _batcherConfig.effect = (int)global::llge.GraphicsEffects.EffectTextureColor;
         _effectConfig.texture = texture.GetId();
         _effectConfig.alpha = texture.GetAlphaId();
         fixed (global::llge.BatcherConfig* batcherConfigPtr = &_batcherConfig)
@@ -335,13 +335,13 @@ namespace RenriNex.Platform.Rendering.OpenGL.Drawing
       {
         fixed (ushort* indicesPtr = indices)
         {
-          _batcherConfig.blendMode = 1;
+          _batcherConfig.blendMode = (int)global::llge.BlendMode.Alpha;
           _batcherConfig.vertices = new IntPtr(pointsPtr);
           _batcherConfig.verticesCount = pointsCount;
           _batcherConfig.indices = new IntPtr(indicesPtr);
           _batcherConfig.indicesCount = indicesCount;
           _batcherConfig.colorScale = colorScale;
-          _batcherConfig.effect = 0;
+          _batcherConfig.effect = (int)global::llge.GraphicsEffects.EffectTextureColor;
           _batcherConfig.texture = nativeTexture.GetTextureInstance();
           _effectConfig.texture = nativeTexture.GetId();
           _effectConfig.alpha = nativeTexture.GetAlphaId();
