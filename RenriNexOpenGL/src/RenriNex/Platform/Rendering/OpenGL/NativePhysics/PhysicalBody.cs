@@ -46,17 +46,17 @@ namespace RenriNex.Platform.Rendering.OpenGL.NativePhysics
 
         private llge.PhysicsFixtureConfig ConvertFixtureConfig(PhysicsFixtureConfig config)
         {
-            var action = new llge.PhysicsFixtureConfig();
-            action.density = config.Density;
-            action.friction = config.Friction;
-            action.bonce = config.Bonce;
+            var nativeConfig = new llge.PhysicsFixtureConfig();
+            nativeConfig.density = config.Density;
+            nativeConfig.friction = config.Friction;
+            nativeConfig.bonce = config.Bonce;
             // The native config takes flags as unsigned integers, so the bool becomes 1 or 0 and
             // the group enums are cast to their raw bits.
-            action.isSensor = (uint)(config.IsSensor ? 1 : 0);
-            action.collidesWith = (uint)config.CollidesWith;
-            action.collisionGroup = (uint)config.CollisionGroup;
+            nativeConfig.isSensor = (uint)(config.IsSensor ? 1 : 0);
+            nativeConfig.collidesWith = (uint)config.CollidesWith;
+            nativeConfig.collisionGroup = (uint)config.CollisionGroup;
 
-            return action;
+            return nativeConfig;
         }
 
         public IContactIterator GetContactIterator()

@@ -78,11 +78,11 @@ namespace RenriNex.Platform.Rendering.OpenGL.NativePhysics
         {
             fixed (Vector2* o = _overlapResult)
             {
-                fixed (Vector2* o2 = vertices)
+                fixed (Vector2* verticesPtr = vertices)
                 {
-                    var action = Fixture.TestPolygonOverlapEx(x, y, new IntPtr(o2), (uint)vertices.Length, new IntPtr(o));
+                    var overlaps = Fixture.TestPolygonOverlapEx(x, y, new IntPtr(verticesPtr), (uint)vertices.Length, new IntPtr(o));
                     contactPoint = _overlapResult[0];
-                    return action;
+                    return overlaps;
                 }
             }
         }
@@ -98,9 +98,9 @@ namespace RenriNex.Platform.Rendering.OpenGL.NativePhysics
 
             fixed (Vector2* o = _overlapResult)
             {
-                var action = Fixture.TestOverlapEx(physicalFixture.Fixture, new IntPtr(o));
+                var overlaps = Fixture.TestOverlapEx(physicalFixture.Fixture, new IntPtr(o));
                 contactPoint = _overlapResult[0];
-                return action;
+                return overlaps;
             }
         }
 

@@ -41,10 +41,10 @@ namespace RenriNex.Platform.Rendering.OpenGL.NativePhysics
         public IPhysicalBody CreatePhysicalBody(BodyType type, float x, float y, float rotation, bool fixedRotation, object userData)
         {
             var nativeBody = _world.CreatePhysicalBody((llge.PhysicalBodyType)type, x, y, rotation, fixedRotation);
-            var action = new PhysicalBody(this, nativeBody, userData);
+            var body = new PhysicalBody(this, nativeBody, userData);
             // Add throws if this native pointer is already registered.
-            _bodies.Add(nativeBody.ClassInstance, action);
-            return action;
+            _bodies.Add(nativeBody.ClassInstance, body);
+            return body;
         }
 
         public void DisposePhysicalBody(IPhysicalBody body)
@@ -118,10 +118,10 @@ namespace RenriNex.Platform.Rendering.OpenGL.NativePhysics
             _rayCastResult[0].resultColisionGroup = 0;
             _rayCastResult[0].resultRaycastGroup = 0;
 
-            bool action;
+            bool hit;
             fixed (llge.RayCastResult* o = _rayCastResult)
             {
-                action = _world.MakeRayCastFirstEx(p0.x, p0.Y, p1.x, p1.y, raycastMask, (uint)mask, ignoreSensors, new IntPtr(o));
+                hit = _world.MakeRayCastFirstEx(p0.x, p0.Y, p1.x, p1.y, raycastMask, (uint)mask, ignoreSensors, new IntPtr(o));
             }
 
 
@@ -132,7 +132,7 @@ namespace RenriNex.Platform.Rendering.OpenGL.NativePhysics
             result.ColisionGroup = (PhysicalGroup)_rayCastResult[0].resultColisionGroup;
             result.RaycastGroup = (ushort)_rayCastResult[0].resultRaycastGroup;
             result.Body = _rayCastResult[0].body;
-            return action;
+            return hit;
         }
     }
 }

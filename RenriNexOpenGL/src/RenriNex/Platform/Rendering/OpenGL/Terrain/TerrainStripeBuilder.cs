@@ -102,18 +102,18 @@ namespace RenriNex.Platform.Rendering.OpenGL.Terrain
 
             // Each edge is copied out as exactly four points, which the native side writes into
             // the pinned array of that size.
-            var action = new Vector2[_builder.GetEdgesCount()][];
+            var edges = new Vector2[_builder.GetEdgesCount()][];
 
-            for (int i = 0; i < action.Length; i++)
+            for (int i = 0; i < edges.Length; i++)
             {
-                action[i] = new Vector2[4];
-                fixed (Vector2* o = action[i])
+                edges[i] = new Vector2[4];
+                fixed (Vector2* o = edges[i])
                 {
                     _builder.GetEdge(i, new IntPtr(o));
                 }
             }
 
-            return action;
+            return edges;
         }
 
     }
