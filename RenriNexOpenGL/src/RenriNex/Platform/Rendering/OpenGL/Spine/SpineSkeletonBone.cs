@@ -33,7 +33,7 @@ namespace RenriNex.Platform.Rendering.OpenGL.Spine
 
     public Vector GetPosition()
     {
-      return new Vector(_bone.GetX(), _bone.GetY()); ;
+      return new Vector(_bone.GetX(), _bone.GetY());
     }
 
     /// <summary>
