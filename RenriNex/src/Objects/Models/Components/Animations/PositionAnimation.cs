@@ -32,12 +32,12 @@ namespace RenriNex.Objects.Models.Components.Animations
         public void SetTranslate(Vector to, float duration, AnimationInterpolator ease)
         {
             Frames.Clear();
-            var item1 = NewFrame(0);
-            item1.Interpolator = ease;
-            item1.Position = Source.Transform.Position;
-            var item2 = NewFrame(duration);
-            item2.Position = to;
-            item2.Interpolator = ease;
+            var startFrame = NewFrame(0);
+            startFrame.Interpolator = ease;
+            startFrame.Position = Source.Transform.Position;
+            var endFrame = NewFrame(duration);
+            endFrame.Position = to;
+            endFrame.Interpolator = ease;
             ActualTime = 0;
         }
 

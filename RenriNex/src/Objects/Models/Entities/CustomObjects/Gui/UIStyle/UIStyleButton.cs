@@ -197,7 +197,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
                     if (resourceImage != null)
                     {
                         var height1 = innerBouds.GetHeight();
-                        var num3 = resourceImage.GetSizeY();
+                        var imageHeight = resourceImage.GetSizeY();
                         var vm4 = drawer.GetTextHeight(innerBouds, currentStyle.Font,
                             textValue,
                             currentStyle.HorizontalAlign);
@@ -208,7 +208,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui.UIStyle
                                 // With top alignment the icon takes the top part, then the offset
                                 // is cut from the bottom of what is left and the text goes into
                                 // the rest.
-                                var vs3 = UIDrawer.DivideBoundsV(innerBouds, height1 - num3);
+                                var vs3 = UIDrawer.DivideBoundsV(innerBouds, height1 - imageHeight);
 
                                 drawer.DrawIcon(scene, vs3[1], resourceImage, currentStyle.VerticalAlign,
                                     currentStyle.HorizontalAlign);
