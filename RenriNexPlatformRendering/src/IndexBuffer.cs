@@ -15,14 +15,8 @@ namespace RenriNex.Platform.Rendering
 		public IndexBuffer(IGraphicsDeviceHolder graphicsDeviceService, int count)
 		{
 			_graphicsDeviceService = graphicsDeviceService;
-			NativeIndexBuffer = new Microsoft.Xna.Framework.Graphics.IndexBuffer(
-				_graphicsDeviceService.GraphicsDevice,
-				IndexElementSize.SixteenBits,
-				count,
-				BufferUsage.None
-				);
-
 			IndicesCount = count;
+			AllocateBuffer();
 		}
 
         public void Set()
