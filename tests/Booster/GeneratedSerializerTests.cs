@@ -13,8 +13,30 @@ using Xunit;
 
 namespace WelveVo.Tests.Booster
 {
+    [Collection("PlatformFacade")]
     public class GeneratedSerializerTests
     {
+        /// <summary>
+        /// Runs the body with the serializer registry given and the app's marshaller (structs such as
+        /// colours and vectors are written as their bytes through it), then puts back the previous ones.
+        /// </summary>
+        internal static void WithSerializers(ISerializerBooster booster, Action body)
+        {
+            var previous = PlatformFacade.SerializerBooster;
+            var previousMarshall = PlatformFacade.Marshall;
+            PlatformFacade.SerializerBooster = booster;
+            PlatformFacade.Marshall = new app::WelveVo.Marshall();
+            try
+            {
+                body();
+            }
+            finally
+            {
+                PlatformFacade.SerializerBooster = previous;
+                PlatformFacade.Marshall = previousMarshall;
+            }
+        }
+
         // The registry the engine consults, over RenriNexSerializerBooster's generated SerializerBooster; it notes which types
         // the generated code saved, loaded and cloned. A type missing from it would be written as null and
         // cloned through the reflection fallback.
@@ -106,13 +128,8 @@ namespace WelveVo.Tests.Booster
         [Fact]
         public void BehaviourOptionsAndSceneObjectSaveLoadAndCloneThroughGeneratedCode()
         {
-            var previous = PlatformFacade.SerializerBooster;
-            var previousMarshall = PlatformFacade.Marshall;
             var booster = new RecordingBooster();
-            PlatformFacade.SerializerBooster = booster;
-            // Structs (colours, vectors) are written as their bytes, through the app's marshaller.
-            PlatformFacade.Marshall = new app::WelveVo.Marshall();
-            try
+            WithSerializers(booster, () =>
             {
                 // The generated classes are what the registry holds for these types.
                 Assert.IsType<ExtensionSerializerStandartBehaviorsStrongmenPlayerPlayerArcadeBehaviorSharedOptions>(
@@ -138,22 +155,13 @@ namespace WelveVo.Tests.Booster
                 Assert.Contains(typeof(PlayerArcadeBehaviorSharedOptions), booster.Cloned);
                 Assert.Contains(typeof(PlayerArcadeBehaviorInternalOptions), booster.Cloned);
                 Assert.Contains(typeof(Spline), booster.Cloned);
-            }
-            finally
-            {
-                PlatformFacade.SerializerBooster = previous;
-                PlatformFacade.Marshall = previousMarshall;
-            }
+            });
         }
 
         [Fact]
         public void AControlsSizeSurvivesSaveLoadAndCloneAsItsCorners()
         {
-            var previous = PlatformFacade.SerializerBooster;
-            var previousMarshall = PlatformFacade.Marshall;
-            PlatformFacade.SerializerBooster = new SerializerBooster();
-            PlatformFacade.Marshall = new app::WelveVo.Marshall();
-            try
+            WithSerializers(new SerializerBooster(), () =>
             {
                 var button = new UIButton { Name = "play", Width = 400, Height = 300 };
 
@@ -164,12 +172,7 @@ namespace WelveVo.Tests.Booster
 
                 Assert.Equal(new[] { 400f, 300f }, new[] { loaded.Width, loaded.Height });
                 Assert.Equal(new[] { 400f, 300f }, new[] { clone.Width, clone.Height });
-            }
-            finally
-            {
-                PlatformFacade.SerializerBooster = previous;
-                PlatformFacade.Marshall = previousMarshall;
-            }
+            });
         }
     }
 }

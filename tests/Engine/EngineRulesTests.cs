@@ -7,7 +7,7 @@ using RenriNex.Mathematics.Geometry;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Platform;
-using WelveVo.Tests.App;
+using WelveVo.Tests.Booster;
 using Xunit;
 
 namespace WelveVo.Tests.Engine
@@ -116,10 +116,10 @@ namespace WelveVo.Tests.Engine
         [Fact]
         public void ReaderReadsDataWrittenUnderAChangedHeader()
         {
-            // The serializer booster and marshall are the ones the app's start puts in.
-            using (new RunningApp())
+            // The serializer booster and marshall that the app's start puts in.
+            var current = new RenriNex.SerializerBooster.SerializerBooster();
+            GeneratedSerializerTests.WithSerializers(current, () =>
             {
-                var current = PlatformFacade.SerializerBooster;
                 var types = new MemoryStream();
                 var data = new MemoryStream();
                 PlatformFacade.SerializerBooster = new OlderBooster(current);
@@ -139,7 +139,7 @@ namespace WelveVo.Tests.Engine
                 Assert.Equal(7, loaded.Items[0].Value);
                 Assert.Equal("lives", loaded.Items[1].Name);
                 Assert.Equal(3, loaded.Items[1].Value);
-            }
+            });
         }
 
         [Fact]
