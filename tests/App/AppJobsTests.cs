@@ -94,48 +94,24 @@ namespace WelveVo.Tests.App
         [Fact]
         public void TheAlarmAsksTheDownloaderForExpansionFiles()
         {
-            var output = new StringWriter();
-            var previous = Console.Out;
-            Console.SetOut(output);
-            try
-            {
-                new AlarmReceiver().OnReceive(_activity, new Intent("alarm"));
-            }
-            finally
-            {
-                Console.SetOut(previous);
-            }
+            var output = ConsoleOutputOf(() => new AlarmReceiver().OnReceive(_activity, new Intent("alarm")));
             // Asked for the app's expansion files: the store lists none, so nothing is to download.
-            Assert.Contains("I/DownloaderService: no expansion files to download for " + _activity.PackageName, output.ToString());
+            Assert.Contains("I/DownloaderService: no expansion files to download for " + _activity.PackageName, output);
         }
 
-        [Fact]
-        public async Task CdnFilesDownloadThroughThePortableClient()
+        [Theory]
+        [InlineData("bundle.bin")]
+        // A bundle: the CDN holds the bundle itself and no zip of it (404).
+        [InlineData("game-mp3-pkm-common.welvevo")]
+        public async Task CdnFilesDownloadThroughThePortableClient(string file)
         {
             var data = Encoding.UTF8.GetBytes("bundle bytes " + Guid.NewGuid());
-            var target = Path.Combine(_prefs, "downloads", "bundle.bin");
+            var target = Path.Combine(_prefs, "downloads", file);
             Directory.CreateDirectory(Path.GetDirectoryName(target));
-            using (var server = new TinyHttpServer(request => request.Url.AbsolutePath == "/cdn/bundle.bin" ? data : null))
+            using (var server = new TinyHttpServer(request => request.Url.AbsolutePath == "/cdn/" + file ? data : null))
             {
                 var client = new PortableDownloadClientFactory().CreateDownloadClient(new DownloadConfig {CTokenSource = new CancellationTokenSource()});
-                var hash = SHA1.HashData(data);
-                var response = await client.Download(new IDownloadRequest[] {new DownloadRequest(server.Url + "cdn/bundle.bin", target, true, hash, data.Length, 0)}, false);
-                Assert.True(response.IsSuccess, response.Message);
-            }
-            Assert.Equal(data, File.ReadAllBytes(target));
-        }
-
-        [Fact]
-        public async Task ABundleWithNoZipOnTheCdnDownloadsFromItsOwnUrl()
-        {
-            var data = Encoding.UTF8.GetBytes("bundle bytes " + Guid.NewGuid());
-            var target = Path.Combine(_prefs, "downloads", "game-mp3-pkm-common.welvevo");
-            Directory.CreateDirectory(Path.GetDirectoryName(target));
-            // The CDN holds the bundle itself and no zip of it (404).
-            using (var server = new TinyHttpServer(request => request.Url.AbsolutePath == "/cdn/game-mp3-pkm-common.welvevo" ? data : null))
-            {
-                var client = new PortableDownloadClientFactory().CreateDownloadClient(new DownloadConfig {CTokenSource = new CancellationTokenSource()});
-                var response = await client.Download(new IDownloadRequest[] {new DownloadRequest(server.Url + "cdn/game-mp3-pkm-common.welvevo", target, true, SHA1.HashData(data), data.Length, 0)}, false);
+                var response = await client.Download(new IDownloadRequest[] {new DownloadRequest(server.Url + "cdn/" + file, target, true, SHA1.HashData(data), data.Length, 0)}, false);
                 Assert.True(response.IsSuccess, response.Message);
             }
             Assert.Equal(data, File.ReadAllBytes(target));
@@ -199,21 +175,30 @@ namespace WelveVo.Tests.App
         [Fact]
         public void APushMessageBecomesANotification()
         {
+            var message = new Intent("com.google.android.c2dm.intent.RECEIVE");
+            message.PutExtra("subject", "New level");
+            message.PutExtra("body", "Come and play");
+
+            var output = ConsoleOutputOf(() => new PushHandlerBroadcastReceiver().OnReceive(_activity, message));
+
+            Assert.Contains("notify 1: New level - Come and play", output);
+        }
+
+        /// <summary>What the action prints to the console, where Android's log goes.</summary>
+        private static string ConsoleOutputOf(Action action)
+        {
             var output = new StringWriter();
             var previous = Console.Out;
             Console.SetOut(output);
             try
             {
-                var message = new Intent("com.google.android.c2dm.intent.RECEIVE");
-                message.PutExtra("subject", "New level");
-                message.PutExtra("body", "Come and play");
-                new PushHandlerBroadcastReceiver().OnReceive(_activity, message);
+                action();
             }
             finally
             {
                 Console.SetOut(previous);
             }
-            Assert.Contains("notify 1: New level - Come and play", output.ToString());
+            return output.ToString();
         }
 
         /// <summary>
