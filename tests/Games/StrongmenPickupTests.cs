@@ -16,12 +16,13 @@ namespace WelveVo.Tests.Games
     public class StrongmenPickupTests
     {
         [Fact]
-        public void TheRunnersBodyPicksUpTheCoinOnItsPath()
+        public void TheRunnersBodyPicksUpTheCoinOnItsPathAndTheLevelEndScreenSavesTheScore()
         {
             using (var app = GameLevel.Play())
             {
                 var scene = (GameScene) app.SceneManager.Scene;
                 var hero = scene.FindObjectByName("hero");
+                var score = scene.Gui.FindObjectByName("score");
                 Assert.Equal(0f, SharedData.LevelCoinsCount);
 
                 GameLevel.Until(app, () => SharedData.LevelCoinsCount == 1f);
@@ -29,17 +30,6 @@ namespace WelveVo.Tests.Games
                 // Picked as the body reached the coin (x 300, sensor radius 32, body radius 40).
                 Assert.InRange(hero.PhisicalBody.Position.x, 200f, 300f);
                 Assert.Equal("1", ((TextItem) scene.Gui.FindObjectByName("coin_count")).Text);
-            }
-        }
-
-        [Fact]
-        public void TheLevelEndScreenSavesTheScoreAndUnlocksItsAchievement()
-        {
-            using (var app = GameLevel.Play())
-            {
-                var scene = (GameScene) app.SceneManager.Scene;
-                var score = scene.Gui.FindObjectByName("score");
-                GameLevel.Until(app, () => SharedData.LevelCoinsCount == 1f);
                 Assert.DoesNotContain(PlatformFacade.GameService.GetAchievements(), a => a.Id == "pirates");
 
                 // The level ends: its score screen shows.
