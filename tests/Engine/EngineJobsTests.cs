@@ -46,8 +46,7 @@ namespace WelveVo.Tests.Engine
             var resources = new ResourceFolder();
             resources.Resources.Add(image);
             var scene = Menu();
-            var layer = new Layer(scene, "sprites");
-            scene.Layers.Add(layer);
+            var layer = scene.AddLayerSilent("sprites");
             for (var i = 0; i < sprites; i++)
             {
                 GameLevel.Sprite(layer, null, "sprite" + i, image, 100 + 120 * i, -300);
@@ -73,13 +72,12 @@ namespace WelveVo.Tests.Engine
         public void ATouchOnAGuiButtonRunsItsClickScript()
         {
             var scene = Menu();
-            var layer = new Layer(scene.Gui, "buttons");
-            scene.Gui.Layers.Add(layer);
+            var layer = scene.Gui.AddLayerSilent("buttons");
             var click = new Event { Name = "OnPlay", Sync = true };
             click.Script.Commands.Add(new ScriptCommand { ScriptText = "variable.SetValue('pressed', sender.Name)" });
             scene.Gui.EventBusData.Add(new BusEvent { ActionName = "OnPlay", EventHandler = click });
             // The middle of the screen is the gui's (512, -384).
-            layer.Objects.Add(new UIButton { Name = "play", Layer = layer, Transform = new ObjectTransform { Position = new Vector(512, -384, 0) }, UserInteractions = true, Click = click });
+            GameLevel.Add(layer, null, new UIButton { Name = "play", UserInteractions = true, Click = click }, 512, -384);
 
             using (var app = new RunningApp(new ResourceFolder(), scene))
             {
@@ -96,8 +94,7 @@ namespace WelveVo.Tests.Engine
         public void ATimerWithNoIntervalFiresEveryFrame()
         {
             var scene = Menu();
-            var layer = new Layer(scene, "timers");
-            scene.Layers.Add(layer);
+            var layer = scene.AddLayerSilent("timers");
             var tick = new Event { Name = "OnTick", Sync = true };
             tick.Script.Commands.Add(new ScriptCommand { ScriptText = "variable.SetValue('ticks', variable.GetValue('ticks', 0) + 1)" });
             scene.EventBusData.Add(new BusEvent { ActionName = "OnTick", EventHandler = tick });
@@ -229,9 +226,8 @@ namespace WelveVo.Tests.Engine
         private static GameScene SliderMenu()
         {
             var scene = Menu();
-            var layer = new Layer(scene.Gui, "controls");
-            scene.Gui.Layers.Add(layer);
-            layer.Objects.Add(new UISlider { Name = "volume", Layer = layer, Transform = new ObjectTransform { Position = new Vector(512, -384, 0) }, UserInteractions = true, Width = 400, Min = -100, Max = 100, Value = 0 });
+            var layer = scene.Gui.AddLayerSilent("controls");
+            GameLevel.Add(layer, null, new UISlider { Name = "volume", UserInteractions = true, Width = 400, Min = -100, Max = 100, Value = 0 }, 512, -384);
             return scene;
         }
 
@@ -253,14 +249,11 @@ namespace WelveVo.Tests.Engine
         [Fact]
         public void ASliderSnapsItsValueToTheNearestStep()
         {
-            using (var app = new RunningApp(new ResourceFolder(), SliderMenu()))
-            {
-                var slider = (UISlider) ((GameScene) app.SceneManager.Scene).Gui.FindObjectByName("volume");
+            var slider = new UISlider { Min = -100, Max = 100, Value = 0 };
 
-                slider.Value = 32;
+            slider.Value = 32;
 
-                Assert.Equal(30, slider.Value);
-            }
+            Assert.Equal(30, slider.Value);
         }
 
         [Fact]
@@ -272,8 +265,7 @@ namespace WelveVo.Tests.Engine
             resources.Resources.Add(hero);
             resources.Resources.Add(pirate);
             var scene = Menu();
-            var layer = new Layer(scene, "skeletons");
-            scene.Layers.Add(layer);
+            var layer = scene.AddLayerSilent("skeletons");
             foreach (var resource in new[] { hero, pirate })
             {
                 layer.Objects.Add(new Skeleton { Name = resource.FilesName, SkeletonResource = resource, Layer = layer });

@@ -51,10 +51,8 @@ namespace WelveVo.Tests.Games
             scene.Camera.MaxX = 10000;
             scene.Camera.MinY = -1000;
             scene.Camera.MaxY = 1000;
-            var layer = new Layer(scene, "main");
-            scene.Layers.Add(layer);
-            var gui = new Layer(scene.Gui, "hud");
-            scene.Gui.Layers.Add(gui);
+            var layer = scene.AddLayerSilent("main");
+            var gui = scene.Gui.AddLayerSilent("hud");
 
             // The ground's top is at y -100.
             var ground = Add(layer, null, new SpriteItem(layer, "ground"), 0, 0);

@@ -56,8 +56,7 @@ namespace WelveVo.Tests.Games
         public void TheNextMagneticLabyrinthStartsWhereTheMagnetAlreadyIs()
         {
             var scene = new GameScene {Name = "magnet", Gui = new GuiScene {Name = "magnet_gui"}};
-            var layer = new Layer(scene, "main");
-            scene.Layers.Add(layer);
+            var layer = scene.AddLayerSilent("main");
             foreach (var name in new[] {"magnet", "maze", "ball", "start", "end"})
             {
                 layer.Objects.Add(new SpriteItem(layer, name) {Layer = layer});
