@@ -114,9 +114,7 @@ namespace RenriNex.Engine.Content
 
         public SkeletonResourceData LoadSkeletonData(ResourceSkeletonAnimation skeletonResource)
         {
-            // Keyed by ResourceFile combined with FilesName, so each skeleton in a folder has its
-            // own cache entry.
-            var key = Path.Combine(skeletonResource.ResourceFile, skeletonResource.FilesName);
+            var key = SkeletonKey(skeletonResource);
             if (_skeletons.ContainsKey(key))
             {
                 return _skeletons[key];
@@ -161,6 +159,15 @@ namespace RenriNex.Engine.Content
             }
             _skeletons.Add(key, data);
             return data;
+        }
+
+        /// <summary>
+        /// The cache key of a skeleton: its ResourceFile combined with its FilesName, so each skeleton
+        /// in a folder has its own cache entry.
+        /// </summary>
+        public static string SkeletonKey(ResourceSkeletonAnimation skeletonResource)
+        {
+            return Path.Combine(skeletonResource.ResourceFile, skeletonResource.FilesName);
         }
 
         public void UnLoadSkeletonData(string key)
@@ -434,8 +441,7 @@ namespace RenriNex.Engine.Content
 
         public void UnLoadSkeletonData(BasicScene scene, ResourceSkeletonAnimation skeletonResource)
         {
-            GetTexturesForScene(scene).UnLoadSkeletonData(System.IO.Path.Combine(skeletonResource.ResourceFile,
-                skeletonResource.FilesName));
+            GetTexturesForScene(scene).UnLoadSkeletonData(TexturesContent.SkeletonKey(skeletonResource));
         }
 
         /// <summary>
