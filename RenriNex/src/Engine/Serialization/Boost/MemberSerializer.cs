@@ -173,10 +173,7 @@ namespace RenriNex.Engine.Serialization.Boost
 				}
 				var ownSerTable = Tables[serTable.Key];
 				foreach (var serObject in serTable.Value.Objects) {
-					if (ownSerTable.ExistsObject(serObject.Value)) continue;
-					ownSerTable.ObjectToValue.Add(serObject.Value, serObject);
-					ownSerTable.KeyToValue.Add(serObject.Key, serObject);
-					ownSerTable.Objects.Add(serObject);
+					if (!ownSerTable.ExistsObject(serObject.Value)) ownSerTable.Add(serObject.Value, serObject);
 				}
 			}
 		}
@@ -233,10 +230,17 @@ namespace RenriNex.Engine.Serialization.Boost
 			var obj = new SerializeObject { Rows = new object[TypeCache.SerializationMembers.Count] };
 			var id = value as IId;
 			obj.Key = id != null ? id.Id : Guid.NewGuid().ToString();
+			Add(value, obj);
+			return obj;
+		}
+
+		/// <summary>
+		/// Adds an entry under its key and the object it stands for.
+		/// </summary>
+		public void Add(object value, SerializeObject obj) {
 			ObjectToValue.Add(value, obj);
 			KeyToValue.Add(obj.Key, obj);
 			Objects.Add(obj);
-			return obj;
 		}
 	}
 }
