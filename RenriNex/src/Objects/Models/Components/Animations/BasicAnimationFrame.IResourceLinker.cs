@@ -12,10 +12,7 @@ namespace RenriNex.Objects.Models.Components.Animations
             // Renew refreshes the sound reference against the package before it is reported, so
             // callers get the current instance.
             Resource.Renew(ref this.SoundInternal, package);
-            if (this.Sound == null)
-                return new Resource[0];
-
-            return new Resource[] { this.Sound };
+            return GetResources();
         }
 
         public IEnumerable<IResourceLinker> GetSubLinkers()
