@@ -280,9 +280,17 @@ namespace RenriNex.Objects
             await SceneManager.ExecuteInUpdateAsync(() => { Log.Instance.Message("acion executed !!!!!"); }, "cdn");
 
             Log.Instance.Message("done: await SceneManager.ExecuteInUpdate(() => { });");
+            ReleaseCancellation();
+            return response.IsSuccess;
+        }
+
+        /// <summary>
+        /// Disposes the shared token source and forgets it, so no later call cancels a disposed one.
+        /// </summary>
+        private static void ReleaseCancellation()
+        {
             CancellationTokenSource?.Dispose();
             CancellationTokenSource = null;
-            return response.IsSuccess;
         }
 
         public static BundlesManifest GetManifest()
@@ -547,7 +555,7 @@ namespace RenriNex.Objects
             {
                 if (cancellable && CancellationTokenSource.IsCancellationRequested)
                 {
-                    CancellationTokenSource.Dispose();
+                    ReleaseCancellation();
                     return false;
                 }
 
@@ -564,13 +572,12 @@ namespace RenriNex.Objects
                 }
                 catch (OperationCanceledException)
                 {
-                    CancellationTokenSource.Dispose();
+                    ReleaseCancellation();
                     return false;
                 }
             }
 
-            CancellationTokenSource?.Dispose();
-            CancellationTokenSource = null;
+            ReleaseCancellation();
             return true;
         }
 
@@ -604,8 +611,6 @@ namespace RenriNex.Objects
             var waitConnectionResult = await WaitForConnection(manager, true);
             if (!waitConnectionResult)
             {
-                CancellationTokenSource?.Dispose();
-                CancellationTokenSource = null;
                 return false;
             }
 
