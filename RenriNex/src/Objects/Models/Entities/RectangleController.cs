@@ -68,7 +68,6 @@ namespace RenriNex.Objects.Models.Entities
 		readonly IRectangle _rectangleSource;
 
 		Vector _centr;
-		Matrix _matrix;
 
 		public RectangleController(IRectangle rectangleSource) {
 			_rectangleSource = rectangleSource;
@@ -83,7 +82,7 @@ namespace RenriNex.Objects.Models.Entities
 				_rectangleSource.LeftTopX = -value / 2f;
 				_rectangleSource.RightBottomX = value / 2f;
 
-				Build(false);
+				Build();
 			}
 		}
 
@@ -94,7 +93,7 @@ namespace RenriNex.Objects.Models.Entities
 				// Keeps the left edge fixed and moves only the right edge.
 				_rectangleSource.RightBottomX = _rectangleSource.LeftTopX + value;
 
-				Build(false);
+				Build();
 			}
 		}
 
@@ -105,7 +104,7 @@ namespace RenriNex.Objects.Models.Entities
 				_rectangleSource.LeftTopY = -value / 2f;
 				_rectangleSource.RightBottomY = value / 2f;
 
-				Build(false);
+				Build();
 			}
 		}
 
@@ -116,7 +115,7 @@ namespace RenriNex.Objects.Models.Entities
 				// Keeps the top edge fixed and moves the bottom edge downward.
 				_rectangleSource.RightBottomY = _rectangleSource.LeftTopY - value;
 
-				Build(false);
+				Build();
 			}
 		}
 
@@ -133,8 +132,9 @@ namespace RenriNex.Objects.Models.Entities
 			return res;
 		}
 
-		internal void Build(bool test = true) {
-			var m = _rectangleSource.Source.GetFullTransform(true);
+		internal void Build() {
+			// Refreshes the object's cached full transform.
+			_rectangleSource.Source.GetFullTransform(true);
 
 			// Swaps corners after a drag past the opposite edge, so Width and Height never come
 			// out negative.
@@ -151,9 +151,6 @@ namespace RenriNex.Objects.Models.Entities
 			}
 
 			_centr = (_rectangleSource.LeftTop + _rectangleSource.RightBottom) / 2f;
-
-			if (test && Matrix.Equal(_matrix, m, BranoniaMathUtils.FloatTolerance)) return;
-			_matrix = m;
 		}
 
 		public void FillCollider(CompoundCollider collider) {
@@ -332,7 +329,7 @@ namespace RenriNex.Objects.Models.Entities
 					_rectangleSource.Source.Transform.Position = new Vector(np1.X, np1.Y, np.Z);
 				}
 
-				Build(false);
+				Build();
 				return;
 			}
 
@@ -358,7 +355,7 @@ namespace RenriNex.Objects.Models.Entities
 				_rectangleSource.RightBottomX = rtp.x;
 			}
 
-			Build(false);
+			Build();
 		}
 
 		public void CanvasRender(Canvas canvas) {

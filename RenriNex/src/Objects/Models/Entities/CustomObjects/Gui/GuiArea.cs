@@ -65,7 +65,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui
         {
             base.LoadAssets(content);
 
-            _rectangleController.Build(false);
+            _rectangleController.Build();
 
             Bounds bbs = _rectangleController.GetBounds();
 
@@ -122,7 +122,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui
         /// </summary>
         public override Bounds GetSelfBounds()
         {
-            _rectangleController.Build(true);
+            _rectangleController.Build();
 
             return _rectangleController.GetBounds();
         }
@@ -154,7 +154,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects.Gui
 
         public override void Updated(UpdatedArgs e)
         {
-            _rectangleController.Build(false);
+            _rectangleController.Build();
 
             // Falls back to the default background, so Background is never null after the first
             // update.
