@@ -238,7 +238,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             // Stops every camera before starting the chosen one, so switching sides never leaves
             // two previews running.
             CameraFacade.Instance.CameraControler.StopAll();
-            if (CurrentCamera != null) CurrentCamera.StartPreview();
+            CurrentCamera?.StartPreview();
         }
 
         public override void Reset(bool lite)
@@ -275,8 +275,9 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             // in so the sprite still draws, while outside play mode null is returned.
             if (_photo != null) return new Texture(_photo);
 
-            if (CurrentCamera != null && CurrentCamera.PreviewTexture != null)
-                return new Texture(CurrentCamera.PreviewTexture);
+            var camera = CurrentCamera;
+            if (camera != null && camera.PreviewTexture != null)
+                return new Texture(camera.PreviewTexture);
 
             if (Package.PlayMode)
                 return new Texture(PlatformFacade.TransparentTexture);
@@ -288,8 +289,9 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
         {
             if (_photo1 != null) return new Texture(_photo1);
 
-            if (CurrentCamera != null && CurrentCamera.PreviewTexture1 != null)
-                return new Texture(CurrentCamera.PreviewTexture1);
+            var camera = CurrentCamera;
+            if (camera != null && camera.PreviewTexture1 != null)
+                return new Texture(camera.PreviewTexture1);
 
             if (Package.PlayMode) return new Texture(PlatformFacade.TransparentTexture);
 
@@ -376,7 +378,7 @@ namespace RenriNex.Objects.Models.Entities.CustomObjects
             var a3 = new Vector(ux1, uy1);
             // For a rotated camera each corner takes the diagonally opposite UV, turning the image
             // half a turn while the crop rectangle stays the same.
-            if (CurrentCamera != null && CurrentCamera.Rotate)
+            if (CurrentCamera?.Rotate == true)
             {
                 a0 = new Vector(ux1, uy1);
                 a1 = new Vector(ux1, uy);
