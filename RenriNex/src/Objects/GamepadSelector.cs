@@ -164,24 +164,20 @@ namespace RenriNex.Objects
 
         public void Update(SceneManagerUpdateMode updateMode, float time, Vector cameraPosition)
         {
+            var gamepad = PlatformFacade.Gamepad;
+            if (gamepad == null)
+                return;
+
             // While latched, input is ignored until the stick vector has zero length.
             if (_selected)
             {
-                var latchedGamepad = PlatformFacade.Gamepad;
-                if (latchedGamepad == null)
-                    return;
-
-                var vector = CalcualteGamepadVector(latchedGamepad);
+                var vector = CalcualteGamepadVector(gamepad);
                 if (vector.GetLength() > 0)
                     return;
 
                 _selected = false;
                 return;
             }
-
-            var gamepad = PlatformFacade.Gamepad;
-            if (gamepad == null)
-                return;
 
             // A press on the focused component uses up the frame, so focus does not move in it.
             if (_focusedComponent != null && IsButtonAPressed(gamepad))
