@@ -61,15 +61,7 @@ namespace RenriNex.Objects
 
                     if (!result)
                     {
-
-                        manager.IsLoading = false;
-                        manager.UpdateMode = SceneManagerUpdateMode.All;
-                        manager.AllowBeahviorsUpdate = true;
-                        manager.Content.SetContentType(ContentType.Atlas);
-                        manager.Package.UnblockSave();
-                        // Waiting scripts are released even when the download fails. Otherwise
-                        // AwaitDownloads callers would stay pending forever.
-                        CallFinishDownloadAwaiters();
+                        AbortSceneLoad(manager);
                         return;
                     }
 
@@ -88,13 +80,7 @@ namespace RenriNex.Objects
 
                     if (!result)
                     {
-
-                        manager.IsLoading = false;
-                        manager.UpdateMode = SceneManagerUpdateMode.All;
-                        manager.AllowBeahviorsUpdate = true;
-                        manager.Content.SetContentType(ContentType.Atlas);
-                        manager.Package.UnblockSave();
-                        CallFinishDownloadAwaiters();
+                        AbortSceneLoad(manager);
                         return;
                     }
 
@@ -229,6 +215,21 @@ namespace RenriNex.Objects
 
             BranoniaContext.Platform.AllowTurnOffDiplay(true);
             return result;
+        }
+
+        /// <summary>
+        /// Ends a scene load whose downloads failed: the manager updates and saves as before the
+        /// load, and waiting scripts are released even so. Otherwise AwaitDownloads callers would
+        /// stay pending forever.
+        /// </summary>
+        private static void AbortSceneLoad(SceneManager manager)
+        {
+            manager.IsLoading = false;
+            manager.UpdateMode = SceneManagerUpdateMode.All;
+            manager.AllowBeahviorsUpdate = true;
+            manager.Content.SetContentType(ContentType.Atlas);
+            manager.Package.UnblockSave();
+            CallFinishDownloadAwaiters();
         }
 
         /// <summary>
