@@ -1250,7 +1250,6 @@ namespace RenriNex.Objects
                 // below still fires.
                 if (Scene == scene)
                 {
-                    Package?.Delegate?.SceneLoadiongFinish?.Invoke();
                     return;
                 }
                 Content.BeginLoading();
@@ -1306,8 +1305,10 @@ namespace RenriNex.Objects
                 FinishSceneLoading();
                 Content.EndLoading();
             }
-
-            Package?.Delegate?.SceneLoadiongFinish?.Invoke();
+            finally
+            {
+                Package?.Delegate?.SceneLoadiongFinish?.Invoke();
+            }
         }
 
         private void EditorPostLoad(VisualObject obj)
