@@ -39,11 +39,7 @@ namespace RenriNex.Engine.Graphics
 			float w, h, x, y;
 			try
 			{
-				if (selectionRect.GetSize().GetLength() < 10 || selectionRect.GetSize().x == 0 || selectionRect.GetSize().y == 0)
-				{
-					selectionRect.Min -= 5;
-					selectionRect.Max += 5;
-				}
+				WidenSmallSelection(selectionRect);
 			}
 			catch (Exception ex)
 			{
@@ -58,6 +54,20 @@ namespace RenriNex.Engine.Graphics
 			y = ((selectionRect.Min.y + selectionRect.Max.y) / viewPortHeight - 1) * h;
 
 			return Matrix.CreateScaling(w, h) * Matrix.CreateTranslate(x, y);
+		}
+
+		/// <summary>
+		/// Grows a selection under 10 units across, or one with no width or no height, by 5 on
+		/// each side.
+		/// </summary>
+		private static void WidenSmallSelection(Bounds selectionRect)
+		{
+			var size = selectionRect.GetSize();
+			if (size.GetLength() < 10 || size.x == 0 || size.y == 0)
+			{
+				selectionRect.Min -= 5;
+				selectionRect.Max += 5;
+			}
 		}
 
 		/// <summary>
@@ -94,11 +104,7 @@ namespace RenriNex.Engine.Graphics
 		/// </summary>
 		public static Matrix CreateBoundsTransform(CameraBase camera, Bounds selectionRect)
 		{
-			if (selectionRect.GetSize().GetLength() < 10 || selectionRect.GetSize().x == 0 || selectionRect.GetSize().y == 0)
-			{
-				selectionRect.Min -= 5;
-				selectionRect.Max += 5;
-			}
+			WidenSmallSelection(selectionRect);
 			if (camera == null)
 			{
 				return Matrix.Identity;
