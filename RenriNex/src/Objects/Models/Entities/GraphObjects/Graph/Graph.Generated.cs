@@ -37,14 +37,14 @@ namespace RenriNex.Objects.Models.Entities.GraphObjects.Graph {
       _nodesNearMap[key].Remove(node);
       _nodesMap[node.Position.CreateKey()].Remove(node);
       node.Position = newPosition;
-      var exactKey = node.Position.CreateKey();
-      if (!_nodesMap.ContainsKey(exactKey))
-        _nodesMap.Add(exactKey, new List<INode>());
-      _nodesMap[exactKey].Add(node);
-      key = node.Position.CreateNearKey(NearMapSize);
-      if (!_nodesNearMap.ContainsKey(key))
-        _nodesNearMap.Add(key, new List<INode>());
-      _nodesNearMap[key].Add(node);
+      AddToBucket(_nodesMap, node.Position.CreateKey(), node);
+      AddToBucket(_nodesNearMap, node.Position.CreateNearKey(NearMapSize), node);
+    }
+
+    private static void AddToBucket(Dictionary<long, List<INode>> map, long key, INode node) {
+      if (!map.ContainsKey(key))
+        map.Add(key, new List<INode>());
+      map[key].Add(node);
     }
 
     public void Connect(INode a, INode b, List<IArc> arcs = null) {
