@@ -490,6 +490,7 @@ namespace RenriNex.Objects.Models.Resources.Styles
 			{
 				var c = 0;
 				bool check = true;
+				bool takesValue = kv.Key.EndsWith('=');
 
 				var value = string.Empty;
 
@@ -508,7 +509,7 @@ namespace RenriNex.Objects.Models.Resources.Styles
 
 					if (c >= kv.Key.Length)
 					{
-						if (!kv.Key.EndsWith("="))
+						if (!takesValue)
 						{
 							check = false;
 							break;
