@@ -30,11 +30,12 @@ namespace RenriNex.CrospromoView.Scenes
         {
             _deactivated = false;
             _tile = null;
-            StartLoadingTask(e);
 
             _r = 0;
             _targetR = 0;
             _width = 0;
+
+            StartLoadingTask(e);
         }
 
         /// <summary>
