@@ -97,17 +97,11 @@ namespace RenriNex.Engine.Graphics.Batch.Support
 
 			renderer.SetBlendMode(sprite.BlendMode);
 			renderer.SetTexture(texture);
-
-			// The alpha mask is sent in the lightmap slot, so the previous lightmap is restored
-			// after the draw.
-			var prevMap = renderer.GetLightmap();
-
-			renderer.SetLightmap(alphamask);
+			renderer.SetAlphamask(alphamask);
+			renderer.SetAlphamaskMix(mixLevel);
 			renderer.SetStandartEffect(RenderEffects.AlphaMask);
 
 			Args.Renderer.RenderSprite(Color.Black, sprite.Points, sprite.Points.Length);
-
-			renderer.SetLightmap(prevMap);
 		}
 
 		public void RenderMesh(SkeletonSprite sprite, ITexture texture)
