@@ -136,9 +136,12 @@ namespace RenriNex.Objects.Models.Components
 
         public void Pause()
         {
-            _soundEffectInstance.Pause();
-            // This toggles the flag, so a second call counts as resuming. Update stops advancing
-            // time while the flag is true.
+            if (_paused)
+                _soundEffectInstance.Resume();
+            else
+                _soundEffectInstance.Pause();
+            // This toggles the flag, so a second call resumes. Update stops advancing time while
+            // the flag is true.
             _paused = !_paused;
         }
 
