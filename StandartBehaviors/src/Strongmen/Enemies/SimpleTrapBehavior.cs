@@ -46,13 +46,13 @@ namespace StandartBehaviors.Strongmen.Enemies
                     {
                         return;
                     }
+                    _timer = null;
                     if (_sensor.IsActive)
                     {
                         // Recursion schedules the next tick; example: period 1 repeats every 1
                         // unit while contact persists.
                         Damage();
                     }
-                    _timer = null;
                 }, Options.InternalOptions.DamagePeriod);
             }
         }
