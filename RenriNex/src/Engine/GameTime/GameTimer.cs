@@ -33,10 +33,10 @@ namespace RenriNex.Engine.GameTime
 			TimeSpan time = ActualTime + TimeSpan.FromSeconds(dt);
 			_currentActions.Clear();
 			QueryActions(time, _currentActions);
+			ActualTime = time;
 			InvokeActions(time, _currentActions);
 			RemoveActions(_currentActions);
 			_currentActions.Clear();
-			ActualTime = time;
 
 
 		}
