@@ -50,9 +50,9 @@ namespace RenriNex.Objects.Models.ScriptGraphFunctions
             }
 
             if (right.Length > left.Length)
-                num = 1;
-            else if (left.Length > right.Length)
                 num = -1;
+            else if (left.Length > right.Length)
+                num = 1;
             else
                 num = 0;
 
