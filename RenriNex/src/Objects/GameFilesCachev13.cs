@@ -34,8 +34,7 @@ namespace RenriNex.Objects
 
 		private object LoadFile(Stream stream)
 		{
-			using (var reader = new BinaryReader(stream))
-				return CreateDeserializeArgs().Deserialize(reader, false);
+			return LoadingGameFilesHelper.LoadFile(CreateDeserializeArgs(), stream);
 		}
 
 		private DataPackage LoadPackageFile(ContentBundle content)
@@ -48,8 +47,7 @@ namespace RenriNex.Objects
 		private EventBus LoadSharedScriptsFile(ContentBundle content)
 		{
 			using (var stream = content.OpenStream("shared.scripts_shared"))
-				using (var reader = new BinaryReader(stream))
-					return _deserializeArgsEtalon.Deserialize(reader, false) as EventBus;
+				return LoadingGameFilesHelper.LoadFile(_deserializeArgsEtalon, stream) as EventBus;
 		}
 
 		private ResourceFolder LoadResourcesFile(ContentBundle content)
@@ -70,8 +68,7 @@ namespace RenriNex.Objects
 		{
 			var stream = content.OpenStream(fileName);
 
-			// A missing file yields null instead of throwing. The other loaders here do not check
-			// for null.
+			// A missing file yields null instead of throwing.
 			if (stream == null)
 				return null;
 

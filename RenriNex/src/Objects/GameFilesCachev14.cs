@@ -78,8 +78,7 @@ namespace RenriNex.Objects
 
 		public void LoadScripts(ContentBundle content)
 		{
-			using (var reader = new BinaryReader(content.OpenStream("shared.scripts_shared")))
-				LoadFile(reader);
+			LoadFile(content, "shared.scripts_shared");
 		}
 
 		public void LoadCache(ContentBundle content)
@@ -94,8 +93,7 @@ namespace RenriNex.Objects
 
 		private EventBus LoadSharedScriptsFile(ContentBundle content)
 		{
-			using (var reader = new BinaryReader(content.OpenStream("shared.scripts_shared")))
-					return RuntimeSerializer.Default.Deserialize(reader, BranoniaStringConverter.Default) as EventBus;
+			return LoadFile(content, "shared.scripts_shared") as EventBus;
 		}
 
 		private ResourceFolder LoadResourcesFile(ContentBundle content)
