@@ -124,6 +124,12 @@ namespace RenriNex.Objects.Models.Components.Physics
 
          if (this.PhysicsShapesDataContainer != null)
          {
+            // Relative shapes are offset from the object's current absolute position, as in
+            // Fixture.
+            if (this.PhysicsShapesDataContainer.Relative)
+            {
+               this.PhysicsShapesDataContainer.Position = this.Source.AbsolutePosition;
+            }
             this.PhysicsShapesDataContainer.AddFixtures(body, 0, this._fixtures);
          }
 
