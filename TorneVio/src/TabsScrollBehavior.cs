@@ -73,6 +73,9 @@ namespace TorneVio
                     return;
 
                 touchX = e.MotionInfo.PositionScene.x;
+                // The ring starts from this touch, so an earlier drag's positions do not make a
+                // tap count as a swipe.
+                lastX = Enumerable.Repeat(touchX, lastX.Length).ToArray();
                 tabsX = tabs.PositionX;
                 scrollEnabled = true;
 
@@ -105,6 +108,9 @@ namespace TorneVio
             }
             else if (e.MotionInfo.Type == MotionType.Up)
             {
+                if (!scrollEnabled)
+                    return;
+
                 scrollEnabled = false;
 
                 if (CheckTouchMoving())
