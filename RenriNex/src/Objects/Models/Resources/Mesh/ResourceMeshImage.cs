@@ -131,9 +131,6 @@ namespace RenriNex.Objects.Models.Resources.Mesh
 
         public void Load(BasicScene scene, IComponentsLoader content)
         {
-			// Load always resets RenderType to Blend, so any Solid setting is lost when the
-			// resource loads.
-			RenderType = MeshRenderType.Blend;
             Texture = content.LoadTexture(scene, this, true)?.RenderTexture;
         }
 
