@@ -109,12 +109,15 @@ namespace RenriNex.Objects.Models.Entities
         public override void Updated(UpdatedArgs e)
         {
             var image = GetImage();
-            // Without an image the write buffer is left as it was, so the previous render data
-            // remains.
-            if (image == null)
-                return;
-            var color = GetFullColor();
             var node = _renderNode.Write();
+            // Without an image the write buffer is emptied, so a removed image stops rendering.
+            if (image == null)
+            {
+                node.RenderSprites = new RenderSprite[0];
+                node.Bounds.Clear();
+                return;
+            }
+            var color = GetFullColor();
             var localTransform = GetFullTransform(true);
             image.FillSprites(ref node.RenderSprites, this, color, 0, 0, localTransform);
             node.Texture = e.Content.LoadTexture(Scene, image, true);
