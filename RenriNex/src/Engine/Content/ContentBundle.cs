@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using RenriNex.Engine.Graphics;
 using RenriNex.Engine.Sound;
@@ -295,6 +296,7 @@ namespace RenriNex.Engine.Content
         {
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public SoundEffect LoadSoundEffect(IResourceSource source)
         {
             if (source == null)
@@ -501,6 +503,7 @@ namespace RenriNex.Engine.Content
             return _resourceBundle.GetFullPath(path);
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void RemoveCache(string path)
         {
             if (Cache.SoundEffects.ContainsKey(path))
@@ -517,6 +520,7 @@ namespace RenriNex.Engine.Content
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void ReloadCache(string path)
         {
             if (Cache.SoundEffects.ContainsKey(path))
@@ -547,6 +551,7 @@ namespace RenriNex.Engine.Content
             return t;
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void PauseSounds(SoundPauseResumeArgs e)
         {
             var paused = new List<SoundEffectInstance>();
@@ -591,6 +596,7 @@ namespace RenriNex.Engine.Content
             lst.Clear();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void RemoveSoundEffectInstances()
         {
             foreach (var soundEffect in Cache.SoundEffects)
@@ -599,6 +605,7 @@ namespace RenriNex.Engine.Content
             }
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void ReleaseSound(string key)
         {
             if (!Cache.SoundEffects.ContainsKey(key))
@@ -616,6 +623,7 @@ namespace RenriNex.Engine.Content
             Statistics.Instance.Resources.AddUnload();
         }
 
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public void ReleaseResources()
         {
             // Entries are copied before looping because each one is removed inside the loop.
