@@ -28,7 +28,8 @@ namespace WelveVo.Tests.Engine
     /// <summary>
     /// Each engine job once, in the running app (see RunningApp): the start scene's sprites drawn
     /// frame by frame, a touch pressing a GUI button and dragging the camera, graph scripts,
-    /// variables kept in the app's storage (billing left unpaid: AppServicesTests).
+    /// sounds, variables kept in the app's storage, a package loaded without its optional files
+    /// (billing left unpaid: AppServicesTests).
     /// </summary>
     [Collection("PlatformFacade")]
     public class EngineJobsTests
@@ -281,6 +282,56 @@ namespace WelveVo.Tests.Engine
 
                 Assert.NotNull(loaded.FindComponent<SkeletonAnimation>("fire"));
                 Assert.Null(loaded.FindComponent<SkeletonAnimation>("run"));
+            }
+        }
+
+        [Fact]
+        public void ASoundSourceResumesItsPausedSoundSoItPlaysOnToItsEnd()
+        {
+            var effect = new ResourceSoundEffect("hum");
+            var resources = new ResourceFolder();
+            resources.Resources.Add(effect);
+            var scene = Menu();
+            var layer = scene.AddLayerSilent("sounds");
+            var source = GameLevel.Add(layer, null, new SoundSource { Name = "source", VolumeInterpolation = VolumeInterpolation.Stable }, 512, -384);
+            var hum = new SoundComponent { Name = "hum", SoundEffect = effect, Object = source };
+            source.Components.Add(hum);
+            source.SoundComponent = hum;
+            // Two seconds of sound, which the source plays once.
+            Action<string> files = content => File.WriteAllBytes(Path.Combine(content, effect.ResourceFile + ".wav"), PlatformServicesTests.Wave(8000, 16000));
+            using (var app = new RunningApp(files, resources, scene))
+            {
+                var sound = ((SoundSource) app.SceneManager.Scene.FindObjectByName("source")).SoundComponent;
+                app.Frames(3);
+                Assert.True(sound.IsPlaying, "the source did not play its sound");
+
+                // Paused; the source's next update sees that and calls Pause again to resume it.
+                sound.Pause();
+                var until = DateTime.UtcNow.AddSeconds(6);
+                while (sound.IsPlaying && DateTime.UtcNow < until)
+                {
+                    app.Frame();
+                }
+
+                Assert.False(sound.IsPlaying, "the resumed sound stayed paused");
+            }
+        }
+
+        [Fact]
+        public void APackageWithoutSharedScriptsLoadsAndPlaysItsStartScene()
+        {
+            using (var app = new RunningApp())
+            {
+                // The shared scripts file is optional; the export leaves it out when there are none.
+                File.Delete(Path.Combine(app.Content, "shared.scripts_shared"));
+                var load = new RuntimeLoadArgs { GameFilesCache = GameFiles.CreateFilesCache(), SoundFormat = SoundEffectsFormat.Wave, TexturesCompression = TextureCompressions.None, Reload = true };
+
+                var package = app.Run(app.Context.RuntimeLoadPackageAsync(load));
+                app.PlayScene("menu");
+
+                Assert.Null(package.SharedScriptsContainer.GetEventBus());
+                Assert.Same(package, app.SceneManager.Package);
+                Assert.Equal("menu", app.SceneManager.Scene.Name);
             }
         }
     }

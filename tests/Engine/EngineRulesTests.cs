@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using RenriNex.Engine.GameTime;
 using RenriNex.Engine.StaticSerialization;
 using RenriNex.Mathematics;
 using RenriNex.Mathematics.Geometry;
@@ -14,7 +15,7 @@ namespace WelveVo.Tests.Engine
 {
     /// <summary>
     /// The rules the engine jobs rest on: geometry, colour packing, the v13 reader's tolerance of a
-    /// changed header and url mapping.
+    /// changed header, url mapping, the game timer's schedule and the scripts' natural sort.
     /// </summary>
     [Collection("PlatformFacade")]
     public class EngineRulesTests
@@ -155,6 +156,36 @@ namespace WelveVo.Tests.Engine
 
             Assert.Equal(BranoniaStringConverter.ResourceSchema + Path.Combine("sounds", "jump.wav"), url);
             Assert.Same(sound, converter.ToObject(url));
+        }
+
+        [Fact]
+        public void ATimerActionsFollowUpCountsFromTheTimeTheActionRan()
+        {
+            var timer = new GameTimer();
+            var now = 0.0;
+            var followUp = -1.0;
+            // At 1 s an action schedules a follow-up 1 s later.
+            timer.AddTimeAction(TimeSpan.FromSeconds(1), (late, _) =>
+                timer.AddDeltaAction(TimeSpan.FromSeconds(1), (late2, __) => followUp = now, 0, null), 0, null);
+            timer.Start();
+
+            for (var step = 0; step < 8; step++)
+            {
+                now += 0.5;
+                timer.Update(0.5f);
+            }
+
+            Assert.Equal(2.0, followUp);
+        }
+
+        [Fact]
+        public void NaturalSortPutsAStringBeforeTheLongerOnesThatExtendIt()
+        {
+            var names = new List<object> { "file10", "a1b", "file", "file2", "a1" };
+
+            var sorted = new RenriNex.Objects.Models.ScriptGraphFunctions.Array().NaturalSort(names);
+
+            Assert.Equal(new object[] { "a1", "a1b", "file", "file2", "file10" }, sorted);
         }
     }
 }
