@@ -2,8 +2,10 @@ using System;
 using System.IO;
 using Android.Views;
 using RenriNex.Objects.Models.Components.Animations;
+using RenriNex.Objects.Models.Scripting;
 using RenriNex.Utilities;
 using StandartBehaviors.Strongmen;
+using StandartBehaviors.Strongmen.Enemies;
 using StandartBehaviors.Strongmen.Player;
 using Xunit;
 
@@ -11,7 +13,7 @@ namespace WelveVo.Tests.Games
 {
     /// <summary>
     /// StandartBehaviors' runner in the level the app plays (GameLevel): its states over its skeleton's
-    /// animations, steered by touch as on the device, and an enemy's blow.
+    /// animations, steered by touch as on the device, an enemy's blow and a trap's.
     /// </summary>
     public class StrongmenPlayerTests
     {
@@ -80,6 +82,44 @@ namespace WelveVo.Tests.Games
                 GameLevel.Until(app, () => player.EventDataPlayerHealth.Health < health);
 
                 Assert.Equal(health - Constants.HealthIncrement, player.EventDataPlayerHealth.Health);
+            }
+        }
+
+        [Fact]
+        public void ATrapStrikesAgainEveryPeriodWhileTheRunnerStaysInIt()
+        {
+            // A trap where the runner lands, striking every quarter second while it is touched.
+            using (var app = GameLevel.Play((layer, image) =>
+            {
+                var trap = GameLevel.Prefab(layer, "trap", "StandartBehaviors.Strongmen.SimpleTrapBehavior", new SimpleTrapBehaviorSharedOptions(), 0, -60);
+                var options = GameLevel.Options<SimpleTrapBehaviorInternalOptions>(trap);
+                options.SizeX = 200;
+                options.SizeY = 60;
+                options.DamagePeriod = 0.25f;
+            }))
+            {
+                var player = (PlayerArcadeBehavior) app.SceneManager.Scene.FindObjectByName("hero").BehaviorInstance;
+                var hits = new DamageContacts();
+                app.SceneManager.Scene.BehaviorEventsManager.AddEventListener(hits);
+
+                // The first strike takes the runner's only life; it lies in the trap, which strikes on.
+                GameLevel.Until(app, () => hits.Count == 1);
+                Assert.Equal(0f, player.EventDataPlayerHealth.Health);
+                app.Frames(120);
+
+                // Two seconds at 60 frames a second: a strike every 16 frames.
+                Assert.InRange(hits.Count, 7, 9);
+            }
+        }
+
+        /// <summary>Counts the damage contacts raised in the scene, heard as the runner hears them.</summary>
+        private sealed class DamageContacts : IBehaviorEventListener<EventDataPlayerDamageContact>
+        {
+            public int Count;
+
+            public void EventRised(BehaviorEventArgs<EventDataPlayerDamageContact> data)
+            {
+                Count++;
             }
         }
     }

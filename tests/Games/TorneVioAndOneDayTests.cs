@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.Views;
 using OneDay;
 using OneDay.Container;
 using RenriNex.Engine.StaticSerialization;
@@ -18,7 +19,7 @@ using Xunit;
 namespace WelveVo.Tests.Games
 {
     /// <summary>
-    /// TorneVio's script functions as the registrator hands them to the engine, and OneDay's day rules.
+    /// TorneVio's script functions and behaviours as the registrator hands them to the engine, and OneDay's day rules.
     /// </summary>
     public class TorneVioAndOneDayTests
     {
@@ -83,6 +84,49 @@ namespace WelveVo.Tests.Games
                 var next = Task.Run(() => executor.StartLabirinth(1));
 
                 Assert.True(next.Wait(TimeSpan.FromSeconds(10)), "the game froze moving the magnet to where it is");
+            }
+        }
+
+        [Fact]
+        public void TheTabStripGlidesOnlyAfterASwipeThatBeganInItsHitArea()
+        {
+            var scene = new GameScene {Name = "tabs", Gui = new GuiScene {Name = "tabs_gui"}};
+            var layer = scene.AddLayerSilent("main");
+            layer.Objects.Add(new SpriteItem(layer, "strip") {Layer = layer});
+            // The strip is dragged by touches below scene y -300, in the lower part of the screen.
+            scene.Behavior = "TorneVio.TabsScrollBehavior";
+            scene.BehaviorOptions = new TabsScrollShared
+            {
+                TabsGroupPath = @"main\strip", TabsGroupWidth = 100000, MinX = -5000, MaxX = 5000,
+                HitareaTop = -300, HitareaBottom = -100000, Deceleration = 1
+            };
+            using (var app = new RunningApp(new ResourceFolder(), scene))
+            {
+                app.PlayScene("tabs");
+                var strip = app.SceneManager.Scene.FindObjectByName("strip");
+
+                // A swipe in the hit area: the strip follows the finger, then glides on and slows to a stop.
+                app.Touch(MotionEventActions.Down, 300, 400);
+                for (var x = 320; x <= 400; x += 20)
+                {
+                    app.Touch(MotionEventActions.Move, x, 400);
+                }
+                app.Touch(MotionEventActions.Up, 400, 400);
+                app.Frames(300);
+                var stopped = strip.PositionX;
+                Assert.InRange(stopped, 200f, 1000f);
+
+                // A touch that began above the hit area is let go: the strip stays.
+                app.Touch(MotionEventActions.Down, 400, 100);
+                app.Touch(MotionEventActions.Up, 400, 100);
+                app.Frames(60);
+                Assert.InRange(strip.PositionX, stopped - 1, stopped + 1);
+
+                // A quick tap in the hit area, down and up within one frame: no swipe, the strip stays.
+                app.Activity.HostTouch(MotionEventActions.Down, 400, 400);
+                app.Activity.HostTouch(MotionEventActions.Up, 400, 400);
+                app.Frames(60);
+                Assert.InRange(strip.PositionX, stopped - 1, stopped + 1);
             }
         }
     }
