@@ -75,7 +75,7 @@ namespace TorneVio
                 touchX = e.MotionInfo.PositionScene.x;
                 // The ring starts from this touch, so an earlier drag's positions do not make a
                 // tap count as a swipe.
-                lastX = Enumerable.Repeat(touchX, lastX.Length).ToArray();
+                Array.Fill(lastX, touchX);
                 tabsX = tabs.PositionX;
                 scrollEnabled = true;
 
