@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using RenriNex.Mathematics;
 using RenriNex.Objects;
 using RenriNex.Objects.Models;
@@ -131,6 +132,12 @@ namespace WelveVo.Tests.Games
                 app.Frame();
             }
             Assert.True(done());
+        }
+
+        /// <summary>A change made on the engine's update thread, as a scene's own scripts make it.</summary>
+        public static async Task InUpdate(Action action)
+        {
+            await SceneManager.ExecuteInUpdateAsync(action);
         }
 
         /// <summary>Short scale animations by these names on the sprite.</summary>

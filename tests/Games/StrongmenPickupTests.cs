@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading.Tasks;
-using RenriNex.Objects;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Scenes;
 using RenriNex.Platform;
@@ -33,7 +31,7 @@ namespace WelveVo.Tests.Games
                 Assert.DoesNotContain(PlatformFacade.GameService.GetAchievements(), a => a.Id == "pirates");
 
                 // The level ends: its score screen shows.
-                app.Run(InUpdate(() => score.Visible = true));
+                app.Run(GameLevel.InUpdate(() => score.Visible = true));
                 // It counts the level's coins up, then offers its buttons again.
                 var coins = (TextItem) scene.Gui.FindObjectByName("score_coins");
                 GameLevel.Until(app, () => coins.Text == "1" && scene.Gui.FindObjectByName("next").Visible);
@@ -55,16 +53,10 @@ namespace WelveVo.Tests.Games
             {
                 var scene = (GameScene) app.SceneManager.Scene;
                 // The level ends before the runner reaches its coin.
-                app.Run(InUpdate(() => scene.Gui.FindObjectByName("score").Visible = true));
+                app.Run(GameLevel.InUpdate(() => scene.Gui.FindObjectByName("score").Visible = true));
                 var coins = (TextItem) scene.Gui.FindObjectByName("score_coins");
                 GameLevel.Until(app, () => coins.Text == "0" && scene.Gui.FindObjectByName("next").Visible);
             }
-        }
-
-        /// <summary>A change made on the engine's update thread, as the level's own scripts make it.</summary>
-        private static async Task InUpdate(Action action)
-        {
-            await SceneManager.ExecuteInUpdateAsync(action);
         }
     }
 }

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Threading.Tasks;
 using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Mathematics;
 using RenriNex.NativePhysics;
-using RenriNex.Objects;
 using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Physics;
@@ -91,11 +89,6 @@ namespace WelveVo.Tests.Renderer
             return scene;
         }
 
-        /// <summary>A change made on the engine's update thread, as a scene's own scripts make it.</summary>
-        private static async Task InUpdate(Action action)
-        {
-            await SceneManager.ExecuteInUpdateAsync(action);
-        }
 
         [Fact]
         public void ASpriteWhoseImageIsRemovedStopsRendering()
@@ -116,7 +109,7 @@ namespace WelveVo.Tests.Renderer
                 Assert.True(Statistics.Instance.RenderedVerticesCount > 0, "the sprite drew nothing");
 
                 // The image is taken away and the sprite's change raised, so the engine updates it again.
-                app.Run(InUpdate(() =>
+                app.Run(GameLevel.InUpdate(() =>
                 {
                     shown.SpriteImage.Image = null;
                     shown.ImmediateRiseTransformChanged();
@@ -180,7 +173,7 @@ namespace WelveVo.Tests.Renderer
                 app.Frames(2);
                 // A ray along the probe's row meets the sensor's circle 40 left of the probe.
                 var hits = new List<BranoniaCollision>();
-                app.Run(InUpdate(() => app.SceneManager.Scene.GetWorld().RayCast(new Vector(400, -300, 0), new Vector(600, -300, 0), BranoniaCollisionGroup.All, hits, true)));
+                app.Run(GameLevel.InUpdate(() => app.SceneManager.Scene.GetWorld().RayCast(new Vector(400, -300, 0), new Vector(600, -300, 0), BranoniaCollisionGroup.All, hits, true)));
 
                 var hit = Assert.Single(hits);
                 Assert.Equal(460f, hit.Position.x, 1);
