@@ -35,7 +35,7 @@ namespace WelveVo.Tests.Engine
     public class EngineJobsTests
     {
         /// <summary>A start scene ("menu") with its gui, as the editor exports it.</summary>
-        private static GameScene Menu()
+        internal static GameScene Menu()
         {
             return new GameScene { Name = "menu", Gui = new GuiScene { Name = "menu" } };
         }

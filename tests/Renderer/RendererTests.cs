@@ -5,13 +5,11 @@ using RenriNex.Engine.Content;
 using RenriNex.Engine.Graphics;
 using RenriNex.Mathematics;
 using RenriNex.NativePhysics;
-using RenriNex.Objects.Models;
 using RenriNex.Objects.Models.Components;
 using RenriNex.Objects.Models.Components.Physics;
 using RenriNex.Objects.Models.Entities;
 using RenriNex.Objects.Models.Resources;
 using RenriNex.Objects.Models.Resources.Mesh;
-using RenriNex.Objects.Models.Scenes;
 using RenriNex.Physics.Portable;
 using RenriNex.Platform;
 using RenriNex.Platform.Rendering;
@@ -19,6 +17,7 @@ using RenriNex.Platform.Rendering.OpenGL.NativePhysics;
 using RenriNex.Platform.Resources;
 using RenriNex.Utilities;
 using WelveVo.Tests.App;
+using WelveVo.Tests.Engine;
 using WelveVo.Tests.Games;
 using Xunit;
 
@@ -81,22 +80,14 @@ namespace WelveVo.Tests.Renderer
             factory.Dispose();
         }
 
-        /// <summary>A start scene ("menu") with one layer, as the editor exports it.</summary>
-        private static GameScene Menu(out Layer layer)
-        {
-            var scene = new GameScene { Name = "menu", Gui = new GuiScene { Name = "menu" } };
-            layer = scene.AddLayerSilent("main");
-            return scene;
-        }
-
-
         [Fact]
         public void ASpriteWhoseImageIsRemovedStopsRendering()
         {
             var image = new ResourceImage("blank", 64, 64);
             var resources = new ResourceFolder();
             resources.Resources.Add(image);
-            var scene = Menu(out var layer);
+            var scene = EngineJobsTests.Menu();
+            var layer = scene.AddLayerSilent("main");
             var sprite = GameLevel.Add(layer, null, new Sprite(layer, "picture"), 300, -300);
             sprite.SpriteImage = new SpriteImageComponent { Name = "image", Image = image, Object = sprite };
             sprite.Components.Add(sprite.SpriteImage);
@@ -142,7 +133,8 @@ namespace WelveVo.Tests.Renderer
             rock.ResourceFile = rock.Id;
             var resources = new ResourceFolder();
             resources.Resources.Add(rock);
-            var scene = Menu(out var layer);
+            var scene = EngineJobsTests.Menu();
+            var layer = scene.AddLayerSilent("main");
             GameLevel.Add(layer, null, new MeshSpriteItem { Name = "rock", Image = rock }, 300, -300);
 
             using (var app = new RunningApp(resources, scene))
@@ -160,7 +152,8 @@ namespace WelveVo.Tests.Renderer
         [Fact]
         public void ARelativeSensorSitsAtItsObjectsPosition()
         {
-            var scene = Menu(out var layer);
+            var scene = EngineJobsTests.Menu();
+            var layer = scene.AddLayerSilent("main");
             var probe = GameLevel.Add(layer, null, new SpriteItem(layer, "probe"), 500, -300);
             probe.Components.Add(new Sensor
             {
