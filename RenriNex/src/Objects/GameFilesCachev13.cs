@@ -34,7 +34,8 @@ namespace RenriNex.Objects
 
 		private object LoadFile(Stream stream)
 		{
-			return LoadingGameFilesHelper.LoadFile(CreateDeserializeArgs(), stream);
+			using (var reader = new BinaryReader(stream))
+				return CreateDeserializeArgs().Deserialize(reader, false);
 		}
 
 		private DataPackage LoadPackageFile(ContentBundle content)
@@ -122,8 +123,7 @@ namespace RenriNex.Objects
 
 		public void LoadScripts(ContentBundle content)
 		{
-			using (var stream = content.OpenStream("shared.scripts_shared"))
-				LoadFile(stream);
+			LoadFile(content, "shared.scripts_shared");
 		}
 
 		public void LoadCache(ContentBundle content)
